@@ -1,0 +1,916 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using CYBELIO.Winforms.Controls;
+using C1.Win.C1FlexGrid;
+using C1.Win.Calendar;
+using C1.Win.C1Themes;
+
+namespace TrendsFinancialReports.Forms;
+public partial class MainForm : Form {
+
+    #region Designer
+
+    /// <summary>
+    /// Every control is created first, since later setup adds children to parents.
+    /// </summary>
+    private void InitializeComponent() {
+        components = new Container();
+        ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
+        cboFY = new ComboBox();
+        lblFYInfo = new Label();
+        lblReportSelectionInfo = new Label();
+        lblReportName = new Label();
+        btnPrint = new Button();
+        c1ThemeController1 = new C1ThemeController();
+        mnuOptionsDocs = new ContextMenuStrip(components);
+        mnuAuditPackageSubMenu = new ToolStripMenuItem();
+        mnuAuditPackageALLPO = new ToolStripMenuItem();
+        mnuAuditPackageOnlyOnesWithDocumentation = new ToolStripMenuItem();
+        mnuSupportingDocsScreen = new ToolStripMenuItem();
+        tabFinancialAnalysis = new TabPage();
+        pnlFinancialAnalysis = new Panel();
+        lblTipTab0 = new Label();
+        lblMessageTab0 = new Label();
+        btnReset = new Button();
+        pnlCondensedOptsTab0 = new Panel();
+        cboDescrCondensedTab0 = new ComboBox();
+        cbSuppress0AmountTab0 = new CheckBox();
+        gbDimsTab0 = new GroupBox();
+        flxDims = new C1FlexGrid();
+        btnDimDown = new Button();
+        btnDimUp = new Button();
+        lblAppropTab0 = new Label();
+        pnlDimRangeTab0 = new Panel();
+        dim9Tab0 = new DimensionControl();
+        dim8Tab0 = new DimensionControl();
+        dim7Tab0 = new DimensionControl();
+        dim6Tab0 = new DimensionControl();
+        dim5Tab0 = new DimensionControl();
+        dim4Tab0 = new DimensionControl();
+        dim3Tab0 = new DimensionControl();
+        dim2Tab0 = new DimensionControl();
+        dim1Tab0 = new DimensionControl();
+        txtDim9ToTab0 = new TextBox();
+        txtDim8ToTab0 = new TextBox();
+        txtDim7ToTab0 = new TextBox();
+        txtDim6ToTab0 = new TextBox();
+        txtDim5ToTab0 = new TextBox();
+        txtDim4ToTab0 = new TextBox();
+        txtDim3ToTab0 = new TextBox();
+        txtDim2ToTab0 = new TextBox();
+        lblTo9Tab0 = new Label();
+        lblTo8Tab0 = new Label();
+        lblTo7Tab0 = new Label();
+        lblTo6Tab0 = new Label();
+        lblTo5Tab0 = new Label();
+        lblTo4Tab0 = new Label();
+        lblTo3Tab0 = new Label();
+        lblTo2Tab0 = new Label();
+        lblDimFieldsValuesInfoTab0 = new Label();
+        rbCondFinancialTab0 = new RadioButton();
+        rbDetailFinancialTab0 = new RadioButton();
+        pnlDateSelectionTab0 = new Panel();
+        dtpToTab0 = new C1DateEdit();
+        lblDataSelectInfo2Tab0 = new Label();
+        chkExpensesOnlyTab0 = new CheckBox();
+        dtpFromTab0 = new C1DateEdit();
+        lblDateSelectionInfoTab0 = new Label();
+        cbDateSelectionTab0 = new CheckBox();
+        lblDataSelectToInfoTab0 = new Label();
+        lblDataSelectFromInfoTab0 = new Label();
+        lblDataSelectInfoTab0 = new Label();
+        tabFunctionSummary = new TabPage();
+        pnlFunctionSummary = new Panel();
+        cbPortraitTab1 = new CheckBox();
+        cbPercentagesTab1 = new CheckBox();
+        gbLimitingDateTab1 = new GroupBox();
+        dtpLimitDateTab1 = new C1DateEdit();
+        chkUseLimitingDateTab1 = new CheckBox();
+        lblInvoicesInfoTab1 = new Label();
+        lblDateSelectMessageTab1 = new Label();
+        pnlDateSelectionTab1 = new Panel();
+        dtpFromTab1 = new C1DateEdit();
+        dtpToTab1 = new C1DateEdit();
+        cbDateSelectionTab1 = new CheckBox();
+        lblDateSelectToInfoTab1 = new Label();
+        lblDateSelectFromInfoTab1 = new Label();
+        lblDateSelectInfoTab1 = new Label();
+        lblFuncSummarySiteInfoTab1 = new Label();
+        lblFuncSummaryTotalEncumInfoTab1 = new Label();
+        cbShowSiteTotalEncumbranceTab1 = new CheckBox();
+        cbShowEncumbranceAsTotalTab1 = new CheckBox();
+        tabAccountsPayable = new TabPage();
+        pnlAPReport = new Panel();
+        gbAPReportItemsTab2 = new GroupBox();
+        vendorControlAPReport = new CYBELIO.Winforms.Controls.VendorSelect.VendorControl();
+        cboPrimary = new ComboBox();
+        chkRunByPrimaryAP = new CheckBox();
+        btnAPPOClose = new Button();
+        chkUseVendorFilter = new CheckBox();
+        pnlDimRangeTab2 = new Panel();
+        dim1Tab2 = new DimensionControl();
+        dim9Tab2 = new DimensionControl();
+        dim8Tab2 = new DimensionControl();
+        dim7Tab2 = new DimensionControl();
+        dim6Tab2 = new DimensionControl();
+        dim5Tab2 = new DimensionControl();
+        dim4Tab2 = new DimensionControl();
+        dim3Tab2 = new DimensionControl();
+        dim2Tab2 = new DimensionControl();
+        txtDim9ToTab2 = new TextBox();
+        txtDim8ToTab2 = new TextBox();
+        txtDim7ToTab2 = new TextBox();
+        txtDim6ToTab2 = new TextBox();
+        txtDim5ToTab2 = new TextBox();
+        txtDim4ToTab2 = new TextBox();
+        txtDim3ToTab2 = new TextBox();
+        txtDim2ToTab2 = new TextBox();
+        lblTo9Tab2 = new Label();
+        lblTo8Tab2 = new Label();
+        lblTo7Tab2 = new Label();
+        lblTo6Tab2 = new Label();
+        lblTo5Tab2 = new Label();
+        lblTo4Tab2 = new Label();
+        lblTo3Tab2 = new Label();
+        lblTo2Tab2 = new Label();
+        cboToPercTab2 = new ComboBox();
+        lblUsePercentTab2 = new Label();
+        cboFromPercTab2 = new ComboBox();
+        chkUsePercentTab2 = new CheckBox();
+        gbOtherOptionsTab2 = new GroupBox();
+        cbRepByObjectTab2 = new RadioButton();
+        cbShipToAttentionTab2 = new CheckBox();
+        cbByProgramTab2 = new RadioButton();
+        cbRepByProjectTab2 = new RadioButton();
+        rbAccountCodesTab2 = new RadioButton();
+        rbDescriptionTab2 = new RadioButton();
+        cbPrintAllTab2 = new CheckBox();
+        cbNonBlanketsOnlyTab2 = new CheckBox();
+        cbOnlyNegativesTab2 = new CheckBox();
+        btnTreasuryUnpaidExportTab2 = new Button();
+        cbExpenseColumnTab2 = new CheckBox();
+        pnlDateSelectionTab2 = new Panel();
+        dtpFromTab2 = new C1DateEdit();
+        dtpToTab2 = new C1DateEdit();
+        cbDateSelectionTab2 = new CheckBox();
+        lblDateSelectToInfoTab2 = new Label();
+        lblDateSelectFromInfoTab2 = new Label();
+        lblDateSelectInfoTab2 = new Label();
+        cboSelectedTypesTab2 = new ComboBox();
+        cboOrderByTab2 = new ComboBox();
+        cbOrderByTab2 = new CheckBox();
+        cbBlanketsOnlyTab2 = new CheckBox();
+        rbSelectedTypesTab2 = new RadioButton();
+        rbAllPOTypesTab2 = new RadioButton();
+        tabReqReport = new TabPage();
+        pnlReqRep = new Panel();
+        gpReqRep = new GroupBox();
+        pnlDimRangeTab3 = new Panel();
+        dim1Tab3 = new DimensionControl();
+        dim9Tab3 = new DimensionControl();
+        dim8Tab3 = new DimensionControl();
+        dim7Tab3 = new DimensionControl();
+        dim6Tab3 = new DimensionControl();
+        dim5Tab3 = new DimensionControl();
+        dim4Tab3 = new DimensionControl();
+        dim3Tab3 = new DimensionControl();
+        dim2Tab3 = new DimensionControl();
+        txtDim9ToTab3 = new TextBox();
+        txtDim8ToTab3 = new TextBox();
+        txtDim7ToTab3 = new TextBox();
+        txtDim6ToTab3 = new TextBox();
+        txtDim5ToTab3 = new TextBox();
+        txtDim4ToTab3 = new TextBox();
+        txtDim3ToTab3 = new TextBox();
+        txtDim2ToTab3 = new TextBox();
+        lblTo9Tab3 = new Label();
+        lblTo8Tab3 = new Label();
+        lblTo7Tab3 = new Label();
+        lblTo6Tab3 = new Label();
+        lblTo5Tab3 = new Label();
+        lblTo4Tab3 = new Label();
+        lblTo3Tab3 = new Label();
+        lblTo2Tab3 = new Label();
+        cboStatusFilterReqRep = new ComboBox();
+        chkStatusFilterReqRep = new CheckBox();
+        cboReqReviewersReqRep = new ComboBox();
+        rbSelectedReviewer = new RadioButton();
+        chkDetailedReqRep = new CheckBox();
+        cboReqApproversReqRep = new ComboBox();
+        rbSelectedApproverReq = new RadioButton();
+        cboReqUsers = new ComboBox();
+        rbSelectedUserReq = new RadioButton();
+        rbAllUsersReq = new RadioButton();
+        chkNonBlanketsOnlyReq = new CheckBox();
+        pnlDateReqRep = new Panel();
+        dpFromReqRep = new C1DateEdit();
+        dpToReqRep = new C1DateEdit();
+        chkUseDateReqRep = new CheckBox();
+        lblReqRepInfo2 = new Label();
+        lblReqRepInfo = new Label();
+        lblReqRepInfo3 = new Label();
+        cboOrderResultsReqRep = new ComboBox();
+        chkOrderResultsReqRep = new CheckBox();
+        chkBlanketsOnlyReq = new CheckBox();
+        tabFedRep = new TabPage();
+        pnlFedRpt = new Panel();
+        btnCreatePOPackage = new Button();
+        lblProgramInfo = new Label();
+        txtProgramTab3 = new TextBox();
+        lblSiteInfo = new Label();
+        txtSiteTab3 = new TextBox();
+        chkBySiteTab3 = new CheckBox();
+        groupBox1 = new GroupBox();
+        dpReportDateTab3 = new C1DateEdit();
+        chkPrintDateOnReportTab3 = new CheckBox();
+        btnFedBalsCYBELIOTab3 = new Button();
+        btnCYBELIOVendTab3 = new Button();
+        chkCSVTab3 = new CheckBox();
+        lblBICInfoTab3 = new Label();
+        dtpToTab3 = new C1DateEdit();
+        dtpFromTab3 = new C1DateEdit();
+        lblDateSelectToInfoTab3 = new Label();
+        lblDateSelectFromInfoTab3 = new Label();
+        gbBudgetIndirectCostTab3 = new GroupBox();
+        btnSaveBICTab3 = new Button();
+        lblBudgetIndirectCostAmountInfoTab3 = new Label();
+        txtBudgetedIndirectCostAmountTab3 = new TextBox();
+        lblProjectBudgetedIndirectCostTab3 = new Label();
+        lblBudgetedIndirectCostSelProjectTab3 = new Label();
+        cbEditBudgetedIndirectCostTab3 = new CheckBox();
+        lbBudgetedIndirectCostTab3ProjectCodes = new ListBox();
+        gbIndirectCostTab3 = new GroupBox();
+        txtIndirectCostAmountTab3 = new TextBox();
+        rbIndirectCostPercentTab3 = new RadioButton();
+        rbIndirectCostAmountTab3 = new RadioButton();
+        rbIndirectCostNoneTab3 = new RadioButton();
+        cboFundTab3 = new ComboBox();
+        lblFundTab3 = new Label();
+        lblProjectTab3 = new Label();
+        txtProjectTab3 = new TextBox();
+        tabBoldCode = new TabPage();
+        pnlBoldCode = new Panel();
+        gbBoldLimitingDateTab4 = new GroupBox();
+        dtpBoldLimitDateTab4 = new C1DateEdit();
+        chkUseLimitingDateTab4 = new CheckBox();
+        btnUnrollTab4 = new Button();
+        lblBoldCodeSiteInfo2Tab4 = new Label();
+        chkAdminCostReportTab4 = new CheckBox();
+        chkCreateCSVTab4 = new CheckBox();
+        lblDimUpdateTab4 = new Label();
+        pbDimUpdateTab4 = new PrirodorSimpleProgressBar();
+        lblBoldCodeSiteInfoTab4 = new Label();
+        lblBoldCodeSiteTab4 = new Label();
+        btnMergeWizardTab4 = new Button();
+        btnDimUpdateTab4 = new Button();
+        chkDimDescriptionsTab4 = new CheckBox();
+        chkErrorsOnlyTab4 = new CheckBox();
+        chkProduceErrorPrintoutTab4 = new CheckBox();
+        chkCreateSDFileTab4 = new CheckBox();
+        tabBudgetReport = new TabPage();
+        pnlBudgetReport = new Panel();
+        label5 = new Label();
+        label4 = new Label();
+        cbByOwnerTab5 = new CheckBox();
+        cboOwnerTab5 = new ComboBox();
+        cboSecondaryTab5 = new ComboBox();
+        cboPrimaryTab5 = new ComboBox();
+        cboLevelsTab5 = new ComboBox();
+        chkDetailTab5 = new CheckBox();
+        gbLevelOptionsTab5 = new GroupBox();
+        chkPageBreakTab5 = new CheckBox();
+        chkUsedCodesTab5 = new CheckBox();
+        chkOmitClassificationTab5 = new CheckBox();
+        chkPrintSecondarySummaryTab5 = new CheckBox();
+        chkPrintPrimarySummaryTab5 = new CheckBox();
+        gbObject100200OptionsTab5 = new GroupBox();
+        chkSeries200Tab5 = new CheckBox();
+        chkSeries100Tab5 = new CheckBox();
+        rbOmitObjectTab5 = new RadioButton();
+        rb100200OnlyTab5 = new RadioButton();
+        rbOmitNothingTab5 = new RadioButton();
+        tabEncumbranceBoardApproval = new TabPage();
+        pnlEncumBoardApp = new Panel();
+        chkExcludeAPTab6 = new CheckBox();
+        lblTipInfoTabEFBA = new Label();
+        lblTipTabEFBA = new Label();
+        chkExcludePayrollTab6 = new CheckBox();
+        gbChangeOrderTab6 = new GroupBox();
+        dtpMinPODateChngOrderTab6 = new C1DateEdit();
+        lblMinPODateChangeOrderTab6 = new Label();
+        pnlChngOrderdatesTab6 = new Panel();
+        dtpToChngOrderTab6 = new C1DateEdit();
+        dtpFromChngOrderTab6 = new C1DateEdit();
+        lblReportEndChngOrderTab6 = new Label();
+        lblReportBeginChngOrderTab6 = new Label();
+        lblMinChngInfoTab6 = new Label();
+        txtMinChngOrderTab6 = new TextBox();
+        chkUseMinChngOrderTab6 = new CheckBox();
+        cboChngOrderTab6 = new ComboBox();
+        lblChangeOrderInfoTab6 = new Label();
+        chkGenByPOCreationDateTab6 = new CheckBox();
+        chkGenByPONumTab6 = new CheckBox();
+        chkGenByPODateTab6 = new CheckBox();
+        gbMaxMinTaxTab6 = new GroupBox();
+        lblMaxInfoTab6 = new Label();
+        lblMinInfoTab6 = new Label();
+        txtMaxTab6 = new TextBox();
+        txtMinTab6 = new TextBox();
+        cboReportDims2Tab6 = new ComboBox();
+        cboReportDims1Tab6 = new ComboBox();
+        lblGenReportsInfoTab6 = new Label();
+        pnlPONumSelectionTab6 = new Panel();
+        txtEndPONumTab6 = new TextBox();
+        txtBeginPONumTab6 = new TextBox();
+        lblEndingPONumTab6 = new Label();
+        lblBeginningPONumTab6 = new Label();
+        pnlDateSelectionTab6 = new Panel();
+        dtpToTab6 = new C1DateEdit();
+        dtpFromTab6 = new C1DateEdit();
+        label3 = new Label();
+        lblBeginDateTab6 = new Label();
+        gbOtherOptionsTab6 = new GroupBox();
+        chksPrintPortraitTab6 = new CheckBox();
+        chkPrintCodesTab6 = new RadioButton();
+        chkPrintDescrTab6 = new RadioButton();
+        chksIncludeZeroTab6 = new CheckBox();
+        chkPrintDateTab6 = new CheckBox();
+        chkGenChngOrderTab6 = new CheckBox();
+        cboFundTab6 = new ComboBox();
+        label8 = new Label();
+        tabCodeSummary = new TabPage();
+        pnlCodeSummary = new Panel();
+        pnlTab7DateRange = new Panel();
+        dtpTab7From = new C1DateEdit();
+        dtpTab7To = new C1DateEdit();
+        chkTab7Date = new CheckBox();
+        lblTab7To = new Label();
+        lblTab7From = new Label();
+        lblTab7Date = new Label();
+        gbReportOptionsTab7 = new GroupBox();
+        chkPrintEncumTotalsTab7 = new CheckBox();
+        chkPrintPayrollObjTab7 = new CheckBox();
+        chkAddSiteTab7 = new CheckBox();
+        chkPrintProjTotalsTab7 = new CheckBox();
+        rbFuncBasedTab7 = new RadioButton();
+        rbFuncObjBasedTab7 = new RadioButton();
+        rbProjFuncObjBasedTab7 = new RadioButton();
+        rbProjFuncBasedTab7 = new RadioButton();
+        rbObjBasedTab7 = new RadioButton();
+        rbProjBasedTab7 = new RadioButton();
+        tabAPSigReg = new TabPage();
+        pnlAPSigReg = new Panel();
+        lblPONumInfoTab8 = new Label();
+        pnlPORangeTab8 = new Panel();
+        txtEndPONumTab8 = new TextBox();
+        txtBeginPONumTab8 = new TextBox();
+        lblEndPONumTab8 = new Label();
+        lblBeginPONumTab8 = new Label();
+        cboFundTab8 = new ComboBox();
+        lblFundInfoTab8 = new Label();
+        tabMonthSummary = new TabPage();
+        pnlMonthlySummary = new Panel();
+        rbMonthlyFuncByObjSumTab9 = new RadioButton();
+        cboObjToTab9 = new ComboBox();
+        lblToTab9 = new Label();
+        cboObjFromTab9 = new ComboBox();
+        chkObjRangeTab9 = new CheckBox();
+        dtpFromTab9 = new C1DateEdit();
+        dtpToTab9 = new C1DateEdit();
+        lblDateToTab9 = new Label();
+        lblDateFromTab9 = new Label();
+        rbMonthlyFuncObjSumTab9 = new RadioButton();
+        rbMonthlyProjFuncObjSumTab9 = new RadioButton();
+        rbMonthlyObjSumTab9 = new RadioButton();
+        rbMonthlyFuncSumTab9 = new RadioButton();
+        tabExpenditureComparisons = new TabPage();
+        gbExpendComparison = new GroupBox();
+        rbVendorBasedTab11 = new RadioButton();
+        rbFullCodeTab11 = new RadioButton();
+        label1 = new Label();
+        label2 = new Label();
+        rbFuncBasedTab11 = new RadioButton();
+        rbFuncObjBasedTab11 = new RadioButton();
+        rbProjFuncObjBasedTab11 = new RadioButton();
+        rbProjFuncBasedTab11 = new RadioButton();
+        rbObjBasedTab11 = new RadioButton();
+        rbProjBasedTab11 = new RadioButton();
+        btnResetTab11 = new Button();
+        gbFiscalYearsTab11 = new GroupBox();
+        flxFiscalYearsTab11 = new C1FlexGrid();
+        pnlDateTab11 = new Panel();
+        dpFromTab11 = new C1DateEdit();
+        dpToTab11 = new C1DateEdit();
+        lblDateToTab11 = new Label();
+        lblDateFromTab11 = new Label();
+        pnlDimRangeTab11 = new Panel();
+        dim1Tab11 = new DimensionControl();
+        dim9Tab11 = new DimensionControl();
+        dim8Tab11 = new DimensionControl();
+        dim7Tab11 = new DimensionControl();
+        dim6Tab11 = new DimensionControl();
+        dim5Tab11 = new DimensionControl();
+        dim4Tab11 = new DimensionControl();
+        dim3Tab11 = new DimensionControl();
+        dim2Tab11 = new DimensionControl();
+        txtDim9ToTab11 = new TextBox();
+        txtDim8ToTab11 = new TextBox();
+        txtDim7ToTab11 = new TextBox();
+        txtDim6ToTab11 = new TextBox();
+        txtDim5ToTab11 = new TextBox();
+        txtDim4ToTab11 = new TextBox();
+        txtDim3ToTab11 = new TextBox();
+        txtDim2ToTab11 = new TextBox();
+        lblTo9Tab11 = new Label();
+        lblTo8Tab11 = new Label();
+        lblTo7Tab11 = new Label();
+        lblTo6Tab11 = new Label();
+        lblTo5Tab11 = new Label();
+        lblTo4Tab11 = new Label();
+        lblTo3Tab11 = new Label();
+        lblTo2Tab11 = new Label();
+        tabCostPerProgram = new TabPage();
+        pnlCostPerProgram = new Panel();
+        lblCostPerProgramInfoTab10 = new Label();
+        pnlProgressTab10 = new Panel();
+        lblProgressTab10 = new Label();
+        pbarTab10 = new PrirodorSimpleProgressBar();
+        chkExceptionsOnlyTab10 = new CheckBox();
+        chkRollToBoldTab10 = new CheckBox();
+        cboSiteTab10 = new ComboBox();
+        lblSiteInfoTab10 = new Label();
+        lbReports = new ListBox();
+        timerFed = new System.Windows.Forms.Timer(components);
+        tablessControlSelection = new TablessControl();
+        cboSelectedTypesTab0 = new ComboBox();
+        chkSelTypesTab0 = new CheckBox();
+        chkAllTypesTab0 = new CheckBox();
+        ((ISupportInitialize)c1ThemeController1).BeginInit();
+        mnuOptionsDocs.SuspendLayout();
+        tabFinancialAnalysis.SuspendLayout();
+        pnlFinancialAnalysis.SuspendLayout();
+        pnlCondensedOptsTab0.SuspendLayout();
+        gbDimsTab0.SuspendLayout();
+        ((ISupportInitialize)flxDims).BeginInit();
+        pnlDimRangeTab0.SuspendLayout();
+        pnlDateSelectionTab0.SuspendLayout();
+        ((ISupportInitialize)dtpToTab0).BeginInit();
+        ((ISupportInitialize)dtpFromTab0).BeginInit();
+        tabFunctionSummary.SuspendLayout();
+        pnlFunctionSummary.SuspendLayout();
+        gbLimitingDateTab1.SuspendLayout();
+        ((ISupportInitialize)dtpLimitDateTab1).BeginInit();
+        pnlDateSelectionTab1.SuspendLayout();
+        ((ISupportInitialize)dtpFromTab1).BeginInit();
+        ((ISupportInitialize)dtpToTab1).BeginInit();
+        tabAccountsPayable.SuspendLayout();
+        pnlAPReport.SuspendLayout();
+        gbAPReportItemsTab2.SuspendLayout();
+        pnlDimRangeTab2.SuspendLayout();
+        gbOtherOptionsTab2.SuspendLayout();
+        pnlDateSelectionTab2.SuspendLayout();
+        ((ISupportInitialize)dtpFromTab2).BeginInit();
+        ((ISupportInitialize)dtpToTab2).BeginInit();
+        tabReqReport.SuspendLayout();
+        pnlReqRep.SuspendLayout();
+        gpReqRep.SuspendLayout();
+        pnlDimRangeTab3.SuspendLayout();
+        pnlDateReqRep.SuspendLayout();
+        ((ISupportInitialize)dpFromReqRep).BeginInit();
+        ((ISupportInitialize)dpToReqRep).BeginInit();
+        tabFedRep.SuspendLayout();
+        pnlFedRpt.SuspendLayout();
+        groupBox1.SuspendLayout();
+        ((ISupportInitialize)dpReportDateTab3).BeginInit();
+        ((ISupportInitialize)dtpToTab3).BeginInit();
+        ((ISupportInitialize)dtpFromTab3).BeginInit();
+        gbBudgetIndirectCostTab3.SuspendLayout();
+        gbIndirectCostTab3.SuspendLayout();
+        tabBoldCode.SuspendLayout();
+        pnlBoldCode.SuspendLayout();
+        gbBoldLimitingDateTab4.SuspendLayout();
+        ((ISupportInitialize)dtpBoldLimitDateTab4).BeginInit();
+        tabBudgetReport.SuspendLayout();
+        pnlBudgetReport.SuspendLayout();
+        gbLevelOptionsTab5.SuspendLayout();
+        gbObject100200OptionsTab5.SuspendLayout();
+        tabEncumbranceBoardApproval.SuspendLayout();
+        pnlEncumBoardApp.SuspendLayout();
+        gbChangeOrderTab6.SuspendLayout();
+        ((ISupportInitialize)dtpMinPODateChngOrderTab6).BeginInit();
+        pnlChngOrderdatesTab6.SuspendLayout();
+        ((ISupportInitialize)dtpToChngOrderTab6).BeginInit();
+        ((ISupportInitialize)dtpFromChngOrderTab6).BeginInit();
+        gbMaxMinTaxTab6.SuspendLayout();
+        pnlPONumSelectionTab6.SuspendLayout();
+        pnlDateSelectionTab6.SuspendLayout();
+        ((ISupportInitialize)dtpToTab6).BeginInit();
+        ((ISupportInitialize)dtpFromTab6).BeginInit();
+        gbOtherOptionsTab6.SuspendLayout();
+        tabCodeSummary.SuspendLayout();
+        pnlCodeSummary.SuspendLayout();
+        pnlTab7DateRange.SuspendLayout();
+        ((ISupportInitialize)dtpTab7From).BeginInit();
+        ((ISupportInitialize)dtpTab7To).BeginInit();
+        gbReportOptionsTab7.SuspendLayout();
+        tabAPSigReg.SuspendLayout();
+        pnlAPSigReg.SuspendLayout();
+        pnlPORangeTab8.SuspendLayout();
+        tabMonthSummary.SuspendLayout();
+        pnlMonthlySummary.SuspendLayout();
+        ((ISupportInitialize)dtpFromTab9).BeginInit();
+        ((ISupportInitialize)dtpToTab9).BeginInit();
+        tabExpenditureComparisons.SuspendLayout();
+        gbExpendComparison.SuspendLayout();
+        gbFiscalYearsTab11.SuspendLayout();
+        ((ISupportInitialize)flxFiscalYearsTab11).BeginInit();
+        pnlDateTab11.SuspendLayout();
+        ((ISupportInitialize)dpFromTab11).BeginInit();
+        ((ISupportInitialize)dpToTab11).BeginInit();
+        pnlDimRangeTab11.SuspendLayout();
+        tabCostPerProgram.SuspendLayout();
+        pnlCostPerProgram.SuspendLayout();
+        pnlProgressTab10.SuspendLayout();
+        tablessControlSelection.SuspendLayout();
+        SuspendLayout();
+
+        // cboFY
+        cboFY.DropDownStyle = ComboBoxStyle.DropDownList;
+        cboFY.FlatStyle = FlatStyle.Flat;
+        cboFY.FormattingEnabled = true;
+        cboFY.Location = new Point(12, 94);
+        cboFY.Name = "cboFY";
+        cboFY.Size = new Size(121, 28);
+        cboFY.TabIndex = 0;
+        c1ThemeController1.SetTheme(cboFY, "(default)");
+        cboFY.SelectedIndexChanged += new EventHandler(cboFY_SelectedIndexChanged);
+
+        // lblFYInfo
+        lblFYInfo.AutoSize = true;
+        lblFYInfo.Font = new Font("Segoe UI", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        lblFYInfo.Location = new Point(8, 70);
+        lblFYInfo.Name = "lblFYInfo";
+        lblFYInfo.Size = new Size(86, 20);
+        lblFYInfo.TabIndex = 1;
+        lblFYInfo.Text = "Fiscal Year:";
+        c1ThemeController1.SetTheme(lblFYInfo, "(default)");
+
+        // lblReportSelectionInfo
+        lblReportSelectionInfo.AutoSize = true;
+        lblReportSelectionInfo.Font = new Font("Segoe UI", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        lblReportSelectionInfo.Location = new Point(8, 152);
+        lblReportSelectionInfo.Name = "lblReportSelectionInfo";
+        lblReportSelectionInfo.Size = new Size(128, 20);
+        lblReportSelectionInfo.TabIndex = 8;
+        lblReportSelectionInfo.Text = "Report Selection:";
+        c1ThemeController1.SetTheme(lblReportSelectionInfo, "(default)");
+
+        // lblReportName
+        lblReportName.BackColor = SystemColors.ControlDark;
+        lblReportName.FlatStyle = FlatStyle.Flat;
+        lblReportName.Font = new Font("Segoe UI", 14.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        lblReportName.ForeColor = Color.White;
+        lblReportName.Location = new Point(288, 15);
+        lblReportName.Name = "lblReportName";
+        lblReportName.Size = new Size(801, 29);
+        lblReportName.TabIndex = 3;
+        lblReportName.Text = "Report Name Coincides with Selected Report in CLB Reports";
+        lblReportName.TextAlign = ContentAlignment.MiddleCenter;
+
+        // btnPrint
+        btnPrint.Location = new Point(12, 527);
+        btnPrint.Name = "btnPrint";
+        btnPrint.Size = new Size(265, 45);
+        btnPrint.TabIndex = 9;
+        btnPrint.Text = "Preview Report";
+        c1ThemeController1.SetTheme(btnPrint, "(default)");
+        btnPrint.UseVisualStyleBackColor = true;
+        btnPrint.Click += new EventHandler(btnPrint_Click);
+
+        // mnuOptionsDocs
+        mnuOptionsDocs.ImageScalingSize = new Size(20, 20);
+        mnuOptionsDocs.Items.AddRange(new ToolStripItem[] { mnuAuditPackageSubMenu, mnuSupportingDocsScreen });
+        mnuOptionsDocs.Name = "mnuOptionsDocs";
+        mnuOptionsDocs.Size = new Size(258, 48);
+        c1ThemeController1.SetTheme(mnuOptionsDocs, "(default)");
+
+        // mnuAuditPackageSubMenu
+        mnuAuditPackageSubMenu.DropDownItems.AddRange(new ToolStripItem[] { mnuAuditPackageALLPO, mnuAuditPackageOnlyOnesWithDocumentation });
+        mnuAuditPackageSubMenu.Name = "mnuAuditPackageSubMenu";
+        mnuAuditPackageSubMenu.Size = new Size(257, 22);
+        mnuAuditPackageSubMenu.Text = "Create Document Package";
+
+        // mnuAuditPackageALLPO
+        mnuAuditPackageALLPO.Name = "mnuAuditPackageALLPO";
+        mnuAuditPackageALLPO.Size = new Size(425, 22);
+        mnuAuditPackageALLPO.Text = "Create with ALL PO's in Fed Reporting Range";
+        mnuAuditPackageALLPO.Click += new EventHandler(mnuAuditPackageALLPO_Click);
+
+        // mnuAuditPackageOnlyOnesWithDocumentation
+        mnuAuditPackageOnlyOnesWithDocumentation.Name = "mnuAuditPackageOnlyOnesWithDocumentation";
+        mnuAuditPackageOnlyOnesWithDocumentation.Size = new Size(425, 22);
+        mnuAuditPackageOnlyOnesWithDocumentation.Text = "Create with PO's that have Documentation in Fed Reporting Range";
+        mnuAuditPackageOnlyOnesWithDocumentation.Click += new EventHandler(mnuAuditPackageOnlyOnesWithDocumentation_Click);
+
+        // mnuSupportingDocsScreen
+        mnuSupportingDocsScreen.Name = "mnuSupportingDocsScreen";
+        mnuSupportingDocsScreen.Size = new Size(257, 22);
+        mnuSupportingDocsScreen.Text = "Supporting Documentation Screen";
+        mnuSupportingDocsScreen.Click += new EventHandler(mnuSupportingDocsScreen_Click);
+
+        // tabFinancialAnalysis
+        tabFinancialAnalysis.Controls.Add(pnlFinancialAnalysis);
+        tabFinancialAnalysis.Location = new Point(4, 29);
+        tabFinancialAnalysis.Name = "tabFinancialAnalysis";
+        tabFinancialAnalysis.Padding = new Padding(3);
+        tabFinancialAnalysis.Size = new Size(967, 604);
+        tabFinancialAnalysis.TabIndex = 0;
+        tabFinancialAnalysis.Text = "Fin-Analysis";
+        c1ThemeController1.SetTheme(tabFinancialAnalysis, "(default)");
+
+        // pnlFinancialAnalysis
+        pnlFinancialAnalysis.Controls.Add(chkAllTypesTab0);
+        pnlFinancialAnalysis.Controls.Add(chkSelTypesTab0);
+        pnlFinancialAnalysis.Controls.Add(cboSelectedTypesTab0);
+        pnlFinancialAnalysis.Controls.Add(lblTipTab0);
+        pnlFinancialAnalysis.Controls.Add(lblMessageTab0);
+        pnlFinancialAnalysis.Controls.Add(btnReset);
+        pnlFinancialAnalysis.Controls.Add(pnlCondensedOptsTab0);
+        pnlFinancialAnalysis.Controls.Add(gbDimsTab0);
+        pnlFinancialAnalysis.Controls.Add(lblAppropTab0);
+        pnlFinancialAnalysis.Controls.Add(pnlDimRangeTab0);
+        pnlFinancialAnalysis.Controls.Add(lblDimFieldsValuesInfoTab0);
+        pnlFinancialAnalysis.Controls.Add(rbCondFinancialTab0);
+        pnlFinancialAnalysis.Controls.Add(rbDetailFinancialTab0);
+        pnlFinancialAnalysis.Controls.Add(pnlDateSelectionTab0);
+        pnlFinancialAnalysis.Location = new Point(5, 2);
+        pnlFinancialAnalysis.Name = "pnlFinancialAnalysis";
+        pnlFinancialAnalysis.Size = new Size(801, 605);
+        pnlFinancialAnalysis.TabIndex = 23;
+        c1ThemeController1.SetTheme(pnlFinancialAnalysis, "(default)");
+
+        // lblTipTab0
+        lblTipTab0.AutoSize = true;
+        lblTipTab0.Font = new Font("Segoe UI Semibold", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        lblTipTab0.ForeColor = Color.Blue;
+        lblTipTab0.Location = new Point(537, 351);
+        lblTipTab0.Name = "lblTipTab0";
+        lblTipTab0.Size = new Size(37, 21);
+        lblTipTab0.TabIndex = 73;
+        lblTipTab0.Text = "Tip:";
+
+        // lblMessageTab0
+        lblMessageTab0.Font = new Font("Segoe UI Semibold", 12F, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0);
+        lblMessageTab0.Location = new Point(580, 351);
+        lblMessageTab0.Name = "lblMessageTab0";
+        lblMessageTab0.Size = new Size(204, 77);
+        lblMessageTab0.TabIndex = 74;
+        lblMessageTab0.Text = "Pending Payments are not included in expenditure totals for this report.";
+        c1ThemeController1.SetTheme(lblMessageTab0, "(default)");
+
+        // btnReset
+        btnReset.Location = new Point(57, 275);
+        btnReset.Name = "btnReset";
+        btnReset.Size = new Size(282, 33);
+        btnReset.TabIndex = 25;
+        btnReset.Text = "Reset Selection";
+        c1ThemeController1.SetTheme(btnReset, "(default)");
+        btnReset.UseVisualStyleBackColor = true;
+        btnReset.Click += new EventHandler(btnReset_Click);
+
+        // pnlCondensedOptsTab0
+        pnlCondensedOptsTab0.Controls.Add(cboDescrCondensedTab0);
+        pnlCondensedOptsTab0.Controls.Add(cbSuppress0AmountTab0);
+        pnlCondensedOptsTab0.Location = new Point(447, 211);
+        pnlCondensedOptsTab0.Name = "pnlCondensedOptsTab0";
+        pnlCondensedOptsTab0.Size = new Size(292, 74);
+        pnlCondensedOptsTab0.TabIndex = 24;
+        c1ThemeController1.SetTheme(pnlCondensedOptsTab0, "(default)");
+        pnlCondensedOptsTab0.Visible = false;
+
+        // cboDescrCondensedTab0
+        cboDescrCondensedTab0.DropDownStyle = ComboBoxStyle.DropDownList;
+        cboDescrCondensedTab0.FormattingEnabled = true;
+        cboDescrCondensedTab0.Items.AddRange(new object[] {
+            "Full Code Description",
+            "Project Description",
+            "Function Description",
+            "Object Description",
+            "Program Description",
+            "Subject Description",
+            "Job Class Description",
+            "Site Description"});
+        cboDescrCondensedTab0.Location = new Point(58, 33);
+        cboDescrCondensedTab0.Name = "cboDescrCondensedTab0";
+        cboDescrCondensedTab0.Size = new Size(216, 28);
+        cboDescrCondensedTab0.TabIndex = 22;
+        c1ThemeController1.SetTheme(cboDescrCondensedTab0, "(default)");
+
+        // cbSuppress0AmountTab0
+        cbSuppress0AmountTab0.AutoSize = true;
+        cbSuppress0AmountTab0.Location = new Point(58, 3);
+        cbSuppress0AmountTab0.Name = "cbSuppress0AmountTab0";
+        cbSuppress0AmountTab0.Size = new Size(216, 24);
+        cbSuppress0AmountTab0.TabIndex = 21;
+        cbSuppress0AmountTab0.Text = "Hide 0 Dollar Journal Entries";
+        c1ThemeController1.SetTheme(cbSuppress0AmountTab0, "(default)");
+        cbSuppress0AmountTab0.UseVisualStyleBackColor = true;
+
+        // gbDimsTab0
+        gbDimsTab0.Controls.Add(flxDims);
+        gbDimsTab0.Controls.Add(btnDimDown);
+        gbDimsTab0.Controls.Add(btnDimUp);
+        gbDimsTab0.Location = new Point(57, 4);
+        gbDimsTab0.Name = "gbDimsTab0";
+        gbDimsTab0.Size = new Size(282, 293);
+        gbDimsTab0.TabIndex = 23;
+        gbDimsTab0.TabStop = false;
+        c1ThemeController1.SetTheme(gbDimsTab0, "(default)");
+
+        // flxDims
+        flxDims.AllowDragging = AllowDraggingEnum.None;
+        flxDims.AllowResizing = AllowResizingEnum.None;
+        flxDims.BackColor = SystemColors.Control;
+        flxDims.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.None;
+        flxDims.ColumnInfo = "3,1,0,0,0,-1,Columns:0{Visible:False;}\t1{Style:\"TextAlign:GeneralCenter;ImageAlign:CenterCenter;\";}\t";
+        flxDims.FocusRect = FocusRectEnum.None;
+        flxDims.Font = new Font("Segoe UI", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        flxDims.Location = new Point(13, 19);
+        flxDims.Name = "flxDims";
+        flxDims.Rows.Count = 9;
+        flxDims.Rows.Fixed = 0;
+        flxDims.ScrollBars = ScrollBars.Vertical;
+        flxDims.SelectionMode = SelectionModeEnum.Row;
+        flxDims.ShowThemedHeaders = ShowThemedHeadersEnum.Rows;
+        flxDims.Size = new Size(225, 260);
+        flxDims.StyleInfo = resources.GetString("flxDims.StyleInfo");
+        flxDims.TabIndex = 26;
+        flxDims.DoubleClick += new EventHandler(flxDims_DoubleClick);
+
+        // btnDimDown
+        btnDimDown.Image = (Image)resources.GetObject("btnDimDown.Image");
+        btnDimDown.Location = new Point(244, 156);
+        btnDimDown.Name = "btnDimDown";
+        btnDimDown.Size = new Size(38, 60);
+        btnDimDown.TabIndex = 6;
+        c1ThemeController1.SetTheme(btnDimDown, "(default)");
+        btnDimDown.UseVisualStyleBackColor = true;
+        btnDimDown.Click += new EventHandler(btnDimDown_Click);
+
+        // btnDimUp
+        btnDimUp.Image = (Image)resources.GetObject("btnDimUp.Image");
+        btnDimUp.Location = new Point(244, 79);
+        btnDimUp.Name = "btnDimUp";
+        btnDimUp.Size = new Size(38, 60);
+        btnDimUp.TabIndex = 5;
+        c1ThemeController1.SetTheme(btnDimUp, "(default)");
+        btnDimUp.UseVisualStyleBackColor = true;
+        btnDimUp.Click += new EventHandler(btnDimUp_Click);
+
+        // lblAppropTab0
+        lblAppropTab0.BackColor = Color.Lime;
+        lblAppropTab0.FlatStyle = FlatStyle.Popup;
+        lblAppropTab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        lblAppropTab0.Location = new Point(580, 444);
+        lblAppropTab0.Name = "lblAppropTab0";
+        lblAppropTab0.Size = new Size(204, 90);
+        lblAppropTab0.TabIndex = 19;
+        lblAppropTab0.Text = "Appropriated Amounts will not be printed due to range in non budgeted dimensions.";
+        lblAppropTab0.TextAlign = ContentAlignment.MiddleCenter;
+        lblAppropTab0.Visible = false;
+
+        // pnlDimRangeTab0
+        pnlDimRangeTab0.Controls.Add(dim9Tab0);
+        pnlDimRangeTab0.Controls.Add(dim8Tab0);
+        pnlDimRangeTab0.Controls.Add(dim7Tab0);
+        pnlDimRangeTab0.Controls.Add(dim6Tab0);
+        pnlDimRangeTab0.Controls.Add(dim5Tab0);
+        pnlDimRangeTab0.Controls.Add(dim4Tab0);
+        pnlDimRangeTab0.Controls.Add(dim3Tab0);
+        pnlDimRangeTab0.Controls.Add(dim2Tab0);
+        pnlDimRangeTab0.Controls.Add(dim1Tab0);
+        pnlDimRangeTab0.Controls.Add(txtDim9ToTab0);
+        pnlDimRangeTab0.Controls.Add(txtDim8ToTab0);
+        pnlDimRangeTab0.Controls.Add(txtDim7ToTab0);
+        pnlDimRangeTab0.Controls.Add(txtDim6ToTab0);
+        pnlDimRangeTab0.Controls.Add(txtDim5ToTab0);
+        pnlDimRangeTab0.Controls.Add(txtDim4ToTab0);
+        pnlDimRangeTab0.Controls.Add(txtDim3ToTab0);
+        pnlDimRangeTab0.Controls.Add(txtDim2ToTab0);
+        pnlDimRangeTab0.Controls.Add(lblTo9Tab0);
+        pnlDimRangeTab0.Controls.Add(lblTo8Tab0);
+        pnlDimRangeTab0.Controls.Add(lblTo7Tab0);
+        pnlDimRangeTab0.Controls.Add(lblTo6Tab0);
+        pnlDimRangeTab0.Controls.Add(lblTo5Tab0);
+        pnlDimRangeTab0.Controls.Add(lblTo4Tab0);
+        pnlDimRangeTab0.Controls.Add(lblTo3Tab0);
+        pnlDimRangeTab0.Controls.Add(lblTo2Tab0);
+        pnlDimRangeTab0.Location = new Point(37, 444);
+        pnlDimRangeTab0.Name = "pnlDimRangeTab0";
+        pnlDimRangeTab0.Size = new Size(551, 128);
+        pnlDimRangeTab0.TabIndex = 18;
+        c1ThemeController1.SetTheme(pnlDimRangeTab0, "(default)");
+
+        // dim9Tab0
+        dim9Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim9Tab0.Location = new Point(479, 3);
+        dim9Tab0.Margin = new Padding(0);
+        dim9Tab0.MaxLength = 3;
+        dim9Tab0.Name = "dim9Tab0";
+        dim9Tab0.Size = new Size(50, 60);
+        dim9Tab0.TabIndex = 69;
+
+        // dim8Tab0
+        dim8Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim8Tab0.Location = new Point(422, 3);
+        dim8Tab0.Margin = new Padding(0);
+        dim8Tab0.MaxLength = 3;
+        dim8Tab0.Name = "dim8Tab0";
+        dim8Tab0.Size = new Size(50, 60);
+        dim8Tab0.TabIndex = 67;
+
+        // dim7Tab0
+        dim7Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim7Tab0.Location = new Point(365, 3);
+        dim7Tab0.Margin = new Padding(0);
+        dim7Tab0.MaxLength = 4;
+        dim7Tab0.Name = "dim7Tab0";
+        dim7Tab0.Size = new Size(50, 60);
+        dim7Tab0.TabIndex = 65;
+
+        // dim6Tab0
+        dim6Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim6Tab0.Location = new Point(308, 3);
+        dim6Tab0.Margin = new Padding(0);
+        dim6Tab0.MaxLength = 3;
+        dim6Tab0.Name = "dim6Tab0";
+        dim6Tab0.Size = new Size(50, 60);
+        dim6Tab0.TabIndex = 63;
+
+        // dim5Tab0
+        dim5Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim5Tab0.Location = new Point(252, 3);
+        dim5Tab0.Margin = new Padding(0);
+        dim5Tab0.MaxLength = 3;
+        dim5Tab0.Name = "dim5Tab0";
+        dim5Tab0.Size = new Size(50, 60);
+        dim5Tab0.TabIndex = 61;
+
+        // dim4Tab0
+        dim4Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim4Tab0.Location = new Point(194, 3);
+        dim4Tab0.Margin = new Padding(0);
+        dim4Tab0.MaxLength = 4;
+        dim4Tab0.Name = "dim4Tab0";
+        dim4Tab0.Size = new Size(50, 60);
+        dim4Tab0.TabIndex = 59;
+
+        // dim3Tab0
+        dim3Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim3Tab0.Location = new Point(137, 3);
+        dim3Tab0.Margin = new Padding(0);
+        dim3Tab0.MaxLength = 3;
+        dim3Tab0.Name = "dim3Tab0";
+        dim3Tab0.Size = new Size(50, 60);
+        dim3Tab0.TabIndex = 57;
+
+        // dim2Tab0
+        dim2Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim2Tab0.Location = new Point(79, 3);
+        dim2Tab0.Margin = new Padding(0);
+        dim2Tab0.MaxLength = 2;
+        dim2Tab0.Name = "dim2Tab0";
+        dim2Tab0.Size = new Size(50, 60);
+        dim2Tab0.TabIndex = 55;
+
+        // dim1Tab0
+        dim1Tab0.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        dim1Tab0.Location = new Point(22, 3);
+        dim1Tab0.Margin = new Padding(0);
+        dim1Tab0.MaxLength = 1;
+        dim1Tab0.Name = "dim1Tab0";
+        dim1Tab0.Size = new Size(50, 60);
+        dim1Tab0.TabIndex = 54;
+
+        // txtDim9ToTab0
+        txtDim9ToTab0.Location = new Point(479, 88);
+        txtDim9ToTab0.MaxLength = 3;
+        txtDim9ToTab0.Name = "txtDim9ToTab0";
+        txtDim9ToTab0.Size = new Size(51, 27);
+        txtDim9ToTab0.TabIndex = 70;
+        txtDim9ToTab0.TextAlign = HorizontalAlignment.Center;
+        c1ThemeController1.SetTheme(txtDim9ToTab0, "(default)");
+        txtDim9ToTab0.Visible = false;
+
+        InitializeComponentPart2();
+        InitializeComponentPart3();
+        InitializeComponentPart4();
+        InitializeComponentPart5();
+        InitializeComponentPart6();
+        InitializeComponentPart7();
+    }
+    #endregion
+
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace C1.Util.Licensing
+{
+    /// <summary>
+    /// Applies to any target, at most once, and is not inherited.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.All, Inherited = false)]
+    internal sealed class C1AboutNameAttribute : Attribute
+    {
+        private string _aboutName;
+        public C1AboutNameAttribute(string aboutName)
+        {
+            _aboutName = aboutName;
+        }
+        public string AboutName
+        {
+            get { return _aboutName; }
+        }
+    }
+}

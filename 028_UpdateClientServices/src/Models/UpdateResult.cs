@@ -1,0 +1,8 @@
+namespace UpdateClient.Services.Models
+{
+    public class UpdateResult
+    {
+        public SuccessCode SuccessCode { get; set; }
+        public string Message { get; set; }
+    }
+}
