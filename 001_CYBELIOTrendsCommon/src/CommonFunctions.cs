@@ -7,7 +7,7 @@ namespace CYBELIO.Trends.Common
     {
         /// <summary>
         /// Fiscal year `year` starts July 1 of year-1; e.g. 2024 starts 7/1/2023 00:00:00 and ends
-        /// 6/30/2024 23:59:59. A year of zero or less returns false.
+        /// 6/30/2024 23:59:59. A year of zero or less, or a date outside those bounds, returns false.
         /// </summary>
         public static bool CheckDateInFiscalYear(int year, DateTime date)
         {
@@ -20,7 +20,7 @@ namespace CYBELIO.Trends.Common
                 // counts.
                 var endDate = startDate.AddYears(1).AddSeconds(-1);
 
-                return (date <= endDate);
+                return (date >= startDate && date <= endDate);
             }
             catch (Exception)
             {

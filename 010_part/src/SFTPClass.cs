@@ -1,10 +1,10 @@
 using Renci.SshNet;
 using Renci.SshNet.Common;
 using Renci.SshNet.Sftp;
+using CYBELIO.Utils.Encryption;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Renci.SshNet.Async;
 using System.Threading;
 using System.Threading.Tasks;
 using System.IO;
@@ -150,7 +150,7 @@ public class SFTPClass : IDisposable
 
                 using (Stream fileStream = System.IO.File.OpenWrite(filePathLocal))
                 {
-                    await sftp.DownloadAsync(FTPDirectoryPath + AppendFTPDirectory + "//" + fileName, fileStream);
+                    await sftp.DownloadFileAsync(FTPDirectoryPath + AppendFTPDirectory + "//" + fileName, fileStream, cancel);
                 }
                 sftp.Disconnect();
             }
@@ -238,7 +238,7 @@ public class SFTPClass : IDisposable
                 sftp.ChangeDirectory(FTPDirectoryPath + AppendFTPDirectory + "//");
                 using (Stream fileStream = System.IO.File.OpenRead(filePathLocal))
                 {
-                    await sftp.UploadAsync(fileStream, fileNameRemote);
+                    await sftp.UploadFileAsync(fileStream, fileNameRemote, cancel);
                 }
                 sftp.Disconnect();
 

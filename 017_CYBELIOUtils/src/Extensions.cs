@@ -24,14 +24,14 @@ namespace CYBELIO.Utils
         /// stops repainting during bulk updates. Each call must be paired with ResumePaint, or the
         /// control stays frozen. Reading Handle creates the window if it does not exist yet.
         /// </summary>
-        public static void SuspendPaint(Control ctrl)
+        public static void SuspendPaint(this Control ctrl)
         {
             Message m = Message.Create(ctrl.Handle, WM_SETREDRAW, IntPtr.Zero, IntPtr.Zero);
             var window = NativeWindow.FromHandle(ctrl.Handle);
             window.DefWndProc(ref m);
         }
 
-        public static void ResumePaint(Control ctrl)
+        public static void ResumePaint(this Control ctrl)
         {
             // wParam 1 turns redrawing back on, but changes made while suspended are not drawn
             // until the Invalidate below.
@@ -50,7 +50,7 @@ namespace CYBELIO.Utils
         /// properties because DataTable columns cannot be of Nullable type; null values become
         /// DBNull.
         /// </summary>
-        public static DataTable ToDataTable<T>(IList<T> data)
+        public static DataTable ToDataTable<T>(this IList<T> data)
         {
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(typeof(T));
             DataTable table = new DataTable();
@@ -68,7 +68,7 @@ namespace CYBELIO.Utils
         }
 
         // Convert IEnumerable list to DataTable
-        public static DataTable ToDataTable<T>(IEnumerable<T> data)
+        public static DataTable ToDataTable<T>(this IEnumerable<T> data)
         {
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(typeof(T));
             DataTable table = new DataTable();
@@ -89,7 +89,7 @@ namespace CYBELIO.Utils
         /// <summary>
         /// Throws if a cell in the column holds a non-string value; DBNull cells come back as null.
         /// </summary>
-        public static string[] ColumnToStringArray(DataTable dataTable, int columnIndex)
+        public static string[] ColumnToStringArray(this DataTable dataTable, int columnIndex)
         {
             var valueList = dataTable.AsEnumerable()
                    .Select(row => new { nama = row.Field<string>(columnIndex) })
@@ -135,7 +135,7 @@ namespace CYBELIO.Utils
         /// Walks up from the control's parent and returns the nearest ancestor of type T, or null
         /// when none exists; the control itself is never checked.
         /// </summary>
-        public static T FindImmediateParentOfType<T>(Control control) where T : Control
+        public static T FindImmediateParentOfType<T>(this Control control) where T : Control
         {
             T parentWindow = default(T);
             var parent = control.Parent;
@@ -155,7 +155,7 @@ namespace CYBELIO.Utils
         /// With recursive set, direct children come first and then, depth first, the matches inside
         /// each child that has children.
         /// </summary>
-        public static IEnumerable<T> ControlsOfType<T>(Control control, bool recursive = true) where T : Control
+        public static IEnumerable<T> ControlsOfType<T>(this Control control, bool recursive = true) where T : Control
         {
             List<T> listBoxControlContainer = new List<T>();
 
@@ -178,7 +178,7 @@ namespace CYBELIO.Utils
         /// and Enabled. The exact-type checks mean subclasses of these controls are treated like
         /// any other control.
         /// </summary>
-        public static void SetEnabled(Control.ControlCollection Controls, bool Enabled, bool Recursive = true)
+        public static void SetEnabled(this Control.ControlCollection Controls, bool Enabled, bool Recursive = true)
         {
             foreach (Control C in Controls)
             {
@@ -221,7 +221,7 @@ namespace CYBELIO.Utils
             }
         }
 
-        public static bool ToXmlFile(object obj, string Path)
+        public static bool ToXmlFile(this object obj, string Path)
         {
             try
             {
@@ -241,7 +241,7 @@ namespace CYBELIO.Utils
             }
         }
 
-        public static string ToXmlString(object obj)
+        public static string ToXmlString(this object obj)
         {
             try
             {
@@ -295,7 +295,7 @@ namespace CYBELIO.Utils
             }
         }
 
-        public static T FromXmlString<T>(string data)
+        public static T FromXmlString<T>(this string data)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(T));
             // The "False" failure marker from ToXmlString gives the default value of T.
@@ -312,7 +312,7 @@ namespace CYBELIO.Utils
         }
 
         // string contains any values of characters
-        public static bool ContainsAny(string thisString, string[] characters)
+        public static bool ContainsAny(this string thisString, string[] characters)
         {
             // Null or empty entries are skipped, because every string contains the empty string.
             foreach (var character in characters)
@@ -323,7 +323,7 @@ namespace CYBELIO.Utils
             return false;
         }
         // string equals any one value
-        public static bool EqualsAny(string thisString, string[] strings)
+        public static bool EqualsAny(this string thisString, string[] strings)
         {
             foreach (var str in strings)
                 if (thisString.Equals(str))
@@ -333,7 +333,7 @@ namespace CYBELIO.Utils
         }
 
         // This function below will return arr of binaries from any class objects.
-        public static byte[] Object2ByteArray<T>(T o)
+        public static byte[] Object2ByteArray<T>(this T o)
         {
             MemoryStream ms = new MemoryStream();
             BinaryFormatter bf = new BinaryFormatter();
@@ -345,7 +345,7 @@ namespace CYBELIO.Utils
         /// Deserializes with BinaryFormatter, which restores whatever types the byte stream names,
         /// so the bytes should come only from Object2ByteArray.
         /// </summary>
-        public static T ByteArray2Object<T>(byte[] b)
+        public static T ByteArray2Object<T>(this byte[] b)
         {
             MemoryStream ms = new MemoryStream(b);
             BinaryFormatter bf = new BinaryFormatter();
@@ -357,7 +357,7 @@ namespace CYBELIO.Utils
         /// <summary>
         /// Exceptions thrown by the action are swallowed, so callers get no sign of failure.
         /// </summary>
-        public static void InvokeIfRequired(ISynchronizeInvoke obj, MethodInvoker action)
+        public static void InvokeIfRequired(this ISynchronizeInvoke obj, MethodInvoker action)
         {
             if (obj == null)
                 return;
@@ -386,7 +386,7 @@ namespace CYBELIO.Utils
         /// <param name="Control">The <see cref="System.Windows.Forms.Control"/> that works as the target for the action.</param>
         /// <param name="Method">The method to perform on the UI thread of a control.</param>
         /// <param name="Parameters">Parameters to pass to the action.</param>
-        public static void InvokeIfRequired(Control Control, Delegate Method, params object[] Parameters)
+        public static void InvokeIfRequired(this Control Control, Delegate Method, params object[] Parameters)
         {
             // Sanitize method invocation
             if (Parameters == null || Parameters.Length == 0)
@@ -406,7 +406,7 @@ namespace CYBELIO.Utils
         /// Keeps the first item for each key and keeps the source order. Evaluation is deferred, so
         /// keySelector runs during enumeration.
         /// </summary>
-        public static IEnumerable<TSource> DistinctBy<TSource, TKey>(IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
+        public static IEnumerable<TSource> DistinctBy<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
         {
             HashSet<TKey> hashSet = new HashSet<TKey>();
             foreach (TSource type in source)
@@ -417,7 +417,7 @@ namespace CYBELIO.Utils
             }
         }
 
-        public static double Median(IEnumerable<double> values)
+        public static double Median(this IEnumerable<double> values)
         {
             // The source is enumerated several times below, so a one-shot or changing sequence
             // gives wrong results.
@@ -445,7 +445,7 @@ namespace CYBELIO.Utils
         /// <summary>
         /// Projects each element to a double and takes the median; an empty source throws as above.
         /// </summary>
-        public static double Median<T>(IEnumerable<T> values, Func<T, double> selector)
+        public static double Median<T>(this IEnumerable<T> values, Func<T, double> selector)
         {
             return Median(from element in values
                           select selector(element));

@@ -1,6 +1,7 @@
 using System;
 using UpdateClient.Services.Models;
 using UpdaterApi.Dto;
+using UpdaterApi.Dto.Enums;
 
 namespace UpdateClient.Services
 {
@@ -10,12 +11,12 @@ namespace UpdateClient.Services
         {
             return productId switch
             {
-                (int)BuildList.Activity => "Activity",
-                (int)BuildList.Treasury => "Treasury",
-                (int)BuildList.Trends => "Trends",
-                (int)BuildList.DatabaseChanger => "DatabaseChanger",
-                (int)BuildList.BackupService => "BackupService",
-                (int)BuildList.Updater => "Updater",
+                (int)Products.Activity => "Activity",
+                (int)Products.Treasury => "Treasury",
+                (int)Products.Trends => "Trends",
+                (int)Products.DatabaseChanger => "DatabaseChanger",
+                (int)Products.BackupService => "BackupService",
+                (int)Products.Updater => "Updater",
                 _ => "Unknown",
             };
         }

@@ -8,6 +8,7 @@ using System.Timers;
 using UpdateClient.Services.Helpers;
 using UpdateClient.Services.Models;
 using UpdaterApi.Dto;
+using UpdaterApi.Dto.Enums;
 
 namespace UpdateClient.Services
 {
@@ -36,7 +37,7 @@ namespace UpdateClient.Services
 
         public async Task UpdateSelf(ILogger logger)
         {
-            IAppUpdater appUpdater = UpdaterFactory.GetUpdater((int)BuildList.Updater);
+            IAppUpdater appUpdater = UpdaterFactory.GetUpdater((int)Products.Updater);
             await appUpdater.UpdateAsync(_clientSettings, new(), logger);
         }
 
@@ -114,7 +115,7 @@ namespace UpdateClient.Services
                     return;
                 }
                 DownloadResult downloadResult = await ClientApiHelper.DownloadFile(latestBuild, savePath);
-                if (downloadResult.Status == DownloadStatus.DownloadFailedNotFound)
+                if (downloadResult.Status == DownloadStatus.NoUpdateAvailable)
                 {
                     UpdateProgress($"{_productName} is currently up to date.", 100);
                     _logger.Information("No update available.");

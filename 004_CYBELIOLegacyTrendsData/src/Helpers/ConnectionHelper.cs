@@ -1,4 +1,4 @@
-using CYBELIO.Trends.Utils;
+using CYBELIO.Utils;
 using Microsoft.Win32;
 using System;
 

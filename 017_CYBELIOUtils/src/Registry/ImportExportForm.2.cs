@@ -71,7 +71,7 @@ namespace CYBELIO.Utils.Registry
 
             try
             {
-                RegUtils.ExportOptions exportOptions = RecursiveCheckBox.Checked ? RegUtils.ExportOptions.Recursive : RegUtils.ExportOptions.Flat;
+                RegUtils.ExportOptions exportOptions = RecursiveCheckBox.Checked ? RegUtils.ExportOptions.Recursive : RegUtils.ExportOptions.None;
                 // The logic is inverted on purpose. An unchecked box keeps "%UserProfile%"
                 // unexpanded, which the tooltip says is the only form fit for re-import.
                 Microsoft.Win32.RegistryValueOptions valueOptions = ExpandVariablesCheckBox.Checked ? Microsoft.Win32.RegistryValueOptions.None : Microsoft.Win32.RegistryValueOptions.DoNotExpandEnvironmentNames;

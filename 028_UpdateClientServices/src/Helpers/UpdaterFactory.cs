@@ -1,3 +1,5 @@
+using UpdaterApi.Dto.Enums;
+
 namespace UpdateClient.Services.Helpers
 {
     public static class UpdaterFactory

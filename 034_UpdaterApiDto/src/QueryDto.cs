@@ -1,0 +1,6 @@
+namespace UpdaterApi.Dto
+{
+    public class QueryDto
+    {
+    }
+}
