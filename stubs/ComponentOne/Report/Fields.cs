@@ -1,0 +1,36 @@
+// Stand-in for the ComponentOne library: the report fields of C1.Win.FlexReport. Positions are in twips.
+using System.Collections.Generic;
+
+namespace C1.Win.FlexReport
+{
+    public class FieldBase
+    {
+        public string Name { get; set; }
+
+        public double Left { get; set; }
+
+        public double Width { get; set; }
+    }
+
+    public class TextField : FieldBase
+    {
+        public string Text { get; set; }
+
+        /// <summary>The value shown in place of Text, e.g. a string or an expression.</summary>
+        public object Value { get; set; }
+    }
+
+    public class ImageField : FieldBase
+    {
+        /// <summary>The image: an Image, or the bytes of one.</summary>
+        public object Picture { get; set; }
+    }
+
+    public class SubreportField : FieldBase
+    {
+        public C1FlexReport Subreport { get; set; } = new C1FlexReport();
+
+        /// <summary>Values handed to the subreport's parameters.</summary>
+        public List<object> ParameterValues { get; } = new List<object>();
+    }
+}
