@@ -300,7 +300,7 @@ namespace CYBELIO.Trends.Data
             }
         }
 
-        public static DocFolderResult GetDocsFolder(ExportFileType documentType, ValidationOptions ValidationOptions = ValidationOptions.OfflineWrite, InvalidPathOptions InvalidPathOptions = InvalidPathOptions.NoPathInvalidOption, string defaultOfflineFolder = "")
+        public static DocFolderResult GetDocsFolder(ExportFileType FileType = ExportFileType.OtherFileType, ValidationOptions ValidationOptions = ValidationOptions.OfflineWrite, InvalidPathOptions InvalidPathOptions = InvalidPathOptions.NoPathInvalidOption, string defaultOfflineFolder = "")
         {
             DocFolderResult Result = default;
             DocFolderResult GetDocsFolderRet = default;
@@ -316,7 +316,7 @@ namespace CYBELIO.Trends.Data
 
             // On a hosted session every folder except the log folder is built from the school
             // number, so a zero number stops here. Offline runs and log files skip this check.
-            if (GlobalVars.SysIdNum == 0 & !(documentType == ExportFileType.LogFiles) & IsOnCloud)
+            if (GlobalVars.SysIdNum == 0 & !(FileType == ExportFileType.LogFiles) & IsOnCloud)
             {
                 Information.Err().Raise(-2147219484, "modSettings.GetDocsFolder", "School number unavailable.");
             }
@@ -357,7 +357,7 @@ namespace CYBELIO.Trends.Data
                 else
                 {
                     // if working on cloud, set the path to exports directory
-                    switch (documentType)
+                    switch (FileType)
                     {
                         case ExportFileType.DimensionVerify:
                             s[0] = System.AppDomain.CurrentDomain.BaseDirectory;
@@ -413,7 +413,7 @@ namespace CYBELIO.Trends.Data
                 // isn't set, and only the PayrollReports case below uses it.
                 string sDocShareServerPath = GetSettingDB("Trends", "Settings", "ServerPath", "None");
                 bool bExcludedDocType = false;
-                switch (documentType)
+                switch (FileType)
                 {
                     case ExportFileType.OtherFileType:
                         if (string.IsNullOrEmpty(defaultOfflineFolder))
@@ -649,21 +649,21 @@ namespace CYBELIO.Trends.Data
             }
             else if (bValidateRead & bValidateWrite)
             {
-                if (modCommonAPI.HavePermission(sPath, modCommonAPI.FilePermission.FileRead) & modCommonAPI.HavePermission(sPath, modCommonAPI.FilePermission.FileWrite))
+                if (modCommonAPI.HavePermission(sPath, modCommonAPI.FilePermission.ReadPermission) & modCommonAPI.HavePermission(sPath, modCommonAPI.FilePermission.WritePermission))
                 {
                     Result = true;
                 }
             }
             else if (bValidateRead)
             {
-                if (modCommonAPI.HavePermission(sPath, modCommonAPI.FilePermission.FileRead))
+                if (modCommonAPI.HavePermission(sPath, modCommonAPI.FilePermission.ReadPermission))
                 {
                     Result = true;
                 }
             }
             else if (bValidateWrite)
             {
-                if (modCommonAPI.HavePermission(sPath, modCommonAPI.FilePermission.FileWrite))
+                if (modCommonAPI.HavePermission(sPath, modCommonAPI.FilePermission.WritePermission))
                 {
                     Result = true;
                 }

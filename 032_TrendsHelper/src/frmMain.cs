@@ -1,4 +1,4 @@
-using CYBELIO.Legacy.Trends.Common;
+using CYBELIO.Trends.Data;
 using CYBELIO.Legacy.Trends.Data.BLL;
 using CYBELIO.Legacy.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;

@@ -15,7 +15,6 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
 
 using CYBELIO.Utils.Encryption;
-using CYBELIO.Utils.SFTP;
 using CYBELIO.Trends.Utils;
 
 namespace CYBELIO.Trends.Data.BLL

@@ -4,7 +4,6 @@ using C1.C1Excel;
 using C1.Win.C1FlexGrid;
 using Dapper;
 
-using CYBELIO.Utils.SFTP;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Utils;
 using System.Diagnostics.CodeAnalysis;

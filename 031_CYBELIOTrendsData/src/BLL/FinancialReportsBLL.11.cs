@@ -1,16 +1,10 @@
 using CYBELIO.Trends.Data.DAL;
-using CYBELIO.Trends.Data.DTO;
-using CYBELIO.Trends.Data.Objects;
-using CYBELIO.Trends.Utils.Readers;
-using CYBELIO.Trends.Utils.Writers;
 using C1.C1Excel;
 using Dapper;
 using Serilog.Events;
 using System;
 using System.Diagnostics.Eventing.Reader;
 using System.Windows.Forms;
-using static CYBELIO.Trends.Data.BLL.HistoricalBalanceBLL;
-using static CYBELIO.Trends.Data.BLL.HistoricalBalanceBLL.LedgersDto;
 namespace CYBELIO.Trends.Data.BLL
 {
     public partial class FinancialReportsBLL : IDisposable

@@ -10,12 +10,12 @@ namespace CYBELIO.Trends.Data.BLL
     public partial class FinancialReportsBLL : IDisposable
 	{
         #region Helper Classes
-        public class CostPerProgramFilters
+        public partial class CostPerProgramFilters
         {
             public CostPerProgramFilters() { }
         }
         #endregion Helper Classes
-        public class CodeBasedExpenditureComparisonFilters
+        public partial class CodeBasedExpenditureComparisonFilters
         {
             public string GeneralLedgerMinMaxFilter { get; set; }
             public string ReportYear { get; set; }

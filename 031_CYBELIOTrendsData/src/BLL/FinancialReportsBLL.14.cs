@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using CYBELIO.Trends.Utils;
 using C1.C1Excel;
 using CYBELIO.Utils.Encryption;
-using CYBELIO.Utils.SFTP;
 
 namespace CYBELIO.Trends.Data.BLL
 {

@@ -12,8 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using static CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
-using static CYBELIO.Trends.Data.TrendsGlobals;
-using static CYBELIO.Trends.Data.Utilities.SqlServerForJobsUtils;
+using CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace CYBELIO.Trends.Data.BLL
 {

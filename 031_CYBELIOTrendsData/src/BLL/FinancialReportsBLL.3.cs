@@ -7,7 +7,6 @@ using Serilog;
 using C1.Win.C1FlexGrid;
 using C1.C1Excel;
 
-using Utils;
 using CYBELIO.Trends.Utils;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Common;

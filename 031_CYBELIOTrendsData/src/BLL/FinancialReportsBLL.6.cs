@@ -1,4 +1,3 @@
-using CYBELIO.Trends.Common.Models;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Utils;
 using System;

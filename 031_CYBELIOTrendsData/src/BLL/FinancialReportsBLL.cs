@@ -1,8 +1,6 @@
-using CYBELIO.Trends.Common.Logging.LogLevels;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Utils;
-using CYBELIO.Trends.Utils.Exceptions;
 using C1.Util.Licensing;
 using Dapper;
 using Serilog;

@@ -10,7 +10,6 @@ using System.IO;
 using System.IO.Compression;
 using System;
 using System.Text.RegularExpressions;
-using CYBELIO.Utils.SFTP;
 
 namespace CYBELIO.Trends.Data.BLL
 {
@@ -60,7 +59,7 @@ namespace CYBELIO.Trends.Data.BLL
                 if (model.FileStatus == DocStatus.FTPSite)
                 {
 
-                    using (var sftp = new SFTPClass(SFTPClass.LoginAs.ADPCTRENDS, SFTPClass.FTPDirectory.PO, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
+                    using (var sftp = new SFTPClass(SFTPClass.LoginAs.SupportingDocs, SFTPClass.FTPDirectory.TrendsSupportingdocsPurchaseOrders, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
                     {
                         // We downloaded the zip file from the FTP Site
                         await sftp.downloadFileSingleAsync(model.FileName, zipFileName, FiscalYear + "//" + DocumentNumber);
@@ -308,7 +307,7 @@ namespace CYBELIO.Trends.Data.BLL
                     Model.FileStatus = DocStatus.FTPSite;
                     // upload the zip'd files to the FTP Site with the following parameters: [PO.PurchasingNumber, File.FileName, and Zip.File
 
-                    using (var sftp = new SFTPClass(SFTPClass.LoginAs.ADPCTRENDS, SFTPClass.FTPDirectory.PO, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
+                    using (var sftp = new SFTPClass(SFTPClass.LoginAs.SupportingDocs, SFTPClass.FTPDirectory.TrendsSupportingdocsPurchaseOrders, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
                     {
                         // The upload call is not awaited, so the SFTP client can be disposed while
                         // the transfer is still running.
@@ -356,7 +355,7 @@ namespace CYBELIO.Trends.Data.BLL
             //if the current file is on the FTP site, we need to delete it from the site:
             if (model.FileStatus == DocStatus.FTPSite)
             {
-                using (var sftp = new SFTPClass(SFTPClass.LoginAs.ADPCTRENDS, SFTPClass.FTPDirectory.PO, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
+                using (var sftp = new SFTPClass(SFTPClass.LoginAs.SupportingDocs, SFTPClass.FTPDirectory.TrendsSupportingdocsPurchaseOrders, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
                 {
                     // The remote delete is not awaited either, and the database row is removed
                     // right after whether or not the remote file was deleted.

@@ -1,9 +1,7 @@
 using CYBELIO.Trends.Data.DAL;
-using CYBELIO.Trends.Data.GeneralHelperUtilities;
-using CYBELIO.Trends.Data.Interfaces;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.PayrollReportsModels;
+using static CYBELIO.Trends.Data.Models.PayrollReportsModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using Microsoft.SqlServer.Server;
 using Serilog;

@@ -1,5 +1,4 @@
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.Tools;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;
@@ -999,7 +998,7 @@ namespace CYBELIO.Trends.Data.BLL
                         DataTable dt = DataAccess.GetDataTableConnectPassed(
                                                sql,
                                                conn,
-                                               trans, parms: new string[] { "@po", PONum.ToString(), "@fy", FY.ToString(), "@fund", Fund.ToString() });
+                                               trans, sqlParameters: new string[] { "@po", PONum.ToString(), "@fy", FY.ToString(), "@fund", Fund.ToString() });
 
                         // Control-break loop: the inner while advances q through the run of rows
                         // for one account, summing 'N' rows into netAmount and all others into

@@ -1,7 +1,5 @@
 using CYBELIO.Trends.Data.DAL;
-using CYBELIO.Trends.Data.Exceptions;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Utils;
 using Serilog;
 using System;
 using System.Collections.Generic;

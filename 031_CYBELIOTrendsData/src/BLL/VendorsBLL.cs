@@ -1,5 +1,4 @@
 using CYBELIO.Trends.Data.DAL;
-using CYBELIO.Trends.Data.Exceptions;
 using CYBELIO.Trends.Data.Models;
 using Serilog;
 using System;

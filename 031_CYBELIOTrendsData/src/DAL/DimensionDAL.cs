@@ -1,14 +1,10 @@
-using CYBELIO.Trends.Common.Constants;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Utils.Converters;
 using Dapper;
 using Serilog;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
-using CYBELIO.Trends.CommLib;
-using static CYBELIO.Trends.Common.Constants.DataConstants;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 

@@ -1,7 +1,6 @@
 using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.PayableInvoices;
 using Dapper;
 using Serilog;
 using System;
@@ -722,7 +721,7 @@ namespace CYBELIO.Trends.Data.DAL
 				AND Cast(atran.DMV2_number as Integer) <> 60 
 			ORDER BY ACID_id_number";
             string val;
-            if (dimensionType == DimensionType.EXPENSE)
+            if (dimensionType == DimensionType.Expenditure)
             {
                 val = "E";
             }

@@ -1,4 +1,3 @@
-using Common;
 using Dapper;
 using Serilog;
 using System;

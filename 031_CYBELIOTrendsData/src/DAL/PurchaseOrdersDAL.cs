@@ -2247,7 +2247,7 @@ namespace CYBELIO.Trends.Data.DAL
             try
             {
                 using (BudgetBLL budget = new BudgetBLL(Logger, DataAccess, year))
-                    budget.AddEncumbranceAmount(accountId, amount, reload: true);
+                    budget.AddEncumbranceAmount(accountId, amount, account: true);
             }
             catch (Exception)
             {
@@ -2269,7 +2269,7 @@ namespace CYBELIO.Trends.Data.DAL
             try
             {
                 using (BudgetBLL budget = new BudgetBLL(Logger, DataAccess, year))
-                    budget.AddRequisitionAmount(accountId, amount, reload: true);
+                    budget.AddRequisitionAmount(accountId, amount, account: true);
             }
             catch (Exception)
             {

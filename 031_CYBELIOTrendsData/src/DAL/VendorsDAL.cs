@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using Dapper;
-using CYBELIO.Trends.Data.Entities;
 using System.Data;
 
 namespace CYBELIO.Trends.Data.DAL

@@ -5,7 +5,7 @@ namespace CYBELIO.Trends.Data.Enums
     /// </summary>
     public enum DimensionType
     {
-        DimensionType_Expenditure = 0,
-        DimensionType_Revenue = 1
+        Expenditure = 0,
+        Revenue = 1
     }
 }

@@ -1,4 +1,5 @@
 using CYBELIO.Trends.Data.TrendsGlobals;
+using CYBELIO.Utils.Encryption;
 using System;
 
 namespace CYBELIO.Trends.Data.Models

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using Serilog;
+using CYBELIO.Trends.Data;
 
 namespace CYBELIO.Trends.Common
 {

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CYBELIO.Trends.Business;
+using CYBELIO.Trends.Common;
+using CYBELIO.Trends.Common.Enums;
+using CYBELIO.Trends.Data;
+
+namespace Trends
+{
+    /// <summary>
+    /// The main window: a menu of the modules under the menu names that CYBELIO.Trends.Common declares.
+    /// </summary>
+    public class MainWindow : Form
+    {
+        /// <summary>
+        /// One menu entry: where it stands, what it opens and how the module is created.
+        /// </summary>
+        public class ModuleEntry
+        {
+            public string TopMenu, MidMenu, BtmMenu, Caption, StartupForm;
+            public TrendsModules Module;
+            public Func<IBusinessLogic, ITrendsModule> Create;
+        }
+
+        /// <summary>The modules in the build.</summary>
+        public static readonly List<ModuleEntry> Modules = new List<ModuleEntry>
+        {
+        };
+
+        readonly IBusinessLogic businessLogic;
+        readonly Dictionary<TrendsModules, ITrendsModule> openModules = new Dictionary<TrendsModules, ITrendsModule>();
+        public MenuStrip MainMenu { get; } = new MenuStrip();
+
+        public MainWindow(IBusinessLogic businessLogic)
+        {
+            this.businessLogic = businessLogic;
+            Text = "Trends";
+            Width = 900;
+            Height = 600;
+            foreach (var (name, caption) in new[] { (TopMenus.Applications, "&Applications"), (TopMenus.Reports, "&Reports"), (TopMenus.Utilities, "&Utilities"), (TopMenus.TrendsExit, "E&xit") })
+                MainMenu.Items.Add(new ToolStripMenuItem(caption) { Name = name });
+            MainMenu.Items[TopMenus.TrendsExit].Click += (s, e) => Close();
+            foreach (var entry in Modules)
+            {
+                var top = (ToolStripMenuItem)MainMenu.Items[entry.TopMenu];
+                var mid = top.DropDownItems[entry.MidMenu] as ToolStripMenuItem;
+                if (mid == null)
+                    top.DropDownItems.Add(mid = new ToolStripMenuItem(MidCaption(entry.MidMenu)) { Name = entry.MidMenu });
+                var item = new ToolStripMenuItem(entry.Caption) { Name = entry.BtmMenu ?? entry.MidMenu, Tag = entry };
+                item.Click += (s, e) => OpenModule(entry);
+                mid.DropDownItems.Add(item);
+            }
+            MainMenuStrip = MainMenu;
+            Controls.Add(MainMenu);
+            Load += async (s, e) => await StartUpAsync();
+        }
+
+        static string MidCaption(string midMenu) =>
+            typeof(MidMenus).GetFields().FirstOrDefault(f => (string)f.GetValue(null) == midMenu)?.Name ?? midMenu;
+
+        /// <summary>
+        /// What the data layer offers for start-up; with no server it takes its own error path.
+        /// </summary>
+        async System.Threading.Tasks.Task StartUpAsync()
+        {
+            try
+            {
+                await businessLogic.DataAccess.FillSystemVariablesADO();
+                Text = $"Trends {CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.SysIdCaption}".Trim();
+                await System.Threading.Tasks.Task.Run(() => new CheckDatabases(businessLogic.DataAccess, businessLogic.Logger).CheckTablesTrends());
+            }
+            catch (Exception ex)
+            {
+                businessLogic.Logger.Error(ex, "Start-up could not read the system variables.");
+            }
+        }
+
+        /// <summary>
+        /// Creates the module with the business logic and loads its startup form; ModuleClosing releases it.
+        /// </summary>
+        public ITrendsModule OpenModule(ModuleEntry entry)
+        {
+            try
+            {
+                var module = entry.Create(businessLogic);
+                openModules[entry.Module] = module;
+                module.ModuleClosing += (s, name) =>
+                {
+                    openModules.Remove(entry.Module);
+                    module.Dispose();
+                };
+                module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, entry.StartupForm, this));
+                return module;
+            }
+            catch (Exception ex)
+            {
+                businessLogic.Logger.Error(ex, "Module {Module} could not be loaded.", entry.Module);
+                MessageBox.Show(this, ex.Message, entry.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using CYBELIO.Trends.Business;
+using CYBELIO.Trends.Data;
+using Serilog;
+
+namespace Trends
+{
+    /// <summary>
+    /// Starts the program: the logger, the data layer and the business logic, then the main window.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static void Main()
+        {
+            Log.Logger = new LoggerConfiguration()
+                .WriteTo.File(Path.Combine(Path.GetTempPath(), "Trends", "Trends.log"))
+                .CreateLogger();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            using (var dataAccess = new DataAccess(Log.Logger))
+            {
+                var businessLogic = new BusinessLogic(Log.Logger, dataAccess);
+                Application.Run(new MainWindow(businessLogic));
+            }
+            Log.CloseAndFlush();
+        }
+    }
+}
