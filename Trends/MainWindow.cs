@@ -67,9 +67,16 @@ namespace Trends
         {
             try
             {
-                await businessLogic.DataAccess.FillSystemVariablesADO();
+                // Reading the connection string first sets the database name that the system variables need.
+                var dataAccess = businessLogic.DataAccess;
+                _ = dataAccess.ConnectionString;
+                await dataAccess.FillSystemVariablesADO();
                 Text = $"Trends {CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.SysIdCaption}".Trim();
-                await System.Threading.Tasks.Task.Run(() => new CheckDatabases(businessLogic.DataAccess, businessLogic.Logger).CheckTablesTrends());
+                await System.Threading.Tasks.Task.Run(() =>
+                {
+                    new CYBELIO.Trends.Common.CheckTables().CheckTablesTrends(dataAccess, businessLogic.Logger);
+                    new CheckDatabases(dataAccess, businessLogic.Logger).CheckTablesTrends();
+                });
             }
             catch (Exception ex)
             {

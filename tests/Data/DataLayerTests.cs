@@ -1,0 +1,125 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading.Tasks;
+using CYBELIO.Trends.Data;
+using CYBELIO.Trends.Data.BLL;
+using CYBELIO.Trends.Data.TrendsGlobals;
+using Microsoft.VisualBasic;
+using Xunit;
+
+namespace Tests.Data
+{
+    /// <summary>
+    /// The data layer's own rules that need no server. Settings are read and written offline
+    /// (Interaction.SaveSetting/GetSetting, under Mono the user's registry store).
+    /// </summary>
+    [Collection("TrendsSettings")]
+    public class DataLayerTests
+    {
+        [Theory]
+        [InlineData("O'Neil; Jr", "O\u2019Neil: Jr")]
+        [InlineData("a;b;c", "a:b:c")]
+        [InlineData("plain", "plain")]
+        public void ApostTestReplacesApostrophesAndSemicolons(string text, string expected)
+        {
+            string result = new DataAccess(null).ApostTest(text);
+            // Chr(146) is the right single quote of the Windows ANSI code page.
+            Assert.Equal(expected.Replace('\u2019', Strings.Chr(146)), result);
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        [InlineData(3)]
+        public async Task AsyncQueryRejectsIncompleteNameValuePairs(int count)
+        {
+            string[] parameters = new[] { "@Year", "2024", "@Fund" }.Take(count).ToArray();
+            IDataAccess dataAccess = new DataAccess(null);
+            var error = await Assert.ThrowsAsync<ArgumentException>(() => dataAccess.GetDataTableAsync("SELECT 1", parameters, 5));
+            Assert.Contains("parameter/value pairs", error.Message);
+        }
+
+        [Fact]
+        public void SettingsAreWrittenAndReadBackOffline()
+        {
+            modSettings.SaveSettingXml("TrendsTests", "Data", "Colour", "Blue");
+            Assert.Equal("Blue", modSettings.GetSettingXml("TrendsTests", "Data", "Colour", "None"));
+            Assert.Equal("Blue", modSettings.GetSettingDB("TrendsTests", "Data", "Colour"));
+            Assert.Equal("None", modSettings.GetSettingXml("TrendsTests", "Data", "Missing", "None"));
+
+            // A null value is not written; an empty one is.
+            modSettings.SaveSettingDB("TrendsTests", "Data", "Colour", null);
+            Assert.Equal("Blue", modSettings.GetSettingDB("TrendsTests", "Data", "Colour"));
+            modSettings.SaveSettingDB("TrendsTests", "Data", "Colour", "");
+            Assert.Equal("", modSettings.GetSettingDB("TrendsTests", "Data", "Colour", "None"));
+        }
+
+        [Theory]
+        [InlineData("servername", true, "ServerName")]
+        [InlineData("WORKINGDB", true, "WorkingDB")]
+        [InlineData("Theme", false, "Theme")]
+        public void XmlSettingNamesTakeTheirListedCasing(string name, bool inXml, string fixedName)
+        {
+            string working = name;
+            Assert.Equal(inXml, modSettings.DoStoreInXml(ref working));
+            Assert.Equal(fixedName, modSettings.FixSettingName(name));
+        }
+
+        [Theory]
+        [InlineData("7", "Schol007.cmp")]
+        [InlineData("1234", "Schol1234.cmp")]
+        public void ServerLicensePathPadsTheSchoolId(string schoolId, string file)
+        {
+            GlobalVars.ServerPath = "srv";
+            GlobalVars.School_ID = schoolId;
+            Assert.Equal(System.IO.Path.Combine("srv", "AutoUpdate", file), GlobalVars.ServerLicensePath);
+        }
+
+        [Theory]
+        [InlineData(32, "CYBELIO Admin")]
+        [InlineData(5, "jdoe")]
+        public void UserNameIsFixedForTheAdministrator(int userId, string expected)
+        {
+            GlobalVars.UserName = "jdoe";
+            GlobalVars.UserID = userId;
+            Assert.Equal(expected, GlobalVars.UserName);
+            GlobalVars.UserID = 0;
+        }
+
+        [Theory]
+        [InlineData(@"C:\Work Station Backups", @"C:\Shared\")]
+        [InlineData(@"D:\Trends\", @"D:\Trends\Shared\")]
+        public void WorkstationPathEndsInShared(string chosen, string expected)
+        {
+            GlobalVars.cmdModWrkstationPath = chosen;
+            Assert.Equal(expected, GlobalVars.cmdModWrkstationPath);
+        }
+
+        [Fact]
+        public void AdministratorIsFormedWithoutTheDatabase()
+        {
+            using var users = new UsersBLL(null, new DataAccess(null));
+            var admin = users.FillUser(32);
+            Assert.Equal("ADMIN", admin.Login);
+            Assert.Equal("Cybelio Administrator", admin.FirstName + " " + admin.LastName);
+        }
+
+        [Fact]
+        public void UserLookupTakesItsErrorPathWhenTheServerCannotBeReached()
+        {
+            // The setting points the connection at a closed port of this machine.
+            string saved = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            try
+            {
+                using var users = new UsersBLL(null, new DataAccess(null));
+                Assert.ThrowsAny<SqlException>(() => users.FillUser(5));
+            }
+            finally
+            {
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", saved);
+            }
+        }
+    }
+}
