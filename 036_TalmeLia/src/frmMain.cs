@@ -834,7 +834,7 @@ namespace TalmeLia
 
             // Lock UI
             var controls = Controls;
-            Extensions.SetEnabled(ref controls, false, true);
+            Extensions.SetEnabled(controls, false, true);
             Show();
 
             iAllServerCount = DbcXmlSettings.Servers.Where(x => x.ServerName != "NULL").Count();
@@ -855,7 +855,7 @@ namespace TalmeLia
             ProgressBar1.Visible = false;
 
             controls = Controls;
-            Extensions.SetEnabled(ref controls, true, true);
+            Extensions.SetEnabled(controls, true, true);
 
             UpdateSplash(90, "Settings");
             if (!DoSharedPathXmlImportOnLoad)
