@@ -10,6 +10,7 @@ namespace C1.Win.C1FlexGrid
     public partial class C1FlexGridBase
     {
         readonly List<Column> _viewCols = new List<Column>();
+        bool _viewRowsCustom;
 
         /// <summary>Fixed row 0 shows as the DataGridView's column headers; further fixed rows are frozen rows.</summary>
         internal int HeaderRows => _rows.Fixed > 0 ? 1 : 0;
@@ -31,6 +32,16 @@ namespace C1.Win.C1FlexGrid
                 EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
                 BackgroundColor = SystemColors.AppWorkspace;
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            }
+
+            /// <summary>The view resets its current cell while it creates its handle; the model's cursor is put back after.</summary>
+            protected override void OnHandleCreated(EventArgs e)
+            {
+                bool was = _owner._syncing;
+                _owner._syncing = true;
+                try { base.OnHandleCreated(e); }
+                finally { _owner._syncing = was; }
+                BeginInvoke(new MethodInvoker(_owner.SyncCurrentCell));
             }
 
             protected override bool ProcessDialogKey(Keys keyData)
@@ -55,15 +66,12 @@ namespace C1.Win.C1FlexGrid
             _view.CellPainting += View_CellPainting;
             _view.CellBeginEdit += View_CellBeginEdit;
             _view.CellEndEdit += View_CellEndEdit;
-            _view.CellValidating += View_CellValidating;
             _view.CurrentCellChanged += View_CurrentCellChanged;
             _view.CurrentCellDirtyStateChanged += (s, e) => { if (_view.CurrentCell is DataGridViewCheckBoxCell && _view.IsCurrentCellDirty) _view.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             _view.EditingControlShowing += View_EditingControlShowing;
             _view.DataError += (s, e) => { e.ThrowException = false; };
             _view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
-            _view.CellMouseEnter += (s, e) => { _mouseRow = ToFlexRow(e.RowIndex); _mouseCol = ToFlexCol(e.ColumnIndex); OnMouseEnterCell(new RowColEventArgs(_mouseRow, _mouseCol)); };
-            _view.CellMouseLeave += (s, e) => { OnMouseLeaveCell(new RowColEventArgs(ToFlexRow(e.RowIndex), ToFlexCol(e.ColumnIndex))); _mouseRow = _mouseCol = -1; };
-            _view.CellContentClick += (s, e) => { if (e.RowIndex >= 0 && _view.Columns[e.ColumnIndex] is DataGridViewButtonColumn) OnCellButtonClick(new RowColEventArgs(ToFlexRow(e.RowIndex), ToFlexCol(e.ColumnIndex))); };
+            _view.CellMouseEnter += (s, e) => OnMouseEnterCell(new RowColEventArgs(ToFlexRow(e.RowIndex), ToFlexCol(e.ColumnIndex)));
             _view.ColumnWidthChanged += (s, e) =>
             {
                 if (_syncing) return;
@@ -177,7 +185,9 @@ namespace C1.Win.C1FlexGrid
                     if (_view.RowCount > n) { _view.CurrentCell = null; }
                     _view.RowCount = n;
                 }
-                for (int i = 0; i < n; i++)
+                bool custom = false;
+                for (int i = HeaderRows; i < _rows.Count && !custom; i++) custom = !_rows[i].Visible || _rows[i].Height >= 0 || i < _rows.Fixed;
+                for (int i = 0; i < n && (custom || _viewRowsCustom); i++)
                 {
                     var r = _rows[i + HeaderRows];
                     var vr = _view.Rows.SharedRow(i);
@@ -197,6 +207,7 @@ namespace C1.Win.C1FlexGrid
                         catch (InvalidOperationException) { }
                     }
                 }
+                _viewRowsCustom = custom;
                 UpdateSortGlyph();
             }
             finally { _syncing = false; }
@@ -217,7 +228,7 @@ namespace C1.Win.C1FlexGrid
         void UpdateSortGlyph()
         {
             for (int j = 0; j < _viewCols.Count; j++)
-                _view.Columns[j].HeaderCell.SortGlyphDirection = _viewCols[j].Index == _sortCol && ShowSort
+                _view.Columns[j].HeaderCell.SortGlyphDirection = _viewCols[j].Index == _sortCol
                     ? ((_sortOrder & SortFlags.Descending) != 0 ? SortOrder.Descending : SortOrder.Ascending) : SortOrder.None;
         }
 
@@ -256,14 +267,18 @@ namespace C1.Win.C1FlexGrid
         {
             if (_syncing) return;
             var cell = _view.CurrentCell;
-            int r = cell == null ? -1 : ToFlexRow(cell.RowIndex);
-            int c = cell == null ? _col : ToFlexCol(cell.ColumnIndex);
+            // The view drops its current cell when it (re)creates its handle; the model's cursor stays.
+            if (cell == null) return;
+            // Only the user moves the cursor through the view (and the view then has the focus); a move the view
+            // makes on its own while showing is undone.
+            if (!_view.ContainsFocus) { _view.BeginInvoke(new MethodInvoker(SyncCurrentCell)); return; }
+            int r = ToFlexRow(cell.RowIndex);
+            int c = ToFlexCol(cell.ColumnIndex);
             if (r == _row && c == _col) return;
-            var args = new RangeEventArgs(Selection, new CellRange(this, r, c, r, c));
-            OnBeforeRowColChange(args);
+            OnLeaveCell(EventArgs.Empty);
             _row = _rowSel = r; _col = _colSel = c;
+            OnEnterCell(EventArgs.Empty);
             OnRowColChange(EventArgs.Empty);
-            OnAfterRowColChange(new RangeEventArgs(Selection, Selection));
             OnSelChange(EventArgs.Empty);
         }
 
@@ -282,7 +297,7 @@ namespace C1.Win.C1FlexGrid
         void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             int r = ToFlexRow(e.RowIndex), c = ToFlexCol(e.ColumnIndex);
-            if (r < 0 || c < 0) return;
+            if (r < 0 || c < 0 || r >= _rows.Count) return;
             if (!SetData(r, c, e.Value, true))
                 RaiseGridError(new GridErrorEventArgs(r, c, new FormatException("The value could not be converted to " + _cols[c].DataType), false));
             else if (_view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) OnCellChecked(new RowColEventArgs(r, c));
@@ -304,8 +319,7 @@ namespace C1.Win.C1FlexGrid
             TextAlignEnum align = Resolve(r, c, "TextAlign", s => s.TextAlign);
             if (!Defines(GetCellStyle(r, c), "TextAlign") && !Defines(_rows[r].Style, "TextAlign"))
             {
-                if (isFixed && col.HasTextAlignFixed) align = col.TextAlignFixed;
-                else if (col.HasTextAlign) align = col.TextAlign;
+                if (!isFixed && col.HasTextAlign) align = col.TextAlign;
             }
             st.Alignment = ToAlignment(align, GetData(r, c));
             st.WrapMode = Resolve(r, c, "WordWrap", s => s.WordWrap) ? DataGridViewTriState.True : DataGridViewTriState.False;
@@ -336,7 +350,7 @@ namespace C1.Win.C1FlexGrid
             var style = GetCellStyleDisplay(r, c);
             var args = new OwnerDrawCellEventArgs(this, e.Graphics, r, c, style, e.CellBounds, text, GetCellImage(r, c));
             OnOwnerDrawCell(args);
-            if (args.Handled || args.Drawn) { e.Handled = true; return; }
+            if (args.Handled) { e.Handled = true; return; }
             if (args.Text != text || args.Style != style || args.Image != null)
             {
                 e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0);
@@ -362,10 +376,7 @@ namespace C1.Win.C1FlexGrid
             if (r < _rows.Fixed || c < _cols.Fixed || !_allowEditing || !_cols[c].AllowEditing || !_rows[r].AllowEditing) { e.Cancel = true; return; }
             var args = new RowColEventArgs(r, c);
             OnBeforeEdit(args);
-            if (args.Cancel) { e.Cancel = true; return; }
-            var start = new RowColEventArgs(r, c);
-            OnStartEdit(start);
-            if (start.Cancel) { e.Cancel = true; return; }
+            if (args.Cancel) e.Cancel = true;
         }
 
         void View_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -373,13 +384,7 @@ namespace C1.Win.C1FlexGrid
             var ctl = e.Control;
             ctl.KeyPress -= Editor_KeyPress;
             ctl.KeyPress += Editor_KeyPress;
-            ctl.KeyDown -= Editor_KeyDown;
-            ctl.KeyDown += Editor_KeyDown;
-            ctl.KeyUp -= Editor_KeyUp;
-            ctl.KeyUp += Editor_KeyUp;
-            ctl.TextChanged -= Editor_TextChanged;
-            ctl.TextChanged += Editor_TextChanged;
-            OnSetupEditor(new RowColEventArgs(_row, _col));
+
         }
 
         void Editor_KeyPress(object sender, KeyPressEventArgs e)
@@ -388,32 +393,6 @@ namespace C1.Win.C1FlexGrid
             OnKeyPressEdit(args);
             e.KeyChar = args.KeyChar;
             e.Handled = args.Handled;
-        }
-
-        void Editor_KeyDown(object sender, KeyEventArgs e)
-        {
-            var args = new KeyEditEventArgs(_row, _col, e.KeyData);
-            OnKeyDownEdit(args);
-            e.Handled = args.Handled;
-        }
-
-        void Editor_KeyUp(object sender, KeyEventArgs e)
-        {
-            var args = new KeyEditEventArgs(_row, _col, e.KeyData);
-            OnKeyUpEdit(args);
-            e.Handled = args.Handled;
-        }
-
-        void Editor_TextChanged(object sender, EventArgs e) => OnChangeEdit(e);
-
-        void View_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
-        {
-            if (!_view.IsCurrentCellInEditMode) return;
-            int r = ToFlexRow(e.RowIndex), c = ToFlexCol(e.ColumnIndex);
-            if (r < 0 || c < 0) return;
-            var args = new ValidateEditEventArgs(r, c, _cols[c].DataType, CheckEnum.None);
-            OnValidateEdit(args);
-            if (args.Cancel) e.Cancel = true;
         }
 
         void View_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -27,7 +27,6 @@ namespace C1.Win.C1FlexGrid
         string _dataMember = "";
         IList _list;
         bool _autoGenerateColumns = true;
-        int _mouseRow = -1, _mouseCol = -1;
         int _sortCol = -1;
         SortFlags _sortOrder;
         bool _allowEditing = true;
@@ -44,6 +43,8 @@ namespace C1.Win.C1FlexGrid
             _updating++;
             _rows.Count = 50;
             _cols.Count = 10;
+            _row = _rowSel = 1;
+            _col = _colSel = 1;
             _updating--;
             Controls.Add(_view);
             Size = new Size(240, 150);
@@ -58,7 +59,6 @@ namespace C1.Win.C1FlexGrid
         public CellStyleCollection Styles => _styles;
         public GridTree Tree { get; }
         public GridPrinter PrintParameters { get; } = new GridPrinter();
-        public GridGlyphs Glyphs { get; } = new GridGlyphs();
 
         public bool AllowEditing { get => _allowEditing; set => _allowEditing = value; }
         public AllowSortingEnum AllowSorting { get; set; } = AllowSortingEnum.SingleColumn;
@@ -68,10 +68,6 @@ namespace C1.Win.C1FlexGrid
         public AllowMergingEnum AllowMergingFixed { get; set; }
         public AllowFreezingEnum AllowFreezing { get; set; }
         public bool AllowFiltering { get; set; }
-        public bool AllowAddNew { get; set; }
-        public bool AllowDelete { get; set; }
-        public bool AllowBigSelection { get; set; } = true;
-        public bool AutoResize { get; set; } = true;
         public AutoSearchEnum AutoSearch { get; set; }
         public bool AutoClipboard { get; set; }
         public EditFlags EditOptions { get; set; } = EditFlags.All & ~EditFlags.DelayedCommit;
@@ -86,14 +82,10 @@ namespace C1.Win.C1FlexGrid
         public DrawModeEnum DrawMode { get; set; }
         public bool ShowCellLabels { get; set; }
         public bool ShowCursor { get; set; }
-        public bool ShowSort { get; set; } = true;
-        public bool ShowErrors { get; set; }
-        public bool ShowSortPosition { get; set; }
         public string FilterDefinition { get; set; } = "";
         public SubtotalPositionEnum SubtotalPosition { get; set; } = SubtotalPositionEnum.AboveData;
         public Util.BaseControls.BorderStyleEnum BorderStyle { get; set; } = Util.BaseControls.BorderStyleEnum.Fixed3D;
-        public string VisualStyle { get; set; }
-        public bool UseCompatibleTextRendering { get; set; }
+        public VisualStyle VisualStyle { get; set; }
         public ImageList ImageList { get; set; }
 
         public ScrollBars ScrollBars { get => _view.ScrollBars; set => _view.ScrollBars = value; }
@@ -244,7 +236,6 @@ namespace C1.Win.C1FlexGrid
             {
                 if (value == null) r._data.Remove(c); else r._data[c] = value;
             }
-            OnCellChanged(new RowColEventArgs(row, col));
             Repaint();
             return true;
         }
@@ -291,7 +282,6 @@ namespace C1.Win.C1FlexGrid
             string format = c.RawFormat;
             var style = GetCellStyle(row, col) ?? r.Style ?? c.Style;
             if (string.IsNullOrEmpty(format) && style != null) format = style.Format;
-            if (c.DataMap != null && c.DataMap.Contains(value)) return Convert.ToString(c.DataMap[value]);
             if (!string.IsNullOrEmpty(format) && value is IFormattable f)
             {
                 try { return f.ToString(format, CultureInfo.CurrentCulture); } catch (FormatException) { }
@@ -326,8 +316,8 @@ namespace C1.Win.C1FlexGrid
                     _rows.Count = _rows.Fixed;
                     return;
                 }
-                _list = ListBindingHelper.GetList(_dataSource, _dataMember) as IList;
-                var props = ListBindingHelper.GetListItemProperties(_dataSource, _dataMember, null);
+                _list = ResolveList(_dataSource, _dataMember);
+                var props = ItemProperties(_list);
                 if (_autoGenerateColumns)
                 {
                     _cols.Count = _cols.Fixed;
@@ -341,7 +331,7 @@ namespace C1.Win.C1FlexGrid
                         string caption = p.DisplayName;
                         if (_dataSource is DataTable || _dataSource is DataView || _dataSource is DataSet)
                         {
-                            var table = (ListBindingHelper.GetList(_dataSource, _dataMember) as DataView)?.Table;
+                            var table = (_list as DataView)?.Table;
                             if (table != null && table.Columns.Contains(p.Name)) caption = table.Columns[p.Name].Caption;
                         }
                         if (_rows.Fixed > 0) _rows[0]._data[col] = caption;
@@ -368,17 +358,54 @@ namespace C1.Win.C1FlexGrid
             _col = _colSel = _cols.Count > _cols.Fixed ? _cols.Fixed : -1;
             SyncCurrentCell();
             if (oldRow != _row || oldCol != _col) OnRowColChange(EventArgs.Empty);
-            OnAfterDataRefresh(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
-        void LoadRows()
+        /// <summary>The list a data source stands for: a table's view, a data set member's view, or the list itself.</summary>
+        static IList ResolveList(object source, string member)
         {
-            for (int i = _rows.Count - 1; i >= _rows.Fixed; i--) { _rows._items[i]._grid = null; _rows._items.RemoveAt(i); }
-            if (_list == null) return;
-            for (int i = 0; i < _list.Count; i++)
+            if (source is DataSet ds)
             {
-                var r = new Row { _grid = this, _item = _list[i], _dataIndex = i };
-                _rows._items.Add(r);
+                var table = !string.IsNullOrEmpty(member) && ds.Tables.Contains(member) ? ds.Tables[member] : (ds.Tables.Count > 0 ? ds.Tables[0] : null);
+                return table?.DefaultView;
+            }
+            if (source is DataTable dt) return dt.DefaultView;
+            if (source is IList list) return list;
+            if (source is IListSource ls) return ls.GetList();
+            if (source is IEnumerable e) { var copy = new ArrayList(); foreach (var o in e) copy.Add(o); return copy; }
+            return new ArrayList { source };
+        }
+
+        /// <summary>The fields of the list's items.</summary>
+        static PropertyDescriptorCollection ItemProperties(IList list)
+        {
+            if (list is ITypedList typed) return typed.GetItemProperties(null);
+            Type itemType = null;
+            foreach (var i in list.GetType().GetInterfaces())
+                if (i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)) { itemType = i.GetGenericArguments()[0]; break; }
+            if (itemType == null && list.GetType().IsArray) itemType = list.GetType().GetElementType();
+            if ((itemType == null || itemType == typeof(object)) && list.Count > 0 && list[0] != null) itemType = list[0].GetType();
+            if (itemType == null || itemType == typeof(string) || itemType.IsPrimitive) return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+            return TypeDescriptor.GetProperties(itemType);
+        }
+
+        /// <summary>One row per data item after the fixed rows. On a list change the rows stay where they are
+        /// (with their styles) and take the items in the list's new order.</summary>
+        void LoadRows(bool keepRows = false)
+        {
+            int start = _rows.Fixed;
+            int count = _list?.Count ?? 0;
+            if (!keepRows)
+                for (int i = _rows.Count - 1; i >= start; i--) { _rows._items[i]._grid = null; _rows._items.RemoveAt(i); }
+            else
+                for (int i = _rows.Count - 1; i >= start + count; i--) { _rows._items[i]._grid = null; _rows._items.RemoveAt(i); }
+            for (int i = 0; i < count; i++)
+            {
+                if (start + i < _rows.Count)
+                {
+                    var r = _rows._items[start + i];
+                    r._item = _list[i]; r._dataIndex = i; r._data.Clear();
+                }
+                else _rows._items.Add(new Row { _grid = this, _item = _list[i], _dataIndex = i });
             }
             Changed(true);
         }
@@ -392,10 +419,9 @@ namespace C1.Win.C1FlexGrid
                 Bind();
                 return;
             }
-            LoadRows();
+            LoadRows(true);
             if (_row >= _rows.Count) { _row = _rowSel = _rows.Count > _rows.Fixed ? _rows.Count - 1 : -1; }
             SyncCurrentCell();
-            OnAfterDataRefresh(e);
         }
 
         internal bool RemoveBoundItem(Row r)
@@ -422,14 +448,6 @@ namespace C1.Win.C1FlexGrid
             GetCellRange(row1, col1, row2, col2).Clear(flags);
         }
         public void Clear(ClearFlags flags, CellRange rg) => rg.Clear(flags);
-
-        public object GetUserData(int row, int col) => _rows[row]._userData != null && _rows[row]._userData.TryGetValue(_cols[col], out var v) ? v : null;
-        public void SetUserData(int row, int col, object data)
-        {
-            var r = _rows[row];
-            if (r._userData == null) r._userData = new Dictionary<Column, object>();
-            r._userData[_cols[col]] = data;
-        }
 
         public Image GetCellImage(int row, int col) => _rows[row]._images != null && _rows[row]._images.TryGetValue(_cols[col], out var v) ? v : null;
         public void SetCellImage(int row, int col, Image image)
@@ -554,7 +572,6 @@ namespace C1.Win.C1FlexGrid
         }
 
         public int RowSel { get => _rowSel; set { _rowSel = value; ShowSelection(); OnSelChange(EventArgs.Empty); } }
-        public int ColSel { get => _colSel; set { _colSel = value; ShowSelection(); OnSelChange(EventArgs.Empty); } }
 
         public CellRange Selection
         {
@@ -581,19 +598,14 @@ namespace C1.Win.C1FlexGrid
             if (row1 >= _rows.Count) row1 = _rows.Count - 1;
             if (col1 >= _cols.Count) col1 = _cols.Count - 1;
             bool changed = row1 != _row || col1 != _col;
-            if (changed)
-            {
-                var args = new RangeEventArgs(Selection, new CellRange(this, row1, col1, row2, col2));
-                OnBeforeRowColChange(args);
-                if (args.Cancel) return;
-            }
+            if (changed) OnLeaveCell(EventArgs.Empty);
             _row = row1; _col = col1; _rowSel = row2; _colSel = col2;
             SyncCurrentCell();
             if (show && _row >= 0) ShowCell(_row, Math.Max(_col, 0));
             if (changed)
             {
+                OnEnterCell(EventArgs.Empty);
                 OnRowColChange(EventArgs.Empty);
-                OnAfterRowColChange(new RangeEventArgs(Selection, Selection));
             }
             OnSelChange(EventArgs.Empty);
         }
@@ -606,20 +618,6 @@ namespace C1.Win.C1FlexGrid
             get { int i = _view.FirstDisplayedScrollingRowIndex; return i < 0 ? _rows.Fixed : i + HeaderRows; }
             set { ShowTop(value); }
         }
-        public int BottomRow
-        {
-            get { int first = _view.FirstDisplayedScrollingRowIndex; int n = _view.DisplayedRowCount(false); return first < 0 ? _rows.Count - 1 : Math.Min(_rows.Count - 1, first + HeaderRows + Math.Max(n - 1, 0)); }
-        }
-        public int LeftCol
-        {
-            get { int i = _view.FirstDisplayedScrollingColumnIndex; return i < 0 || i >= _viewCols.Count ? _cols.Fixed : _viewCols[i].Index; }
-            set { int j = _viewCols.FindIndex(c => c.Index >= value); try { if (j >= 0) _view.FirstDisplayedScrollingColumnIndex = j; } catch (Exception) { } }
-        }
-        public int RightCol => _viewCols.Count == 0 ? _cols.Count - 1 : _viewCols[_viewCols.Count - 1].Index;
-
-        public int MouseRow => _mouseRow;
-        public int MouseCol => _mouseCol;
-
         public void ShowCell(int row, int col)
         {
             int vr = row - HeaderRows;
@@ -700,14 +698,6 @@ namespace C1.Win.C1FlexGrid
         public HitTestInfo HitTest(Point pt) => HitTest(pt.X, pt.Y);
         public HitTestInfo HitTest() { var p = PointToClient(MousePosition); return HitTest(p.X, p.Y); }
 
-        public Rectangle GetCellRect(int row, int col) => GetCellRect(row, col, false);
-        public Rectangle GetCellRect(int row, int col, bool show)
-        {
-            int j = _viewCols.FindIndex(c => c.Index == col);
-            if (j < 0) return Rectangle.Empty;
-            try { return _view.GetCellDisplayRectangle(j, row < HeaderRows ? -1 : row - HeaderRows, false); } catch (Exception) { return Rectangle.Empty; }
-        }
-
         #endregion
 
         #region sorting, sizing, editing ----------------------------------------------------
@@ -783,7 +773,6 @@ namespace C1.Win.C1FlexGrid
         }
 
         public void AutoSizeRows() => AutoSizeRows(0, 0, _rows.Count - 1, _cols.Count - 1, 0, AutoSizeFlags.None);
-        public void AutoSizeRow(int row) => AutoSizeRows(row, 0, row, _cols.Count - 1, 0, AutoSizeFlags.None);
 
         public void AutoSizeRows(int row1, int col1, int row2, int col2, int extraSpace, AutoSizeFlags flags)
         {
@@ -819,13 +808,6 @@ namespace C1.Win.C1FlexGrid
             Select(row, col);
             return _view.BeginEdit(true);
         }
-        public bool FinishEditing() => FinishEditing(false);
-        public bool FinishEditing(bool cancel)
-        {
-            if (!_view.IsCurrentCellInEditMode) return true;
-            return cancel ? _view.CancelEdit() : _view.EndEdit();
-        }
-
         /// <summary>Printing goes to a printer host, which this machine does not have: the call is kept and prints nothing.</summary>
         public bool PrintGrid(string docName) => PrintGrid(docName, PrintGridFlags.None, "", "");
         public bool PrintGrid(string docName, PrintGridFlags flags) => PrintGrid(docName, flags, "", "");
@@ -957,11 +939,24 @@ namespace C1.Win.C1FlexGrid
         void ISupportInitialize.BeginInit() => BeginUpdate();
         void ISupportInitialize.EndInit() => EndUpdate();
 
+        bool _flushPending;
+
+        /// <summary>A change of the model: the view is brought up to date once the caller's code is done
+        /// (or at once when the grid has no window yet to post to).</summary>
         internal void Changed(bool structure)
         {
-            if (structure) _structDirty = true;
+            if (structure) { _structDirty = true; if (_rows != null && _cols != null) ClampCursor(); }
             if (_updating > 0 || _view == null) return;
-            Flush();
+            if (!IsHandleCreated) return;
+            if (_flushPending) return;
+            _flushPending = true;
+            BeginInvoke(new MethodInvoker(() => { _flushPending = false; if (_updating == 0) Flush(); }));
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (_updating == 0) Flush();
         }
 
         internal void Repaint()
@@ -977,8 +972,17 @@ namespace C1.Win.C1FlexGrid
             if (_view.Columns[j].AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) _view.Columns[j].Width = Math.Max(2, c.WidthDisplay);
         }
 
+        void ClampCursor()
+        {
+            if (_row >= _rows.Count) _row = _rowSel = _rows.Count > _rows.Fixed ? _rows.Count - 1 : -1;
+            if (_col >= _cols.Count) _col = _colSel = _cols.Count > _cols.Fixed ? _cols.Count - 1 : -1;
+            if (_rowSel >= _rows.Count) _rowSel = _row;
+            if (_colSel >= _cols.Count) _colSel = _col;
+        }
+
         void Flush()
         {
+            ClampCursor();
             if (_structDirty) RebuildView();
             else _view.Invalidate();
         }
@@ -991,78 +995,34 @@ namespace C1.Win.C1FlexGrid
 
         public event EventHandler RowColChange;
         public event EventHandler SelChange;
-        public event RangeEventHandler BeforeRowColChange;
-        public event RangeEventHandler AfterRowColChange;
-        public event RangeEventHandler BeforeSelChange;
         public event RangeEventHandler AfterSelChange;
         public event RowColEventHandler BeforeEdit;
-        public event RowColEventHandler StartEdit;
         public event RowColEventHandler AfterEdit;
-        public event RowColEventHandler SetupEditor;
-        public event ValidateEditEventHandler ValidateEdit;
         public event KeyPressEditEventHandler KeyPressEdit;
-        public event KeyEditEventHandler KeyDownEdit;
-        public event KeyEditEventHandler KeyUpEdit;
-        public event EventHandler ChangeEdit;
         public event EventHandler LeaveEdit;
-        public event RowColEventHandler CellChanged;
-        public event RowColEventHandler CellButtonClick;
         public event RowColEventHandler CellChecked;
-        public event RowColEventHandler ComboCloseUp;
-        public event RowColEventHandler ComboDropDown;
         public event SortColEventHandler BeforeSort;
         public event SortColEventHandler AfterSort;
         public event RowColEventHandler MouseEnterCell;
-        public event RowColEventHandler MouseLeaveCell;
         public event OwnerDrawCellEventHandler OwnerDrawCell;
-        public event ListChangedEventHandler AfterDataRefresh;
         public event GridErrorEventHandler GridError;
-        public event RowColEventHandler BeforeResizeColumn;
         public event RowColEventHandler AfterResizeColumn;
-        public event RowColEventHandler AfterResizeRow;
-        public event DragRowColEventHandler BeforeDragColumn;
-        public event DragRowColEventHandler AfterDragColumn;
-        public event RowColEventHandler BeforeAddRow;
-        public event RowColEventHandler AfterAddRow;
-        public event RowColEventHandler BeforeDeleteRow;
-        public event RowColEventHandler AfterDeleteRow;
-        public event RowColEventHandler BeforeCollapse;
-        public event RowColEventHandler AfterCollapse;
-        public event CancelEventHandler BeforeFilter;
         public event EventHandler AfterFilter;
-        public event RangeEventHandler BeforeScroll;
         public event RangeEventHandler AfterScroll;
-        public event RowColEventHandler BeforeMouseDown;
-        public event GridChangedEventHandler GridChanged;
 
         protected virtual void OnRowColChange(EventArgs e) => RowColChange?.Invoke(this, e);
         protected virtual void OnSelChange(EventArgs e) => SelChange?.Invoke(this, e);
-        protected virtual void OnBeforeRowColChange(RangeEventArgs e) => BeforeRowColChange?.Invoke(this, e);
-        protected virtual void OnAfterRowColChange(RangeEventArgs e) => AfterRowColChange?.Invoke(this, e);
         protected virtual void OnBeforeEdit(RowColEventArgs e) => BeforeEdit?.Invoke(this, e);
-        protected virtual void OnStartEdit(RowColEventArgs e) => StartEdit?.Invoke(this, e);
         protected virtual void OnAfterEdit(RowColEventArgs e) => AfterEdit?.Invoke(this, e);
-        protected virtual void OnSetupEditor(RowColEventArgs e) => SetupEditor?.Invoke(this, e);
-        protected virtual void OnValidateEdit(ValidateEditEventArgs e) => ValidateEdit?.Invoke(this, e);
         protected virtual void OnKeyPressEdit(KeyPressEditEventArgs e) => KeyPressEdit?.Invoke(this, e);
-        protected virtual void OnKeyDownEdit(KeyEditEventArgs e) => KeyDownEdit?.Invoke(this, e);
-        protected virtual void OnKeyUpEdit(KeyEditEventArgs e) => KeyUpEdit?.Invoke(this, e);
-        protected virtual void OnChangeEdit(EventArgs e) => ChangeEdit?.Invoke(this, e);
         protected virtual void OnLeaveEdit(EventArgs e) => LeaveEdit?.Invoke(this, e);
-        protected virtual void OnCellChanged(RowColEventArgs e) => CellChanged?.Invoke(this, e);
-        protected virtual void OnCellButtonClick(RowColEventArgs e) => CellButtonClick?.Invoke(this, e);
         protected virtual void OnCellChecked(RowColEventArgs e) => CellChecked?.Invoke(this, e);
-        protected virtual void OnComboCloseUp(RowColEventArgs e) => ComboCloseUp?.Invoke(this, e);
-        protected virtual void OnComboDropDown(RowColEventArgs e) => ComboDropDown?.Invoke(this, e);
         protected virtual void OnBeforeSort(SortColEventArgs e) => BeforeSort?.Invoke(this, e);
         protected virtual void OnAfterSort(SortColEventArgs e) => AfterSort?.Invoke(this, e);
         protected virtual void OnMouseEnterCell(RowColEventArgs e) => MouseEnterCell?.Invoke(this, e);
-        protected virtual void OnMouseLeaveCell(RowColEventArgs e) => MouseLeaveCell?.Invoke(this, e);
         protected virtual void OnOwnerDrawCell(OwnerDrawCellEventArgs e) => OwnerDrawCell?.Invoke(this, e);
-        protected virtual void OnAfterDataRefresh(ListChangedEventArgs e) => AfterDataRefresh?.Invoke(this, e);
         protected virtual void OnGridError(GridErrorEventArgs e) => GridError?.Invoke(this, e);
         protected virtual void OnAfterResizeColumn(RowColEventArgs e) => AfterResizeColumn?.Invoke(this, e);
-        protected virtual void OnGridChanged(GridChangedEventArgs e) => GridChanged?.Invoke(this, e);
 
         #endregion
     }
@@ -1092,12 +1052,5 @@ namespace C1.Win.C1FlexGrid
         public Font FooterFont { get; set; }
         public System.Drawing.Printing.PageSettings PageSettings => PrintDocument.DefaultPageSettings;
         public Form PrintPreviewDialog { get; set; }
-    }
-
-    /// <summary>The images the grid draws for sort, check and tree glyphs.</summary>
-    public class GridGlyphs
-    {
-        readonly Dictionary<GlyphEnum, Image> _images = new Dictionary<GlyphEnum, Image>();
-        public Image this[GlyphEnum glyph] { get => _images.TryGetValue(glyph, out var i) ? i : null; set => _images[glyph] = value; }
     }
 }

@@ -15,18 +15,18 @@ namespace C1.Win.C1FlexGrid
         }
 
         public int TopRow => Math.Min(r1, r2);
-        public int BottomRow => Math.Max(r1, r2);
-        public int LeftCol => Math.Min(c1, c2);
-        public int RightCol => Math.Max(c1, c2);
-        public bool IsValid => _grid != null && r1 >= 0 && c1 >= 0 && r2 >= 0 && c2 >= 0
+        internal int BottomRow => Math.Max(r1, r2);
+        internal int LeftCol => Math.Min(c1, c2);
+        internal int RightCol => Math.Max(c1, c2);
+        internal bool IsValid => _grid != null && r1 >= 0 && c1 >= 0 && r2 >= 0 && c2 >= 0
             && BottomRow < _grid.Rows.Count && RightCol < _grid.Cols.Count;
         public bool IsSingleCell => r1 == r2 && c1 == c2;
 
         public bool Contains(int row, int col) => row >= TopRow && row <= BottomRow && col >= LeftCol && col <= RightCol;
         public bool ContainsRow(int row) => row >= TopRow && row <= BottomRow;
-        public bool ContainsCol(int col) => col >= LeftCol && col <= RightCol;
+        internal bool ContainsCol(int col) => col >= LeftCol && col <= RightCol;
 
-        public void Normalize()
+        internal void Normalize()
         {
             int t = TopRow, b = BottomRow, l = LeftCol, r = RightCol;
             r1 = t; r2 = b; c1 = l; c2 = r;
@@ -42,13 +42,6 @@ namespace C1.Win.C1FlexGrid
                 for (int r = TopRow; r <= BottomRow; r++)
                     for (int c = LeftCol; c <= RightCol; c++) _grid.SetData(r, c, value);
             }
-        }
-
-        public string DataDisplay => IsValid ? _grid.GetDataDisplay(TopRow, LeftCol) : "";
-        public object UserData
-        {
-            get => IsValid ? _grid.GetUserData(TopRow, LeftCol) : null;
-            set { if (IsValid) for (int r = TopRow; r <= BottomRow; r++) for (int c = LeftCol; c <= RightCol; c++) _grid.SetUserData(r, c, value); }
         }
 
         public CellStyle Style
@@ -67,8 +60,6 @@ namespace C1.Win.C1FlexGrid
                 return s;
             }
         }
-
-        public CellStyle StyleDisplay => IsValid ? _grid.GetCellStyleDisplay(TopRow, LeftCol) : null;
 
         public Image Image
         {
@@ -119,7 +110,6 @@ namespace C1.Win.C1FlexGrid
                 {
                     if ((clearFlags & ClearFlags.Content) != 0) _grid.SetData(r, c, null);
                     if ((clearFlags & ClearFlags.Style) != 0) _grid.SetCellStyle(r, c, (CellStyle)null);
-                    if ((clearFlags & ClearFlags.UserData) != 0) _grid.SetUserData(r, c, null);
                 }
         }
 

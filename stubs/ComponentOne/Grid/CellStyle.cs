@@ -27,8 +27,7 @@ namespace C1.Win.C1FlexGrid
         internal CellStyle(string name, CellStyle basedOn) { Name = name; BasedOn = basedOn; }
 
         public string Name { get; set; }
-        public CellStyle BasedOn { get; set; }
-        public object UserData { get; set; }
+        internal CellStyle BasedOn { get; set; }
         public CellBorder Border { get; } = new CellBorder();
         public Dictionary<string, object> Defined => _values;
 
@@ -43,22 +42,18 @@ namespace C1.Win.C1FlexGrid
 
         public Color BackColor { get => Get("BackColor", Color.Empty); set => Set("BackColor", value); }
         public Color ForeColor { get => Get("ForeColor", Color.Empty); set => Set("ForeColor", value); }
+        public Color SearchBackColor { get => Get("SearchBackColor", Color.Empty); set => Set("SearchBackColor", value); }
         public Font Font { get => Get<Font>("Font", null); set => Set("Font", value); }
         public TextAlignEnum TextAlign { get => Get("TextAlign", TextAlignEnum.GeneralCenter); set => Set("TextAlign", value); }
-        public TextAlignEnum TextAlignFixed { get => Get("TextAlignFixed", TextAlignEnum.GeneralCenter); set => Set("TextAlignFixed", value); }
         public ImageAlignEnum ImageAlign { get => Get("ImageAlign", ImageAlignEnum.LeftCenter); set => Set("ImageAlign", value); }
         public bool WordWrap { get => Get("WordWrap", false); set => Set("WordWrap", value); }
         public string Format { get => Get<string>("Format", null); set => Set("Format", value); }
         public Type DataType { get => Get<Type>("DataType", null); set => Set("DataType", value); }
         public string ComboList { get => Get<string>("ComboList", null); set => Set("ComboList", value); }
         public string EditMask { get => Get<string>("EditMask", null); set => Set("EditMask", value); }
-        public IDictionary DataMap { get => Get<IDictionary>("DataMap", null); set => Set("DataMap", value); }
         public DisplayEnum Display { get => Get("Display", DisplayEnum.Stack); set => Set("Display", value); }
         public TextEffectEnum TextEffect { get => Get("TextEffect", TextEffectEnum.Flat); set => Set("TextEffect", value); }
-        public StringTrimming Trimming { get => Get("Trimming", StringTrimming.None); set => Set("Trimming", value); }
         public Padding Margins { get => Get("Margins", new Padding(2)); set => Set("Margins", value); }
-        public int ImageSpacing { get => Get("ImageSpacing", 2); set => Set("ImageSpacing", value); }
-        public Image BackgroundImage { get => Get<Image>("BackgroundImage", null); set => Set("BackgroundImage", value); }
         public Control Editor { get => Get<Control>("Editor", null); set => Set("Editor", value); }
 
         /// <summary>Copies every attribute the other style defines into this one.</summary>
@@ -72,7 +67,7 @@ namespace C1.Win.C1FlexGrid
         public void Clear() { _values.Clear(); Owner?.Grid?.Repaint(); }
 
         /// <summary>Reads "Key:Value;" pairs (the designer's style strings).</summary>
-        public void ParseString(string s)
+        internal void ParseString(string s)
         {
             if (string.IsNullOrEmpty(s)) return;
             foreach (var part in s.Split(';'))
@@ -98,7 +93,7 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        public string BuildString()
+        internal string BuildString()
         {
             var parts = new List<string>();
             foreach (var kv in _values) parts.Add(kv.Key + ":" + kv.Value + ";");
@@ -154,13 +149,11 @@ namespace C1.Win.C1FlexGrid
         public CellStyle Focus => this["Focus"];
         public CellStyle Editor => this["Editor"];
         public CellStyle Search => this["Search"];
-        public CellStyle Frozen => this["Frozen"];
         public CellStyle NewRow => this["NewRow"];
         public CellStyle EmptyArea => this["EmptyArea"];
         public CellStyle GrandTotal => this["GrandTotal"];
         public CellStyle SelectedColumnHeader => this["SelectedColumnHeader"];
         public CellStyle SelectedRowHeader => this["SelectedRowHeader"];
-        public CellStyle FilterEditor => this["FilterEditor"];
 
         public CellStyle Add(string name) => Add(name, Normal);
 
@@ -180,7 +173,7 @@ namespace C1.Win.C1FlexGrid
         public void Remove(CellStyle style) => _list.Remove(style);
         public void Clear() => _list.RemoveAll(s => Array.IndexOf(Enum.GetNames(typeof(CellStyleEnum)), s.Name) < 0);
 
-        public string BuildString(bool includeEmpty = false)
+        internal string BuildString(bool includeEmpty = false)
         {
             var sb = new System.Text.StringBuilder();
             foreach (var s in _list) sb.Append(s.Name).Append('{').Append(s.BuildString()).Append("}\t");
@@ -188,7 +181,7 @@ namespace C1.Win.C1FlexGrid
         }
 
         /// <summary>Reads "Name{Key:Value;}\t" entries (the designer's style strings).</summary>
-        public void ParseString(string s)
+        internal void ParseString(string s)
         {
             if (string.IsNullOrEmpty(s)) return;
             foreach (var entry in s.Split('\t'))

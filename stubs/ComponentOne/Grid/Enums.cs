@@ -20,16 +20,13 @@ namespace C1.Win.C1FlexGrid
     public enum DropModeEnum { None, Manual }
     public enum DrawModeEnum { Normal, OwnerDraw }
     public enum AutoSearchEnum { None, FromTop, FromCursor }
-    public enum GridChangedTypeEnum { GridChanged, LayoutChanged, RepaintGrid, CellChanged, RowAdded, RowRemoved, RowMoved, ColAdded, ColRemoved, ColMoved, StyleChanged, RowSelected, ColSelected, None }
     public enum SubtotalPositionEnum { AboveData, BelowData }
     public enum AggregateEnum { None, Clear, Sum, Percent, Count, Average, Max, Min, Std, Var, StdPop, VarPop }
     public enum TreeStyleFlags { None = 0, Lines = 1, Symbols = 2, ButtonBar = 4, Leaf = 8, Complete = 3, CompleteLeaf = 11, Simple = 3 }
-    public enum NodeTypeEnum { Root, FirstChild, LastChild, FirstSibling, LastSibling, NextSibling, PreviousSibling, Parent }
     public enum BorderStyleEnum { None, Flat, Double, Raised, Inset, Groove, Fillet, Dotted }
     public enum BorderDirEnum { Both, Horizontal, Vertical }
     public enum DisplayEnum { TextOnly, ImageOnly, Stack, Overlay, None }
     public enum TextEffectEnum { Flat, Raised, Inset }
-    public enum GlyphEnum { Ascending, Descending, Checked, Unchecked, Grayed, Collapsed, Expanded, DBCursor, DBAdd, ErrorInfo, FilterEditor, FilteredColumn }
     public enum CheckEnum { None, Checked, Unchecked, Grayed, TSChecked, TSUnchecked, TSGrayed }
     public enum ClearFlags { Content = 1, Style = 2, UserData = 4, All = 7 }
     public enum SearchMode { None, Always, Delayed, OnEnter }
@@ -49,8 +46,6 @@ namespace C1.Win.C1FlexGrid
 
     public enum FileFormatEnum { TextComma, TextTab, TextCustom, Excel, Binary }
 
-    [Flags]
-    public enum DrawCellFlags { Background = 1, Border = 2, Content = 4, All = 7 }
 }
 
 namespace C1.Win.C1FlexGrid.Util.BaseControls

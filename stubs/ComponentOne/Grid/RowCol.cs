@@ -15,8 +15,8 @@ namespace C1.Win.C1FlexGrid
         CellStyle _style, _styleFixed;
         Type _dataType;
         string _format, _comboList, _editMask;
-        TextAlignEnum? _textAlign, _textAlignFixed;
-        ImageAlignEnum? _imageAlign, _imageAlignFixed;
+        TextAlignEnum? _textAlign;
+        ImageAlignEnum? _imageAlign;
 
         public abstract int Index { get; }
         public int SafeIndex => Index;
@@ -31,7 +31,6 @@ namespace C1.Win.C1FlexGrid
         public bool AllowResizing { get; set; } = true;
         public bool AllowDragging { get; set; } = true;
         public bool AllowFiltering { get; set; } = true;
-        public IDictionary DataMap { get; set; }
         public IDictionary ImageMap { get; set; }
         public bool ImageAndText { get; set; } = true;
 
@@ -40,11 +39,8 @@ namespace C1.Win.C1FlexGrid
         public string ComboList { get => _comboList ?? ""; set { _comboList = value; _grid?.Changed(true); } }
         public string EditMask { get => _editMask ?? ""; set => _editMask = value; }
         public TextAlignEnum TextAlign { get => _textAlign ?? TextAlignEnum.GeneralCenter; set { _textAlign = value; _grid?.Repaint(); } }
-        public TextAlignEnum TextAlignFixed { get => _textAlignFixed ?? TextAlignEnum.GeneralCenter; set { _textAlignFixed = value; _grid?.Repaint(); } }
         public ImageAlignEnum ImageAlign { get => _imageAlign ?? ImageAlignEnum.LeftCenter; set => _imageAlign = value; }
-        public ImageAlignEnum ImageAlignFixed { get => _imageAlignFixed ?? ImageAlignEnum.LeftCenter; set => _imageAlignFixed = value; }
         internal bool HasTextAlign => _textAlign.HasValue;
-        internal bool HasTextAlignFixed => _textAlignFixed.HasValue;
         internal string RawFormat => _format;
 
         public CellStyle Style { get => _style; set { _style = value; _grid?.Repaint(); } }
@@ -67,7 +63,6 @@ namespace C1.Win.C1FlexGrid
                 return _styleFixed;
             }
         }
-        public CellStyle StyleDisplay => _style ?? _grid?.Styles.Normal;
 
         public bool Selected
         {
@@ -107,7 +102,7 @@ namespace C1.Win.C1FlexGrid
         public bool IsNew => false;
 
         public int Height { get => _height; set { _height = value; _grid?.Changed(true); } }
-        public int HeightDisplay
+        internal int HeightDisplay
         {
             get
             {
@@ -165,7 +160,6 @@ namespace C1.Win.C1FlexGrid
         public string Name { get => _name ?? ""; set => _name = value; }
         public string Key { get => Name; set => Name = value; }
         public string DataField { get; set; }
-        public bool IsBound => _prop != null;
 
         public string Caption
         {
@@ -182,7 +176,7 @@ namespace C1.Win.C1FlexGrid
         }
 
         public int Width { get => _width; set { _width = value; _grid?.ColumnWidthChanged(this); } }
-        public int WidthDisplay
+        internal int WidthDisplay
         {
             get
             {
@@ -276,7 +270,8 @@ namespace C1.Win.C1FlexGrid
         public TreeStyleFlags Style { get; set; } = TreeStyleFlags.Complete;
         public int Indent { get; set; } = 16;
         public Color LineColor { get; set; } = Color.Gray;
-        public int NodeCellIndent { get; set; }
+        public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; } = System.Drawing.Drawing2D.DashStyle.Dot;
+        public Image NodeImageCollapsed { get; set; }
 
         public void Show(int level)
         {
@@ -307,9 +302,7 @@ namespace C1.Win.C1FlexGrid
             }
         }
         public int Fixed { get => _fixed; set { _fixed = value; if (_items.Count < value) Count = value; _grid.Changed(true); } }
-        public int Frozen { get; set; }
         public int MinSize { get; set; }
-        public int MaxSize { get; set; }
         public abstract int DefaultSize { get; set; }
 
         public T this[int index] => _items[index];
@@ -340,25 +333,11 @@ namespace C1.Win.C1FlexGrid
             _items.RemoveAt(index);
             _grid.Changed(true);
         }
-        public void RemoveRange(int index, int count)
-        {
-            for (int i = 0; i < count && index < _items.Count; i++) { _items[index]._grid = null; _items.RemoveAt(index); }
-            _grid.Changed(true);
-        }
-
         public void Move(int indexOld, int indexNew)
         {
             var it = _items[indexOld];
             _items.RemoveAt(indexOld);
             _items.Insert(Math.Min(Math.Max(indexNew, 0), _items.Count), it);
-            _grid.Changed(true);
-        }
-
-        public void MoveRange(int index, int count, int indexNew)
-        {
-            var range = _items.GetRange(index, count);
-            _items.RemoveRange(index, count);
-            _items.InsertRange(Math.Min(Math.Max(indexNew, 0), _items.Count), range);
             _grid.Changed(true);
         }
 
@@ -376,14 +355,14 @@ namespace C1.Win.C1FlexGrid
 
         public Row Add(object item) => Add();
 
-        public Row InsertNode(int index, int level)
+        internal Row InsertNode(int index, int level)
         {
             var r = Insert(index);
             r._level = level;
             return r;
         }
 
-        public Row AddNode(int level)
+        internal Row AddNode(int level)
         {
             var r = Add();
             r._level = level;

@@ -32,10 +32,11 @@ namespace C1.Win.C1FlexGrid
         public SearchHighlightMode HighlightSearchResultsMode { get; set; }
         public bool SearchThroughVisibleRows { get; set; }
         public bool ShowSearchButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
         public string Watermark { get => _watermark; set => _watermark = value ?? ""; }
-        public string SearchText { get => _text.Text; set => _text.Text = value; }
         public C1FlexGridBase Grid => _grid;
+        public C1FlexGridBase FlexGrid { get => _grid; set => _grid = value; }
+        public int SearchDelay { get => _delay.Interval / 1000; set => _delay.Interval = Math.Max(1, value) * 1000; }
+        public void ResetWatermark() => _watermark = "";
 
         /// <summary>Joins this panel to the grid it searches.</summary>
         public void SetC1FlexGridSearchPanel(C1FlexGridBase grid, C1FlexGridSearchPanel panel)
@@ -43,8 +44,6 @@ namespace C1.Win.C1FlexGrid
             if (panel != null && panel != this) { panel.SetC1FlexGridSearchPanel(grid, panel); return; }
             _grid = grid;
         }
-
-        public C1FlexGridSearchPanel GetC1FlexGridSearchPanel(C1FlexGridBase grid) => grid == _grid ? this : null;
 
         void ApplySearch()
         {
@@ -55,8 +54,7 @@ namespace C1.Win.C1FlexGrid
             {
                 foreach (var r in _hidden) if (r.Grid == _grid) r.Visible = true;
                 _hidden.Clear();
-                if (text.Length == 0) return;
-                for (int i = _grid.Rows.Fixed; i < _grid.Rows.Count; i++)
+                for (int i = _grid.Rows.Fixed; i < _grid.Rows.Count && text.Length > 0; i++)
                 {
                     var row = _grid.Rows[i];
                     if (!row.Visible) continue;
@@ -67,6 +65,7 @@ namespace C1.Win.C1FlexGrid
                 }
             }
             finally { _grid.EndUpdate(); }
+            _grid.RaiseSearchApplied();
         }
     }
 }

@@ -9,6 +9,8 @@ namespace C1.Win.C1Input
         public VisualStyle VisualStyle { get; set; }
         public VisualStyle VisualStyleBaseStyle { get; set; }
         public bool UseVisualStyleForeColor { get; set; }
+        public System.Drawing.Color OuterBorderColor { get; set; }
+        public string ToolTip { get; set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

@@ -42,6 +42,8 @@ namespace C1.Win.C1Input
         public bool EmptyAsNull { get; set; }
         public string NullText { get; set; } = "";
         public bool TextDetached { get; set; }
+        public Cursor ButtonCursor { get; set; }
+        public DropDownControlButtonFlags VisibleButtons { get; set; } = DropDownControlButtonFlags.DropDown;
 
         public FormatTypeEnum FormatType
         {

@@ -12,8 +12,6 @@ namespace C1.Win.C1Input
         public bool AutoTabWhenFilled { get; set; }
         public string EditMask { get; set; } = "";
         public char PromptChar { get; set; } = '_';
-        public bool CopyWithLiterals { get; set; } = true;
-        public bool ShowLiterals { get; set; } = true;
     }
 
     /// <summary>Display or edit format settings of an editor.</summary>
@@ -24,6 +22,16 @@ namespace C1.Win.C1Input
         public string NullText { get; set; } = "";
         public bool EmptyAsNull { get; set; }
         public FormatInfoInheritFlags Inherit { get; set; } = FormatInfoInheritFlags.All;
+    }
+
+    /// <summary>How an editor parses typed text.</summary>
+    public class ParseInfo
+    {
+        public ParseInfoInheritFlags Inherit { get; set; } = ParseInfoInheritFlags.All;
+        public string NullText { get; set; } = "";
+        public bool EmptyAsNull { get; set; }
+        public FormatTypeEnum FormatType { get; set; }
+        public string CustomFormat { get; set; } = "";
     }
 
     public class C1TextBox : TextBox, ISupportInitialize
@@ -46,13 +54,22 @@ namespace C1.Win.C1Input
         public bool EmptyAsNull { get; set; }
         public Type DataType { get; set; } = typeof(string);
         public InitialSelectionEnum InitialSelection { get; set; }
-        public bool DisableOnNoData { get; set; }
-        public bool ShowFocusRectangle { get; set; }
         public Padding ImagePadding { get; set; }
         public int GapHeight { get; set; }
         public bool ExitOnLastChar { get; set; }
-        public bool ExitOnLeftRightKey { get; set; }
         public string Label { get; set; }
+        public Color BorderColor { get; set; }
+        public bool DateTimeInput { get; set; } = true;
+        public string EditMask { get => MaskInfo.EditMask; set => MaskInfo.EditMask = value ?? ""; }
+        public NumericInputKeyFlags NumericInputKeys { get; set; } = NumericInputKeyFlags.Default;
+        public ParseInfo ParseInfo { get; } = new ParseInfo();
+
+        public event EventHandler ReadOnlyChanged;
+        public new bool ReadOnly
+        {
+            get => base.ReadOnly;
+            set { if (base.ReadOnly == value) return; base.ReadOnly = value; ReadOnlyChanged?.Invoke(this, EventArgs.Empty); }
+        }
 
         /// <summary>The value as typed; an empty text is a null value when EmptyAsNull.</summary>
         public object Value

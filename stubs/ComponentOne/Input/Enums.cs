@@ -12,5 +12,11 @@ namespace C1.Win.C1Input
     public enum FormatInfoInheritFlags { None = 0, FormatType = 1, CustomFormat = 2, NullText = 4, EmptyAsNull = 8, TrimStart = 16, TrimEnd = 32, CalendarType = 64, All = 127 }
 
     [Flags]
+    public enum ParseInfoInheritFlags { None = 0, CaseSensitive = 1, FormatType = 2, CustomFormat = 4, NullText = 8, EmptyAsNull = 16, ErrorMessage = 32, TrimStart = 64, TrimEnd = 128, DateTimeStyle = 256, NumberStyle = 512, All = 1023 }
+
+    [Flags]
+    public enum DropDownControlButtonFlags { None = 0, DropDown = 1, UpDown = 2, Modal = 4, Custom = 8 }
+
+    [Flags]
     public enum NumericInputKeyFlags { None = 0, F9 = 1, Minus = 2, Plus = 4, Decimal = 8, X = 16, Auto = 32, Default = 63 }
 }

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1SuperTooltip
 {
+    public enum BackgroundGradient { None, Default, Gold, Blue, Silver, Vista, XP, Office2007Blue, Office2007Black, Office2007Silver }
+
     [Flags]
     public enum StaysOpenMode { None = 0, OnMouseOver = 1, OnClick = 2, Always = 4 }
 
@@ -23,6 +25,16 @@ namespace C1.Win.C1SuperTooltip
             s = WebUtility.HtmlDecode(s);
             return Regex.Replace(s, @"[ \t]*\n[ \t]*", "\n").Trim();
         }
+    }
+
+    /// <summary>A named image the tooltip's HTML can show.</summary>
+    public class ImageEntry
+    {
+        public ImageEntry() { }
+        public ImageEntry(string name, Image image) { Name = name; Image = image; }
+        public ImageEntry(Image image) { Image = image; }
+        public string Name { get; set; }
+        public Image Image { get; set; }
     }
 
     public class C1SuperTooltip : Component
@@ -40,14 +52,16 @@ namespace C1.Win.C1SuperTooltip
         public bool IsBalloon { get => _tip.IsBalloon; set => _tip.IsBalloon = value; }
         public RightToLeft RightToLeft { get; set; }
         public bool RoundedCorners { get; set; }
-        public bool Shadow { get; set; }
         public StaysOpenMode StaysOpenMode { get; set; }
         public Color BackColor { get => _tip.BackColor; set => _tip.BackColor = value; }
         public Color ForeColor { get => _tip.ForeColor; set => _tip.ForeColor = value; }
-        public int MaximumWidth { get; set; }
+        public BackgroundGradient BackgroundGradient { get; set; }
+        public bool Border { get; set; } = true;
+        public Color BorderColor { get; set; }
+        public double Opacity { get; set; } = 1;
+        public System.Collections.Generic.List<ImageEntry> Images { get; } = new System.Collections.Generic.List<ImageEntry>();
 
         public void SetToolTip(Control control, string text) => _tip.SetToolTip(control, Html.ToPlainText(text));
-        public string GetToolTip(Control control) => _tip.GetToolTip(control);
         public void RemoveAll() => _tip.RemoveAll();
         public void Show(string text, IWin32Window window) => _tip.Show(Html.ToPlainText(text), window);
         public void Show(string text, IWin32Window window, Point location) => _tip.Show(Html.ToPlainText(text), window, location);

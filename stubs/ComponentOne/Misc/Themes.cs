@@ -8,16 +8,14 @@ namespace C1.Win.C1Themes
 {
     public class C1ThemeController : Component, ISupportInitialize
     {
-        readonly Dictionary<Control, string> _themes = new Dictionary<Control, string>();
+        readonly Dictionary<object, string> _themes = new Dictionary<object, string>();
 
         public C1ThemeController() { }
         public C1ThemeController(IContainer container) { container?.Add(this); }
 
         public string Theme { get; set; } = "";
-        public static string ApplicationTheme { get; set; } = "";
 
-        public void SetTheme(Control control, string themeName) { if (control != null) _themes[control] = themeName; }
-        public string GetTheme(Control control) => control != null && _themes.TryGetValue(control, out var t) ? t : "";
+        public void SetTheme(object component, string themeName) { if (component != null) _themes[component] = themeName; }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
