@@ -1,15 +1,4 @@
 using System;
-using CYBELIO.Trends.Business.Data.Finance;
-using CYBELIO.Trends.Business.Data.General;
-using CYBELIO.Trends.Business.Data.Jobcode;
-using CYBELIO.Trends.Business.Data.Resources;
-using CYBELIO.Trends.Data.Core;
-using CYBELIO.Trends.Data.Data.Activity;
-using CYBELIO.Trends.Data.Data.Finance;
-using CYBELIO.Trends.Data.Data.General;
-using CYBELIO.Trends.Data.Data.Jobcode;
-using CYBELIO.Trends.Data.Data.Resources;
-using CYBELIO.Trends.Data.Static;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Serilog;

@@ -11,6 +11,8 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Serilog;
+using CYBELIO.Trends.Data;
+using CYBELIO.Utils;
 
 namespace CYBELIO.BoldCode
 {
@@ -46,8 +48,8 @@ namespace CYBELIO.BoldCode
         public bool JobCodeExist115;
         public bool JobCodeExist301;
 
-        private string filePath => modSettings.GetDocsFolder(modSettings.ExportFileType.NoType, modSettings.ValidationOptions.PathAndFileName, modSettings.InvalidPathOptions.Warn, "").DocPath;
-        private string cloudOutBound => modSettings.GetDocsFolder(modSettings.ExportFileType.CloudOutBundType, modSettings.ValidationOptions.PathAndFileName, modSettings.InvalidPathOptions.Warn, "").DocPath;
+        private string filePath => modSettings.GetDocsFolder(modSettings.ExportFileType.OtherFileType, modSettings.ValidationOptions.OfflineWrite, modSettings.InvalidPathOptions.RaiseErrorOnEmptyPath, "").DocPath;
+        private string cloudOutBound => modSettings.GetDocsFolder(modSettings.ExportFileType.CloudOutBound, modSettings.ValidationOptions.OfflineWrite, modSettings.InvalidPathOptions.RaiseErrorOnEmptyPath, "").DocPath;
         private string fileName => string.Format("Expend{0}.dat", Trends.Data.TrendsGlobals.GlobalVars.SysIdNum.ToString().PadLeft(3, '0'));
         private string fileNameCSV => string.Format("ExpendLinesRolledToBold_{0}.csv", Trends.Data.TrendsGlobals.GlobalVars.SysIdNum.ToString().PadLeft(3, '0'));
 
@@ -82,7 +84,7 @@ namespace CYBELIO.BoldCode
                                             " dmv" + slen + "_number," +
                                             " dmv" + slen + "_rev_exp" +
                                             " FROM dim" + slen + "_vals where dmv" + slen + "_year = " + arg_Fisyr + " and dmv" + slen + "_rev_exp = 'E'";
-                    databaseListDims.Add(dal.GetDataTable(sStatement, timeout: 600));
+                    databaseListDims.Add(dal.GetDataTable(sStatement, Timeout: 600));
                     intChkCount++;
                     var progressDimUpdateEvent_ = progressDimUpdateEvent;
                     if (progressDimUpdateEvent_ != null)
@@ -206,7 +208,7 @@ namespace CYBELIO.BoldCode
                         if (Operators.CompareString(line.DimensionTable, "2", false) == 0)
                         {
                             sStatement = "Select acid_id_number from acct_ids where acid_id_number = '" + SqlText(line.DimensionNumber) + "'";
-                            if (!dal.GetDataTable(sStatement, timeout: 600).CreateDataReader().Read())
+                            if (!dal.GetDataTable(sStatement, Timeout: 600).CreateDataReader().Read())
                             {
                                 sStatement = "insert into acct_ids (acid_id_number, acid_descr) " +
                                      "values('" + SqlText(line.DimensionNumber) + "', '" + SqlText(line.DimensionDescription) + "')";
@@ -299,14 +301,14 @@ namespace CYBELIO.BoldCode
             {
                 // See if we need an update.    
                 var sStatement = "select * from BoldCodeGM_updates where BCGM_UPDT_Fisyr = " + Conversions.ToString(Fisyear);
-                DataTableReader sqlRsTemp = dal.GetDataTable(sStatement, timeout: 600).CreateDataReader();
+                DataTableReader sqlRsTemp = dal.GetDataTable(sStatement, Timeout: 600).CreateDataReader();
                 if (!sqlRsTemp.Read())
                 {
                     // They do not have this record created for this fiscal year, so force the update to ensure all dims are up to date, then we don't have to check anymore.    
                     sStatement = "Insert BoldCodeGM_updates(BCGM_UPDT_Fisyr,BCGM_UPDT_Update_Sw, BCGM_updt_lastupdate, BCGM_UPDT_dimnum) values(" + Conversions.ToString(Fisyear) + ",0,'" + Strings.Format("04/30/2010 10:30", "yyyy-mm-dd hh:mm") + "',0)";
                     dal.ExecuteCommand(sStatement, timeout: 600);
                     sStatement = "select * from BoldCodeGM_updates where BCGM_UPDT_Fisyr = " + Conversions.ToString(Fisyear);
-                    sqlRsTemp = dal.GetDataTable(sStatement, timeout: 600).CreateDataReader();
+                    sqlRsTemp = dal.GetDataTable(sStatement, Timeout: 600).CreateDataReader();
                 }
 
                 if (Operators.ConditionalCompareObjectEqual(sqlRsTemp["BCGM_UPDT_Update_sw"], 0, false))
@@ -390,7 +392,7 @@ namespace CYBELIO.BoldCode
                 else ''
                 end as dmv{13}_number
                 from acct_trans a where actr_year = {14}", dim, dim, dim, dim, dim, dim, dim, dim, dim, dim, dim, defaultCode, dim, dim, year);
-                foreach (DataRow dr in dal.GetDataTable(query, timeout: 600).Rows)
+                foreach (DataRow dr in dal.GetDataTable(query, Timeout: 600).Rows)
                 {
                     if (Operators.CompareString(Conversions.ToString(dr[string.Format("dmv{0}_number", dim)]), "", false) != 0)
                     {

@@ -3,6 +3,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace CYBELIO.BoldCode
 {

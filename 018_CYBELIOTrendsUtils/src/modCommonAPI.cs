@@ -144,8 +144,13 @@ namespace CYBELIO.Trends.Utils
         [DllImport("ole32.dll", EntryPoint = "StringFromGUID2", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern int StringFromGUID2(int rguid, int lpsz, int cchMax);
 
-        [DllImport("kernel32", EntryPoint = "GetFileAttributesA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private extern static int GetFileAttributes([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpFileName);
+        // The framework's own call in place of kernel32's GetFileAttributesA, which Mono does not
+        // have; the attribute bits are the same, and -1 stands for a path that can't be reached.
+        private static int GetFileAttributes(ref string lpFileName)
+        {
+            try { return (int)System.IO.File.GetAttributes(lpFileName); }
+            catch (Exception) { return -1; }
+        }
 
         public const int CSIDL_PERSONAL = 5;
         public const int CSIDL_DESKTOPDIRECTORY = 16;

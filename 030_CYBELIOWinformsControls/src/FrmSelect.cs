@@ -1,9 +1,9 @@
-using CYBELIO.Trends.Business.Models;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Utils;
+using CYBELIO.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -79,7 +79,52 @@ namespace CYBELIO.Trends.Data
             Payroll = 12,
             Cybelio = 13,
             PayrollReports = 14,
-            CloudOutBound = 16
+            CloudOutBound = 16,
+
+            // Other names the modules pass for the members above. Each stands for the member its
+            // call site means (a local save -> OtherFileType, a copy "saved to your browser" ->
+            // CloudOutBound); 032's frmPreNote shows the folders of 006's PreNoteForm. Offline,
+            // CloudOutBound has no folder, so a name also used offline (PDF) is OtherFileType.
+            PurchaseOrderSupportingDocumentation = OtherFileType,
+            Unknown = OtherFileType,
+            None = OtherFileType,
+            NoType = OtherFileType,
+            All = OtherFileType,
+            Documents = OtherFileType,
+            diskette = OtherFileType,
+            Export = OtherFileType,
+            Import = OtherFileType,
+            Reports = OtherFileType,
+            reports = OtherFileType,
+            GraphData = OtherFileType,
+            DBackupFolderPath = OtherFileType,
+            Excel = OtherFileType,
+            XLSX = OtherFileType,
+            Email = OtherFileType,
+            Exe = OtherFileType,
+            Output = OtherFileType,
+            PurchasePDF = OtherFileType,
+            PDF = OtherFileType,
+            ACH_DEBIT = OtherFileType,
+            Temp_FileDownload = CloudOutBound,
+            Temporary = CloudOutBound,
+            Temp = CloudOutBound,
+            Cloud = CloudOutBound,
+            OutBound = CloudOutBound,
+            BrowserDownload = CloudOutBound,
+            BrowserDownloadFolder = CloudOutBound,
+            WebDownload = CloudOutBound,
+            FileDownloads = CloudOutBound,
+            Merge = CloudOutBound,
+            Pdf = CloudOutBound,
+            pdf = CloudOutBound,
+            PreferPDF = CloudOutBound,
+            RequisitionPDF = CloudOutBound,
+            ACH_PRENOTE = CloudOutBound,
+            DIRECTDEPOSIT = PayrollTemp,
+            DISKOUT = CheckHist,
+            PAYROLL = Payroll,
+            TreasuryExport = TreasuryUNP
         }
 
         public enum InvalidPathOptions
@@ -87,7 +132,26 @@ namespace CYBELIO.Trends.Data
             NoPathInvalidOption = 0,
             ShowBrowse = 1,
             ForceBrowse = 2,
-            RaiseErrorOnEmptyPath = 4
+            RaiseErrorOnEmptyPath = 4,
+
+            // Other names the modules pass for the members above.
+            Default = NoPathInvalidOption,
+            None = NoPathInvalidOption,
+            Ignore = NoPathInvalidOption,
+            Return = NoPathInvalidOption,
+            ReturnPath = NoPathInvalidOption,
+            ReturnLibPrint = NoPathInvalidOption,
+            IsLocal = NoPathInvalidOption,
+            ValidateAlways = NoPathInvalidOption,
+            getDocsPath = NoPathInvalidOption,
+            MyDocuments = NoPathInvalidOption,
+            UserDefaultPath = NoPathInvalidOption,
+            OpenActualFolder = NoPathInvalidOption,
+            ShowMessageBox = NoPathInvalidOption,
+            skipCreate = NoPathInvalidOption,
+            Forlder = NoPathInvalidOption,
+            throw_exception = RaiseErrorOnEmptyPath,
+            ThrowException = RaiseErrorOnEmptyPath
         }
 
         public enum ValidationOptions
@@ -98,6 +162,37 @@ namespace CYBELIO.Trends.Data
             OfflineWrite = 4,
             CloudWrite = 8,
             ReturnCloudInitDir = 12,
+
+            // Other names the modules pass for the members above. GetDocsFolder creates every
+            // missing candidate folder whatever the options, so the "create" names need no bit of
+            // their own: they ask for the usual write check.
+            CreateIfNonExist = OfflineWrite,
+            CreateIfMissing = OfflineWrite,
+            CreateIfNotExist = OfflineWrite,
+            CreateFolderIfMissing = OfflineWrite,
+            CREATEIFINVALID = OfflineWrite,
+            CreateIfNeededNoErrors = OfflineWrite,
+            Create = OfflineWrite,
+            CreatePath = OfflineWrite,
+            CreateFile = OfflineWrite,
+            CreateAndValidate = OfflineWrite,
+            EnsurePathExists = OfflineWrite,
+            ValidateWriteable = OfflineWrite,
+            ValidateDirectory = OfflineWrite,
+            ValidatePath = OfflineWrite,
+            value_must_be_valid = OfflineWrite,
+            ErrorOnInvalidPath = OfflineWrite,
+            NotNull = OfflineWrite,
+            RequireDocumentoPath = OfflineWrite,
+            UseTempUser = OfflineWrite,
+            NoWildCardsWindows = OfflineWrite,
+            Edited = OfflineWrite,
+            Current = OfflineWrite,
+            None = NoPathValidation,
+            noWarnings = NoPathValidation,
+            AcceptBlank = NoPathValidation,
+            IgnoreInvalidPath = NoPathValidation,
+            All = OfflineRead | OfflineWrite
         }
 
         /// <summary>

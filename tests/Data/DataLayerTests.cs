@@ -97,6 +97,25 @@ namespace Tests.Data
         }
 
         [Fact]
+        public void DocsFolderIsCreatedWhenMissing()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TrendsDocs" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                var result = modSettings.GetDocsFolder(modSettings.ExportFileType.OtherFileType, modSettings.ValidationOptions.NoPathValidation, modSettings.InvalidPathOptions.NoPathInvalidOption, folder);
+                Assert.Equal(modSettings.DocFolderResultStatus.success, result.status);
+                Assert.Equal(folder + @"\", result.DocPath);
+                Assert.True(System.IO.Directory.Exists(result.DocPath));
+            }
+            finally
+            {
+                // Without MONO_IOMAP, Mono takes the trailing backslash as part of the folder's name.
+                foreach (string made in new[] { folder + @"\", folder })
+                    if (System.IO.Directory.Exists(made)) System.IO.Directory.Delete(made, true);
+            }
+        }
+
+        [Fact]
         public void AdministratorIsFormedWithoutTheDatabase()
         {
             using var users = new UsersBLL(null, new DataAccess(null));

@@ -1,13 +1,10 @@
-using CYBELIO.Libraries.Utils;
-using CYBELIO.Winforms.Controls.AccountCode.Enums;
-using CYBELIO.Winforms.HelperClasses;
 using C1.Win.C1FlexGrid;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Serilog;
 using System;
 using System.Data;
-using static CYBELIO.Trends.Data.TrendsGlobals;
+using CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace CYBELIO.Winforms.Controls.AccountCode;
 

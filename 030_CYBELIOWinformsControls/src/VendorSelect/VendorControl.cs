@@ -1,3 +1,4 @@
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Winforms.Controls.VendorSelect.Forms;
@@ -11,6 +12,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static System.Windows.Forms.AxHost;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace CYBELIO.Winforms.Controls.VendorSelect
 {

@@ -139,7 +139,8 @@ namespace CYBELIO.Trends.Data.BLL
         {
             IEnumerable<AcctDimsModel> response = new AccountsDAL(Logger, DataAccess).GetAccountDims(year);
             bool a = false;
-            foreach (AcctDimsModel val in response)
+            // GetAccountDims returns null on any failure.
+            foreach (AcctDimsModel val in response ?? Enumerable.Empty<AcctDimsModel>())
             {
                 a = val.ADIM_Bused_YN == -1;
                 DictBudg.Add(val.ADIM_Col_Number, a);

@@ -3,7 +3,6 @@ using EnhancedGlassButton;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Winforms.Properties;
-using CYBELIO.Winforms.Utils;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;

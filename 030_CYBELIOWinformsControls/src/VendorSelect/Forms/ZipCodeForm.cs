@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using ERP;
+using CYBELIO.Trends.Data;
 
 namespace CYBELIO.Winforms.Controls.VendorSelect.Forms
 {

@@ -1,0 +1,98 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using CYBELIO.Trends.Data.BLL;
+using CYBELIO.Trends.Data.Models;
+using Serilog;
+
+namespace CYBELIO.Winforms.Controls.AccountCode
+{
+    /// <summary>
+    /// Asks whether to add a dimension value an account code uses and, on Add, stores it with the
+    /// description typed here. Written from its caller, AccountControl.AddDims.
+    /// </summary>
+    public class FrmDimension : Form
+    {
+        private readonly ILogger Logger;
+        private readonly IDataAccess DataAccess;
+        private DimensionModel Record;
+        private Label LblCode;
+        private TextBox TxtDescription;
+        private Button BtnAdd;
+        private Button BtnCancel;
+
+        public FrmDimension(ILogger logger, IDataAccess dataAccess)
+        {
+            Logger = logger;
+            DataAccess = dataAccess;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the missing value; Yes when it was added, No when the user declined or the value
+        /// could not be stored.
+        /// </summary>
+        public DialogResult GetDimension(DimensionModel record)
+        {
+            Record = record;
+            LblCode.Text = $"{record.FriendlyDimmensionName} {record.Number} does not exist for {record.FiscalYear}. Add it?";
+            TxtDescription.Text = record.Description ?? "";
+            return ShowDialog() == DialogResult.Yes ? DialogResult.Yes : DialogResult.No;
+        }
+
+        private void BtnAdd_Click(object sender, EventArgs e)
+        {
+            int result;
+            Record.Description = TxtDescription.Text.Trim();
+            Record.Type ??= "";
+            using (DimensionBLL bll = new(Logger, DataAccess, Record.FiscalYear))
+            {
+                // Below zero is an error, zero an insert, above zero an existing value's id.
+                result = bll.AddDimension(Record);
+            }
+
+            if (result >= 0)
+            {
+                DialogResult = DialogResult.Yes;
+                return;
+            }
+
+            MessageBox.Show("The value could not be added.", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            DialogResult = DialogResult.No;
+        }
+
+        private void InitializeComponent()
+        {
+            LblCode = new Label();
+            TxtDescription = new TextBox();
+            BtnAdd = new Button();
+            BtnCancel = new Button();
+            SuspendLayout();
+            LblCode.Location = new Point(12, 12);
+            LblCode.Size = new Size(456, 42);
+            TxtDescription.Location = new Point(12, 60);
+            TxtDescription.Size = new Size(456, 23);
+            TxtDescription.MaxLength = 40;
+            BtnAdd.Location = new Point(282, 96);
+            BtnAdd.Size = new Size(90, 30);
+            BtnAdd.Text = "&Add";
+            BtnAdd.Click += BtnAdd_Click;
+            BtnCancel.Location = new Point(378, 96);
+            BtnCancel.Size = new Size(90, 30);
+            BtnCancel.Text = "&Cancel";
+            BtnCancel.DialogResult = DialogResult.No;
+            AcceptButton = BtnAdd;
+            CancelButton = BtnCancel;
+            ClientSize = new Size(480, 138);
+            Controls.AddRange(new Control[] { LblCode, TxtDescription, BtnAdd, BtnCancel });
+            Font = new Font("Segoe UI", 9.75f);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "Add Dimension Value";
+            ResumeLayout(false);
+        }
+    }
+}
