@@ -71,16 +71,17 @@ namespace Trends_Export
         internal static string FilePath
         {
             get => p_filepath;
-            // The backslash is added before trimming, so a value with trailing spaces ends up
-            // without its separator. A null value throws at EndsWith.
+            // The value is trimmed before the backslash is added, so it always ends with its
+            // separator. A null value throws at Trim.
             set
             {
+                value = value.Trim();
                 if (!(value.EndsWith("\\")))
                 {
                     value += "\\";
                 }
 
-                p_filepath = value.Trim();
+                p_filepath = value;
             }
         }
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using CYBELIO.Trends.Data;
 using CYBELIO.Winforms;
 namespace Trends_Export
 {

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using CYBELIO.Trends.Data;
 
 namespace Trends_Export
 {

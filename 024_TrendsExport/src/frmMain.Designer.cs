@@ -165,64 +165,6 @@ namespace Trends_Export
 
         private GroupBox _GroupBox3;
 
-        private RadioButton _rdoExpense2;
-
-        private RadioButton _rdoExpense1;
-
-        private Label _Label15;
-
-        private Label _Label1;
-
-        private TextBox _txtWarrant2;
-
-        private TextBox _txtRegister2;
-
-        private TextBox _txtWarrant1;
-
-        private TextBox _txtRegister1;
-
-        private CheckBox _chkExpenseAllFund;
-
-        private Label _lblPage5B;
-
-        private CheckBox _chkPage3ArchiveVendor;
-
-        private CheckBox _chkPage3PyrlVendor;
-
-        private Label _lblPage3B;
-
-        private RadioButton _rdoPage3B;
-
-        private RadioButton _rdoPage3A;
-
-        private Label _lblPage3B2;
-
-        private Label _lblPage3C;
-
-        private RadioButton _rdoPage3C;
-
-        private Label _lblPage3C2;
-
-        private C1.Win.C1Input.C1DateEdit _DatePicker1;
-
-        private C1.Win.C1Input.C1DateEdit _DatePicker2;
-
-        private C1.Win.C1Themes.C1ThemeController _C1ThemeController1;
-
-        private GroupBox _GrpFisyr;
-
-        private ComboBox _cboFund;
-
-        private ComboBox _cboFisyr;
-
-        private Label _Label7;
-
-        private Label _Label8;
-
-        private ComboBox _cboFileTypes;
-
-        private Label _lblFileTypes;
-
         private Rectangle originalFormSize; // original size of the form
         private List<CYBELIO.Winforms.ControlItem> l_ControlList;  // list of form controls
         private IBusinessLogic l_BusinessLogic;

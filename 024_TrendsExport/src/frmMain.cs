@@ -6,6 +6,7 @@ using C1.Win.C1Themes;
 using C1.Win.C1Input;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using CYBELIO.Trends.Data;
 using Serilog;
 
 
@@ -13,21 +14,6 @@ namespace Trends_Export
 {
     public partial class frmMain : System.Windows.Forms.Form
     {
-
-        private System.Collections.Generic.List<CYBELIO.Winforms.ControlItem> l_ControlList;
-        private CYBELIO.Trends.Business.IBusinessLogic l_BusinessLogic;
-        private CYBELIO.Trends.Data.IDataAccess l_DataAccess;
-        private Serilog.ILogger l_Logger;
-
-        private string MSGTITLE;
-        private bool m_HostFound;
-        private string m_Object1;
-        private string m_Object2;
-        private string m_ServerName;
-        private EnumTabPage p_CurrentPage;
-        private TextWrapper m_TextWrapper;
-        private System.Data.DataTable m_DataTable;
-        private string SSQL;
 
         public frmMain(CYBELIO.Trends.Business.IBusinessLogic businessLogic) : base()
         {
@@ -108,17 +94,6 @@ namespace Trends_Export
                 ProjectData.ClearProjectError();
             }
         }
-
-        internal virtual System.Windows.Forms.GroupBox GrpDates { get; set; }
-        internal virtual System.Windows.Forms.Button btnSearch { get; set; }
-        internal virtual System.Windows.Forms.Button btnExport { get; set; }
-        internal virtual System.Windows.Forms.TextBox txtObject2 { get; set; }
-        internal virtual System.Windows.Forms.TextBox txtObject1 { get; set; }
-        internal virtual System.Windows.Forms.TabControl TabControl1 { get; set; }
-        internal virtual System.Windows.Forms.Label lblMessage { get; set; }
-        internal virtual System.Windows.Forms.Label lblPage5A { get; set; }
-
-        private EnumTabPage CurrentPage { get; set; }
 
         internal virtual System.Windows.Forms.RadioButton rdoExpense2
         {

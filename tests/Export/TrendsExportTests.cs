@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using Trends_Export;
+using Xunit;
+
+namespace Tests.Export
+{
+    [CollectionDefinition("TrendsExport", DisableParallelization = true)]
+    public class TrendsExportCollection { }
+
+    /// <summary>
+    /// TrendsExport: TextWrapper's key filter, Module1's path and file-name rules, and the layout
+    /// frmMain.WriteFile gives the rows of its table. Module1 keeps its values in static fields,
+    /// so these tests run one at a time.
+    /// </summary>
+    [Collection("TrendsExport")]
+    public class TrendsExportTests
+    {
+        private static readonly Type Module1 = typeof(frmMain).Assembly.GetType("Trends_Export.Module1");
+
+        private class KeyBox : TextBox
+        {
+            public bool Type(Keys key, char keyChar)
+            {
+                OnKeyDown(new KeyEventArgs(key));
+                var press = new KeyPressEventArgs(keyChar);
+                OnKeyPress(press);
+                return press.Handled;
+            }
+        }
+
+        [Theory]
+        [InlineData(Keys.D7, '7', false)]
+        [InlineData(Keys.A, 'a', true)]
+        [InlineData(Keys.Back, '\b', false)]
+        public void TextWrapperLetsOnlyValidCharsAndBackspaceThrough(Keys key, char keyChar, bool blocked)
+        {
+            using (var box = new KeyBox())
+            {
+                new TextWrapper(box, "0123456789");
+                Assert.Equal(blocked, box.Type(key, keyChar));
+            }
+        }
+
+        [Theory]
+        [InlineData(" Vendors.1.csv ", "Vendors.1.csv")]
+        [InlineData(null, null)]
+        [InlineData("   ", null)]
+        public void FileNameIsTrimmedAndABlankNameIsRefused(string value, string expected)
+        {
+            if (expected == null)
+            {
+                var error = Assert.Throws<ArgumentException>(() => SetModule1("FileName", value));
+                Assert.Equal("File name is invalid or missing", error.Message);
+            }
+            else
+            {
+                SetModule1("FileName", value);
+                Assert.Equal(expected, GetModule1("FileName"));
+            }
+        }
+
+        [Theory]
+        [InlineData(@"C:\Exports", @"C:\Exports\")]
+        [InlineData(@"C:\Exports\", @"C:\Exports\")]
+        [InlineData(@" C:\Exports  ", @"C:\Exports\")]
+        public void FilePathEndsWithOneBackslash(string value, string expected)
+        {
+            SetModule1("FilePath", value);
+            Assert.Equal(expected, GetModule1("FilePath"));
+        }
+
+        [Fact]
+        public void NullFilePathIsRefused()
+        {
+            Assert.Throws<NullReferenceException>(() => SetModule1("FilePath", null));
+        }
+
+        // The form's constructor reads the server first (a message box for each failure), so the
+        // form is made without it: Form's own constructor, then the designer's InitializeComponent.
+        [Theory]
+        [InlineData(1, "", "Year,Fund,Number,Vendor,Description,Quantity,Cost,Total,Remarks,Account,Issued,",
+            "2024,10,E-77,ACME Supply,Paper,3,1.50,4.50,Rush,10-100-1000,07/15/2024 00:00:00,")]
+        [InlineData(0, "chk1Vendor chk1Qty chk1Cost chk1DateStamp", "Year\tFund\tNumber\tDescription\tTotal\tRemarks\tAccount\t",
+            "2024\t10\tE-77\tPaper\t4.50\tRush\t10-100-1000\t")]
+        public void ExportFileHasAHeaderAndOneLinePerRowOfTheCheckedColumns(int fileType, string cleared, string header, string line)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            string folder = Path.Combine(Path.GetTempPath(), "TrendsExportTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = null;
+            try
+            {
+                var form = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+                typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+                Invoke(form, "InitializeComponent");
+                Control<ComboBox>("cboFileTypes", form).SelectedIndex = fileType;
+                foreach (string name in cleared.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                    Control<CheckBox>(name, form).Checked = false;
+
+                var table = new DataTable("Table1");
+                foreach (string column in new[] { "Year", "Fund", "Number", "Vendor", "Description", "Quantity", "Cost", "Total", "Remarks", "Account", "Issued" })
+                    table.Columns.Add(column, typeof(object));
+                table.Rows.Add(2024, 10, " E-77 ", "ACME Supply ", "Paper", 3, 1.50m, 4.50m, "Rush", "10-100-1000", new DateTime(2024, 7, 15));
+                typeof(frmMain).GetField("m_DataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, table);
+                SetModule1("FilePath", folder);
+                SetModule1("FileName", "Encumbrances.csv");
+                // Module1 joins the two with a backslash: without MONO_IOMAP it is part of the name.
+                file = (string)GetModule1("FilePath") + (string)GetModule1("FileName");
+
+                Assert.True((bool)Invoke(form, "WriteFile"));
+
+                Assert.Equal(new[] { header, line }, File.ReadAllLines(file));
+                form.Dispose();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                if (file != null && File.Exists(file))
+                    File.Delete(file);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        private static T Control<T>(string name, frmMain form) =>
+            (T)typeof(frmMain).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private static object Invoke(frmMain form, string method)
+        {
+            try
+            {
+                return typeof(frmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        private static object GetModule1(string name) =>
+            Module1.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+        private static void SetModule1(string name, string value)
+        {
+            try
+            {
+                Module1.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+    }
+}
