@@ -1,4 +1,3 @@
-using CYBELIO.Trends.Business.Logic.Exceptions;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Winforms.Forms;
 using System;
@@ -145,7 +144,7 @@ namespace CYBELIO.Trends.Winforms
                 // counts as no logo, so the name and info fields shift left to 100 to fill the
                 // empty image slot instead of leaving a gap.
                 if (this.l_SystemSettings.SYSI_Logo == null ||
-                    this.l_SystemSettings.SYSI_Logo.GetUpperBound(0) < 1)
+                    ((byte[])this.l_SystemSettings.SYSI_Logo).GetUpperBound(0) < 1)
                 {
                     fldSysName.Left = 100;
                     fldReportInfo.Left = 100;
@@ -239,7 +238,7 @@ namespace CYBELIO.Trends.Winforms
 
 
                 if (this.l_SystemSettings.SYSI_Logo == null ||
-                    this.l_SystemSettings.SYSI_Logo.GetUpperBound(0) < 1)
+                    ((byte[])this.l_SystemSettings.SYSI_Logo).GetUpperBound(0) < 1)
                 {
                     fldSysName.Left = 100;
                     fldReportInfo.Left = 100;

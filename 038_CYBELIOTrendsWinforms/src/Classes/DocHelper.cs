@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using CYBELIO.Trends.Data;
 
 namespace CYBELIO.Trends.Winforms.Classes
 {
@@ -68,7 +69,7 @@ namespace CYBELIO.Trends.Winforms.Classes
             }
             else
             {
-                Classes.modSettings.DocsFolderPaths PODocsFolderPaths = Classes.modSettings.GetDocsFolder(Classes.modSettings.ExportFileType.Unknown, Classes.modSettings.ValidationOptions.Current, Classes.modSettings.InvalidPathOptions.ValidateAlways);
+                modSettings.DocFolderResult PODocsFolderPaths = modSettings.GetDocsFolder(modSettings.ExportFileType.Unknown, modSettings.ValidationOptions.Current, modSettings.InvalidPathOptions.ValidateAlways);
                 OpenFileDialog fldial = new OpenFileDialog();
 
                 fldial.InitialDirectory = PODocsFolderPaths.DocPath;
@@ -101,7 +102,7 @@ namespace CYBELIO.Trends.Winforms.Classes
                     // file does not stop the rest.
                     var ValidationError = FileValidatorPODocs.Validate(file);
 
-                    if (ValidationError == FileValidatorPODocs.ValidationErrorDocs.None)
+                    if (ValidationError == FileValidatorPODocs.ValidationErrorDocs.NoError)
                     {
                         // A new DatabaseDocsBLL is created and disposed for each file.
                         using (DatabaseDocsBLL docsBLL = new DatabaseDocsBLL(l_Logger, l_DataAccess))
@@ -113,9 +114,9 @@ namespace CYBELIO.Trends.Winforms.Classes
                     {
                         FilesInvalid++;
 
-                        // Only a TooLarge result is reported as size. Every other non-None result
+                        // Only a FileTooBig result is reported as size. Every other non-NoError result
                         // is reported as an invalid type.
-                        System.Windows.Forms.MessageBox.Show("The file " + file + " was skipped due to " + ((ValidationError == FileValidatorPODocs.ValidationErrorDocs.TooLarge) ? "the file being too big" : "the file type being invalid") + ".");
+                        System.Windows.Forms.MessageBox.Show("The file " + file + " was skipped due to " + ((ValidationError == FileValidatorPODocs.ValidationErrorDocs.FileTooBig) ? "the file being too big" : "the file type being invalid") + ".");
                     }
                 }
                 catch (Exception ex)

@@ -8,17 +8,13 @@ using CYBELIO.Trends.Data.BLL;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using CYBELIO.Trends.Data.Enums;
-using CYBELIO.Trends.Business.Security.Encryption;
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Data.BLL.Mapping;
-using CYBELIO.Trends.Business.FundSeek.Api;
 using C1.Win.C1Input;
 using AsyncDialog;
-using CYBELIO.Trends.Data.Models.FundSeek;
 
-using CYBELIO.Trends.Business.Smtp.Service;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using MimeKit.Utils;
+using CYBELIO.Trends.Data;
 
 
 namespace CYBELIO.Trends.Winforms.Forms

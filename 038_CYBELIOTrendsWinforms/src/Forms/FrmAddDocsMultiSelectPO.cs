@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Winforms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace CYBELIO.Trends.Winforms.Forms
 {

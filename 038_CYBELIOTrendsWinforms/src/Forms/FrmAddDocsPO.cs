@@ -1,4 +1,3 @@
-using CYBELIO.Trends.Business.BusinessLogic.Interfaces;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.DAL;
@@ -21,6 +20,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using static CYBELIO.Trends.Data.modSettings;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace CYBELIO.Trends.Winforms.Forms
 {
@@ -595,7 +595,7 @@ namespace CYBELIO.Trends.Winforms.Forms
                 try
                 {
                     var validator = FileValidatorPODocs.Validate(selectedFile);
-                    if (validator == FileValidatorPODocs.ValidationErrorDocs.None)
+                    if (validator == FileValidatorPODocs.ValidationErrorDocs.NoError)
                     {
                         using (DatabaseDocsBLL x = new DatabaseDocsBLL(Logger, DataAccess))
                         {

@@ -1,9 +1,9 @@
-using CYBELIO.Trends.Business.Interfaces;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Winforms.Classes;
 using C1.Win.C1Input;
 using Serilog;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace CYBELIO.Trends.Winforms.Forms
 {

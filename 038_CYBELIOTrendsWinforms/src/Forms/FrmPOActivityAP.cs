@@ -1,5 +1,4 @@
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Winforms.Utilities;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
@@ -10,9 +9,10 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static CYBELIO.Trends.Data.TrendsGlobals;
+using CYBELIO.Trends.Data.TrendsGlobals;
 using Serilog;
 using System.Drawing.Printing;
+using CYBELIO.Trends.Data;
 
 
 namespace CYBELIO.Trends.Winforms.Forms
@@ -181,7 +181,7 @@ namespace CYBELIO.Trends.Winforms.Forms
                         if (modSettings.IsOnCloud)
                         {
                             string outputPath = System.IO.Path.Combine(
-                                CYBELIO.Trends.Data.TrendsGlobals.modSettings.GetDocsFolder(
+                                CYBELIO.Trends.Data.modSettings.GetDocsFolder(
                                     modSettings.ExportFileType.PDF,
                                     modSettings.ValidationOptions.CreateIfMissing,
                                     modSettings.InvalidPathOptions.IsLocal).DocPath, fileName);

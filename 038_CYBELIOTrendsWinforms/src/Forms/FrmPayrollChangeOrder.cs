@@ -15,6 +15,7 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1SuperTooltip;
 using Serilog;
 using CYBELIO.Winforms;
+using CYBELIO.Trends.Data;
 
 #endregion
 

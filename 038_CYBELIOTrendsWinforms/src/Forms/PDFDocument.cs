@@ -1,7 +1,5 @@
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Business.Interfaces;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Interfaces;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Winforms.Forms;
@@ -14,6 +12,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CYBELIO.Trends.Data;
 
 namespace CYBELIO.Trends.Winforms.Forms
 {

@@ -12,6 +12,7 @@ using C1.Win.C1Document.Export;
 using C1.Win.FlexReport;
 
 using global::Serilog;
+using CYBELIO.Trends.Data;
 
 
 namespace CYBELIO.Trends.Winforms.Forms;

@@ -1,6 +1,5 @@
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
-using CYBELIO.Trends.Data.Context;
 using C1.Win.C1Document.Export;
 using C1.Win.C1FlexGrid;
 using C1.Win.FlexReport;
@@ -17,6 +16,7 @@ using System.Net.Mail;
 using System.Net.Security;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace CYBELIO.Trends.Winforms.Forms
 {
@@ -628,7 +628,6 @@ namespace CYBELIO.Trends.Winforms.Forms
                                 ContentDisposition = new ContentDisposition(ContentDisposition.Attachment),
                                 FileName = content.Attachment.Name
                             };
-                            emailMessage.Attachments.Add(attachment1);
                             // The plain-text body and the PDF are wrapped in multipart/mixed, text
                             // first, so mail clients show the text and list the file.
                             emailMessage.Body = new Multipart("mixed")

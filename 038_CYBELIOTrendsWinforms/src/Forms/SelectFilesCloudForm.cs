@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CYBELIO.Trends.Data;
 
 namespace CYBELIO.Trends.Winforms.Forms
 {

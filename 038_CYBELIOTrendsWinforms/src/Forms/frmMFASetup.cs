@@ -4,6 +4,8 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
+using CYBELIO.Utils.Encryption;
+using CommonFormRoutines = CYBELIO.Trends.Winforms.Classes.TotpRoutines;
 using Serilog;
 using System;
 using System.Drawing;

@@ -50,13 +50,20 @@ namespace C1.Win.FlexViewer
     public class ViewerRibbonGroup
     {
         public RibbonGroup RibbonGroup { get; } = new RibbonGroup();
+
+        public ViewerRibbonGroup(params string[] items)
+        {
+            foreach (var text in items)
+                RibbonGroup.Items.Add(new RibbonButton { Text = text });
+        }
     }
 
     public class ViewerRibbonGroups
     {
         public ViewerRibbonGroup Pages { get; } = new ViewerRibbonGroup();
 
-        public ViewerRibbonGroup Tools { get; } = new ViewerRibbonGroup();
+        // The viewer's own tools, which the forms insert their buttons after.
+        public ViewerRibbonGroup Tools { get; } = new ViewerRibbonGroup("Print", "Export");
     }
 
     public class ButtonActionElement
