@@ -27,6 +27,10 @@ namespace Trends
         /// <summary>The modules in the build.</summary>
         public static readonly List<ModuleEntry> Modules = new List<ModuleEntry>
         {
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.PayrollMaintenance, Caption = "Payroll Maintenance",
+                Module = TrendsModules.PayrollMaintenance, StartupForm = "MainForm", Create = bl => new TrendsPayrollMaintenance.TrendsPayrollMaintenanceModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.PayrollReports, Caption = "Payroll Reports",
+                Module = TrendsModules.PayrollReports, StartupForm = "MainForm", Create = bl => new TrendsPayrollReports.TrendsPayrollReportsModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
@@ -44,13 +48,18 @@ namespace Trends
             MainMenu.Items[TopMenus.TrendsExit].Click += (s, e) => Close();
             foreach (var entry in Modules)
             {
-                var top = (ToolStripMenuItem)MainMenu.Items[entry.TopMenu];
-                var mid = top.DropDownItems[entry.MidMenu] as ToolStripMenuItem;
-                if (mid == null)
-                    top.DropDownItems.Add(mid = new ToolStripMenuItem(MidCaption(entry.MidMenu)) { Name = entry.MidMenu });
+                // An entry with a bottom menu stands under its middle menu; one without is the middle menu itself.
+                var parent = (ToolStripMenuItem)MainMenu.Items[entry.TopMenu];
+                if (entry.BtmMenu != null)
+                {
+                    var mid = parent.DropDownItems[entry.MidMenu] as ToolStripMenuItem;
+                    if (mid == null)
+                        parent.DropDownItems.Add(mid = new ToolStripMenuItem(MidCaption(entry.MidMenu)) { Name = entry.MidMenu });
+                    parent = mid;
+                }
                 var item = new ToolStripMenuItem(entry.Caption) { Name = entry.BtmMenu ?? entry.MidMenu, Tag = entry };
                 item.Click += (s, e) => OpenModule(entry);
-                mid.DropDownItems.Add(item);
+                parent.DropDownItems.Add(item);
             }
             MainMenuStrip = MainMenu;
             Controls.Add(MainMenu);

@@ -20,6 +20,12 @@ namespace Trends
                 .CreateLogger();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // What a form leaves unhandled is logged and shown, and the program goes on.
+            Application.ThreadException += (s, e) =>
+            {
+                Log.Error(e.Exception, "Unhandled error.");
+                MessageBox.Show(e.Exception.Message, "Trends", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
             using (var dataAccess = new DataAccess(Log.Logger))
             {
                 var businessLogic = new BusinessLogic(Log.Logger, dataAccess);

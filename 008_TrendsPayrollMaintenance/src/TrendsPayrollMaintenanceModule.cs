@@ -35,13 +35,13 @@ namespace TrendsPayrollMaintenance
             {
                 switch (moduleLoadOptions.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
-                        return Show(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
-                    case ModuleLoadStyle.ShowDialog:
-                        ShowDialog(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.Form:
+                        return Show((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.FormAsDialog:
+                        ShowDialog((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
                         return 0;
-                    // Prompt opens no form and reports 0, the same value ShowDialog reports.
-                    case ModuleLoadStyle.Prompt:
+                    // RunCode opens no form and reports 0, the same value ShowDialog reports.
+                    case ModuleLoadStyle.RunCode:
                         return 0;
                     default:
                         throw new NotSupportedException("Unsupported module load style.");

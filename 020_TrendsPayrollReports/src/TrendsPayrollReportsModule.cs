@@ -47,15 +47,15 @@ namespace TrendsPayrollReports
             {
                 switch (moduleLoadOptions.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
-                        return Show(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
-                    case ModuleLoadStyle.ShowDialog:
-                        ShowDialog(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.Form:
+                        return Show((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.FormAsDialog:
+                        ShowDialog((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
                         // ShowDialog blocks until the dialog closes; there is no live window
                         // handle to return, so 0 is reported.
                         return 0;
-                    case ModuleLoadStyle.Background:
-                        // Background loads open no form and return 0.
+                    case ModuleLoadStyle.RunCode:
+                        // RunCode loads open no form and return 0.
                         return 0;
                     default:
                         throw new NotImplementedException();

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPayrollMaintenance.Forms
 {
@@ -205,7 +206,7 @@ namespace TrendsPayrollMaintenance.Forms
         {
             using (CYBELIO.Trends.Data.BLL.GeneralLookupsBLL GeneralLookupsBLL = new CYBELIO.Trends.Data.BLL.GeneralLookupsBLL(Logger, DataAccess))
             {
-                IList<CYBELIO.Trends.Data.Models.LookupModels.SystemInfoModel> SystemSettingsModel = GeneralLookupsBLL.GetSystemSettings();
+                IEnumerable<CYBELIO.Trends.Data.Models.LookupModels.SystemInfoModel> SystemSettingsModel = GeneralLookupsBLL.GetSystemSettings();
                 // If several settings rows come back, the last one is kept.
                 foreach (CYBELIO.Trends.Data.Models.LookupModels.SystemInfoModel model in SystemSettingsModel)
                     SystemSettings = model;

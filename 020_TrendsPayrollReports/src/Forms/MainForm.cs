@@ -3,7 +3,7 @@ using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.TrendsGlobals;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Controls;
 using System.IO;
@@ -523,11 +523,10 @@ namespace TrendsPayrollReports.Forms
 			try
 			{
 				TextBox txtSearch = (TextBox)sender;
-				CommonFormRoutines utils = new CommonFormRoutines();
 				C1FlexGrid flx = SelectedTabEmployeeGrid;
 				// Searches column 2, the employee text. CharacterCount is static and shared by
 				// every tab's search box, and it carries the length of the prefix typed so far.
-				utils.SearchSelectGrid(ref flx, ref txtSearch, 2, 0, ref CharacterCount, e.KeyChar, false);
+				CommonFormRoutines.SearchSelectGrid(ref flx, ref txtSearch, 2, 0, ref CharacterCount, e.KeyChar, false);
 				// The key is always marked handled, so SearchSelectGrid alone decides what the box
 				// shows.
 				e.Handled = true;

@@ -50,5 +50,5 @@ namespace C1.Win.C1FlexGrid
 
 namespace C1.Win.C1FlexGrid.Util.BaseControls
 {
-    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Light3D, XpThemes }
+    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Light3D, XpThemes, Flat }
 }
