@@ -20,21 +20,22 @@ namespace Trends
         public class ModuleEntry
         {
             public string TopMenu, MidMenu, BtmMenu, Caption, StartupForm;
-            public TrendsModules Module;
             public Func<IBusinessLogic, ITrendsModule> Create;
         }
 
         /// <summary>The modules in the build.</summary>
         public static readonly List<ModuleEntry> Modules = new List<ModuleEntry>
         {
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.AccountsPayableSetup, Caption = "Accounts Payable Setup",
+                StartupForm = "MainForm", Create = bl => new TrendsAccountsPayableSetup.TrendsAccountsPayableSetupModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.PayrollMaintenance, Caption = "Payroll Maintenance",
-                Module = TrendsModules.PayrollMaintenance, StartupForm = "MainForm", Create = bl => new TrendsPayrollMaintenance.TrendsPayrollMaintenanceModule(bl) },
+                StartupForm = "MainForm", Create = bl => new TrendsPayrollMaintenance.TrendsPayrollMaintenanceModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.PayrollReports, Caption = "Payroll Reports",
-                Module = TrendsModules.PayrollReports, StartupForm = "MainForm", Create = bl => new TrendsPayrollReports.TrendsPayrollReportsModule(bl) },
+                StartupForm = "MainForm", Create = bl => new TrendsPayrollReports.TrendsPayrollReportsModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
-        readonly Dictionary<TrendsModules, ITrendsModule> openModules = new Dictionary<TrendsModules, ITrendsModule>();
+        readonly Dictionary<ModuleEntry, ITrendsModule> openModules = new Dictionary<ModuleEntry, ITrendsModule>();
         public MenuStrip MainMenu { get; } = new MenuStrip();
 
         public MainWindow(IBusinessLogic businessLogic)
@@ -101,10 +102,10 @@ namespace Trends
             try
             {
                 var module = entry.Create(businessLogic);
-                openModules[entry.Module] = module;
+                openModules[entry] = module;
                 module.ModuleClosing += (s, name) =>
                 {
-                    openModules.Remove(entry.Module);
+                    openModules.Remove(entry);
                     module.Dispose();
                 };
                 module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, entry.StartupForm, this));
@@ -112,7 +113,7 @@ namespace Trends
             }
             catch (Exception ex)
             {
-                businessLogic.Logger.Error(ex, "Module {Module} could not be loaded.", entry.Module);
+                businessLogic.Logger.Error(ex, "Module {Module} could not be loaded.", entry.Caption);
                 MessageBox.Show(this, ex.Message, entry.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }

@@ -2,12 +2,11 @@ using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.TrendsGlobals;
-using CYBELIO.Trends.Winforms.ClassFunctions;
 using Serilog;
 using System;
 using System.Windows.Forms;
 using TrendsAccountsPayableSetup.Forms;
-using static CYBELIO.Trends.Data.Enums;
+using CYBELIO.Trends.Data.Enums;
 
 namespace TrendsAccountsPayableSetup
 {
@@ -54,14 +53,14 @@ namespace TrendsAccountsPayableSetup
             {
                 switch (moduleLoadOptions.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Modeless:
-                        return Show(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.Form:
+                        return Show((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
 
-                    case ModuleLoadStyle.Modal:
-                        ShowDialog(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.FormAsDialog:
+                        ShowDialog((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
                         return 0;
 
-                    case ModuleLoadStyle.Silent:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
 
                     default:

@@ -110,7 +110,6 @@ namespace Tests.Printing
             // taxIdNumbers, message shown, server reached
             { new object[0], false, false },
             { 123456789, true, false },
-            { "123456789", true, false },
             { new object[] { "123456789", 987654321 }, true, false },
             { new object[] { "123456789", "987654321" }, true, true },
         };

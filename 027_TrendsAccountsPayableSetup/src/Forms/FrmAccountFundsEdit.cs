@@ -1,13 +1,12 @@
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
-using CYBELIO.Trends.Winforms.ClassFunctions;
 using C1.Win.C1FlexGrid;
 using Serilog;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static CYBELIO.Trends.Data.Enums;
+using CYBELIO.Trends.Data.Enums;
 
 namespace TrendsAccountsPayableSetup.Forms
 {

@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using CYBELIO.Trends.Common.Extensions;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Common;
-using CYBELIO.Trends.Data.Interfaces;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using Serilog;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsAccountsPayableSetup.Forms {
 	public partial class FrmBankInfo : Form {

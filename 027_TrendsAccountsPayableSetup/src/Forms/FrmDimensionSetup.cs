@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Repo;
 using Serilog;
 using C1.Win.C1FlexGrid;
 using CYBELIO.Trends.Business;

@@ -18,6 +18,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Row = C1.Win.C1FlexGrid.Row;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsAccountsPayableSetup.Forms
 {
@@ -591,7 +592,7 @@ namespace TrendsAccountsPayableSetup.Forms
                         filter += " AND Cast(DMV5_number as Integer) > 99 AND Cast(DMV5_number as Integer) < 300 ";
                     }
 
-                    var dt = Extensions.ToDataTable(bll.FillAccounts(FiscalYear, Fund, filter));
+                    var dt = CYBELIO.Utils.Extensions.ToDataTable(bll.FillAccounts(FiscalYear, Fund, filter));
                     // MaxFund is taken as the largest fund number in the table just loaded, so it
                     // changes whenever the filters or the fund change.
                     MaxFund = dt.Compute("max([dmv2_number])", string.Empty).ToString();

@@ -73,6 +73,15 @@ namespace CYBELIO.Trends.Data.Models
             }
         }
 
+        /// <summary>
+        /// Where a budget move was made, as Moved_In stores it. Deleting is the value 4 that
+        /// MovedWhere leaves without a label.
+        /// </summary>
+        public enum MoveType
+        {
+            Deleting = 4
+        }
+
         public string MovedWhere
         {
             get

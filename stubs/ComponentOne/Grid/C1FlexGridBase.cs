@@ -748,6 +748,7 @@ namespace C1.Win.C1FlexGrid
         public void AutoSizeCols() => AutoSizeCols(0, 0, _rows.Count - 1, _cols.Count - 1, 0, AutoSizeFlags.None);
         public void AutoSizeCols(int extraSpace) => AutoSizeCols(0, 0, _rows.Count - 1, _cols.Count - 1, extraSpace, AutoSizeFlags.None);
         public void AutoSizeCols(int col1, int col2, int extraSpace) => AutoSizeCols(0, col1, _rows.Count - 1, col2, extraSpace, AutoSizeFlags.None);
+        public void AutoSizeCols(int col1, int col2) => AutoSizeCols(0, col1, _rows.Count - 1, col2, 0, AutoSizeFlags.None);
         public void AutoSizeCol(int col) => AutoSizeCols(0, col, _rows.Count - 1, col, 0, AutoSizeFlags.None);
         public void AutoSizeCol(int col, int extraSpace) => AutoSizeCols(0, col, _rows.Count - 1, col, extraSpace, AutoSizeFlags.None);
 

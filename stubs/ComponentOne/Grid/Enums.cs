@@ -13,7 +13,7 @@ namespace C1.Win.C1FlexGrid
     public enum KeyActionEnum { None, MoveDown, MoveAcross, MoveAcrossOut, MoveDownOut }
     public enum TextAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, GeneralTop, GeneralCenter, GeneralBottom }
     public enum ImageAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, Scale, Stretch, Tile, Hide, TileStretch }
-    public enum ShowThemedHeadersEnum { None, Rows, Columns, Both }
+    public enum ShowThemedHeadersEnum { None, Rows, Columns, Both, AllRows }
     public enum ShowButtonsEnum { WithFocus, WhenEditing, Always }
     public enum FilterIconVisibility { Auto, Always, Never }
     public enum HighLightEnum { Never, Always, WithFocus }
