@@ -6,6 +6,8 @@ using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Common.Enums;
 using CYBELIO.Trends.Data;
+using CYBELIO.Trends.Winforms.Forms;
+using CYBELIO.Utils.Registry;
 
 namespace Trends
 {
@@ -44,7 +46,7 @@ namespace Trends
             Text = "Trends";
             Width = 900;
             Height = 600;
-            foreach (var (name, caption) in new[] { (TopMenus.Applications, "&Applications"), (TopMenus.Reports, "&Reports"), (TopMenus.Utilities, "&Utilities"), (TopMenus.TrendsExit, "E&xit") })
+            foreach (var (name, caption) in new[] { (TopMenus.Applications, "&Applications"), (TopMenus.Reports, "&Reports"), (TopMenus.Utilities, "&Utilities"), (TopMenus.TrendsHelp, "&Help"), (TopMenus.TrendsExit, "E&xit") })
                 MainMenu.Items.Add(new ToolStripMenuItem(caption) { Name = name });
             MainMenu.Items[TopMenus.TrendsExit].Click += (s, e) => Close();
             foreach (var entry in Modules)
@@ -62,6 +64,12 @@ namespace Trends
                 item.Click += (s, e) => OpenModule(entry);
                 parent.DropDownItems.Add(item);
             }
+            // The shared forms that no module opens, each under its form's own title.
+            foreach (var (top, caption, open) in new (string, string, Func<Form>)[] {
+                (TopMenus.TrendsHelp, "Trends Feedback", () => new FrmFeedback(businessLogic)),
+                (TopMenus.Utilities, "Multi Factor Authentication(MFA) Setup", () => new frmMFASetup(businessLogic)),
+                (TopMenus.Utilities, "ImportExportForm", () => new ImportExportForm()) })
+                ((ToolStripMenuItem)MainMenu.Items[top]).DropDownItems.Add(caption, null, (s, e) => open().Show(this));
             MainMenuStrip = MainMenu;
             Controls.Add(MainMenu);
             Load += async (s, e) => await StartUpAsync();

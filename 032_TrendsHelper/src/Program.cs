@@ -21,6 +21,13 @@ namespace TrendsHelper
             Application.ThreadException += (sender, e) =>
             {
                 Log.Error(e.Exception, "Unhandled error.");
+                // Under -nogui there is no one to answer a box: the run ends with exit code 1.
+                if (CommandLineParser.HideGui)
+                {
+                    Environment.ExitCode = 1;
+                    Application.Exit();
+                    return;
+                }
                 MessageBox.Show(e.Exception.Message, "Trends", MessageBoxButtons.OK, MessageBoxIcon.Error);
             };
             try

@@ -4,6 +4,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using CsvHelper;
 using CsvHelper.Configuration;
 
@@ -19,6 +20,8 @@ namespace LumenWorks.Framework.IO.Csv
             var configuration = new CsvConfiguration(CultureInfo.InvariantCulture)
             {
                 Delimiter = delimiter.ToString(),
+                // A space or tab delimiter is not white space around a field.
+                WhiteSpaceChars = new[] { ' ', '\t' }.Where(c => c != delimiter).ToArray(),
                 HasHeaderRecord = hasHeaders
             };
             // The callers pass hasHeaders false: every record, the first too, is handed out.

@@ -34,6 +34,7 @@ namespace Tests.Base
         [InlineData("leave.xml", Xml)]
         [InlineData("leave.csv", "12,0345,Sample District,2024-07-01\n42,7,Sick Leave,U,7.5,2024-09-03,2024-09-03,,Jane,Doe,Q,Flu\n")]
         [InlineData("leave.txt", "12|0345|Sample District|2024-07-01\n42|7|Sick Leave|U|7.5|2024-09-03|2024-09-03||Jane|Doe|Q|Flu\n")]
+        [InlineData("leave.txt", "12 0345 \"Sample District\" 2024-07-01\n42 7 \"Sick Leave\" U 7.5 2024-09-03 2024-09-03 \"\" Jane Doe Q Flu\n")]
         public async Task ConvertsEachInputToTrendsImport(string inputName, string content)
         {
             string input = Path.Combine(folder, inputName);

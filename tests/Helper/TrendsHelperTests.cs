@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CYBELIO.Legacy.Trends.Data.Models;
+using Microsoft.VisualBasic;
 using Serilog;
 using TrendsHelper;
 using Xunit;
@@ -87,6 +89,30 @@ namespace Tests.Helper
             Assert.Equal("633061000052000044           0000000000", lines[3].Substring(0, 39));
             Assert.Equal("627111000025998877           0000000000", lines[4].Substring(0, 39));
             Assert.Equal("000000000000000000000000", lines[6].Substring(31, 24));
+        }
+
+        [Fact]
+        public void NoGuiRunWhoseJobFailsEndsWithExitCodeOne()
+        {
+            // The setting points the connection at a closed port of this machine, so frmMain's Load fails.
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            try
+            {
+                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TrendsHelper.exe");
+                var start = Type.GetType("Mono.Runtime") == null ? new ProcessStartInfo(exe) : new ProcessStartInfo("mono", "\"" + exe + "\"");
+                start.Arguments += " -s:PR_TOKEN_PLACEHOLDER -t:PR -cr:55 -nogui -outputpath:" + Path.Combine(folder, "PRD.012");
+                start.UseShellExecute = false;
+                using (var run = Process.Start(start))
+                {
+                    Assert.True(run.WaitForExit(60000));
+                    Assert.Equal(1, run.ExitCode);
+                }
+            }
+            finally
+            {
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
         }
 
         [Theory]

@@ -1,6 +1,11 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using CYBELIO.Trends.Common.Enums;
 using CYBELIO.Trends.Data;
+using CYBELIO.Trends.Winforms.Forms;
+using CYBELIO.Utils.Registry;
+using Microsoft.VisualBasic;
 using Serilog;
 using Trends;
 using Xunit;
@@ -24,6 +29,46 @@ namespace Tests.Start
                 Application.Run(window);
                 Assert.True(menuShown);
                 Assert.True(window.IsDisposed);
+            }
+        }
+    
+        [Fact]
+        public void HelpAndUtilitiesEntriesOpenTheSharedForms()
+        {
+            // The setting points the connection at a closed port of this machine; the boxes the forms show then are answered.
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    box.Close();
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                using (var window = new MainWindow(new BusinessLogic(Log.Logger, dataAccess)))
+                {
+                    window.Show();
+                    answer.Start();
+                    foreach (var (top, caption, type) in new[] {
+                        (TopMenus.TrendsHelp, "Trends Feedback", typeof(FrmFeedback)),
+                        (TopMenus.Utilities, "Multi Factor Authentication(MFA) Setup", typeof(frmMFASetup)),
+                        (TopMenus.Utilities, "ImportExportForm", typeof(ImportExportForm)) })
+                    {
+                        ((ToolStripMenuItem)window.MainMenu.Items[top]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+                        var form = Application.OpenForms.Cast<Form>().Single(f => f.GetType() == type);
+                        Assert.Same(window, form.Owner);
+                        Assert.Equal(caption, form.Text);
+                        form.Close();
+                    }
+                    answer.Stop();
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
             }
         }
     }

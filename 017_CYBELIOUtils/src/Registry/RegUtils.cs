@@ -186,7 +186,9 @@ namespace CYBELIO.Utils.Registry
                         Microsoft.Win32.RegistryValueKind kind = (Microsoft.Win32.RegistryValueKind)System.Convert.ToInt32(n.Attributes["ValueKind"].Value);
                         string valueName = n.Attributes["ValueName"].Value;
                         object value = null;
-                        var path = GetXmlPathToNode(node);
+                        // A file of ExportRegistryKeysToFile wraps each tree in ArrayOfXmlDocument/XmlDocument:
+                        // the key's path starts at its hive.
+                        var path = GetXmlPathToNode(node).SkipWhile(p => GetRegHive(p) == 0).ToList();
                         var basePath = path.First();
                         var subKeyPath = string.Join(@"\", path.Skip(1).ToArray());
 

@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CYBELIO.Utils.Registry;
+using Microsoft.VisualBasic;
+using Xunit;
+
+namespace Tests.Base
+{
+    /// <summary>
+    /// ImportExportForm (017): a registry path exported to a file is written back by Import after
+    /// the key is gone.
+    /// </summary>
+    public class RegistryImportExportTests
+    {
+        [Fact]
+        public void ExportedPathImportsBackItsValues()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "TrendsRegistryRoundTrip.xml");
+            Interaction.SaveSetting("TrendsRoundTrip", "Section", "Key", "Value");
+            // The boxes (the overwrite question, the editor that can't be started here, "Import Complete.") are answered Yes or OK.
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    var yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else box.Close();
+                }
+            };
+            try
+            {
+                using (var form = new ImportExportForm())
+                {
+                    form.Show();
+                    var paths = (ListBox)form.Controls.Find("PathListBox", true).Single();
+                    paths.Items.Clear();
+                    paths.Items.Add(@"HKEY_CURRENT_USER\Software\VB and VBA Program Settings\TrendsRoundTrip");
+                    form.Controls.Find("SavePathTextBox", true).Single().Text = file;
+                    answer.Start();
+                    ((Button)form.Controls.Find("ExportButton", true).Single()).PerformClick();
+                    Assert.True(File.Exists(file));
+                    Interaction.DeleteSetting("TrendsRoundTrip");
+                    Assert.Equal("", Interaction.GetSetting("TrendsRoundTrip", "Section", "Key", ""));
+                    ((Button)form.Controls.Find("ImportButton", true).Single()).PerformClick();
+                    answer.Stop();
+                    Assert.Equal("Value", Interaction.GetSetting("TrendsRoundTrip", "Section", "Key", ""));
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                try { Interaction.DeleteSetting("TrendsRoundTrip"); } catch (ArgumentException) { }
+                File.Delete(file);
+            }
+        }
+    }
+}
