@@ -30,6 +30,8 @@ namespace Trends
         {
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.AccountsPayableSetup, Caption = "Accounts Payable Setup",
                 StartupForm = "MainForm", Create = bl => new TrendsAccountsPayableSetup.TrendsAccountsPayableSetupModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.VendorSetup, Caption = "Vendor Information",
+                StartupForm = "SampleForm", Create = bl => new TrendsVendorInformation.TrendsVendorInformationModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.PayrollMaintenance, Caption = "Payroll Maintenance",
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollMaintenance.TrendsPayrollMaintenanceModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.PayrollReports, Caption = "Payroll Reports",

@@ -84,17 +84,17 @@ namespace TrendsVendorInformation
                 // Start the one operation through the main logic.
                 switch (moduleLoadOptions.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
-                        retVal = Show(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.Form:
+                        retVal = Show((IWin32Window?)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
                         break;
                     // The DialogResult is dropped and the caller always gets 0, since a modal form
                     // has closed by the time ShowDialog returns.
-                    case ModuleLoadStyle.ShowDialog:
-                        ShowDialog(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.FormAsDialog:
+                        ShowDialog((IWin32Window?)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
                         retVal = 0;
                         break;
-                    // None opens no window and returns 0, the same value as the dialog path.
-                    case ModuleLoadStyle.None:
+                    // RunCode opens no window and returns 0, the same value as the dialog path.
+                    case ModuleLoadStyle.RunCode:
                         retVal = 0;
                         break;
                     // Any load style not listed here is logged by the catch below and then
