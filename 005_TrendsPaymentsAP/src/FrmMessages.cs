@@ -4,6 +4,7 @@ using System.Drawing;
 using CYBELIO.Winforms;
 using System.Text;
 using System.Windows.Forms;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using Serilog;
 using CYBELIO.Trends.Data.TrendsGlobals;

@@ -5,7 +5,9 @@ using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Winforms.Forms;
 using Serilog;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
+using static TrendsPaymentsAP.TrendsPaymentsAP;
 
 namespace TrendsPaymentsAP {
   /// <summary>

@@ -34,16 +34,16 @@ namespace TrendsPaymentsAP
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
+                    case ModuleLoadStyle.Form:
                         return this.Show((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
-                    case ModuleLoadStyle.ShowDialog:
+                    case ModuleLoadStyle.FormAsDialog:
                         this.ShowDialog((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
                         // The dialog has closed by this point and its DialogResult is dropped; the
                         // host always sees 0.
                         return 0;
                     // The host keeps the module without any window, so no handle is returned and
                     // no form is built.
-                    case ModuleLoadStyle.ExcludeMainForm:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
                     default:
                         // An unknown load style fails loudly; it is logged by the catch below and

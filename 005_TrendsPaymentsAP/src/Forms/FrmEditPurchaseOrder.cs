@@ -5,8 +5,8 @@ using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
+using CYBELIO.Utils;
 using CYBELIO.Winforms;
-using CYBELIO.Winforms.Dialogs;
 using C1.Win.C1FlexGrid;
 using System;
 using System.Collections.Generic;
@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using Winform = System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPaymentsAP.Forms
 {

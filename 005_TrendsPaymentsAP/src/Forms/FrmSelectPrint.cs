@@ -21,7 +21,8 @@ using C1.Win.C1Input;
 using C1.Win.C1Themes;
 using CYBELIO.Trends.Winforms.Forms;
 using static CYBELIO.Trends.Winforms.Forms.FrmDisplayAllPOAP;
-using CYBELIO.Winforms.Forms;
+using static TrendsPaymentsAP.TrendsPaymentsAP;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPaymentsAP.Forms
 {

@@ -1,9 +1,5 @@
-using CYBELIO.Trends.Business.Classes;
-using CYBELIO.Trends.Business.Interfaces;
-using CYBELIO.Trends.Common.Helpers;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Interfaces.Tables;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Winforms.Forms;
 using C1.Win.C1FlexGrid;
@@ -28,7 +24,7 @@ namespace TrendsPaymentsAP.Forms
             {
                 // Resets the stored ratios to their defaults before reloading them, so the widths
                 // below come from the same values that were just written.
-                _ = modSettings.SaveSettingDB("Trends", "AuthPay", "EncumbranceGrid", "0.2781955, 0.03665414, 0.06766918, 0.1033835, 0.1015038, 0.1015038, 0.2781955");
+                modSettings.SaveSettingDB("Trends", "AuthPay", "EncumbranceGrid", "0.2781955, 0.03665414, 0.06766918, 0.1033835, 0.1015038, 0.1015038, 0.2781955");
 
                 ReadRegistry();
 
@@ -113,7 +109,7 @@ namespace TrendsPaymentsAP.Forms
                 // The keys are placed straight into the SQL text, so they have to stay integers
                 // parsed by Convert.ToInt32.
                 string cmd = string.Format("Update Invoice Set VEND_id_num = {0} Where INVC_autoinc_key = {1} And INVC_podt_autoinc_key = {2}", e.Id, invc, podt);
-                _ = DataAccess.ExecuteCommand(cmd, null, 600);
+                DataAccess.ExecuteCommand(cmd, null, 600);
 
                 // Reloading the purchase order rebuilds both grids. The saved row positions put
                 // the user back on the same lines afterward.
@@ -479,7 +475,7 @@ namespace TrendsPaymentsAP.Forms
                 }
 
                 string cmd = string.Format("Update PURC_DETL Set PODT_Chart_Acct_id = {0} Where PODT_autoinc_key = {1}", value, DocumentState.DetailId);
-                _ = DataAccess.ExecuteCommand(cmd, null, 600);
+                DataAccess.ExecuteCommand(cmd, null, 600);
 
                 // Set before the reload so that KeyUp processing can be suppressed while the grid
                 // is rebuilt.

@@ -116,7 +116,7 @@ namespace TrendsPaymentsAP.Forms
             {
                 using (GeneralLookupsBLL db = new GeneralLookupsBLL(Logger, DataAccess))
                 {
-                    cboFund.DataSource = db.GetFundList(Enums.DimensionType.Values, 2025);
+                    cboFund.DataSource = db.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Values, 2025);
                     cboFund.DisplayMember = "ToString";
                     cboFund.ValueMember = "Acid_Id_Number";
                 };
@@ -387,8 +387,8 @@ namespace TrendsPaymentsAP.Forms
         {
             // Autoinc keys match at most one invoice, so the ordering only settles which one comes
             // first; an unknown id gives an empty string.
-            foreach (var item in InvoiceProp.Where(o => o.INVC_autoinc_key == id)
-                                            .OrderByDescending(o => o.INVC_autoinc_key)
+            foreach (var item in InvoiceProp.Where(o => o.Id == id)
+                                            .OrderByDescending(o => o.Id)
                                             .Select(o => o.INVC_number))
             {
                 return item;

@@ -1,5 +1,4 @@
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Business.Models;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Winforms;

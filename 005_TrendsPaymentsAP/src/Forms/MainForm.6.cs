@@ -1,35 +1,24 @@
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Common.Classes;
 using CYBELIO.Trends.Common.Enums;
-using CYBELIO.Trends.Common.Extensions;
-using CYBELIO.Trends.Common.Helpers;
-using CYBELIO.Trends.Data.Database;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.UI;
-using CYBELIO.Winforms.Infrastructure.Settings;
 using C1.Win.C1Document;
 using C1.Win.C1Document.Export;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Input;
 using C1.Win.C1SuperTooltip;
-using C1.Win.FlexReport.Core;
-using C1.Win.FlexReport.Enums;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYBELIO.Trends.Business.Documents.Models;
-using CYBELIO.Trends.Data.AppSetup;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Core;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Trends.Winforms.Forms;
 using CYBELIO.Winforms;
 using Serilog;
-using Status = CYBELIO.Trends.Common.Helpers.Status;
 
 namespace TrendsPaymentsAP.Forms
 {

@@ -4,9 +4,7 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Winforms.Controls;
 using CYBELIO.Trends.Winforms.Forms;
-using CYBELIO.Trends.Business.Models;
 using CYBELIO.Trends.Common;
 using CYBELIO.Winforms;
 

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Microsoft.Win32;
 
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.TransactionModels;
 
 using C1.Win.C1FlexGrid;
 using C1.Win.Calendar;
@@ -16,14 +15,12 @@ using C1.Win.C1Themes;
 using CYBELIO;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Controls;
-using CYBELIO.Winforms.Validators;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Trends.Winforms.Classes;
 using CYBELIO.Trends.Winforms.Forms;
-using CYBELIO.Trends.Data.Models.ReportingModels;
 using C1.Win.C1SuperTooltip;
 using Serilog;
 
