@@ -35,9 +35,9 @@ namespace TrendsPaymentsAP.Forms
             DataAccess = businessLogic.DataAccess;
             Logger = businessLogic.Logger.ForContext<FrmEditPurchaseOrder>();
 
-            // Each setting falls back to "0" when absent, so it converts to false or 0 rather than
+            // Each setting falls back to "False" or "0" when absent, so it converts to false or 0 rather than
             // throwing.
-            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "False"));
             GroupId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserGrpID", "0"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));

@@ -144,11 +144,11 @@ namespace TrendsPaymentsAP.Forms
             // setup logging
             Logger = businessLogic.Logger.ForContext<MainForm>(); 
 
-            // Every setting read here falls back to "0" when it is not stored, which gives false
+            // Every setting read here falls back to "False" or "0" when it is not stored, which gives false
             // for the fund flag and 0 for the ids, the fiscal year and the access level. Convert
             // throws when a stored value is not numeric, and that exception escapes the
             // constructor.
-            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "False"));
             GroupId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserGrpID", "0"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));

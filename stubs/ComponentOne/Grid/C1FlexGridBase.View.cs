@@ -78,7 +78,8 @@ namespace C1.Win.C1FlexGrid
                 int c = ToFlexCol(e.Column.Index);
                 if (c < 0) return;
                 _cols[c].Width = e.Column.Width;
-                OnAfterResizeColumn(new RowColEventArgs(-1, c));
+                // only the user's drag of a column edge is a resize; a width set by code is not
+                if (Control.MouseButtons == MouseButtons.Left) OnAfterResizeColumn(new RowColEventArgs(-1, c));
             };
             _view.Click += (s, e) => OnClick(e);
             _view.DoubleClick += (s, e) => OnDoubleClick(e);
