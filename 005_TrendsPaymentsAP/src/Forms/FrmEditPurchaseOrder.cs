@@ -5,8 +5,8 @@ using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
+using CYBELIO.Utils;
 using CYBELIO.Winforms;
-using CYBELIO.Winforms.Dialogs;
 using C1.Win.C1FlexGrid;
 using System;
 using System.Collections.Generic;
@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using Winform = System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPaymentsAP.Forms
 {
@@ -34,9 +35,9 @@ namespace TrendsPaymentsAP.Forms
             DataAccess = businessLogic.DataAccess;
             Logger = businessLogic.Logger.ForContext<FrmEditPurchaseOrder>();
 
-            // Each setting falls back to "0" when absent, so it converts to false or 0 rather than
+            // Each setting falls back to "False" or "0" when absent, so it converts to false or 0 rather than
             // throwing.
-            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "False"));
             GroupId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserGrpID", "0"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
