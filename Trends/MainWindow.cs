@@ -36,6 +36,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollMaintenance.TrendsPayrollMaintenanceModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.PayrollReports, Caption = "Payroll Reports",
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollReports.TrendsPayrollReportsModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.Payments, Caption = "Payments",
+                StartupForm = "MainForm", Create = bl => new TrendsPaymentsAP.TrendsPaymentsAP(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
