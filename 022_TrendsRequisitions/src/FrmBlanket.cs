@@ -1,5 +1,3 @@
-using CYBELIO.Trends.Business.BLL;
-using CYBELIO.Trends.Business.BLL.FormatProcedures;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Enums;
@@ -468,7 +466,7 @@ namespace TrendsRequisitions
             using (GeneralLookupsBLL blllist = new GeneralLookupsBLL(Logger, DataAccess))
             {
                 cboFund.DataSource = blllist.GetFundList(DimensionType.Account, 2025);
-                cboFund.DisplayMember = nameof(FundListModel.Text);
+                cboFund.DisplayMember = nameof(FundListModel.ToString);
                 cboFund.ValueMember = "Acid_Id_Number";
             }
             // Clearing the selection first means the index stays -1 unless the loop finds a match.

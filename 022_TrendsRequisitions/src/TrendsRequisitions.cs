@@ -53,12 +53,12 @@ namespace TrendsRequisitions
                     // ShowDialog blocks until the dialog closes, so this case returns 0 only after
                     // the form is gone; no Disposed handler is attached here, so ModuleClosing is
                     // not raised by closing the dialog.
-                    case ModuleLoadStyle.Dialog:
+                    case ModuleLoadStyle.FormAsDialog:
                         ShowDialog(null, moduleLoadModel.StartupFormName);
                         return 0;
 
                     // Nothing is shown in this style; the host gets 0 and the module stays loaded.
-                    case ModuleLoadStyle.ApplicationMainForm:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
 
                     default:

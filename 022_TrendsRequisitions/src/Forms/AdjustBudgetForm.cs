@@ -3,6 +3,7 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Winforms;
 using CYBELIO.Trends.Utils;
+using CYBELIO.Utils;
 using C1.Win.C1Themes;
 using Serilog;
 using System;
@@ -13,6 +14,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using CYBELIO.Trends.Data.TrendsGlobals;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1SuperTooltip;
 using CYBELIO.Trends.Data.Enums;
@@ -1241,10 +1243,10 @@ namespace TrendsRequisitions.Forms
                 using (var B = new BudgetBLL(Logger, DataAccess, FiscalYear))
                 {
                     // edit budget amount for selected source row
-                    B.EditBudgetAmount(BudgKey: intSourceBudgetKey, BudgetAmount: decSourceNewBudgetAmount);
+                    B.EditBudgetAmount(id: intSourceBudgetKey, amount: decSourceNewBudgetAmount);
 
                     // edit budget amount for selected target row
-                    B.EditBudgetAmount(BudgKey: intTargetBudgetKey, BudgetAmount: decTargetNewBudgetAmount);
+                    B.EditBudgetAmount(id: intTargetBudgetKey, amount: decTargetNewBudgetAmount);
 
                     // update grids cells for source row
                     rowSource["Balance"] = string.Format("{0:C}", Convert.ToDecimal(rowSource["UnformattedBalance"]) - decTransferAmount);

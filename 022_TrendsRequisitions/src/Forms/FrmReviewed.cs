@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using TrendsRequisitions.Properties;
 using TrendsRequisitions.Reports;
 
 namespace TrendsRequisitions.Forms
@@ -74,7 +73,7 @@ namespace TrendsRequisitions.Forms
         #endregion
         #region Event
 
-        public delegate void DocumentSelectedEventHandler(object sender, FormEventArgs e);
+        public delegate void DocumentSelectedEventHandler(object sender, TrendsRequisitions.FormEventArgs e);
 
         public event DocumentSelectedEventHandler DocumentSelected;
         /// <summary>
@@ -84,7 +83,7 @@ namespace TrendsRequisitions.Forms
         protected virtual void OnDocumentSelected()
         {
 
-            FormEventArgs EventArg = new FormEventArgs();
+            TrendsRequisitions.FormEventArgs EventArg = new TrendsRequisitions.FormEventArgs();
             EventArg.Id = this.RequisitionId;
             EventArg.Successful = true;
 

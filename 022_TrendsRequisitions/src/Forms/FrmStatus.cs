@@ -3,9 +3,9 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Classic;
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Themes;
 using System;
@@ -21,12 +21,12 @@ namespace TrendsRequisitions.Forms
     public partial class FrmStatus : Form
 	{
 		//events
-		public delegate void DocumentSelectedEventHandler(object sender, FormEventArgs e);
+		public delegate void DocumentSelectedEventHandler(object sender, TrendsRequisitions.FormEventArgs e);
 		public event DocumentSelectedEventHandler DocumentSelected;
 		protected virtual void OnDocumentSelected()
 		{
 
-			FormEventArgs e = new FormEventArgs()
+			TrendsRequisitions.FormEventArgs e = new TrendsRequisitions.FormEventArgs()
 			{
 				Id = RequisitionId,
 				Successful = true

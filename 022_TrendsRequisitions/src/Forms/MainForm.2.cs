@@ -10,9 +10,7 @@ using System.Linq;
 using C1.Win.C1FlexGrid;
 using Serilog;
 
-using static TrendsRequisitions.modSettings;
-using static CYBELIO.Trends.Utils.Extensions;
-using static TrendsRequisitions.Global;
+using static CYBELIO.Utils.Extensions;
 
 using CYBELIO.Trends.Data.BLL;
 
@@ -23,14 +21,11 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Utils;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Common.Models.HelperModels;
 using CYBELIO.Trends.Winforms.Forms;
 
 using TrendsRequisitions.Reports;
 
 
-using IDataAccess = CYBELIO.Trends.Data.IDataAccess;
-using GlobalR = TrendsRequisitions.Global;
 
 
 namespace TrendsRequisitions.Forms

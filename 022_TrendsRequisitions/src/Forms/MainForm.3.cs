@@ -10,12 +10,12 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Utils;
+using CYBELIO.Utils;
 using CYBELIO.Winforms.Classes;
 using CYBELIO.Winforms.Controls.AccountCode;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Themes;
 using Serilog;
-using TrendsRequisitions.Forms.SearchCategories;
 using TrendsRequisitions.Reports;
 
 #endregion
@@ -181,7 +181,7 @@ namespace TrendsRequisitions.Forms
     /// Raised when a document is picked in the display form. It copies the requisition number into
     /// txtNumber and reloads by that number. If the id gives no rows, the number stays empty.
     /// </summary>
-    private async void OnFrmDisplay_DocumentSelected(object sender, FormEventArgs e)
+    private async void OnFrmDisplay_DocumentSelected(object sender, TrendsRequisitions.FormEventArgs e)
     {
       using var doc = new CYBELIO.Trends.Data.BLL.RequisitionsBLL(Logger, DataAccess);
 

@@ -5,9 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CYBELIO.Trends.Common.Identity;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Utils;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.BLL;
 
 namespace TrendsRequisitions.Forms

@@ -4,10 +4,8 @@ using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.ReportingModels;
-using CYBELIO.Trends.Reports;
 using CYBELIO.Trends.Utils;
-using CYBELIO.Winforms.SubForms;
+using CYBELIO.Utils;
 using C1.Win.C1FlexGrid;
 using System;
 using System.Collections.Generic;
@@ -17,7 +15,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TrendsRequisitions.SubForms;
 
 namespace TrendsRequisitions.Forms
 {
@@ -773,7 +770,7 @@ namespace TrendsRequisitions.Forms
             listBills.Add(new BillingModel() { BTO_id_num = 0, BTO_default = 0, BTO_addr1 = "[None]" });
             using (PurchaseOrdersBLL bll = new PurchaseOrdersBLL(Logger, DataAccess))
             {
-                foreach (BillingModel model in await Task.Run(() => bll.FillBillingFull()))
+                foreach (BillingModel model in await Task.Run(() => bll.GetBilling()))
                 {
                     if (model.BTO_default == 1)
                     {

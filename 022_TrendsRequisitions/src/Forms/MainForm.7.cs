@@ -14,27 +14,19 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using CYBELIO.Common.Business;
-using CYBELIO.Common.Data;
-using CYBELIO.Common.Entities;
-using CYBELIO.Common.Utils;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.Report;
 using CYBELIO.Trends.Utils;
-using CYBELIO.Trends.Utils.Messages;
+using CYBELIO.Utils;
 
-using errHandler;
 
 using Serilog;
 
-using DriveType = CYBELIO.Trends.Data.Models.DriveType;
 
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
-using TrendBusinessLogic = CYBELIO.Trends.Business.TrendsBusinessLogic;
 
 namespace TrendsRequisitions.Forms
 {
@@ -444,7 +436,7 @@ namespace TrendsRequisitions.Forms
                     var firstPurchaseOrder = purchaseOrders.First();
                     var remaining = await GetEncumbranceBalanceAsync(firstPurchaseOrder);
 
-                    this.InvokeIfRequired(new MethodInvoker(() =>
+                    this.InvokeIfRequired(() =>
                     {
                         ChkWrkPOApproved.Checked = true;
                         TxtWrkPO.Text = firstPurchaseOrder.APPO_encnum;
@@ -454,7 +446,7 @@ namespace TrendsRequisitions.Forms
                         TxtWrkBalance.Text = $"{remaining:$#,##0.00;-#,##0.00}";
                         CtxOptViewPurchaseDetail.Visible = true;
                         CtxPrintPurchaseOrder.Visible = true;
-                    }));
+                    });
                 }
             }
 
@@ -467,7 +459,7 @@ namespace TrendsRequisitions.Forms
                 {
                     var firstWarrant = warrants.First(w => w.CHKS_void_SW == 0);
 
-                    this.InvokeIfRequired(new MethodInvoker(() =>
+                    this.InvokeIfRequired(() =>
                     {
                         ChkWrkCheckIssued.Checked = true;
                         LblWrkChkIssued.Text = $"{firstWarrant.CHKS_date:dd MMM yyyy}";
@@ -495,17 +487,17 @@ namespace TrendsRequisitions.Forms
                             LblWrkWarrant.Text = "Multiple :";
                             TxtWrkCheck.Visible = false;
                         }
-                    }));
+                    });
                 }
             }
 
 
-            this.InvokeIfRequired(new MethodInvoker(() =>
+            this.InvokeIfRequired(() =>
             {
                 // The budget balance is read from the account control whether or not a purchase
                 // order or check was found.
                 TxtWrkBudgetBalance.Text = $"{accountControl2.BudgetBalance:#,##0.00;-#,##0.00}";
-            }));
+            });
         }
 
         #endregion
@@ -550,13 +542,13 @@ namespace TrendsRequisitions.Forms
         {
             if (ctrl.Name == nameof(txtDescription))
             {
-                this.txtDescription.InvokeIfRequired(new MethodInvoker(() =>
+                this.txtDescription.InvokeIfRequired(() =>
                 {
                     // Turning off Multiline on Enter keeps the description to a single line before
                     // focus moves on to the quantity.
                     this.txtDescription.Multiline = false;
                     this.txtQuantity.Focus();
-                }));
+                });
             }
             else
             {
@@ -567,7 +559,7 @@ namespace TrendsRequisitions.Forms
                     if (this.accountControl2.Validated || this.AccountId > 0)
                     {
                         // Provide way to skip account control using keyboard
-                        this.BtnSave.InvokeIfRequired(new MethodInvoker(() => { this.BtnSave.Focus(); }));
+                        this.BtnSave.InvokeIfRequired(() => { this.BtnSave.Focus(); });
                     }
                     else
                     {
@@ -579,7 +571,7 @@ namespace TrendsRequisitions.Forms
                 else if (ctrl.Name == nameof(accountControl2))
                 {
                     // Provide way to skip account control using keyboard
-                    this.BtnSave.InvokeIfRequired(new MethodInvoker(() => { this.BtnSave.Focus(); }));
+                    this.BtnSave.InvokeIfRequired(() => { this.BtnSave.Focus(); });
                     return;
                 }
                 else if (ctrl.Name == nameof(txtRemarks))
@@ -740,8 +732,8 @@ namespace TrendsRequisitions.Forms
             {
                 Focus_txtAmount = true;
 
-                this.txtAmount.InvokeIfRequired(new MethodInvoker(() => this.txtAmount.SelectionStart = 0));
-                this.txtAmount.InvokeIfRequired(new MethodInvoker(() => this.txtAmount.SelectionLength = this.txtAmount.Text.Length));
+                this.txtAmount.InvokeIfRequired(() => this.txtAmount.SelectionStart = 0);
+                this.txtAmount.InvokeIfRequired(() => this.txtAmount.SelectionLength = this.txtAmount.Text.Length);
             }
         }
 

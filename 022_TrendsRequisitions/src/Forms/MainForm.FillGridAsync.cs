@@ -11,6 +11,7 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Utils;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using static TrendsRequisitions.Forms.MainForm;
 using CYBELIO.Trends.Data.Models;
@@ -491,7 +492,7 @@ namespace TrendsRequisitions.Forms
                     DocumentState.OwnerId = reqDetail.APRQ_orig_user;
                     DocumentState.LastUser = reqDetail.APRQ_last_user;
                     // A locked document opens read-only. Otherwise it opens for editing.
-                    DocumentState.Crud = DocumentState.Locked ? State.Read : State.Update;
+                    DocumentState.Crud = DocumentState.Locked ? State.View : State.Edit;
                 }
             }
             if (DocumentState.Id > 0)

@@ -1,5 +1,4 @@
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Common.Interfaces;
 using CYBELIO.Trends.Data.Models;
 using System.Collections.Generic;
 using System.Text;
@@ -7,9 +6,11 @@ using System.Windows.Forms;
 using CYBELIO.Winforms;
 using System.Drawing;
 using CYBELIO.Trends.Utils;
+using CYBELIO.Utils;
 using C1.Win.C1Themes;
 using System;
 using CYBELIO.Trends.Data.TrendsGlobals;
+using CYBELIO.Trends.Data;
 using FG = C1.Win.C1FlexGrid;
 using CYBELIO.Trends.Winforms;
 using C1.Win.Calendar;

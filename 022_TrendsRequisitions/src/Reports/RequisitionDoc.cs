@@ -10,11 +10,9 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Winforms.Forms;
 using Serilog;
 using Serilog.Events;
-using CYBELIO.Trends.Development.Business.Interfaces;
-using CYBELIO.Trends.Data.Models.PrintModels;
 using System.Linq;
 using C1.Win.FlexReport;
-using Parameter = C1.Win.C1Document.Parameter;
+using Parameter = C1.Win.FlexReport.ReportParameter;
 #endregion
 
 namespace TrendsRequisitions.Reports;
