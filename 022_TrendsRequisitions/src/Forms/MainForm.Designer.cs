@@ -825,6 +825,7 @@ namespace TrendsRequisitions.Forms
             this.c1ThemeController1.SetTheme(this.BtnFocus, "(default)");
             this.BtnFocus.UseVisualStyleBackColor = true;
             this.BtnFocus.Click += new System.EventHandler(this.BtnFocus_Click);
+            this.BtnFocus.Enter += new System.EventHandler(this.BtnFocus_Enter);
             // 
             // label3
             // 
