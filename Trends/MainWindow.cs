@@ -38,6 +38,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollReports.TrendsPayrollReportsModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.Payments, Caption = "Payments",
                 StartupForm = "MainForm", Create = bl => new TrendsPaymentsAP.TrendsPaymentsAP(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.Requisitions, Caption = "Requisitions",
+                StartupForm = "MainForm", Create = bl => new TrendsRequisitions.TrendsRequisitions(bl) },
         };
 
         readonly IBusinessLogic businessLogic;

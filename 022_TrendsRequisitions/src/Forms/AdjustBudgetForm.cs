@@ -42,7 +42,7 @@ namespace TrendsRequisitions.Forms
             AllowSharedMoveBudget = move;
             // Both settings are read once per form instance. Later changes to them take effect
             // only when the form is reopened.
-            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "False"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
 
             lblSourceCode.Text = "";
