@@ -46,7 +46,7 @@ namespace TrendsInventory
             this.moduleName = nameof(TrendsInventory);
         }
         /// <summary>
-        /// Show returns the form's window handle; ShowDialog and Hide return 0, and any other style
+        /// Form returns the form's window handle; FormAsDialog and RunCode return 0, and any other style
         /// throws NotSupportedException.
         /// </summary>
         public int LoadModule(ModuleLoadOptions moduleLoadModel)
@@ -56,12 +56,12 @@ namespace TrendsInventory
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
+                    case ModuleLoadStyle.Form:
                         return this.Show((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
-                    case ModuleLoadStyle.ShowDialog:
+                    case ModuleLoadStyle.FormAsDialog:
                         this.ShowDialog((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
                         return 0;
-                    case ModuleLoadStyle.Hide:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
                     default:
                         throw new NotSupportedException();

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
@@ -14,7 +15,7 @@ using C1.Win.C1Input;
 using Serilog;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Controls;
-using TrendsInventoryProperty;
+using static TrendsInventory.TrendsInventory;
 
 
 namespace TrendsInventory.Forms
@@ -832,14 +833,14 @@ namespace TrendsInventory.Forms
 						Source = Control.FillInventoryItems()
 										.Where(x => x.IVDT_UNITP >= this.GASBThreshold)
 										.Where(x => x.IVDT_DEP_YRS > 0)
-										.Select(x => new { x.Id, x.IVDT_INV_NUM, x.IVDT_UNITP, x.IVDT_DESCR }).ToDataTable();
+										.Select(x => new { x.Id, Number = x.IVDT_INV_NUM, Cost = x.IVDT_UNITP, Description = x.IVDT_DESCR }).ToDataTable();
 					}
 					else
 					{
 						Source = Control.FillInventoryItems()
 										.Where(x => x.IVDT_UNITP >= this.GASBThreshold)
 										.Where(x => x.IVDT_STATUS == "A")
-										.Select(x => new { x.Id, x.IVDT_INV_NUM, x.IVDT_UNITP, x.IVDT_DESCR }).ToDataTable();
+										.Select(x => new { x.Id, Number = x.IVDT_INV_NUM, Cost = x.IVDT_UNITP, Description = x.IVDT_DESCR }).ToDataTable();
 					}
 				}
 				lblLookup1.Text = string.Format("{0} items displayed", Source.Rows.Count);

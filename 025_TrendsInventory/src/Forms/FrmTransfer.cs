@@ -10,13 +10,11 @@ using C1.Win.C1FlexGrid;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Resources;
 using CYBELIO.Trends.Data.BLL;
 
 using ControlItem = CYBELIO.Winforms.ControlItem;
+using static TrendsInventory.TrendsInventory;
 
-using static CYBELIO.Trends.Data.StringEncryption;
-using static CYBELIO.Trends.Data.TrendsGlobals.modMain;
 
 namespace TrendsInventory.Forms
 

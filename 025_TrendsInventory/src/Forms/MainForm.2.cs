@@ -27,6 +27,7 @@ using C1.Win.C1Themes;
 using C1.Win.FlexReport;
 
 using Serilog;
+using static TrendsInventory.TrendsInventory;
 
 namespace TrendsInventory.Forms
 {

@@ -1,3 +1,5 @@
+using CYBELIO.Trends.Data;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
@@ -709,7 +711,7 @@ namespace TrendsInventory.Forms
                 using (InventoryBLL bll = new InventoryBLL(Logger, DataAccess))
                 {
                     var iv = bll.FillInventoryItems().Where(n => n.Id > 0)
-                    .Select(n => new { n.Id, n.DepreciateFlag, n.IVDT_INV_NUM, n.IVDT_STATUS, n.IVDT_UNITP, n.IVDT_PURCHASED_DATE, n.IVDT_RCVD_DATE, n.IVDT_ROOM, n.IVDT_BLDG, n.IVDT_WAREHOUSE, n.ivdt_vendorname, n.ivdt_encnum, n.ivdt_warnum, n.AccountFormat, n.INPD_CODE, n.INPD_PROG, n.INPD_PID_DESCR, n.IVDT_DESCR, n.IVDT_DEP_YRS });
+                    .Select(n => new { n.Id, n.DepreciateFlag, Number = n.IVDT_INV_NUM, Status = n.IVDT_STATUS, Cost = n.IVDT_UNITP, Purchased = n.IVDT_PURCHASED_DATE, Received = n.IVDT_RCVD_DATE, Room = n.IVDT_ROOM, Building = n.IVDT_BLDG, Site = n.IVDT_WAREHOUSE, Vendor = n.ivdt_vendorname, Encumbrance = n.ivdt_encnum, Check = n.ivdt_warnum, n.AccountFormat, Pid = n.INPD_CODE, Program = n.INPD_PROG, PidDescr = n.INPD_PID_DESCR, Description = n.IVDT_DESCR, DepreciationId = n.IVDT_DEP_YRS });
                     return iv.ToDataTable();
                 }
             }
@@ -728,7 +730,7 @@ namespace TrendsInventory.Forms
                     // The status match is exact and case-sensitive.
                     var iv = bll.FillInventoryItems().Where(n => n.Id > 0)
                     .Where(n => n.IVDT_STATUS == Tab1StatusCode)
-                    .Select(n => new { n.Id, n.DepreciateFlag, n.IVDT_INV_NUM, n.IVDT_STATUS, n.IVDT_UNITP, n.IVDT_PURCHASED_DATE, n.IVDT_RCVD_DATE, n.IVDT_ROOM, n.IVDT_BLDG, n.IVDT_WAREHOUSE, n.ivdt_vendorname, n.ivdt_encnum, n.ivdt_warnum, n.AccountFormat, n.INPD_CODE, n.INPD_PROG, n.INPD_PID_DESCR, n.IVDT_DESCR, n.IVDT_DEP_YRS });
+                    .Select(n => new { n.Id, n.DepreciateFlag, Number = n.IVDT_INV_NUM, Status = n.IVDT_STATUS, Cost = n.IVDT_UNITP, Purchased = n.IVDT_PURCHASED_DATE, Received = n.IVDT_RCVD_DATE, Room = n.IVDT_ROOM, Building = n.IVDT_BLDG, Site = n.IVDT_WAREHOUSE, Vendor = n.ivdt_vendorname, Encumbrance = n.ivdt_encnum, Check = n.ivdt_warnum, n.AccountFormat, Pid = n.INPD_CODE, Program = n.INPD_PROG, PidDescr = n.INPD_PID_DESCR, Description = n.IVDT_DESCR, DepreciationId = n.IVDT_DEP_YRS });
                     return iv.ToDataTable();
                 }
             }
@@ -748,7 +750,7 @@ namespace TrendsInventory.Forms
                 using (InventoryBLL bll = new InventoryBLL(Logger, DataAccess))
                 {
                     var iv = bll.FillInventoryItems().Where(o => o.isit_autoinc_key == Tab1SiteId)
-                     .Select(n => new { n.Id, n.DepreciateFlag, n.IVDT_INV_NUM, n.IVDT_STATUS, n.IVDT_UNITP, n.IVDT_PURCHASED_DATE, n.IVDT_RCVD_DATE, n.IVDT_ROOM, n.IVDT_BLDG, n.IVDT_WAREHOUSE, n.ivdt_vendorname, n.ivdt_encnum, n.ivdt_warnum, n.AccountFormat, n.INPD_CODE, n.INPD_PROG, n.INPD_PID_DESCR, n.IVDT_DESCR, n.IVDT_DEP_YRS });
+                     .Select(n => new { n.Id, n.DepreciateFlag, Number = n.IVDT_INV_NUM, Status = n.IVDT_STATUS, Cost = n.IVDT_UNITP, Purchased = n.IVDT_PURCHASED_DATE, Received = n.IVDT_RCVD_DATE, Room = n.IVDT_ROOM, Building = n.IVDT_BLDG, Site = n.IVDT_WAREHOUSE, Vendor = n.ivdt_vendorname, Encumbrance = n.ivdt_encnum, Check = n.ivdt_warnum, n.AccountFormat, Pid = n.INPD_CODE, Program = n.INPD_PROG, PidDescr = n.INPD_PID_DESCR, Description = n.IVDT_DESCR, DepreciationId = n.IVDT_DEP_YRS });
                     return iv.ToDataTable();
                 }
             }
@@ -766,7 +768,7 @@ namespace TrendsInventory.Forms
                 {
                     var iv = bll.FillInventoryItems().Where(o => o.isit_autoinc_key == Tab1SiteId)
                     .Where(n => n.IVDT_STATUS == Tab1StatusCode)
-                    .Select(n => new { n.Id, n.DepreciateFlag, n.IVDT_INV_NUM, n.IVDT_STATUS, n.IVDT_UNITP, n.IVDT_PURCHASED_DATE, n.IVDT_RCVD_DATE, n.IVDT_ROOM, n.IVDT_BLDG, n.IVDT_WAREHOUSE, n.ivdt_vendorname, n.ivdt_encnum, n.ivdt_warnum, n.AccountFormat, n.INPD_CODE, n.INPD_PROG, n.INPD_PID_DESCR, n.IVDT_DESCR, n.IVDT_DEP_YRS });
+                    .Select(n => new { n.Id, n.DepreciateFlag, Number = n.IVDT_INV_NUM, Status = n.IVDT_STATUS, Cost = n.IVDT_UNITP, Purchased = n.IVDT_PURCHASED_DATE, Received = n.IVDT_RCVD_DATE, Room = n.IVDT_ROOM, Building = n.IVDT_BLDG, Site = n.IVDT_WAREHOUSE, Vendor = n.ivdt_vendorname, Encumbrance = n.ivdt_encnum, Check = n.ivdt_warnum, n.AccountFormat, Pid = n.INPD_CODE, Program = n.INPD_PROG, PidDescr = n.INPD_PID_DESCR, Description = n.IVDT_DESCR, DepreciationId = n.IVDT_DEP_YRS });
                     return iv.ToDataTable();
                 }
             }

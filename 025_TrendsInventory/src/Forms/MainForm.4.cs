@@ -10,7 +10,6 @@ using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using TrendsInventory.Lib;
 
 namespace TrendsInventory.Forms
 {

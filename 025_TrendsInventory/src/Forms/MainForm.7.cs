@@ -1,10 +1,7 @@
-using CYBELIO.Trends.Business.Managers;
-using CYBELIO.Trends.Business.Models;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.SearchPanel;
 using C1.Win.C1Input;
 using Serilog;
 using System.Windows.Forms;

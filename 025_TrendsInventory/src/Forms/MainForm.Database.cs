@@ -5,8 +5,6 @@ using C1.Win.C1FlexGrid;
 using Serilog;
 using System;
 using System.Windows.Forms;
-using TrendsInventory.Models;
-using TrendsInventory.Resources;
 
 namespace TrendsInventory.Forms
 {

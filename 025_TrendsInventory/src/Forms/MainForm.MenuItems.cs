@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Winforms.Forms;
-using TrendsInventory.Models;
-using TrendsInventory.Resources;
 
 namespace TrendsInventory.Forms
 {

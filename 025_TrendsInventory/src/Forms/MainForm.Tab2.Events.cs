@@ -1,6 +1,5 @@
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Winforms.Helpers;
 using System;
 using System.Windows.Forms;
 

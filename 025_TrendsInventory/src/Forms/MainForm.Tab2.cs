@@ -1,5 +1,3 @@
-using CYBELIO.Trends.Common.Helpers;
-using CYBELIO.Trends.Common.Tools;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using System;
@@ -942,7 +940,7 @@ namespace TrendsInventory.Forms
 
                 // The asset list is reloaded before selecting so the new id is already present in
                 // it.
-                FillTab3Assets(forceFill: true);
+                FillTab3Assets(refresh: true);
 
                 SetAssetIndex(id);
 

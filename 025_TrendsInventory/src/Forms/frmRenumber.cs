@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Serilog;
 using TrendsInventory.Properties;
-using TrendsInventory.Utilities;
 
 using CYBELIO.Trends.Business;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Winforms;
@@ -15,6 +15,7 @@ using TrendsInventory;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms.Controls;
+using static TrendsInventory.TrendsInventory;
 
 namespace TrendsInventory.Forms
 {

@@ -399,7 +399,7 @@ namespace C1.Win.C1FlexGrid
         {
             int r = ToFlexRow(e.RowIndex), c = ToFlexCol(e.ColumnIndex);
             OnAfterEdit(new RowColEventArgs(r, c));
-            OnLeaveEdit(EventArgs.Empty);
+            OnLeaveEdit(new RowColEventArgs(r, c));
         }
 
         void View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -523,6 +523,8 @@ namespace C1.Win.C1FlexGrid
 
         public void SetCellStyle(int row, int col, string styleName) => SetCellStyle(row, col, _styles[styleName]);
 
+        public void SetCellStyle(int row, string colName, CellStyle style) => SetCellStyle(row, _cols.IndexOf(colName), style);
+
         public CellStyle GetCellStyleDisplay(int row, int col) => GetCellStyle(row, col) ?? _rows[row].Style ?? _cols[col].Style ?? BaseStyle(row);
 
         internal CellStyle BaseStyle(int row)
@@ -1000,7 +1002,7 @@ namespace C1.Win.C1FlexGrid
         public event RowColEventHandler BeforeEdit;
         public event RowColEventHandler AfterEdit;
         public event KeyPressEditEventHandler KeyPressEdit;
-        public event EventHandler LeaveEdit;
+        public event RowColEventHandler LeaveEdit;
         public event RowColEventHandler CellChecked;
         public event SortColEventHandler BeforeSort;
         public event SortColEventHandler AfterSort;
@@ -1016,7 +1018,7 @@ namespace C1.Win.C1FlexGrid
         protected virtual void OnBeforeEdit(RowColEventArgs e) => BeforeEdit?.Invoke(this, e);
         protected virtual void OnAfterEdit(RowColEventArgs e) => AfterEdit?.Invoke(this, e);
         protected virtual void OnKeyPressEdit(KeyPressEditEventArgs e) => KeyPressEdit?.Invoke(this, e);
-        protected virtual void OnLeaveEdit(EventArgs e) => LeaveEdit?.Invoke(this, e);
+        protected virtual void OnLeaveEdit(RowColEventArgs e) => LeaveEdit?.Invoke(this, e);
         protected virtual void OnCellChecked(RowColEventArgs e) => CellChecked?.Invoke(this, e);
         protected virtual void OnBeforeSort(SortColEventArgs e) => BeforeSort?.Invoke(this, e);
         protected virtual void OnAfterSort(SortColEventArgs e) => AfterSort?.Invoke(this, e);

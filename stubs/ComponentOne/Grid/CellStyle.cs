@@ -55,6 +55,7 @@ namespace C1.Win.C1FlexGrid
         public TextEffectEnum TextEffect { get => Get("TextEffect", TextEffectEnum.Flat); set => Set("TextEffect", value); }
         public Padding Margins { get => Get("Margins", new Padding(2)); set => Set("Margins", value); }
         public Control Editor { get => Get<Control>("Editor", null); set => Set("Editor", value); }
+        public System.Collections.IDictionary ImageMap { get => Get<System.Collections.IDictionary>("ImageMap", null); set => Set("ImageMap", value); }
 
         /// <summary>Copies every attribute the other style defines into this one.</summary>
         public void MergeWith(CellStyle sourceStyle)

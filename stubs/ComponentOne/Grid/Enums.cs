@@ -4,7 +4,7 @@ using System;
 namespace C1.Win.C1FlexGrid
 {
     public enum AllowDraggingEnum { None, Columns, Rows, Both }
-    public enum AllowSortingEnum { None, SingleColumn, MultiColumn, IncludeFixed }
+    public enum AllowSortingEnum { None, SingleColumn, MultiColumn, IncludeFixed, Free }
     public enum AllowResizingEnum { None, Columns, Rows, Both, ColumnsUniform, RowsUniform, BothUniform }
     public enum AllowMergingEnum { None, Free, RestrictRows, RestrictCols, RestrictAll, Spill, Nodes, FixedOnly, Custom }
     public enum AllowFreezingEnum { None, Columns, Rows, Both }
@@ -29,8 +29,8 @@ namespace C1.Win.C1FlexGrid
     public enum TextEffectEnum { Flat, Raised, Inset }
     public enum CheckEnum { None, Checked, Unchecked, Grayed, TSChecked, TSUnchecked, TSGrayed }
     public enum ClearFlags { Content = 1, Style = 2, UserData = 4, All = 7 }
-    public enum SearchMode { None, Always, Delayed, OnEnter }
-    public enum SearchHighlightMode { None, Always, OnlyWithFilter }
+    public enum SearchMode { None, Always, Delayed, OnEnter, FirstCharacters }
+    public enum SearchHighlightMode { None, Always, OnlyWithFilter, CellStyleWithRowHighlighting }
 
     [Flags]
     public enum SortFlags { None = 0, Ascending = 1, Descending = 2, AsDisplayed = 4, IgnoreCase = 8, UseColSort = 16 }

@@ -3,7 +3,7 @@ using System;
 
 namespace C1.Win.C1Input
 {
-    public enum VisualStyle { Custom, System, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, Windows7, Office2016Black, Office2016Blue, Office2016Colorful, Office2016White }
+    public enum VisualStyle { Custom, System, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, Office2010, Windows7, Office2016Black, Office2016Blue, Office2016Colorful, Office2016White }
     public enum InitialSelectionEnum { SelectAll, CaretAtStart, CaretAtEnd, FirstField }
     public enum DateTimeField { Year, Month, Day, Hour, Minute, Second, AmPm, Era }
     public enum FormatTypeEnum { DefaultFormat, UseEvent, CustomFormat, GeneralNumber, Currency, FixedPoint, StandardNumber, Percent, Scientific, YesNo, TrueFalse, OnOff, Integer, Hexadecimal, GeneralDate, LongDate, MediumDate, ShortDate, LongTime, MediumTime, ShortTime, LongDateShortTime, LongDateLongTime, ShortDateShortTime, ShortDateLongTime }
@@ -18,5 +18,5 @@ namespace C1.Win.C1Input
     public enum DropDownControlButtonFlags { None = 0, DropDown = 1, UpDown = 2, Modal = 4, Custom = 8 }
 
     [Flags]
-    public enum NumericInputKeyFlags { None = 0, F9 = 1, Minus = 2, Plus = 4, Decimal = 8, X = 16, Auto = 32, Default = 63 }
+    public enum NumericInputKeyFlags { None = 0, F9 = 1, Minus = 2, Plus = 4, Decimal = 8, X = 16, Auto = 32, Default = 63, Dollar = 64, Percent = 128 }
 }
