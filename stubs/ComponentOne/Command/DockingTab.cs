@@ -36,6 +36,13 @@ namespace C1.Win.C1Command
         public void BeginInit() { }
         public void EndInit() { }
 
+        /// <summary>An index past the last page (a designer may write one) leaves the selection as it is.</summary>
+        public new int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set { if (value < TabCount) base.SelectedIndex = value; }
+        }
+
         public VisualStyle VisualStyle { get; set; }
         public VisualStyle VisualStyleBase { get; set; }
         public TabStyleEnum TabStyle { get; set; }
