@@ -83,5 +83,17 @@ namespace Tests.Modules
             // The main form takes a date up to 1900 as unset.
             Assert.Equal(1900, main.GetFiscalYear(new DateTime(1900, 7, 1)));
         }
+
+        [Theory]
+        [InlineData("ABBCCCDDDDEEEFFFGGGGHHHIII", "A-BB-CCC-DDDD-EEE-FFF-GGGG-HHH-III")]
+        [InlineData("12345", "12345")]
+        [InlineData("", "")]
+        public void TheEditTabShowsA26CharacterAccountInItsNineParts(string account, string shown)
+        {
+            // MainForm's record state (internal): AccountFormat is what the edit tab shows.
+            var state = typeof(MainForm).GetNestedType("InventoryState", System.Reflection.BindingFlags.NonPublic);
+            state.GetProperty("Account").SetValue(null, account);
+            Assert.Equal(shown, state.GetProperty("AccountFormat").GetValue(null));
+        }
     }
 }
