@@ -40,6 +40,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsPaymentsAP.TrendsPaymentsAP(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.Requisitions, Caption = "Requisitions",
                 StartupForm = "MainForm", Create = bl => new TrendsRequisitions.TrendsRequisitions(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Inventory, Caption = "Inventory",
+                StartupForm = "MainForm", Create = bl => new TrendsInventory.TrendsInventory(bl) },
         };
 
         readonly IBusinessLogic businessLogic;

@@ -524,7 +524,6 @@ namespace C1.Win.C1FlexGrid
         public void SetCellStyle(int row, int col, string styleName) => SetCellStyle(row, col, _styles[styleName]);
         public void SetCellStyle(int row, string colName, CellStyle style) => SetCellStyle(row, _cols.IndexOf(colName), style);
 
-        public void SetCellStyle(int row, string colName, CellStyle style) => SetCellStyle(row, _cols.IndexOf(colName), style);
 
         public CellStyle GetCellStyleDisplay(int row, int col) => GetCellStyle(row, col) ?? _rows[row].Style ?? _cols[col].Style ?? BaseStyle(row);
 
