@@ -40,17 +40,17 @@ namespace TrendsPayrollAuthorization
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case CYBELIO.Trends.Common.ModuleLoadStyle.AsForm:
+                    case CYBELIO.Trends.Common.ModuleLoadStyle.Form:
                         return this.Show(owner: null, startupForm: moduleLoadModel.StartupFormName);
 
-                    case CYBELIO.Trends.Common.ModuleLoadStyle.AsDialog:
+                    case CYBELIO.Trends.Common.ModuleLoadStyle.FormAsDialog:
                         // A modal dialog blocks until it closes, so this returns 0 only after the
                         // user is done. The dialog result is ignored, and the module is not
                         // disposed here.
                         this.ShowDialog(owner: null, startupForm: moduleLoadModel.StartupFormName);
                         return 0;
 
-                    case CYBELIO.Trends.Common.ModuleLoadStyle.AsFunction:
+                    case CYBELIO.Trends.Common.ModuleLoadStyle.RunCode:
                         return 0;
 
                     default:

@@ -36,7 +36,7 @@ namespace TrendsPayrollAuthorization.Classes
 	{
 	    get;
 	}
-	private CYBELIO.Trends.Data.IDataAccess l_DataAccess
+	private IDataAccess l_DataAccess
 	{
 	    get;
 	}

@@ -1,7 +1,6 @@
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Services;
 using CYBELIO.Trends.Winforms.Forms;
 using C1.Win.FlexViewer;
 using Serilog;
@@ -11,7 +10,6 @@ using System.ComponentModel.Design;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static C1.Win.C1FlexGrid.FlexGridExcelConsts;
 
 namespace TrendsPayrollAuthorization.Classes
 {

@@ -4,7 +4,6 @@ using Serilog;
 
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Winforms.Forms;
-using CYBELIO.Trends.Common.Logging.Extensions;
 
 using C1FlexReport = C1.Win.FlexReport.C1FlexReport;
 using C1FlexViewer = C1.Win.FlexViewer.C1FlexViewer;

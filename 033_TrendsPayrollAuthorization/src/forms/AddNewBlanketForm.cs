@@ -15,6 +15,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPayrollAuthorization.Forms
 {
@@ -62,8 +63,8 @@ namespace TrendsPayrollAuthorization.Forms
                 _ = CommonFormRoutines.ResizeFormToSmallerMonitorAsync(this, originalFormSize, l_ControlList);
 
                 CommonFormRoutines.EnableOptimizedResize(this, originalFormSize, l_ControlList,
-                    resizeCustom: form => ResizeCustom(),
-                    resizeAddControls: null
+                    customResizeAction: form => ResizeCustom(),
+                    afterResizeAction: null
                 );
 
                 accountControl1.SetFiscalYear(Year.PayrollYear);

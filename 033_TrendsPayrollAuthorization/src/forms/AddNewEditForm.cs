@@ -10,7 +10,6 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
-using CYBELIO.Trends.Winforms.CommonFormRoutines;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using JetBrains.Annotations;

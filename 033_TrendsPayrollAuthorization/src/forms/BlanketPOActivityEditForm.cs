@@ -492,7 +492,7 @@ namespace TrendsPayrollAuthorization.Forms
         {
             // On cloud installs the print preview dialog is left out and the grid is printed
             // directly.
-            if (CYBELIO.Trends.Data.TrendsGlobals.modSettings.IsOnCloud)
+            if (CYBELIO.Trends.Data.modSettings.IsOnCloud)
                 flxView.PrintGrid($"Blankets FY {Year.PayrollYear}", PrintGridFlags.FitToPageWidth);
             else
                 flxView.PrintGrid($"Blankets FY {Year.PayrollYear}", (PrintGridFlags.FitToPageWidth | PrintGridFlags.ShowPreviewDialog));

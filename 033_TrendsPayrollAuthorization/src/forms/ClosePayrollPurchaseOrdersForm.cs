@@ -1,6 +1,5 @@
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.HelperClasses;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Winforms;
 using C1.Win.C1FlexGrid;

@@ -1,5 +1,4 @@
-using CYBELIO.ZendaTix.Helpers;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using AsyncDialog;
 using System;
 using System.Collections.Generic;

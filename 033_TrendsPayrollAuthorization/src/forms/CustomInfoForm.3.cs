@@ -1,9 +1,7 @@
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.Controls;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using AsyncDialog;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.ImportExport;
 using C1.Win.C1FlexGrid.Util;
 using Serilog;
 using System;

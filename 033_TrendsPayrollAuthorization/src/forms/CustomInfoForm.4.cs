@@ -1,7 +1,7 @@
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.DAL;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using AsyncDialog;
@@ -18,7 +18,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static CYBELIO.Trends.Data.DAL.GeneralSQLData;
 using static CYBELIO.Trends.Data.TrendsGlobals.GlobalVars;
 
 namespace TrendsPayrollAuthorization.Forms

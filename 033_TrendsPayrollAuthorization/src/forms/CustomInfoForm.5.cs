@@ -1,32 +1,12 @@
 using CYBELIO.BoldCode;
-using CYBELIO.Trends.Business.BusinessLayer.EmployeeInformationBusinessLayer;
-using CYBELIO.Trends.Business.BusinessLayer.LoginBusinessLayer;
-using CYBELIO.Trends.Business.BusinessLayer.ParameterPayrollBusinessLayer;
-using CYBELIO.Trends.Business.BusinessLayer.PayrollAuthorizationBusinessLayer;
-using CYBELIO.Trends.Business.BusinessLayer.SecurityBusinessLayer;
-using CYBELIO.Trends.Business.BusinessLayer.SystemMaintenanceBusinessLayer;
-using CYBELIO.Trends.Business.RemoteBusinessLayer.EmployeeInformationRemote;
-using CYBELIO.Trends.Business.RemoteBusinessLayer.LoginRemote;
-using CYBELIO.Trends.Business.RemoteBusinessLayer.ParameterPayrollRemote;
-using CYBELIO.Trends.Business.RemoteBusinessLayer.PayrollAuthorizationRemote;
-using CYBELIO.Trends.Business.RemoteBusinessLayer.SecurityRemote;
-using CYBELIO.Trends.Business.RemoteBusinessLayer.SystemMaintenanceRemote;
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.Classes.DialogClasses;
-using CYBELIO.Trends.Common.Constants;
-using CYBELIO.Trends.Common.Constants.Report;
 using CYBELIO.Trends.Common.Enums;
-using CYBELIO.Trends.Data.DataLayer;
-using CYBELIO.Trends.Data.Models.CodesModels;
-using CYBELIO.Trends.Data.Models.ErrorHandling;
-using CYBELIO.Trends.Data.Models.LoginModels;
-using CYBELIO.Trends.Data.Models.PayrollAuthorizationModels;
-using CYBELIO.Trends.Winforms.Win.Forms;
 using C1.Win.C1FlexGrid;
 using Serilog;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using CYBELIO.Trends.Data;
 
 namespace TrendsPayrollAuthorization.Forms
 {

@@ -5,14 +5,14 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYBELIO.BoldCode;
-using CYBELIO.Trends.Business.BLL;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Winforms;
 using AsyncDialog;
 using C1.Win.C1FlexGrid;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPayrollAuthorization.Forms
 {

@@ -18,6 +18,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CYBELIO.Trends.Data;
 
 namespace TrendsPayrollAuthorization.Forms
 {
@@ -676,7 +677,7 @@ namespace TrendsPayrollAuthorization.Forms
             decimal tempFICAAdj = 0;
             decimal tempMedicareAdj = 0;
             using (PayrollBLL payrollBLL = new PayrollBLL(this.Logger, this.DataAccess))
-                payrollBLL.GetTempAdjustAmountsDetailEdit(this.Line.PayrollAuthKey, out tempStateTaxAdj, out tempFedTaxAdj, out tempFICAAdj, out tempMedicareAdj);
+                payrollBLL.GetTempAdjustAmountsDetailEdit(this.Line.PayrollAuthKey, ref tempStateTaxAdj, ref tempFedTaxAdj, ref tempFICAAdj, ref tempMedicareAdj);
             this.txtTempState.Text = tempStateTaxAdj.ToString("#,##0.00");
             this.txtTempFed.Text = tempFedTaxAdj.ToString("#,##0.00");
             this.txtTempFica.Text = tempFICAAdj.ToString("#,##0.00");

@@ -14,6 +14,7 @@ using Serilog;
 using static CYBELIO.Trends.Data.modSettings;
 using Extensions = C1.Win.C1FlexGrid.Extensions;
 using Row = C1.Win.C1FlexGrid.Row;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPayrollAuthorization.Forms
 {

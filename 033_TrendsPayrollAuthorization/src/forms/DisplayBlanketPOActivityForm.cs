@@ -9,10 +9,10 @@ using System.Windows.Forms;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.Settings;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using Serilog;
+using CYBELIO.Trends.Data;
 
 namespace TrendsPayrollAuthorization.Forms
 {
@@ -91,7 +91,7 @@ namespace TrendsPayrollAuthorization.Forms
             CommonFormRoutines.ResizeFormToSmallerMonitorAsync(this, originalFormSize, l_ControlList);
 
             // Subscribe to the resize event with the delay mechanism
-            CommonFormRoutines.EnableOptimizedResize(this, originalFormSize, l_ControlList, resizeAction: (form) =>
+            CommonFormRoutines.EnableOptimizedResize(this, originalFormSize, l_ControlList, customResizeAction: (form) =>
             {
                 // Every resize reloads the grid from the database and rebuilds the subtotals.
                 ResizeCustom();

@@ -21,7 +21,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TrendsPayrollAuthorization.Classes;
-using Extensions = CYBELIO.Trends.Data.Extensions;
+using CYBELIO.Utils;
 
 namespace TrendsPayrollAuthorization.Forms;
 
@@ -970,7 +970,7 @@ public partial class EncumberingForm : Form
                     var thisRow = flxEmployee.Rows[row];
                     var employee = (PayrollEmployeeModel)thisRow[2];
                     AppendLabel(lblAction, $"Processing: {employee}");
-                    business.RecalcPayrollPayees(employee.EmployeeKey, Group.PayrollKey, Year.PayrollYear);
+                    business.RecalcPayrollPayees(employee.EmployeeKey, Group.PayrollKey, Year.PayrollYear, 0);
                     var listOfEncumbers = new DataTable();
                     switch (Value)
                     {

@@ -19,7 +19,7 @@ namespace TrendsPayrollAuthorization.Forms
         private List<ControlItem> l_ControlList = new List<ControlItem>();
         #endregion
 
-        public FrmMultiPOPrint(Trends.Business.IBusinessLogic businessLogic, CYBELIO.Trends.Data.Models.LookupModels.SystemInfoModel settings,
+        public FrmMultiPOPrint(IBusinessLogic businessLogic, CYBELIO.Trends.Data.Models.LookupModels.SystemInfoModel settings,
                                 int FiscalYear, int Fund)
         {
             BusinessLogic = businessLogic;
@@ -39,8 +39,8 @@ namespace TrendsPayrollAuthorization.Forms
             setTheme();
         }
 
-        private Trends.Business.IBusinessLogic BusinessLogic { get; }
-        private Trends.Data.IDataAccess DataAccess { get; }
+        private IBusinessLogic BusinessLogic { get; }
+        private IDataAccess DataAccess { get; }
         private Serilog.ILogger Logger { get; }
 
         private void FrmMultiPOPrint_Load(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using CYBELIO.BoldCode;
-using CYBELIO.Trends.Business.Interfaces;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
@@ -14,6 +13,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using TrendsPayrollAuthorization.Forms;
+using CYBELIO.Utils;
 
 namespace TrendsPayrollAuthorization.forms
 {

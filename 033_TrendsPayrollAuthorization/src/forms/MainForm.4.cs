@@ -6,8 +6,6 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Winforms.Controls.AccountCode;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.SearchPanel;
-using C1.Win.C1FlexGrid.ImportExport;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -11,6 +11,7 @@ using CYBELIO.Winforms;
 using Microsoft.Win32;
 using System.Drawing.Printing;
 using Serilog;
+using CYBELIO.Trends.Data;
 
 namespace TrendsPayrollAuthorization.forms
 {

@@ -1,7 +1,5 @@
 using CYBELIO.BoldCode;
-using CYBELIO.BoldCode.Winforms;
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Common.Attributes;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
@@ -20,9 +18,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using TrendsPayrollAuthorization.classes;
 using TrendsPayrollAuthorization.forms;
-using Group = CYBELIO.Trends.Data.Models.Group;
 
 namespace TrendsPayrollAuthorization.forms
 {

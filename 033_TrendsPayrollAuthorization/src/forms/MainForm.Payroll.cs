@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using Serilog;
-using CYBELIO.Trends.BaseModels;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.BoldCode;
-using CYBELIO.Trends.Business.DAL;
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Winforms;
@@ -364,7 +362,7 @@ namespace TrendsPayrollAuthorization.forms
                     if (!acctChange)
                     {
                         dr["AccountKey"] = accountControl1.AccountId;
-                        dr["Account"] = accountControl1.AccountCode.FormatOCASCodeWithDashes();
+                        dr["Account"] = BoldCode.FormatOCASCodeWithDashes(accountControl1.AccountCode);
                     }
                     else
                     {

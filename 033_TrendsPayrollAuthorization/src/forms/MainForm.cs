@@ -1,12 +1,9 @@
 using CYBELIO.BoldCode;
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Business.Reports;
-using CYBELIO.Trends.Business.TrendsBLL;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.SearchCacheModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Trends.Winforms.Forms;
@@ -27,6 +24,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPayrollAuthorization.forms
 {

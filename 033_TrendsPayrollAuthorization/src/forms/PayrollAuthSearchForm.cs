@@ -7,8 +7,6 @@ using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using System.Drawing;
 using Serilog;
-using Trends.Business;
-using Trends.Data;
 
 namespace TrendsPayrollAuthorization.Forms
 {

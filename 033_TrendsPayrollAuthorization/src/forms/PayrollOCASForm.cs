@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ValvoVo;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Input;
@@ -9,8 +8,8 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Winforms;
 using TrendsPayrollAuthorization.Classes;
 using Serilog;
-using CYBELIO.Trends.Data.Interfaces.Payroll.PayrollOCASCodeReport;
 using CYBELIO.Trends.Data.Models.LookupModels;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 
 

@@ -31,7 +31,7 @@ namespace TrendsPayrollAuthorization.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TrendsPayrollAuthorization.Forms.PrintFormEncumber));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::TrendsPayrollAuthorization.Forms.PrintFormEncumber));
             this.c1FlexViewer1 = new C1.Win.FlexViewer.C1FlexViewer();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.imageListCustomPreview = new System.Windows.Forms.ImageList(this.components);

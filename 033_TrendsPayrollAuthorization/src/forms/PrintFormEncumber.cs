@@ -13,13 +13,12 @@ using System.Net.Mime;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CYBELIO.BoldCode;
-using CYBELIO.Trends.Connection.Modules;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
-using static CYBELIO.Trends.Data.TrendsGlobals.modSettings;
+using static CYBELIO.Trends.Data.modSettings;
 using static System.DateTime;
 
 namespace TrendsPayrollAuthorization.Forms

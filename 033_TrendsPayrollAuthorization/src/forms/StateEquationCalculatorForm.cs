@@ -11,6 +11,7 @@ using CYBELIO.Trends.Data.Models;
 using CYBELIO.Winforms;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Data.Models.LookupModels;
+using CYBELIO.Trends.Data;
 
 namespace TrendsPayrollAuthorization.Forms
 {

@@ -55,7 +55,21 @@ namespace C1.Win.C1Command
     {
         readonly ContextMenuStrip _strip = new ContextMenuStrip();
 
-        public void ShowContextMenu(Control control, Point position) => _strip.Show(control, position);
+        /// <summary>The menu's entries, one a linked command.</summary>
+        public System.Collections.Generic.List<C1CommandLink> CommandLinks { get; } = new System.Collections.Generic.List<C1CommandLink>();
+
+        /// <summary>Shows an item for each visible linked command; choosing one clicks the command.</summary>
+        public void ShowContextMenu(Control control, Point position)
+        {
+            _strip.Items.Clear();
+            foreach (var link in CommandLinks)
+            {
+                var command = link.Command;
+                if (command == null || !command.Visible) continue;
+                _strip.Items.Add(new ToolStripMenuItem(command.Text, command.Image, (s, e) => command.PerformClick()) { Enabled = command.Enabled });
+            }
+            _strip.Show(control, position);
+        }
 
         protected override void Dispose(bool disposing)
         {

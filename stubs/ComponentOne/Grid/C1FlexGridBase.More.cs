@@ -21,7 +21,7 @@ namespace C1.Win.C1FlexGrid
     public enum ScrollFlags { None = 0, AlwaysVisible = 1, DelayedScroll = 2, ScrollByRowColumn = 4, ShowScrollTips = 8, KeepMergedRangesInView = 16 }
 
     [Flags]
-    public enum AggregateFlags { None = 0, ExcludeNodes = 1, AggregateDates = 2, AggregateBooleans = 4, AggregateText = 8, FilterColSum = 32, FilterColumnTotals = 64 }
+    public enum AggregateFlags { None = 0, ExcludeNodes = 1, AggregateDates = 2, AggregateBooleans = 4, AggregateText = 8, FilterColSum = 32, FilterColumnTotals = 64, HideEmpty = 128, RefreshSum = 256 }
 
     /// <summary>Settings of the column picker menu.</summary>
     public class ColumnPickerInfo

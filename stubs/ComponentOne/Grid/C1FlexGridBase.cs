@@ -58,7 +58,7 @@ namespace C1.Win.C1FlexGrid
         public ColumnCollection Cols => _cols;
         public CellStyleCollection Styles => _styles;
         public GridTree Tree { get; }
-        public GridPrinter PrintParameters { get; } = new GridPrinter();
+        public PrintParameters PrintParameters { get; } = new PrintParameters();
 
         public bool AllowEditing { get => _allowEditing; set => _allowEditing = value; }
         public AllowSortingEnum AllowSorting { get; set; } = AllowSortingEnum.SingleColumn;
@@ -83,6 +83,7 @@ namespace C1.Win.C1FlexGrid
         public bool ShowCellLabels { get; set; }
         public bool ShowCursor { get; set; }
         public string FilterDefinition { get; set; } = "";
+        public string GroupDefinition { get; set; } = "";
         public SubtotalPositionEnum SubtotalPosition { get; set; } = SubtotalPositionEnum.AboveData;
         public Util.BaseControls.BorderStyleEnum BorderStyle { get; set; } = Util.BaseControls.BorderStyleEnum.Fixed3D;
         public VisualStyle VisualStyle { get; set; }
@@ -852,6 +853,7 @@ namespace C1.Win.C1FlexGrid
         public void Subtotal(AggregateEnum aggregate) { if (aggregate == AggregateEnum.Clear) ClearSubtotals(); }
         public void Subtotal(AggregateEnum aggregate, int level, int groupOn, int totalOn) => Subtotal(aggregate, level, groupOn, groupOn, totalOn, null);
         public void Subtotal(AggregateEnum aggregate, int level, int groupOn, int totalOn, string caption) => Subtotal(aggregate, level, groupOn, groupOn, totalOn, caption);
+        public void Subtotal(AggregateEnum aggregate, int level, int groupFrom, int groupTo, int totalOn, string caption, AggregateFlags flags) => Subtotal(aggregate, level, groupFrom, groupTo, totalOn, caption);
 
         /// <summary>Inserts a node row for each group of rows with the same values in columns groupFrom..groupTo, holding the aggregate of column totalOn.</summary>
         public void Subtotal(AggregateEnum aggregate, int level, int groupFrom, int groupTo, int totalOn, string caption)
@@ -909,6 +911,7 @@ namespace C1.Win.C1FlexGrid
             {
                 case AggregateEnum.Sum: total = values.Sum(); break;
                 case AggregateEnum.Count: total = members.Count; break;
+                case AggregateEnum.CountDistinct: total = members.Select(m => Convert.ToString(GetData(m.Index, totalOn))).Distinct().Count(); break;
                 case AggregateEnum.Average: total = values.Count > 0 ? values.Average() : 0m; break;
                 case AggregateEnum.Max: total = values.Count > 0 ? values.Max() : 0m; break;
                 case AggregateEnum.Min: total = values.Count > 0 ? values.Min() : 0m; break;
@@ -1046,12 +1049,14 @@ namespace C1.Win.C1FlexGrid
     }
 
     /// <summary>The grid's print settings (printing itself goes to a printer host).</summary>
-    public class GridPrinter
+    public class PrintParameters
     {
         public System.Drawing.Printing.PrintDocument PrintDocument { get; } = new System.Drawing.Printing.PrintDocument();
         public Font HeaderFont { get; set; }
         public Font FooterFont { get; set; }
         public System.Drawing.Printing.PageSettings PageSettings => PrintDocument.DefaultPageSettings;
-        public Form PrintPreviewDialog { get; set; }
+        System.Windows.Forms.PrintPreviewDialog _preview;
+        /// <summary>The preview dialog, made on first use over PrintDocument.</summary>
+        public System.Windows.Forms.PrintPreviewDialog PrintPreviewDialog { get => _preview ?? (_preview = new System.Windows.Forms.PrintPreviewDialog { Document = PrintDocument }); set => _preview = value; }
     }
 }

@@ -9,7 +9,7 @@ namespace C1.Win.C1FlexGrid
     public enum AllowMergingEnum { None, Free, RestrictRows, RestrictCols, RestrictAll, Spill, Nodes, FixedOnly, Custom }
     public enum AllowFreezingEnum { None, Columns, Rows, Both }
     public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox, MultiRange }
-    public enum FocusRectEnum { None, Light, Heavy, Solid, Raised, Inset }
+    public enum FocusRectEnum { None, Light, Heavy, Solid, Raised, Inset, Default }
     public enum KeyActionEnum { None, MoveDown, MoveAcross, MoveAcrossOut, MoveDownOut }
     public enum TextAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, GeneralTop, GeneralCenter, GeneralBottom }
     public enum ImageAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, Scale, Stretch, Tile, Hide, TileStretch }
@@ -21,7 +21,7 @@ namespace C1.Win.C1FlexGrid
     public enum DrawModeEnum { Normal, OwnerDraw }
     public enum AutoSearchEnum { None, FromTop, FromCursor }
     public enum SubtotalPositionEnum { AboveData, BelowData }
-    public enum AggregateEnum { None, Clear, Sum, Percent, Count, Average, Max, Min, Std, Var, StdPop, VarPop }
+    public enum AggregateEnum { None, Clear, Sum, Percent, Count, Average, Max, Min, Std, Var, StdPop, VarPop, CountDistinct }
     public enum TreeStyleFlags { None = 0, Lines = 1, Symbols = 2, ButtonBar = 4, Leaf = 8, Complete = 3, CompleteLeaf = 11, Simple = 3 }
     public enum BorderStyleEnum { None, Flat, Double, Raised, Inset, Groove, Fillet, Dotted }
     public enum BorderDirEnum { Both, Horizontal, Vertical }

@@ -282,7 +282,7 @@ namespace C1.Win.C1FlexGrid
     }
 
     /// <summary>Shared behaviour of the row and column collections.</summary>
-    public abstract class RowColCollection<T> : IEnumerable where T : RowCol, new()
+    public abstract class RowColCollection<T> : IEnumerable<T> where T : RowCol, new()
     {
         internal readonly List<T> _items = new List<T>();
         internal readonly C1FlexGridBase _grid;
@@ -341,7 +341,8 @@ namespace C1.Win.C1FlexGrid
             _grid.Changed(true);
         }
 
-        public IEnumerator GetEnumerator() => _items.GetEnumerator();
+        public IEnumerator<T> GetEnumerator() => _items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => _items.GetEnumerator();
     }
 
     public class RowCollection : RowColCollection<Row>

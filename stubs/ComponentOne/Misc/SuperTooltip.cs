@@ -65,6 +65,7 @@ namespace C1.Win.C1SuperTooltip
         public void RemoveAll() => _tip.RemoveAll();
         public void Show(string text, IWin32Window window) => _tip.Show(Html.ToPlainText(text), window);
         public void Show(string text, IWin32Window window, Point location) => _tip.Show(Html.ToPlainText(text), window, location);
+        public void Show(string text, IWin32Window window, int x, int y, int duration) => _tip.Show(Html.ToPlainText(text), window, x, y, duration);
         public void Hide() { }
         public void Hide(IWin32Window window) => _tip.Hide(window);
 

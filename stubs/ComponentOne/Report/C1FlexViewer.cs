@@ -62,6 +62,8 @@ namespace C1.Win.FlexViewer
     {
         public ViewerRibbonGroup Pages { get; } = new ViewerRibbonGroup();
 
+        public ViewerRibbonGroup View { get; } = new ViewerRibbonGroup();
+
         // The viewer's own tools, which the forms insert their buttons after.
         public ViewerRibbonGroup Tools { get; } = new ViewerRibbonGroup("Print", "Export");
     }

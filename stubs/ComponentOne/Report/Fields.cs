@@ -10,11 +10,21 @@ namespace C1.Win.FlexReport
         public double Left { get; set; }
 
         public double Width { get; set; }
+
+        public double Height { get; set; }
+
+        public string Text { get; set; }
+    }
+
+    /// <summary>A report field's font, whose size the code changes in place.</summary>
+    public class FontHolder
+    {
+        public float Size { get; set; } = 9F;
     }
 
     public class TextField : FieldBase
     {
-        public string Text { get; set; }
+        public FontHolder Font { get; set; } = new FontHolder();
 
         /// <summary>The value shown in place of Text, e.g. a string or an expression.</summary>
         public object Value { get; set; }

@@ -10,7 +10,6 @@ using CYBELIO.Trends.Winforms.Forms;
 
 using C1FlexReport = C1.Win.FlexReport.C1FlexReport;
 using C1FlexViewer = C1.Win.FlexViewer.C1FlexViewer;
-using CYBELIO.Trends.Common.Logging.Extensions;
 
 
 namespace TrendsFinancialReports.Classes
