@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CYBELIO.Trends.Common;
+using CYBELIO.Trends.Data;
+using Microsoft.VisualBasic;
+using Serilog;
+using TrendsPayrollAuthorization.Forms;
+using Xunit;
+
+namespace Tests.Modules
+{
+    /// <summary>
+    /// The payroll authorization module (033): a startup form name it does not know is refused
+    /// before any form is made; MainForm opens, its Load takes its own error path (a message) when
+    /// the server can't be reached, and closing it tells the host.
+    /// </summary>
+    public class PayrollAuthorizationTests
+    {
+        [Fact]
+        public void UnknownStartupFormIsRefusedAndMainFormOpensAndClosingItRaisesModuleClosing()
+        {
+            // The setting points the connection at a closed port of this machine.
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            // MainForm's Load reports the failed queries in message boxes: they are answered here.
+            int messages = 0;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages++;
+                    box.Close();
+                }
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                {
+                    var businessLogic = new BusinessLogic(Log.Logger, dataAccess);
+                    var refused = new TrendsPayrollAuthorization.TrendsPayrollAuthorization(businessLogic);
+                    var error = Assert.Throws<ArgumentException>(() =>
+                        refused.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, "NoSuchForm")));
+                    Assert.Equal("startUpForm", error.ParamName);
+
+                    var module = new TrendsPayrollAuthorization.TrendsPayrollAuthorization(businessLogic);
+                    string closed = null;
+                    module.ModuleClosing += (s, name) => closed = name;
+                    answer.Start();
+                    int hwnd = module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, "MainForm"));
+                    answer.Stop();
+                    var form = (Form)Control.FromHandle((IntPtr)hwnd);
+                    Assert.Equal("TrendsPayrollAuthorization.forms.MainForm", form.GetType().FullName);
+                    Assert.True(form.Visible);
+                    Assert.True(messages >= 1, "the failed queries are reported");
+                    Assert.Null(closed);
+                    form.Close();
+                    Assert.Equal("TrendsPayrollAuthorization", closed);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+        }
+    
+        /// <summary>
+        /// The state-equation calculator: each button fills its result box from its inputs. The
+        /// day ratios are rounded to six places before they are multiplied (1 ÷ 3 of 30,000.00 is
+        /// 9,999.99, not 10,000.00), a zero day count gives 0.00, and salary already paid past the
+        /// worked share makes the final payment negative.
+        /// </summary>
+        [Theory]
+        [InlineData("btnCalcFinalPayment", "txtFinalPayment", "txtDaysWorkedFinal=90;txtDaysInFinal=180;txtSalaryFinal=50000;txtSalaryPaidFinal=20000", "5,000.00")]
+        [InlineData("btnCalcFinalPayment", "txtFinalPayment", "txtDaysWorkedFinal=90;txtDaysInFinal=180;txtSalaryFinal=50000;txtSalaryPaidFinal=30000", "-5,000.00")]
+        [InlineData("btnCalcFinalPayment", "txtFinalPayment", "txtDaysWorkedFinal=1;txtDaysInFinal=3;txtSalaryFinal=30000;txtSalaryPaidFinal=0", "9,999.99")]
+        [InlineData("btnCalcFinalPayment", "txtFinalPayment", "txtDaysWorkedFinal=90;txtDaysInFinal=0;txtSalaryFinal=50000;txtSalaryPaidFinal=20000", "0.00")]
+        [InlineData("btnCalcMid", "txtTotalSalMid", "txtDaysWorkedMid=45;txtDaysInMid=180;txtFullYearMid=60000", "15,000.00")]
+        [InlineData("btnCalcDock", "txtTotDockSal", "txtDaysInDock=180;txtDockDays=2.5;txtTotSalDock=36000", "500.00")]
+        [InlineData("btnCalcFrac", "txtLineSalaryFrac", "txtFrac=0.25;txtFracSalary=50000", "12,500.00")]
+        public void StateEquationCalculatorWorksOutEachFormula(string button, string result, string inputs, string expected)
+        {
+            using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+            using (var form = new StateEquationCalculatorForm(new BusinessLogic(Log.Logger, dataAccess), new CYBELIO.Trends.Data.Models.LookupModels.SystemInfoModel()))
+            {
+                form.Show();
+                foreach (var pair in inputs.Split(';').Select(p => p.Split('=')))
+                    form.Controls.Find(pair[0], true).Single().Text = pair[1];
+                ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+                Assert.Equal(expected, form.Controls.Find(result, true).Single().Text);
+            }
+        }
+
+        /// <summary>
+        /// The CareerTech report's object codes: single codes and inclusive ranges become one list
+        /// for the query; a range written backwards or an empty entry is refused.
+        /// </summary>
+        [Fact]
+        public void CareerTechObjectCodesExpandRangesAndRefuseBadEntries()
+        {
+            Assert.Equal("110,120,121,122,123,124,125", CareerTechEncumbranceReportForm.StringToIntList("110, 120, 121-125"));
+            Assert.Equal("7", CareerTechEncumbranceReportForm.StringToIntList("7-7"));
+            Assert.Throws<ArgumentOutOfRangeException>(() => CareerTechEncumbranceReportForm.StringToIntList("125-121"));
+            Assert.Throws<FormatException>(() => CareerTechEncumbranceReportForm.StringToIntList("110,"));
+        }
+    }
+}
