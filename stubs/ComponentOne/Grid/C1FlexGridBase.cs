@@ -866,8 +866,10 @@ namespace C1.Win.C1FlexGrid
                 if (level < 0 || groupFrom < 0)
                 {
                     var all = DataRowsIn(start, _rows.Count);
-                    var node = SubtotalPosition == SubtotalPositionEnum.AboveData ? _rows.InsertNode(start, -1 < level ? level : 0) : _rows.AddNode(Math.Max(level, 0));
+                    var node = _rows._items.FirstOrDefault(x => x.IsNode && x._groupKey == GrandTotalKey)
+                        ?? (SubtotalPosition == SubtotalPositionEnum.AboveData ? _rows.InsertNode(start, -1 < level ? level : 0) : _rows.AddNode(Math.Max(level, 0)));
                     node._level = Math.Max(level, 0);
+                    node._groupKey = GrandTotalKey;
                     FillNode(node, aggregate, all, totalOn, caption ?? "Grand Total", null);
                     return;
                 }
@@ -880,14 +882,20 @@ namespace C1.Win.C1FlexGrid
                     while (end < _rows.Count && !(_rows[end].IsNode && _rows[end]._level <= level) && (_rows[end].IsNode || GroupKey(end, groupFrom, groupTo) == key)) end++;
                     var members = DataRowsIn(r, end);
                     Row node;
-                    if (SubtotalPosition == SubtotalPositionEnum.AboveData) { node = _rows.InsertNode(r, level); end++; }
+                    string nodeKey = groupFrom + "-" + groupTo + "\u0002" + key;
+                    if (SubtotalPosition == SubtotalPositionEnum.AboveData && r - 1 >= start && _rows[r - 1]._level == level && _rows[r - 1]._groupKey == nodeKey) node = _rows[r - 1];
+                    else if (SubtotalPosition == SubtotalPositionEnum.BelowData && end < _rows.Count && _rows[end]._level == level && _rows[end]._groupKey == nodeKey) { node = _rows[end]; end++; }
+                    else if (SubtotalPosition == SubtotalPositionEnum.AboveData) { node = _rows.InsertNode(r, level); end++; }
                     else { node = _rows.InsertNode(end, level); end++; }
+                    node._groupKey = nodeKey;
                     FillNode(node, aggregate, members, totalOn, caption, GetData(members.Count > 0 ? members[0].Index : r, groupFrom));
                     r = end;
                 }
             }
             finally { EndUpdate(); }
         }
+
+        const string GrandTotalKey = "\u0002grand total";
 
         string GroupKey(int row, int from, int to)
         {

@@ -91,6 +91,8 @@ namespace C1.Win.C1FlexGrid
         internal object _item;
         internal int _dataIndex = -1;
         internal int _level = -1;
+        // The group a subtotal node totals, so that a later Subtotal call on the same group adds its column to this node.
+        internal string _groupKey;
         int _height = -1;
         Node _node;
 
