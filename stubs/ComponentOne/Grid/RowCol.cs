@@ -91,6 +91,8 @@ namespace C1.Win.C1FlexGrid
         internal object _item;
         internal int _dataIndex = -1;
         internal int _level = -1;
+        // The group a subtotal node totals, so that a later Subtotal call on the same group adds its column to this node.
+        internal string _groupKey;
         int _height = -1;
         Node _node;
 
@@ -282,7 +284,7 @@ namespace C1.Win.C1FlexGrid
     }
 
     /// <summary>Shared behaviour of the row and column collections.</summary>
-    public abstract class RowColCollection<T> : IEnumerable where T : RowCol, new()
+    public abstract class RowColCollection<T> : IEnumerable<T> where T : RowCol, new()
     {
         internal readonly List<T> _items = new List<T>();
         internal readonly C1FlexGridBase _grid;
@@ -341,7 +343,8 @@ namespace C1.Win.C1FlexGrid
             _grid.Changed(true);
         }
 
-        public IEnumerator GetEnumerator() => _items.GetEnumerator();
+        public IEnumerator<T> GetEnumerator() => _items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => _items.GetEnumerator();
     }
 
     public class RowCollection : RowColCollection<Row>
