@@ -1,7 +1,7 @@
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using CYBELIO.Trends.Data;
 using CYBELIO.Winforms;
+using CYBELIO.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using static CYBELIO.Trends.Data.TrendsGlobals;
+using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Enums;

@@ -5,9 +5,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CYBELIO.Trends.Business.BusinessLogic.Interface;
 using CYBELIO.Winforms;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
+using static TrendsReqConvert.TrendsReqConvert;
 
 namespace TrendsReqConvert.Forms
 {
@@ -19,7 +20,7 @@ namespace TrendsReqConvert.Forms
             BusinessLogic = businessLogic;
             Logger = businessLogic.Logger;
             this.DataAccess = businessLogic.DataAccess;
-            PassId = Convert.ToInt32(modSettings.GetSettingDB(sAppName: "Trends", sAppSection: "Settings", sAppField: "g_int_UserID", sdefault: "0"));
+            PassId = Convert.ToInt32(modSettings.GetSettingDB(appName: "Trends", sectionName: "Settings", settingName: "g_int_UserID", defaultValue: "0"));
             CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.ThemeChanged += SetTheme;
             SetTheme();
             try
@@ -196,7 +197,7 @@ namespace TrendsReqConvert.Forms
                     var comments = txtComments.Text.Trim().Replace("'", "''");
 
                     var query = $"Update REQ_INFO Set APRQ_remarks = '{comments}' Where APRQ_autoinc_key = {DocumentState.Id}";
-                    this.DataAccess.ExecuteCommand(SQL: query, parms: null);
+                    this.DataAccess.ExecuteCommand(sql: query, sqlParameters: null);
 
                     //Raise event so that the caller knows the Comments window saved
                     OnDocumentChanged();

@@ -12,12 +12,9 @@ using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using System.Text.RegularExpressions;
-using TrendsReqConvert.Utilities;
 using Serilog;
-using CYBELIO.Trends.Business.ParameterDataModels;
 using CYBELIO.Trends.Common.Enums;
 using System.Threading.Tasks;
-using TrendsReqConvert.Models;
 using System.ComponentModel.Design;
 using System.Globalization;
 

@@ -1,4 +1,3 @@
-using CYBELIO.Trends.Business.Requisition;
 
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
@@ -16,7 +15,6 @@ using System.Globalization;
 using System.Text.RegularExpressions;
 
 using CYBELIO.Trends.Winforms;
-using CYBELIO.Trends.Common.Extensions;
 using CYBELIO.Trends.Data;
 
 namespace TrendsReqConvert.Forms {
@@ -403,13 +401,6 @@ namespace TrendsReqConvert.Forms {
         }
 
         private void button2_Click(object sender, EventArgs e) {
-        }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && this.components != null) {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

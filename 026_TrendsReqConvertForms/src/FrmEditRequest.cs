@@ -1,10 +1,9 @@
-using CYBELIO.Trends.Business.Models;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Themes;
 using System;
 using System.Collections.Generic;
@@ -12,7 +11,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using TrendsReqConvert;
+using static TrendsReqConvert.TrendsReqConvert;
 using CYBELIO.Winforms.Controls.AccountCode;
 using CYBELIO.Winforms.Controls.VendorSelect;
 
@@ -41,7 +40,6 @@ namespace TrendsReqConvert.Forms
 
         private int TextControlHeight = 27;
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button BtnSave;
         private System.Windows.Forms.Button BtnAddLine;
         private System.Windows.Forms.Button BtnAddNew;
@@ -233,6 +231,8 @@ namespace TrendsReqConvert.Forms
 
 
         public event DocumentChangedEventHandler DocumentChanged;
+
+        public delegate void DocumentChangedEventHandler(object sender, FormEventArgs e);
 
         /// <summary>
         /// Raises DocumentChanged with Changed always true and Id set to RequisitionId. It does

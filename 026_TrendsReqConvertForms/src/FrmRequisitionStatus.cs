@@ -11,6 +11,7 @@ using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Data.Models;
 using Serilog;
 using CYBELIO.Trends.Data.Models.LookupModels;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using TrendsReqConvert;
 

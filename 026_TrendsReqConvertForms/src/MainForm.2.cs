@@ -12,19 +12,16 @@ namespace TrendsReqConvert.Forms
     using System.Threading.Tasks;
     using System.Windows.Forms;
     using CYBELIO.Trends.Business;
-    using CYBELIO.Trends.Business.Models;
     using CYBELIO.Trends.Common;
     using CYBELIO.Trends.Data;
     using CYBELIO.Trends.Data.BLL;
-    using CYBELIO.Trends.Data.Helpers;
     using CYBELIO.Trends.Data.Models;
-    using CYBELIO.Trends.Winforms.Events;
     using CYBELIO.Winforms.Classes;
     using C1.Win.C1FlexGrid;
     using C1.Win.C1Input;
     using C1.Win.Calendar;
     using Serilog;
-    using TrendsReqConvert;
+    using global::TrendsReqConvert;
     using CYBELIO.Trends.Winforms.Forms;
     using CYBELIO.Winforms;
 

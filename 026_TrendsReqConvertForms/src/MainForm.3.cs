@@ -1,5 +1,4 @@
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
@@ -230,8 +229,10 @@ namespace TrendsReqConvert.Forms
                 // The wait cursor is reset in finally. Because Show is modeless, it only covers
                 // the form's construction.
                 Cursor.Current = Cursors.WaitCursor;
-                FrmDisplay frmApprovers = new FrmDisplay(BusinessLogic);
+#if REQREVIEWER
+                TrendsReqReviewer.Forms.FrmDisplay frmApprovers = new TrendsReqReviewer.Forms.FrmDisplay(BusinessLogic);
                 frmApprovers.Show();
+#endif
             }
             catch (Exception ex)
             {
@@ -295,8 +296,10 @@ namespace TrendsReqConvert.Forms
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                FrmEmail test_email = new FrmEmail(BusinessLogic, PassId);
+#if USERSETUP
+                TrendsUserSetup.Forms.FrmEmail test_email = new TrendsUserSetup.Forms.FrmEmail(BusinessLogic, PassId);
                 test_email.Show();
+#endif
             }
             catch (Exception ex)
             {

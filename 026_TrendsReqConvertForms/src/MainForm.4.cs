@@ -6,7 +6,7 @@ using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms.Classes;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
+using CYBELIO.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -14,7 +14,6 @@ using System.Linq;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using TrendsReqConvert.Reports;
 using CellStyle = C1.Win.C1FlexGrid.CellStyle;
 
 namespace TrendsReqConvert.Forms

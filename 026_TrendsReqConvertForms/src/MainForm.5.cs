@@ -1,23 +1,14 @@
-using CYBELIO.Trends.Common.Model;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.DataSets;
-using CYBELIO.Trends.Data.DataSets.dsAttachmentTableAdapters;
-using CYBELIO.Trends.Data.DataSets.dsGroupAccountTableAdapters;
-using CYBELIO.Trends.Data.DataSets.dsPassTableAdapters;
-using CYBELIO.Trends.Data.DataSets.dsReqConvertTableAdapters;
-using CYBELIO.Trends.Data.DataSets.dsRequisitionTableAdapters;
-using CYBELIO.Trends.Data.DataSets.dsReviewTableAdapters;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Utilities;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Controls;
 using C1.Win.C1Document.Export;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Themes;
 using C1.Win.Calendar;
+using CYBELIO.Utils;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -27,7 +18,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TrendsReqConvert.Properties;
 
 namespace TrendsReqConvert.Forms
 {

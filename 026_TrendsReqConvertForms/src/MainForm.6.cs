@@ -1,13 +1,9 @@
-using CYBELIO.Data;
-using CYBELIO.Lib.Data;
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Business.Lookups;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
 using Serilog;
 using System.Net.Mail;
 using System.Windows.Forms;
-using TrendsReqConvert.Properties;
 
 namespace TrendsReqConvert.Forms
 {

@@ -7,19 +7,6 @@ namespace TrendsReqConvert.Forms
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -29,7 +16,7 @@ namespace TrendsReqConvert.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TrendsReqConvert.Forms.MainForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::TrendsReqConvert.Forms.MainForm));
             this.c1ThemeController1 = new C1.Win.C1Themes.C1ThemeController();
             this.cboFund = new System.Windows.Forms.ComboBox();
             this.cboFisyr = new System.Windows.Forms.ComboBox();

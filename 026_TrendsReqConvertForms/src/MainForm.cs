@@ -20,9 +20,8 @@ using System.Drawing;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static CYBELIO.Trends.Data.TrendsGlobals;
-using static CYBELIO.Winforms.Classes.Utilities;
-using Section = CYBELIO.Winforms.Classes.Utilities.Section;
+using CYBELIO.Trends.Data.TrendsGlobals;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsReqConvert.Forms;
 
@@ -30,7 +29,7 @@ public partial class MainForm : Form
 {
     private ConcurrentQueue<EmailDoc> emailQueue = new ConcurrentQueue<EmailDoc>();
     private readonly List<int> PrintList = [];
-    private readonly List<ControlItem> ControlList = [];
+    private List<ControlItem> ControlList = [];
     private bool isWorkerBusy = false;
     private readonly BackgroundWorker backgroundWorker = new BackgroundWorker();
     private List<EmailDoc> EmailList = [];
@@ -38,7 +37,6 @@ public partial class MainForm : Form
 
     private Rectangle originalFormSize;
 
-    private System.ComponentModel.IContainer components;
     private C1.Win.C1Themes.C1ThemeController c1ThemeController1;
     private System.Windows.Forms.ComboBox cboFund;
     private System.Windows.Forms.ComboBox cboFisyr;
@@ -619,7 +617,7 @@ public partial class MainForm : Form
                 // This pauses the UI thread for 1.5 seconds before the notification batch is
                 // handed to the background worker.
                 Thread.Sleep(1500);
-                SendEmailNotification(UseBackgroundWorker: true);
+                SendEmailNotification(true);
             }
         }
     }

@@ -1,7 +1,5 @@
 // Ignore Spelling: Multiline Collate
 
-using CYBELIO.FileIO;
-using CYBELIO.Trends.Business.Controllers.APControllers.Invoices;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
@@ -20,7 +18,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static CYBELIO.Trends.Common.Enums.EnumModel;
 using Color = System.Drawing.Color;
 
 namespace TrendsReqConvert
@@ -445,7 +442,7 @@ namespace TrendsReqConvert
                     C1FlexReport flxPurchaseOrderAPMulti = new C1FlexReport();
 
                     if (ReducedSize == true)
-                        flxPurchaseOrderAPMulti.CopyDefinitionFrom(pf.flxPurchaseOrderAPMulti);
+                        flxPurchaseOrderAPMulti.CopyDefinitionFrom(pf.flxPurchaseOrderAPMultiSmall);
                     else
                         flxPurchaseOrderAPMulti.CopyDefinitionFrom(pf.flxPurchaseOrderAPMulti);
 
@@ -473,6 +470,7 @@ namespace TrendsReqConvert
                     // Parameters and logo placement are applied before the recordsets are attached
                     // and before Render, so the rendered pages pick them up.
                     SetReportParameters(flxPurchaseOrderAPMulti, year, fund, begNumber, endNumber);
+                    flxPurchaseOrderAPMulti.Parameters["PrtBottom"].Value = prtBottom;
                     SetLogoAndSchoolInformation(flxPurchaseOrderAPMulti);
 
                     flxPurchaseOrderAPMulti.DataSource.Recordset = PORS(fund, year, begNumber, endNumber);

@@ -46,14 +46,14 @@ namespace TrendsReqConvert
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
-                        return Show(owner: moduleLoadModel.FormOwner);
-                    case ModuleLoadStyle.ShowDialog:
-                        ShowDialog(owner: moduleLoadModel.FormOwner);
+                    case ModuleLoadStyle.Form:
+                        return Show(owner: (IWin32Window)moduleLoadModel.FormOwner);
+                    case ModuleLoadStyle.FormAsDialog:
+                        ShowDialog(owner: (IWin32Window)moduleLoadModel.FormOwner);
                         // ShowDialog blocks until the dialog closes; the dialog result is
                         // discarded and 0 is returned.
                         return 0;
-                    case ModuleLoadStyle.DoNotShow:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
                     default:
                         // Any load style other than the three handled ones is logged below and

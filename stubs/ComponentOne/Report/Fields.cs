@@ -10,6 +10,10 @@ namespace C1.Win.FlexReport
         public double Left { get; set; }
 
         public double Width { get; set; }
+
+        public double Top { get; set; }
+
+        public bool Visible { get; set; } = true;
     }
 
     public class TextField : FieldBase
