@@ -672,9 +672,9 @@ namespace TrendsReqConvert.Forms
 			DateTime startDate = new DateTime(fiscalYear - 1, 7, 1);
 			DateTime endDate = new DateTime(fiscalYear, 6, 30);
 
-			// A date passes only when it falls on or before 30 June of the given fiscal year. For
-			// fiscal year 2024, 15 Mar 2024 passes and 1 Jul 2024 fails.
-			return (date.Date <= endDate) ? true : false;
+			// A date passes only when it falls from 1 July before to 30 June of the given fiscal
+			// year. For fiscal year 2024, 15 Mar 2024 passes and 1 Jul 2024 and 30 Jun 2023 fail.
+			return (date.Date >= startDate && date.Date <= endDate) ? true : false;
 		}
 
 		#endregion
