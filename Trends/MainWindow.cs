@@ -44,6 +44,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsInventory.TrendsInventory(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollAuthorization, Caption = "Payroll Authorization",
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollAuthorization.TrendsPayrollAuthorization(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.ConvertReqstoPOs, Caption = "Convert Requisitions to POs",
+                StartupForm = "MainForm", Create = bl => new TrendsReqConvert.TrendsReqConvert(bl) },
         };
 
         readonly IBusinessLogic businessLogic;

@@ -242,6 +242,7 @@ namespace C1.Win.C1FlexGrid
         }
 
         public bool SetData(int row, string colName, object value) => SetData(row, _cols.IndexOf(colName), value, true);
+        public bool SetData(int row, string colName, object value, bool coerce) => SetData(row, _cols.IndexOf(colName), value, coerce);
         public bool SetData(CellRange rg, object value) { rg.Data = value; return true; }
         public bool SetData(CellRange rg, object value, bool coerce) { rg.Data = value; return true; }
 
