@@ -50,14 +50,14 @@ namespace TrendsPurchaseOrdersAP
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Modeless:
+                    case ModuleLoadStyle.Form:
                         return Show((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
-                    case ModuleLoadStyle.ModalDialog:
+                    case ModuleLoadStyle.FormAsDialog:
                         ShowDialog((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
                         return 0;
-                    // NonVisual builds no form and returns 0, the same value the modal path
+                    // RunCode builds no form and returns 0, the same value the modal path
                     // returns.
-                    case ModuleLoadStyle.NonVisual:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
                     default:
                         // Any load style not listed above fails loudly rather than returning a

@@ -10,10 +10,11 @@ using System.Data;
 using System.Globalization;
 using CYBELIO.Trends.Data.Models;
 using C1.Win.C1FlexGrid;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
 
-using static CYBELIO.Trends.Data.Enums;
+using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Utils;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using Serilog;

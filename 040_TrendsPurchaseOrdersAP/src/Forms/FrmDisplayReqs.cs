@@ -9,6 +9,7 @@ using C1.Win.C1FlexGrid.Util;
 
 using Serilog;
 
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Enums;

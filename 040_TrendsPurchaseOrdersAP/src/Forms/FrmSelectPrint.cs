@@ -1,7 +1,7 @@
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Query;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms.Forms;
 using CYBELIO.Winforms;
@@ -37,8 +37,8 @@ namespace TrendsPurchaseOrdersAP.Forms
             DataAccess = businessLogic.DataAccess;
             PurchaseId = purchaseId;
 
-            // This replaces the logger set above with one tagged with the FrmPayment context.
-            Logger = businessLogic.Logger.ForContext<FrmPayment>();
+            // This replaces the logger set above with one tagged with the FrmSelectPrint context.
+            Logger = businessLogic.Logger.ForContext<FrmSelectPrint>();
 
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
 

@@ -7,26 +7,21 @@ using System.Data.SqlClient;
 using System.Linq;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Enums.Filters;
 using CYBELIO.Trends.Utils;
 using System.Windows.Forms;
-using CYBELIO.Trends.Data.Exceptions;
 using System.Drawing;
 using C1.Win.C1FlexGrid.Util;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using C1.Win.C1Calendar;
 using CYBELIO.Trends.Data.DAL;
-using CYBELIO.Trends.Utils.TextUtils;
 using CYBELIO.Winforms;
-using CYBELIO.Trends.Data.Models.Excel;
 using CYBELIO.Trends.Data.Enums;
 using System.ComponentModel;
-using CYBELIO.Trends.NetCore.Data.Adapters.Excel;
 using CYBELIO.Trends.Winforms;
 using Zstate = TrendsPurchaseOrdersAP.Forms.MainForm.State;
-using TrendsPurchaseOrdersAP.Forms.Lookups;
 using System.Drawing.Printing;
+using FrmPayment = TrendsPaymentsAP.Forms.MainForm;
 
 namespace TrendsPurchaseOrdersAP.Forms
 {

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.Models;
 
 namespace TrendsPurchaseOrdersAP.Forms

@@ -10,71 +10,12 @@ using C1.Win.C1FlexGrid.Util;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Utils.FormUtilities;
 
 namespace TrendsPurchaseOrdersAP.Forms
 {
     public partial class MainForm : Form
     {
-        private int CurrentIndex;
-
-        #region Controls
-
-        private Button BtnSave;
-        private Button BtnAddLine;
-        private Button BtnOptions;
-        private Button BtnAddNew;
-        private Button BtnPrint;
-        private Button BtnShipping;
-        private Button BtnDelete;
-        private Button BtnCancel;
-        private TextBox txtDescription;
-        private GroupBox GrpShipping;
-        private TextBox txtVendAttention;
-        private TextBox txtAttention;
-        private Button BtnExit;
-        private GroupBox GrpComments;
-        private TextBox txtComments;
-        private ToolStripMenuItem CtxOptViewPurchaseDetail;
-        private C1.Win.Calendar.C1DateEdit dtpIssuedNew;
-        private C1FlexGrid GridDetail;
-        private Panel PnlDetail;
-        private StatusStrip StripEncumbrance;
-        private StatusStrip StripRequest;
-        private ToolStripStatusLabel Strip1Label4;
-        private ToolStripStatusLabel Strip2Label4;
-        private ToolStripDropDownButton Strip2Requisitions;
-        private ToolStripDropDownButton StripWarrants;
-        private CheckBox chkAutoInvoice;
-        private CheckBox chkAutoPrint;
-        private C1FlexGrid GridTemp;
-        private TextBox txtRemarks;
-        private C1.Win.C1Input.C1TextBox txtUnitP;
-        private C1.Win.C1Input.C1TextBox txtQuantity;
-        private C1.Win.C1Input.C1TextBox txtAmount;
-        private Button BtnAuthPayment;
-        private Button BtnComment;
-        private CYBELIO.Winforms.Controls.AccountCode.AccountControl accountControl1;
-        private Panel PnlBudget;
-        private C1.Win.C1Input.C1TextBox txtMonthly;
-        private TextBox TxtWrkBudgetBalance;
-        private Button btnAddSupportingDocs;
-        private Label lblDetailGrid2;
-        #endregion Controls
         #region Utilities
-        #region Defintions
-        private IDataAccess DataAccess { get; }
-        private Serilog.ILogger Logger { get; }
-        private List<PurchaseOrderModel> PurchaseOrderMemory;
-        private IEnumerable<InvoicesModel> InvoiceProp { get; set; }
-        private IEnumerable<PurchaseOrderModel> PurchaseOrderProp { get; set; }
-        private int AccessLevel { get; set; }
-        private int BillingId { get; }
-        private int FiscalYear { get; set; }
-        private string Fund { get; set; }
-        private int ShippingId { get; }
-        private int VendorId { get; }
-        #endregion Defintions
 
         #region Utility Applications
 

@@ -3,7 +3,6 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Utils;
 using CYBELIO.Trends.Winforms.Forms;
-using CYBELIO.Winforms.FormValidation;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using Serilog;
@@ -12,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Principal;
 using System.Windows.Forms;
-using static CYBELIO.Trends.Data.BusinessEnum;
 using FlexCellTextAlignEnum = C1.Win.C1FlexGrid.TextAlignEnum;
 
 

@@ -5,12 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYBELIO.Trends.Common.CustomExceptions;
-using CYBELIO.Trends.Common.Interfaces;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using copyForm = CYBELIO.Winforms.CopyFunctions;
 
 namespace TrendsPurchaseOrdersAP.Forms
 {

@@ -38,7 +38,8 @@ namespace C1.Win.C1Input
         public int MaxLength { get; set; }
         public HorizontalAlignment TextAlign { get; set; }
         public BorderStyle BorderStyle { get; set; } = BorderStyle.Fixed3D;
-        public bool ReadOnly { get => !Enabled; set => Enabled = !value; }
+        public event EventHandler ReadOnlyChanged;
+        public bool ReadOnly { get => !Enabled; set { if (ReadOnly == value) return; Enabled = !value; ReadOnlyChanged?.Invoke(this, EventArgs.Empty); } }
         public bool EmptyAsNull { get; set; }
         public string NullText { get; set; } = "";
         public bool TextDetached { get; set; }
