@@ -51,7 +51,7 @@ namespace TrendsPurchaseOrdersAP.Forms
             BusinessLogic = businessLogic;
             Logger = businessLogic.Logger;
             DataAccess = businessLogic.DataAccess;
-            // A setting that is missing falls back to "0", which converts to false or to 0.
+            // A setting that is missing falls back to "false" or "0", which converts to false or to 0.
             AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "false"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
