@@ -463,7 +463,7 @@ namespace TrendsPurchaseOrdersAP.Forms
             this.lblVendorControlNote.Name = "lblVendorControlNote";
             this.lblVendorControlNote.Size = new System.Drawing.Size(320, 20);
             this.lblVendorControlNote.TabIndex = 28;
-            this.lblVendorControlNote.Text = "(Type a name or number, Enter to list vendors)";
+            this.lblVendorControlNote.Text = "";
             // 
             // vendorControl1
             // 
@@ -1051,6 +1051,9 @@ namespace TrendsPurchaseOrdersAP.Forms
             // 
             // PnlControl
             // 
+            this.PnlControl.Controls.Add(this.panelCard);
+            this.PnlControl.Controls.Add(this.GrpShipping);
+            this.PnlControl.Controls.Add(this.GrpComments);
             this.PnlControl.Controls.Add(this.BtnAddNew);
             this.PnlControl.Controls.Add(this.BtnPrint);
             this.PnlControl.Controls.Add(this.BtnSave);
@@ -1100,9 +1103,6 @@ namespace TrendsPurchaseOrdersAP.Forms
             this.PnlControl.Controls.Add(this.txtAmount);
             this.PnlControl.Controls.Add(this.gbAccountCode);
             this.PnlControl.Controls.Add(this.BtnAuthPayment);
-            this.PnlControl.Controls.Add(this.GrpShipping);
-            this.PnlControl.Controls.Add(this.GrpComments);
-            this.PnlControl.Controls.Add(this.panelCard);
             this.PnlControl.Controls.Add(this.BtnFocus);
             this.PnlControl.Controls.Add(this.button1);
             this.PnlControl.Controls.Add(this.picLocked);
