@@ -6,6 +6,8 @@ using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Common.Enums;
 using CYBELIO.Trends.Data;
+using CYBELIO.Trends.Winforms.Forms;
+using CYBELIO.Utils.Registry;
 
 namespace Trends
 {
@@ -28,10 +30,20 @@ namespace Trends
         {
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.AccountsPayableSetup, Caption = "Accounts Payable Setup",
                 StartupForm = "MainForm", Create = bl => new TrendsAccountsPayableSetup.TrendsAccountsPayableSetupModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.VendorSetup, Caption = "Vendor Information",
+                StartupForm = "SampleForm", Create = bl => new TrendsVendorInformation.TrendsVendorInformationModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.PayrollMaintenance, Caption = "Payroll Maintenance",
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollMaintenance.TrendsPayrollMaintenanceModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.PayrollReports, Caption = "Payroll Reports",
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollReports.TrendsPayrollReportsModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.Payments, Caption = "Payments",
+                StartupForm = "MainForm", Create = bl => new TrendsPaymentsAP.TrendsPaymentsAP(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.Requisitions, Caption = "Requisitions",
+                StartupForm = "MainForm", Create = bl => new TrendsRequisitions.TrendsRequisitions(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Inventory, Caption = "Inventory",
+                StartupForm = "MainForm", Create = bl => new TrendsInventory.TrendsInventory(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollAuthorization, Caption = "Payroll Authorization",
+                StartupForm = "MainForm", Create = bl => new TrendsPayrollAuthorization.TrendsPayrollAuthorization(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
@@ -44,7 +56,7 @@ namespace Trends
             Text = "Trends";
             Width = 900;
             Height = 600;
-            foreach (var (name, caption) in new[] { (TopMenus.Applications, "&Applications"), (TopMenus.Reports, "&Reports"), (TopMenus.Utilities, "&Utilities"), (TopMenus.TrendsExit, "E&xit") })
+            foreach (var (name, caption) in new[] { (TopMenus.Applications, "&Applications"), (TopMenus.Reports, "&Reports"), (TopMenus.Utilities, "&Utilities"), (TopMenus.TrendsHelp, "&Help"), (TopMenus.TrendsExit, "E&xit") })
                 MainMenu.Items.Add(new ToolStripMenuItem(caption) { Name = name });
             MainMenu.Items[TopMenus.TrendsExit].Click += (s, e) => Close();
             foreach (var entry in Modules)
@@ -62,6 +74,12 @@ namespace Trends
                 item.Click += (s, e) => OpenModule(entry);
                 parent.DropDownItems.Add(item);
             }
+            // The shared forms that no module opens, each under its form's own title.
+            foreach (var (top, caption, open) in new (string, string, Func<Form>)[] {
+                (TopMenus.TrendsHelp, "Trends Feedback", () => new FrmFeedback(businessLogic)),
+                (TopMenus.Utilities, "Multi Factor Authentication(MFA) Setup", () => new frmMFASetup(businessLogic)),
+                (TopMenus.Utilities, "ImportExportForm", () => new ImportExportForm()) })
+                ((ToolStripMenuItem)MainMenu.Items[top]).DropDownItems.Add(caption, null, (s, e) => open().Show(this));
             MainMenuStrip = MainMenu;
             Controls.Add(MainMenu);
             Load += async (s, e) => await StartUpAsync();
