@@ -10,10 +10,11 @@ using System.Data;
 using System.Globalization;
 using CYBELIO.Trends.Data.Models;
 using C1.Win.C1FlexGrid;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
 
-using static CYBELIO.Trends.Data.Enums;
+using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Utils;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using Serilog;
@@ -50,8 +51,8 @@ namespace TrendsPurchaseOrdersAP.Forms
             BusinessLogic = businessLogic;
             Logger = businessLogic.Logger;
             DataAccess = businessLogic.DataAccess;
-            // A setting that is missing falls back to "0", which converts to false or to 0.
-            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+            // A setting that is missing falls back to "false" or "0", which converts to false or to 0.
+            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "false"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
             GlobalVars.ThemeChanged += SetTheme;

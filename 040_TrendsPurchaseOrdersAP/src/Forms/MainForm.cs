@@ -7,24 +7,21 @@ using C1.Win.Calendar;
 using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Themes;
-using static CYBELIO.Trends.Data.TrendsGlobals;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Extensions;
-using CYBELIO.Trends.Data.LegacyClasses;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Controls.VendorSelect;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Trends.Winforms.Classes;
-using CYBELIO.Trends.Data.BAL;
 using System.Threading.Tasks;
 using System.Linq;
 using C1.Win.C1SpellChecker;
 using System.Drawing.Drawing2D;
 using TrendsPurchaseOrdersAP;
 using C1.Win.C1Document;
-using CYBELIO.Trends.Data.Doc;
 using CYBELIO.Trends.Utils;
 using static CYBELIO.Trends.Data.TrendsGlobals.GlobalVars;
 
@@ -230,7 +227,7 @@ namespace TrendsPurchaseOrdersAP.Forms
 
             #region Load Settings
 
-            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "false"));
             GroupScreenId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserGrpID", "0"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
