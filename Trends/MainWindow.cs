@@ -46,6 +46,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollAuthorization.TrendsPayrollAuthorization(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.ConvertReqstoPOs, Caption = "Convert Requisitions to POs",
                 StartupForm = "MainForm", Create = bl => new TrendsReqConvert.TrendsReqConvert(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.PurchaseOrders, Caption = "Purchase Orders",
+                StartupForm = "MainForm", Create = bl => new TrendsPurchaseOrdersAP.TrendsPurchaseOrdersAP(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
