@@ -40,14 +40,14 @@ namespace TrendsRollover
                 // then returns 0, as does DoNotLoad.
                 switch (moduleLoadOptions.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
+                    case ModuleLoadStyle.Form:
                         // FormOwner must be null or an IWin32Window, or the cast throws and is
                         // logged below.
                         return Show((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
-                    case ModuleLoadStyle.ShowDialog:
+                    case ModuleLoadStyle.FormAsDialog:
                         ShowDialog((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
                         return 0;
-                    case ModuleLoadStyle.DoNotLoad:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
                     default:
                         throw new NotImplementedException();

@@ -5,7 +5,6 @@ using System.Data;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Winforms.Forms;
-using BusinessLogic;
 using C1.Win.C1FlexGrid;
 using C1.Win.FlexReport;
 using Serilog;

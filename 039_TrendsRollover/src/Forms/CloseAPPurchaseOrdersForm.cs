@@ -1,9 +1,8 @@
-using CYBELIO.Trends.Core.Services;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Enums;
-using CYBELIO.Trends.Data.Interfaces;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using Serilog;

@@ -13,9 +13,9 @@ using C1.Win.C1Command;
 using CYBELIO.Trends.Data;
 using Serilog;
 using CYBELIO.Trends.Data.TrendsGlobals;
-using CYBELIO.Trends.Data.TrendsGlobals.Global;
 using CYBELIO.Trends.Common;
 using CYBELIO.Winforms;
+using CYBELIO.Trends.Winforms;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -657,7 +657,7 @@ namespace TrendsRollover.Forms
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                TrendsPaymentsAP.Forms.FrmSelectPrint reportView = new TrendsPaymentsAP.Forms.FrmSelectPrint(BusinessLogic, TrendsPaymentsAP.Forms.FrmSelectPrint.ReportingType.PendingInvoices);
+                TrendsPaymentsAP.Forms.FrmSelectPrint reportView = new TrendsPaymentsAP.Forms.FrmSelectPrint(BusinessLogic, TrendsPaymentsAP.Forms.FrmSelectPrint.ReportingType.WarrantSummary);
                 reportView.Show();
             }
             catch (Exception ex)
@@ -1020,7 +1020,7 @@ namespace TrendsRollover.Forms
                     }
                 }
                 TrendsReqConvert.TrendsReqConvert convert = new TrendsReqConvert.TrendsReqConvert(BusinessLogic, FiscalYearRollTo);
-                convert.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Modal, null, this));
+                convert.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.FormAsDialog, null, this));
             }
             catch (Exception ex)
             {

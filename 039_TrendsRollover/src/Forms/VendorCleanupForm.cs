@@ -1,11 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using TrendsCommon;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
-using CYBELIO.Trends.BusinessLogic;
-using CYBELIO.Trends.DataAccess;
 using Serilog;
 using Serilog.Context;
 using Serilog.Core;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace C1.Win.C1Command
 {
     public enum VisualStyle { Custom, System, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, Classic, WindowsXP, OfficeXP, Office2003, Office2016Colorful, Office2016DarkGray, Office2016White, Office2016Black, Material, MaterialDark }
-    public enum TabStyleEnum { Default, Office2003, Office2007, Office2010, Rounded, Sloping, Themed, WindowsXP, Classic, Word2007, Excel2007 }
+    public enum TabStyleEnum { Default, Office2003, Office2007, Office2010, Rounded, Sloping, Themed, WindowsXP, Classic, Word2007, Excel2007, OneNote }
 
     public class C1DockingTab : TabControl, ISupportInitialize
     {
