@@ -126,9 +126,8 @@ namespace TrendsReqConvert
 
             try
             {
-                // The dialog path always opens the form without a fiscal year, even when FYselect
-                // was set.
-                frm = new MainForm(businessLogic);
+                // As in Show, zero means no fiscal year was chosen, so the form picks its own default.
+                frm = this.FYselect != 0 ? new MainForm(businessLogic, this.FYselect) : new MainForm(businessLogic);
                 if (owner == null)
                 {
                     return frm.ShowDialog();

@@ -1,0 +1,142 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using CYBELIO.Trends.Common;
+using CYBELIO.Trends.Data;
+using Microsoft.VisualBasic;
+using Serilog;
+using TrendsRollover;
+using TrendsRollover.Forms;
+using Xunit;
+
+namespace Tests.Modules
+{
+    /// <summary>
+    /// The rollover module (039): a startup form name it does not know is refused; MainForm opens,
+    /// its Load takes its own error path (one message) when the server can't be reached, and
+    /// closing it tells the host. Then the wizards' entry rules.
+    /// </summary>
+    public class RolloverTests
+    {
+        [Fact]
+        public void UnknownStartupFormIsRefusedAndMainFormOpensAndClosingItRaisesModuleClosing()
+        {
+            // The setting points the connection at a closed port of this machine.
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            // MainForm's Load reports the failed query in a message box: it is answered here.
+            var messages = new System.Collections.Generic.List<string>();
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages.Add(box.Text);
+                    box.Close();
+                }
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                {
+                    var businessLogic = new BusinessLogic(Log.Logger, dataAccess);
+                    var refused = new TrendsRolloverModule(businessLogic);
+                    var error = Assert.Throws<ArgumentException>(() =>
+                        refused.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, "NoSuchForm")));
+                    Assert.Equal("startUpForm", error.ParamName);
+
+                    var module = new TrendsRolloverModule(businessLogic);
+                    string closed = null;
+                    module.ModuleClosing += (s, name) => closed = name;
+                    answer.Start();
+                    int hwnd = module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, "MainForm"));
+                    answer.Stop();
+                    var form = (Form)Control.FromHandle((IntPtr)hwnd);
+                    Assert.IsType<MainForm>(form);
+                    Assert.True(form.Visible);
+                    Assert.Single(messages);
+                    Assert.Null(closed);
+                    form.Close();
+                    Assert.Equal("TrendsRolloverModule", closed);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+        }
+
+        /// <summary>Calls a form's private text-box handler on a box, as the form wires it in Load.</summary>
+        static string Leave(Type formType, string text)
+        {
+            var form = FormatterServices.GetUninitializedObject(formType);
+            GC.SuppressFinalize(form);
+            using (var box = new TextBox { Text = text })
+            {
+                formType.GetMethod("TextBoxDecimalCurrency_Leave", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { box, EventArgs.Empty });
+                return box.Text;
+            }
+        }
+
+        static bool KeyBlocked(Type formType, string text, char key)
+        {
+            var form = FormatterServices.GetUninitializedObject(formType);
+            GC.SuppressFinalize(form);
+            using (var box = new TextBox { Text = text })
+            {
+                var e = new KeyPressEventArgs(key);
+                formType.GetMethod("Decimal_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { box, e });
+                return e.Handled;
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(AccountCodeCleanupForm))]
+        [InlineData(typeof(VendorCleanupForm))]
+        public void TheCleanupWizardsListWhatWentUnusedForAtLeastTwelveMonthsTypedAsWholeMonths(Type wizard)
+        {
+            Assert.Equal("24", Leave(wizard, "24"));
+            Assert.Equal("12", Leave(wizard, "12"));
+            Assert.Equal("12", Leave(wizard, "5"));
+            Assert.Equal("12", Leave(wizard, ""));
+            Assert.Equal("12", Leave(wizard, "1x"));
+            Assert.Equal("18", Leave(wizard, "018"));
+            Assert.False(KeyBlocked(wizard, "1", '8'));
+            Assert.False(KeyBlocked(wizard, "18", '\b'));
+            Assert.True(KeyBlocked(wizard, "1", '.'));
+            Assert.True(KeyBlocked(wizard, "1", 'a'));
+        }
+
+        [Fact]
+        public void TheCloseAPPurchaseOrdersWizardsBalanceRangeTakesCurrencyAmountsWithOneDecimalPoint()
+        {
+            var saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var wizard = typeof(CloseAPPurchaseOrdersForm);
+                Assert.Equal("1,234.50", Leave(wizard, "1234.5"));
+                Assert.Equal("1,000.00", Leave(wizard, "$1,000"));
+                Assert.Equal("0.00", Leave(wizard, ""));
+                Assert.Equal("0.00", Leave(wizard, "12.3.4"));
+                Assert.False(KeyBlocked(wizard, "12", '.'));
+                Assert.True(KeyBlocked(wizard, "12.5", '.'));
+                Assert.False(KeyBlocked(wizard, "", '$'));
+                Assert.False(KeyBlocked(wizard, "1", ','));
+                Assert.True(KeyBlocked(wizard, "1", '-'));
+                Assert.True(KeyBlocked(wizard, "1", 'x'));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+    }
+}
