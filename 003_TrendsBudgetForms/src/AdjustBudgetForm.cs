@@ -3,8 +3,7 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
-using CYBELIO.Trends.Data.ViewModels;
-using CYBELIO.Trends.WinForms;
+using CYBELIO.Utils;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Controls;
 using C1.Win.C1FlexGrid;
@@ -16,6 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsBudget.forms
 {

@@ -5,7 +5,7 @@ using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Input;
 using Dapper;
-using ExtensionMethod;
+using CYBELIO.Utils;
 using Serilog;
 using System;
 using System.Collections.Generic;
@@ -13,6 +13,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 namespace TrendsBudget.forms
 {
     internal partial class BudgetAuditForm : Form

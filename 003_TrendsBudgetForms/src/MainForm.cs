@@ -1,9 +1,6 @@
-using CYBELIO.Trends.Base.Common;
-using CYBELIO.Trends.Base.Data.BLL;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Models.ExcelStructures;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms;
@@ -24,6 +21,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
+using CYBELIO.Utils;
 using TrendsBudget.Classes;
 using TrendsBudget.forms;
 
@@ -187,26 +186,26 @@ namespace TrendsBudget.forms
                     var dataTable = bll.Fill().Select(
                                     o => new
                                     {
-                                        o.BUDG_descr,
-                                        o.DMV1_number,
-                                        o.DMV2_number,
-                                        o.DMV3_number,
-                                        o.DMV4_number,
-                                        o.DMV5_number,
-                                        o.DMV6_number,
-                                        o.DMV7_number,
-                                        o.DMV8_number,
-                                        o.DMV9_number,
-                                        o.PMLV_code,
-                                        o.SCLV_code,
-                                        o.BUDG_amount,
-                                        o.BUDG_reqamt,
-                                        o.BUDG_encamt,
-                                        o.BUDG_waramt,
-                                        o.BudgetBalance,
-                                        o.Shared,
-                                        o.BudgetCode,
-                                        o.Id
+                                        Description = o.BUDG_descr,
+                                        Year = o.DMV1_number,
+                                        Fund = o.DMV2_number,
+                                        Proj = o.DMV3_number,
+                                        Func = o.DMV4_number,
+                                        Obj = o.DMV5_number,
+                                        Prog = o.DMV6_number,
+                                        Subj = o.DMV7_number,
+                                        Job = o.DMV8_number,
+                                        Site = o.DMV9_number,
+                                        Primary = o.PMLV_code,
+                                        Secondary = o.SCLV_code,
+                                        Budget = o.BUDG_amount,
+                                        Requisitions = o.BUDG_reqamt,
+                                        Encumberances = o.BUDG_encamt,
+                                        Expenses = o.BUDG_waramt,
+                                        Balance = o.BudgetBalance,
+                                        BudgetShared = o.Shared,
+                                        FullCode = o.BudgetCode,
+                                        BudgKey = o.Id
                                     })
                             .ToDataTable();
 

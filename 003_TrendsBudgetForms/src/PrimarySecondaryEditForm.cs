@@ -11,7 +11,6 @@ using static CYBELIO.Trends.Data.TrendsGlobals.GlobalVars;
 using System.Drawing;
 using TrendsBudget.Classes;
 using CYBELIO.Trends.Data.BLL;
-using static CYBELIO.Trends.Data.TrendsGlobals.GlobalMethods;
 
 namespace TrendsBudget.Forms {
     public partial class PrimarySecondaryEditForm : Form {
@@ -94,13 +93,13 @@ namespace TrendsBudget.Forms {
                 this,
                 originalFormSize,
                 l_ControlList,
-            customActionForm: form =>
+            customResizeAction: form =>
             {
                 // The hook runs after each optimized resize. ResizeCustom has no extra layout work
                 // yet.
                 ResizeCustom();
             },
-            customActionControl: null
+            afterResizeAction: null
             );
         }
         private void ResizeCustom()

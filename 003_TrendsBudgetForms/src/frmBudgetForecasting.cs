@@ -6,7 +6,9 @@ using Dapper;
 using System.Data.SqlClient;
 using C1.Win.C1FlexGrid;
 using System.Data;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Winforms;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.BLL;
@@ -59,7 +61,7 @@ namespace TrendsBudget.Forms
             // completes.
             _ = CommonFormRoutines.ResizeFormToSmallerMonitorAsync(this, originalFormSize, l_ControlList);
 
-            CommonFormRoutines.EnableOptimizedResize(this, originalFormSize, l_ControlList, doCustomResize: (form) => { ResizeCustom(); }, doCustomReposition: null);
+            CommonFormRoutines.EnableOptimizedResize(this, originalFormSize, l_ControlList, customResizeAction: (form) => { ResizeCustom(); }, afterResizeAction: null);
 
             CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.ThemeChanged += setTheme;
             setTheme();

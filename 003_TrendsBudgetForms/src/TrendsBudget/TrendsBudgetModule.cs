@@ -42,17 +42,17 @@ namespace TrendsBudget
 			{
 				switch (moduleLoadModel.ModuleLoadStyle)
 				{
-					case ModuleLoadStyle.Docked:
+					case ModuleLoadStyle.Form:
 						return Show(startupForm: moduleLoadModel.StartupFormName);
 
-					case ModuleLoadStyle.Dialog:
+					case ModuleLoadStyle.FormAsDialog:
 						ShowDialog(startupForm: moduleLoadModel.StartupFormName);
 						// The dialog result is not passed to the host; a dialog load always
 						// reports 0.
 						return 0;
 
-					// None and unknown styles open no form and report 0.
-					case ModuleLoadStyle.None:
+					// RunCode and unknown styles open no form and report 0.
+					case ModuleLoadStyle.RunCode:
 					default:
 						return 0;
 				}

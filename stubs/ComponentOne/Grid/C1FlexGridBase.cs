@@ -864,9 +864,12 @@ namespace C1.Win.C1FlexGrid
                 if (level < 0 || groupFrom < 0)
                 {
                     var all = DataRowsIn(start, _rows.Count);
-                    var node = SubtotalPosition == SubtotalPositionEnum.AboveData ? _rows.InsertNode(start, -1 < level ? level : 0) : _rows.AddNode(Math.Max(level, 0));
+                    // Further totals over all rows go into the grand-total row already made.
+                    bool reuse = _grandTotal != null && _grandTotal._grid == this;
+                    var node = reuse ? _grandTotal : SubtotalPosition == SubtotalPositionEnum.AboveData ? _rows.InsertNode(start, -1 < level ? level : 0) : _rows.AddNode(Math.Max(level, 0));
                     node._level = Math.Max(level, 0);
-                    FillNode(node, aggregate, all, totalOn, caption ?? "Grand Total", null);
+                    _grandTotal = node;
+                    FillNode(node, aggregate, all, totalOn, caption ?? (reuse ? null : "Grand Total"), null);
                     return;
                 }
                 int r = start;
@@ -878,7 +881,10 @@ namespace C1.Win.C1FlexGrid
                     while (end < _rows.Count && !(_rows[end].IsNode && _rows[end]._level <= level) && (_rows[end].IsNode || GroupKey(end, groupFrom, groupTo) == key)) end++;
                     var members = DataRowsIn(r, end);
                     Row node;
-                    if (SubtotalPosition == SubtotalPositionEnum.AboveData) { node = _rows.InsertNode(r, level); end++; }
+                    // A group that already has its total row at this level gets the further total there.
+                    if (SubtotalPosition == SubtotalPositionEnum.AboveData && r - 1 >= start && _rows[r - 1].IsNode && _rows[r - 1]._level == level) node = _rows[r - 1];
+                    else if (SubtotalPosition != SubtotalPositionEnum.AboveData && end < _rows.Count && _rows[end].IsNode && _rows[end]._level == level) { node = _rows[end]; end++; }
+                    else if (SubtotalPosition == SubtotalPositionEnum.AboveData) { node = _rows.InsertNode(r, level); end++; }
                     else { node = _rows.InsertNode(end, level); end++; }
                     FillNode(node, aggregate, members, totalOn, caption, GetData(members.Count > 0 ? members[0].Index : r, groupFrom));
                     r = end;
@@ -913,12 +919,12 @@ namespace C1.Win.C1FlexGrid
                 case AggregateEnum.Max: total = values.Count > 0 ? values.Max() : 0m; break;
                 case AggregateEnum.Min: total = values.Count > 0 ? values.Min() : 0m; break;
             }
-            if (totalOn >= 0 && totalOn < _cols.Count) node._data[_cols[totalOn]] = total;
+            if (totalOn >= 0 && totalOn < _cols.Count && aggregate != AggregateEnum.None) node._data[_cols[totalOn]] = total;
             int captionCol = Tree.Column >= 0 ? Tree.Column : Math.Max(_cols.Fixed, 0);
             if (captionCol < _cols.Count && (caption != null || groupValue != null))
             {
                 string text = caption == null ? Convert.ToString(groupValue) : caption.Replace("{0}", Convert.ToString(groupValue));
-                if (captionCol != totalOn) node._data[_cols[captionCol]] = text;
+                if (captionCol != totalOn || aggregate == AggregateEnum.None) node._data[_cols[captionCol]] = text;
             }
         }
 

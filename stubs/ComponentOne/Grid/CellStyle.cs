@@ -53,7 +53,7 @@ namespace C1.Win.C1FlexGrid
         public string EditMask { get => Get<string>("EditMask", null); set => Set("EditMask", value); }
         public DisplayEnum Display { get => Get("Display", DisplayEnum.Stack); set => Set("Display", value); }
         public TextEffectEnum TextEffect { get => Get("TextEffect", TextEffectEnum.Flat); set => Set("TextEffect", value); }
-        public Padding Margins { get => Get("Margins", new Padding(2)); set => Set("Margins", value); }
+        public System.Drawing.Printing.Margins Margins { get => Get("Margins", new System.Drawing.Printing.Margins(2, 2, 2, 2)); set => Set("Margins", value); }
         public Control Editor { get => Get<Control>("Editor", null); set => Set("Editor", value); }
 
         /// <summary>Copies every attribute the other style defines into this one.</summary>

@@ -15,7 +15,7 @@ namespace C1.Win.C1FlexGrid
     public enum ImageAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, Scale, Stretch, Tile, Hide, TileStretch }
     public enum ShowThemedHeadersEnum { None, Rows, Columns, Both, AllRows }
     public enum ShowButtonsEnum { WithFocus, WhenEditing, Always }
-    public enum FilterIconVisibility { Auto, Always, Never }
+    public enum FilterIconVisibility { Auto, Always, Never, SortActive, Visible }
     public enum HighLightEnum { Never, Always, WithFocus }
     public enum DropModeEnum { None, Manual }
     public enum DrawModeEnum { Normal, OwnerDraw }
@@ -50,5 +50,5 @@ namespace C1.Win.C1FlexGrid
 
 namespace C1.Win.C1FlexGrid.Util.BaseControls
 {
-    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Light3D, XpThemes, Flat }
+    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Light3D, XpThemes, Flat, Flat3D }
 }
