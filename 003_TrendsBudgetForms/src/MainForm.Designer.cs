@@ -358,6 +358,7 @@ namespace TrendsBudget.forms
             this.txtBudgetDescription.Size = new System.Drawing.Size(375, 29);
             this.txtBudgetDescription.TabIndex = 65;
             this.c1ThemeController1.SetTheme(this.txtBudgetDescription, "(default)");
+            this.txtBudgetDescription.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBudgetDescription_KeyDown);
             // 
             // txtSearch
             // 
