@@ -27,7 +27,7 @@ namespace TrendsBudget.forms
         {
             Logger = businessLogic.Logger;
             DataAccess = businessLogic.DataAccess;
-            FiscalYear = int.Parse(fiscalYear);
+            FiscalYear = fiscalYear;
             InitializeComponent();
             Text = "Budget Wizard " + fiscalYear;
             Load += EditBudgetForm_Load;
@@ -35,7 +35,7 @@ namespace TrendsBudget.forms
 
         private ILogger Logger { get; }
         private IDataAccess DataAccess { get; }
-        private int FiscalYear { get; }
+        private string FiscalYear { get; }
 
         /// <summary>One budget code of the grid; Amount is what the user sets.</summary>
         private class BudgetLine
@@ -51,7 +51,7 @@ namespace TrendsBudget.forms
         {
             try
             {
-                using (var bll = new BudgetBLL(Logger, DataAccess, FiscalYear))
+                using (var bll = new BudgetBLL(Logger, DataAccess, int.Parse(FiscalYear)))
                 {
                     lines = bll.Fill()
                         .Select(b => new BudgetLine { Code = b.BudgetCode, Description = b.BUDG_descr, Amount = b.BUDG_amount, Id = b.Id, SavedAmount = b.BUDG_amount })
@@ -74,7 +74,7 @@ namespace TrendsBudget.forms
             try
             {
                 gridBudget.EndEdit();
-                using (var bll = new BudgetBLL(Logger, DataAccess, FiscalYear))
+                using (var bll = new BudgetBLL(Logger, DataAccess, int.Parse(FiscalYear)))
                 {
                     foreach (var line in lines.Where(l => l.Amount != l.SavedAmount))
                     {
@@ -84,7 +84,7 @@ namespace TrendsBudget.forms
                         // move into it, the amount always positive, the date an OLE Automation date.
                         bll.AddBudgetAuditEntry(new BudgetAuditModel
                         {
-                            budg_audit_fisyr = FiscalYear,
+                            budg_audit_fisyr = int.Parse(FiscalYear),
                             Moved_Date = DateTime.Now.ToOADate(),
                             Moved_In = 5,
                             Frm_Actr_Autoinc_Key = budgetchange < 0 ? line.Id : 0,

@@ -9,15 +9,15 @@ namespace TrendsBudget.Classes
     /// <summary>
     /// Prints the budget of a fiscal year, one line per budget code: code, description, budget
     /// and balance, on the basic list layout. Written from its caller, MainForm.mnuPrintGrid_Click,
-    /// which hands it the year shown, the largest fund of the last fill and whether only negative
-    /// balances are shown.
+    /// which hands it the year shown, the largest fund of the last fill (it colours the dimension
+    /// columns of the screen; the list layout has none) and whether only negative balances are
+    /// shown.
     /// </summary>
     public class BudgetListingReport
     {
         private readonly IBusinessLogic businessLogic;
         private readonly SystemInfoModel systemSettings;
         private readonly string year;
-        private readonly string maxFund;
         private readonly bool negativeOnly;
 
         public BudgetListingReport(IBusinessLogic businessLogic, SystemInfoModel systemSettings, string year, string maxFund, bool negativeOnly)
@@ -25,7 +25,6 @@ namespace TrendsBudget.Classes
             this.businessLogic = businessLogic;
             this.systemSettings = systemSettings;
             this.year = year;
-            this.maxFund = maxFund;
             this.negativeOnly = negativeOnly;
         }
 
@@ -38,8 +37,6 @@ namespace TrendsBudget.Classes
                     .Where(b => !negativeOnly || b.BudgetBalance < 0)
                     .Select(b => string.Format("{0}  {1}  {2:N}  {3:N}", b.BudgetCode, b.BUDG_descr, b.BUDG_amount, b.BudgetBalance))
                     .ToList();
-                // The largest fund only colours the dimension columns of the screen; the list
-                // layout has none.
                 new BasicListReport(businessLogic, systemSettings, lines, "Budget Listing " + year).RenderReport();
             }
         }
