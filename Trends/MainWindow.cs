@@ -48,6 +48,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsReqConvert.TrendsReqConvert(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.PurchaseOrders, Caption = "Purchase Orders",
                 StartupForm = "MainForm", Create = bl => new TrendsPurchaseOrdersAP.TrendsPurchaseOrdersAP(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.BudgetingSetup, Caption = "Budgeting",
+                StartupForm = "MainForm", Create = bl => new TrendsBudget.TrendsBudgetModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
@@ -125,11 +127,9 @@ namespace Trends
             {
                 var module = entry.Create(businessLogic);
                 openModules[entry] = module;
-                module.ModuleClosing += (s, name) =>
-                {
-                    openModules.Remove(entry);
-                    module.Dispose();
-                };
+                // ModuleClosing is raised from the module's own Dispose (when its form is closed), so
+                // it is not disposed again here: that would raise ModuleClosing again, without end.
+                module.ModuleClosing += (s, name) => openModules.Remove(entry);
                 module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, entry.StartupForm, this));
                 return module;
             }

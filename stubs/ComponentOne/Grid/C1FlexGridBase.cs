@@ -927,12 +927,12 @@ namespace C1.Win.C1FlexGrid
                 case AggregateEnum.Max: total = values.Count > 0 ? values.Max() : 0m; break;
                 case AggregateEnum.Min: total = values.Count > 0 ? values.Min() : 0m; break;
             }
-            if (totalOn >= 0 && totalOn < _cols.Count) node._data[_cols[totalOn]] = total;
+            if (totalOn >= 0 && totalOn < _cols.Count && aggregate != AggregateEnum.None) node._data[_cols[totalOn]] = total;
             int captionCol = Tree.Column >= 0 ? Tree.Column : Math.Max(_cols.Fixed, 0);
             if (captionCol < _cols.Count && (caption != null || groupValue != null))
             {
                 string text = caption == null ? Convert.ToString(groupValue) : caption.Replace("{0}", Convert.ToString(groupValue));
-                if (captionCol != totalOn) node._data[_cols[captionCol]] = text;
+                if (captionCol != totalOn || aggregate == AggregateEnum.None) node._data[_cols[captionCol]] = text;
             }
         }
 
