@@ -1,4 +1,3 @@
-using CYBELIO.Trends.BusinessLogic.Models.Views;
 using C1.Win.C1Document;
 using C1.Win.FlexReport;
 using System;
@@ -6,16 +5,13 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 
-using CYBELIO.Trends.Business.Inventory;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
 
 using Serilog;
 
 using CYBELIO.Trends.Winforms.Forms;
-using CYBELIO.Trends.Common.Utilities;
-using CYBELIO.Winforms.Controller.Common;
 using System.Data;
-using static CYBELIO.Trends.Common.Utilities.ApplDictionaryDefaults;
 
 namespace TrendsInventoryReports
 {

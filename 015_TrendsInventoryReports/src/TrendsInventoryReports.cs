@@ -32,20 +32,17 @@ namespace TrendsInventoryReports
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.AsyncNonModal:
+                    case ModuleLoadStyle.Form:
                         // Non-modal load returns at once with the window handle; the cast fails if
                         // FormOwner is set but is not an IWin32Window.
                         return this.Show(owner: (System.Windows.Forms.IWin32Window)moduleLoadModel.FormOwner, startupForm: moduleLoadModel.StartupFormName);
-                    case ModuleLoadStyle.Modal:
+                    case ModuleLoadStyle.FormAsDialog:
                         // Blocks until the dialog closes; its DialogResult is dropped and the host
                         // always gets 0.
                         this.ShowDialog(owner: (System.Windows.Forms.IWin32Window)moduleLoadModel.FormOwner, startupForm: moduleLoadModel.StartupFormName);
                         return 0;
-                    case ModuleLoadStyle.NotLoaded:
-                        /* This is part of the interface but really
-                         * doesn't make any sense... you can't load 
-                         * it with the state set to NotLoaded!
-                         */
+                    case ModuleLoadStyle.RunCode:
+                        // Opens no form.
                         break;
                     default:
                         throw new NotImplementedException();
@@ -125,7 +122,7 @@ namespace TrendsInventoryReports
                 {
                     case "MainForm":
                         {
-                            System.Windows.Forms.Form frm = new TrendsInventoryReports.Forms.MainForm(businessLogic: this.businessLogic);
+                            System.Windows.Forms.Form frm = new MainForm(businessLogic: this.businessLogic);
                             return frm;
                         }
                     default:

@@ -174,6 +174,7 @@ namespace CYBELIO.Trends.Data
             CreateIfNeededNoErrors = OfflineWrite,
             Create = OfflineWrite,
             CreatePath = OfflineWrite,
+            FileExists = OfflineWrite,
             CreateFile = OfflineWrite,
             CreateAndValidate = OfflineWrite,
             EnsurePathExists = OfflineWrite,

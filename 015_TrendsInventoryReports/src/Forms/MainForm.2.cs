@@ -1,7 +1,6 @@
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Classes;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Winforms.Forms;
 using Serilog;
@@ -370,8 +369,8 @@ public partial class MainForm : Form {
         var years = dbc.FillDepreciableYears();
 
         cboTabDeprFisyr.DataSource = years;
-        cboTabDeprFisyr.DisplayMember = nameof(FisyrListModel.Text);
-        cboTabDeprFisyr.ValueMember = nameof(FisyrListModel.DPSC_fisyr);
+        cboTabDeprFisyr.DisplayMember = nameof(DepreciationYearsModel.Text);
+        cboTabDeprFisyr.ValueMember = nameof(DepreciationYearsModel.DPSC_fisyr);
         if(cboTabDeprFisyr.Items.Count > 0) {
             // The first year is selected only when the list has items, because index 0 on an empty
             // list throws.

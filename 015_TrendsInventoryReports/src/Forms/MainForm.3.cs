@@ -1,5 +1,4 @@
-using CYBELIO.Trends.Business.Contracts;
-using CYBELIO.Common;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using Serilog;
 using System;
@@ -311,7 +310,7 @@ namespace TrendsInventoryReports.Forms
                 grd.DataSource = table;
 
                 string FileName = SystemId + "_" + name + ".dat";
-                string NameAndPath = modSettings.GetDocsFolder((modSettings.ExportFileType)0, CYBELIO.Common.modSettings.ValidationOptions.FileExists, (modSettings.InvalidPathOptions)0, "").DocPath;
+                string NameAndPath = modSettings.GetDocsFolder((modSettings.ExportFileType)0, modSettings.ValidationOptions.FileExists, (modSettings.InvalidPathOptions)0, "").DocPath;
                 string ExactPath = Path.Combine(NameAndPath, FileName);
                 grd.SaveGrid(ExactPath, C1.Win.C1FlexGrid.FileFormatEnum.TextTab, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells);
 

@@ -9,7 +9,6 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using C1.Win.FlexReport;
-using TrendsInventoryReports.Reports;
 
 namespace TrendsInventoryReports.Forms
 {

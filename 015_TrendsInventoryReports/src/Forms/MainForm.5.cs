@@ -1,17 +1,11 @@
-using CYBELIO.Trends.Business.Logic;
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.AppSettings;
 using CYBELIO.Trends.Data;
-using CYBELIO.Trends.Data.LookupDataAccess;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Winforms.Common.Extensions;
 using Serilog;
 using Serilog.Events;
 using System;
 using System.Windows.Forms;
-using TrendsInventoryReports.Options;
-using Utilities = CYBELIO.Trends.Common.Utilities;
 
 namespace TrendsInventoryReports.Forms
 {

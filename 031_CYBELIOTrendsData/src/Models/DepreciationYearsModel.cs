@@ -6,6 +6,8 @@ namespace CYBELIO.Trends.Data.Models
     /// </summary>
     public class DepreciationYearsModel {
      public int DPSC_fisyr { get; set; }
+     /// <summary>The year as the fiscal-year lists show it.</summary>
+     public string Text => DPSC_fisyr.ToString();
 
     }
 }

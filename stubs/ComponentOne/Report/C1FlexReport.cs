@@ -21,6 +21,8 @@ namespace C1.Win.FlexReport
 
         public SectionCollection Sections { get; } = new SectionCollection();
 
+        public GroupCollection Groups { get; } = new GroupCollection();
+
         public ReportParameterCollection Parameters { get; } = new ReportParameterCollection();
 
         public DataSource DataSource { get; } = new DataSource();
