@@ -50,6 +50,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsPurchaseOrdersAP.TrendsPurchaseOrdersAP(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.BudgetingSetup, Caption = "Budgeting",
                 StartupForm = "MainForm", Create = bl => new TrendsBudget.TrendsBudgetModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.InventoryReports, Caption = "Inventory Reports",
+                StartupForm = "MainForm", Create = bl => new TrendsInventoryReports.TrendsInventoryReports(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
