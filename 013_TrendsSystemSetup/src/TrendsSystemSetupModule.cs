@@ -46,15 +46,15 @@ namespace TrendsSystemSetup
 				switch (moduleLoadModel.ModuleLoadStyle)
 				{
 					// Normal (Asynchronous)
-					case ModuleLoadStyle.Normal:
+					case ModuleLoadStyle.Form:
 						return this.Show(null, moduleLoadModel.StartupFormName);
-					case ModuleLoadStyle.Modal:
+					case ModuleLoadStyle.FormAsDialog:
 						// ShowDialog blocks until the form closes, so this returns 0 only after
 						// the dialog has finished.
 						this.ShowDialog(null, moduleLoadModel.StartupFormName);
 						return 0;
 					// Hidden creates no form, so no window handle exists to return.
-					case ModuleLoadStyle.Hidden:
+					case ModuleLoadStyle.RunCode:
 						return 0;
 					// Throw if there is no handling for the specified ModuleLoadStyle.
 					default:

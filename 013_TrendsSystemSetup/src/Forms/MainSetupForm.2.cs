@@ -11,7 +11,7 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using System.Data.SqlClient;
-using static CYBELIO.Trends.Data.TrendsGlobals;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsSystemSetup.Forms
 {

@@ -1,6 +1,4 @@
-using CYBELIO.Trends.Business.Interfaces;
 using CYBELIO.Trends.Data;
-using CYBELIO.Trends.Data.Interfaces;
 using Serilog;
 using System;
 using System.ComponentModel;
@@ -10,6 +8,7 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using ToolTip = System.Windows.Forms.ToolTip;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsSystemSetup.Forms
 {
@@ -87,14 +86,6 @@ namespace TrendsSystemSetup.Forms
 			if ((e.KeyChar == '.' ) && (((sender as TextBox).Text.IndexOf('.')) > -1))
 			{
 				e.Handled = true;
-			}
-		}
-
-		private void txtNonKickBackAmtTab2_Leave(object sender, EventArgs e)
-		{
-			if ((sender as TextBox).Text == "")
-			{
-				(sender as TextBox).Text = "0.00";
 			}
 		}
 
@@ -343,7 +334,7 @@ namespace TrendsSystemSetup.Forms
 			if (modSettings.IsOnCloud)
 			{
 				CYBELIO.Trends.Winforms.Forms.SelectFilesCloudForm frmCloudFiles = new CYBELIO.Trends.Winforms.Forms.SelectFilesCloudForm();
-				frmCloudFiles.FileType = CYBELIO.Trends.Winforms.Forms.SelectFilesCloudForm._FileType.SchoolLogo;
+				frmCloudFiles.FileType = (short)CYBELIO.Trends.Winforms.Forms.SelectFilesCloudForm.ImportFileType.logo;
 				frmCloudFiles.ShowDialog();
 				sSourcePath = frmCloudFiles.FullFilePath;
 			}

@@ -1,10 +1,7 @@
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Winforms.PDFForm;
 using CYBELIO.Winforms;
-using C1.Win.FlexReport.Base;
-using Microsoft.Win32;
 using Serilog;
 using System;
 using System.Collections.Generic;
@@ -16,10 +13,9 @@ using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using TrendsSystemSetup.Helpers;
 using C1.Win.C1Input;
-using C1.Win.C1Input.Editor;
 using CYBELIO.Trends.Common;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 using C1.Win.FlexReport;
 
 namespace TrendsSystemSetup.Forms

@@ -100,7 +100,7 @@ namespace TrendsSystemSetup.forms
 				// Rows with an empty or null first address line are never loaded. The ISNULL
 				// wrappers turn nulls into empty strings, so the text fields always get a string.
 				SSQL = "SELECT isnull(shto_addr1, '') name, isnull(shto_addr2, '') address1, isnull(shto_addr3, '') address2, isnull(shto_addr4, '') cityStateZip " + ", shto_default, SHTO_id_num id FROM SHIPTOES WHERE isnull(shto_addr1, '') <> ''";
-				dt = DataAccess.GetDataTable(SSQL, timeout:600);
+				dt = DataAccess.GetDataTable(SSQL, Timeout:600);
 				foreach (DataRow dr in dt.Rows)
 				{
 					lbShipTo.Items.Add(new ShippingModel() {
