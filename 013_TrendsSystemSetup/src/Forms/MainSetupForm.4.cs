@@ -314,6 +314,7 @@ namespace TrendsSystemSetup.Forms
             ToolTip1.SetToolTip(chkEmailAWSTab3, " Use this option for built-in email service provider ");
             chkEmailAWSTab3.UseVisualStyleBackColor = false;
             chkEmailAWSTab3.CheckedChanged += chkEmailAWSTab3_CheckedChanged;
+            chkEmailAWSTab3.CheckStateChanged += chkEmailAWS_CheckStateChanged;
 
             // chkEmailReqReviewtab3
             chkEmailReqReviewtab3.Cursor = Cursors.Default;
@@ -362,6 +363,7 @@ namespace TrendsSystemSetup.Forms
             ToolTip1.SetToolTip(chkEmailPOTab3, " This option required to enable other email options. ");
             chkEmailPOTab3.UseVisualStyleBackColor = false;
             chkEmailPOTab3.CheckedChanged += chkEmailPOTab3_CheckedChanged;
+            chkEmailPOTab3.CheckStateChanged += chkEmailPO_CheckStateChanged;
 
             // chkPromptShipping
             chkPromptShipping.AutoSize = true;
