@@ -52,6 +52,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsBudget.TrendsBudgetModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.InventoryReports, Caption = "Inventory Reports",
                 StartupForm = "MainForm", Create = bl => new TrendsInventoryReports.TrendsInventoryReports(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.TrendsSystemSetup, Caption = "System Setup",
+                StartupForm = "MainSetupForm", Create = bl => new TrendsSystemSetup.TrendsSystemSetupModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
