@@ -4,19 +4,7 @@ using System.Linq;
 
 using C1.Win.FlexReport;
 
-using FiscalYearBLL;
-
-using FundBLL;
-
-using Trends.BLL;
-using Trends.Business;
-using Trends.Data;
-using Trends.Models;
-using Trends.Properties;
-
-using TrendsSystem;
-
-using static TrendsXpressPurch.frmPrintAPPrintCheckChecks;
+using CYBELIO.Trends.Data;
 
 namespace TrendsReqReviewer
 {

@@ -48,15 +48,15 @@ namespace TrendsReqReviewer
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
+                    case ModuleLoadStyle.Form:
                         // Show returns the form's window handle. ShowDialog and Load return 0.
-                        return this.Show(moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
+                        return this.Show((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
 
-                    case ModuleLoadStyle.ShowDialog:
-                        this.ShowDialog(moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
+                    case ModuleLoadStyle.FormAsDialog:
+                        this.ShowDialog((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
                         return 0;
 
-                    case ModuleLoadStyle.Load:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
 
                     default:

@@ -540,7 +540,7 @@ namespace TrendsReqConvert.Forms
             }
         }
 
-        private void OnFrmComments_DocumentChanged(object sender, TrendsReqConvert.FormEventArgs e)
+        private void OnFrmComments_DocumentChanged(object sender, CYBELIO.Trends.Winforms.Forms.FormEventArgs e)
         {
             // Refill just the comments field
             using (RequisitionsBLL requisitions = new RequisitionsBLL(Logger, this.DataAccess))

@@ -8,6 +8,7 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Winforms;
+using CYBELIO.Trends.Winforms.Forms;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Classes;
 using System;

@@ -12,6 +12,7 @@ using Serilog;
 using C1.Win.C1FlexGrid;
 
 using CYBELIO.Trends.Data;
+using CYBELIO.Utils;
 using CYBELIO.Winforms;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;

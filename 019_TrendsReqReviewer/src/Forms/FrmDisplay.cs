@@ -1,4 +1,3 @@
-using CYBELIO.Data.SqlServer;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
@@ -6,9 +5,7 @@ using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
-using CYBELIO.Trends.Data.Trans;
-using CYBELIO.Trends.WinForms.DataStorage;
-using CYBELIO.Trends.WinForms.DimensionSet;
+using CYBELIO.Utils;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using C1.Win.FlexReport;
@@ -44,7 +41,7 @@ public partial class FrmDisplay : Form
         PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
 
          // The handler is registered on a global event and is not removed anywhere in this form.
-         TrendsGlobals.GlobalVars.ThemeChanged += SetTheme;
+         GlobalVars.ThemeChanged += SetTheme;
          SetTheme();
          txtNoneAvailable.Visible = false;
         Initialize();
@@ -74,7 +71,7 @@ public partial class FrmDisplay : Form
     {
         try
         {
-            c1ThemeController1.Theme = TrendsGlobals.GlobalVars.ThemeName;
+            c1ThemeController1.Theme = GlobalVars.ThemeName;
         }
         catch (Exception ex)
         {

@@ -1,5 +1,5 @@
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Requests;
+using CYBELIO.Trends.Data;
 using CYBELIO.Winforms;
 using Serilog;
 using System;
@@ -13,6 +13,8 @@ using System.Windows.Forms;
 using CYBELIO.Winforms.Controls.AccountCode;
 using CYBELIO.Winforms.Controls.VendorSelect;
 using C1.Win.C1FlexGrid;
+
+using CYBELIO.Trends.Winforms.Forms;
 
 namespace TrendsReqReviewer.Forms
 {

@@ -17,10 +17,13 @@ using CYBELIO.Trends.Winforms;
 using C1.Win.C1Document;
 using C1.Win.C1FlexGrid;
 
+using CYBELIO.Utils;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Classes;
 using C1.Win.C1Themes;
 using Serilog;
+
+using CYBELIO.Trends.Winforms.Forms;
 
 namespace TrendsReqReviewer.Forms
 {
@@ -165,7 +168,7 @@ namespace TrendsReqReviewer.Forms
                     this,
                     originalFormSize,
                     l_ControlList,
-                    onResizing: (form) => ResizeCustom()
+                    customResizeAction: (form) => ResizeCustom()
                 );
 
             try
@@ -294,7 +297,7 @@ namespace TrendsReqReviewer.Forms
 
             using (GeneralLookupsBLL generalLookupsBLL = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                cboFund.DataSource = generalLookupsBLL.GetFundList();
+                cboFund.DataSource = generalLookupsBLL.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Fund);
             };
 
             cboFund.DisplayMember = "ToString";
@@ -989,21 +992,21 @@ namespace TrendsReqReviewer.Forms
             {
                 using (BudgetBLL budgetBLL = new BudgetBLL(Logger, DataAccess, FiscalYear))
                 {
-                    balance = (await Task.Run(() => budgetBLL.GetBudgetBalanceAllFunds())).BudgetBalance;
+                    balance = (await Task.Run(() => budgetBLL.GetBudgetBalanceAllFunds(false))).BudgetBalance;
                 };
             }
             if (submitterGroupId > 0 && submitterAllAccess==0)
             {
                 using (BudgetBLL budgetBLL = new BudgetBLL(Logger, DataAccess, FiscalYear))
                 {
-                    balance = (await Task.Run(() => budgetBLL.GetBudgetBalanceByGroup(submitterGroupId))).BudgetBalance;
+                    balance = (await Task.Run(() => budgetBLL.GetBudgetBalanceByGroup(submitterGroupId, false))).BudgetBalance;
                 };
             }
             if (submitterPassId > 0 && submitterGroupId == 0 && submitterAllAccess == 0)
             {
                 using (BudgetBLL budgetBLL = new BudgetBLL(Logger, DataAccess, FiscalYear))
                 {
-                    balance = (await Task.Run(() => budgetBLL.GetBudgetBalanceByUser(submitterPassId))).BudgetBalance;
+                    balance = (await Task.Run(() => budgetBLL.GetBudgetBalanceByUser(submitterPassId, false))).BudgetBalance;
                 };
             }
 
@@ -1629,8 +1632,10 @@ namespace TrendsReqReviewer.Forms
             try
             {
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-                FrmEmail frmEmail = new FrmEmail(BusinessLogic, PassId);
+#if USERSETUP
+                TrendsUserSetup.Forms.FrmEmail frmEmail = new TrendsUserSetup.Forms.FrmEmail(BusinessLogic, PassId);
                 frmEmail.Show();
+#endif
             }
             catch (Exception ex)
             {

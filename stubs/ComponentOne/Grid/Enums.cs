@@ -25,7 +25,7 @@ namespace C1.Win.C1FlexGrid
     public enum TreeStyleFlags { None = 0, Lines = 1, Symbols = 2, ButtonBar = 4, Leaf = 8, Complete = 3, CompleteLeaf = 11, Simple = 3 }
     public enum BorderStyleEnum { None, Flat, Double, Raised, Inset, Groove, Fillet, Dotted }
     public enum BorderDirEnum { Both, Horizontal, Vertical }
-    public enum DisplayEnum { TextOnly, ImageOnly, Stack, Overlay, None }
+    public enum DisplayEnum { TextOnly, ImageOnly, Stack, Overlay, None, Both }
     public enum TextEffectEnum { Flat, Raised, Inset }
     public enum CheckEnum { None, Checked, Unchecked, Grayed, TSChecked, TSUnchecked, TSGrayed }
     public enum ClearFlags { Content = 1, Style = 2, UserData = 4, All = 7 }

@@ -8,9 +8,8 @@ using System.Windows.Forms;
 using CYBELIO.Winforms;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using static TrendsReqConvert.TrendsReqConvert;
 
-namespace TrendsReqConvert.Forms
+namespace CYBELIO.Trends.Winforms.Forms
 {
     public partial class FrmComments : Form
     {

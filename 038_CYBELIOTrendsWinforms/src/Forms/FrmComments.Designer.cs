@@ -1,4 +1,4 @@
-namespace TrendsReqConvert.Forms
+namespace CYBELIO.Trends.Winforms.Forms
 {
     partial class FrmComments
     {
