@@ -79,9 +79,9 @@ namespace TrendsReqReviewer.Forms
             DataAccess = businessLogic.DataAccess;
             Logger = businessLogic.Logger.ForContext<MainForm>();
 
-            // Each setting falls back to "0" when missing, so a missing entry means no all-funds
+            // Each setting falls back to "False" or "0" when missing, so a missing entry means no all-funds
             // access, group 0 and user 0.
-            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "False"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
             if (Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "RevCheckBox", "0")) == 1)
