@@ -1,5 +1,5 @@
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Requests;
+using CYBELIO.Trends.Data;
 using CYBELIO.Winforms;
 using Serilog;
 using System;
@@ -13,6 +13,8 @@ using System.Windows.Forms;
 using CYBELIO.Winforms.Controls.AccountCode;
 using CYBELIO.Winforms.Controls.VendorSelect;
 using C1.Win.C1FlexGrid;
+
+using CYBELIO.Trends.Winforms.Forms;
 
 namespace TrendsReqReviewer.Forms
 {
@@ -45,7 +47,7 @@ namespace TrendsReqReviewer.Forms
 
             // The settings are read before any Fill call because GetSubmitterBalance and the menu
             // permissions depend on the group, account group and user id.
-            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+            AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "False"));
             GroupId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserGrpID", "0"));
             GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
