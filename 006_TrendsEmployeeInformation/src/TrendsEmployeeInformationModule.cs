@@ -38,18 +38,18 @@ namespace TrendsEmployeeInformation
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
+                    case ModuleLoadStyle.Form:
                         {
                             return Show(null, moduleLoadModel.StartupFormName);
                         }
 
-                    case ModuleLoadStyle.ShowDialog:
+                    case ModuleLoadStyle.FormAsDialog:
                         {
                             ShowDialog(null, moduleLoadModel.StartupFormName);
                             return 0;
                         }
 
-                    case ModuleLoadStyle.Class:
+                    case ModuleLoadStyle.RunCode:
                         {
                             return 0;
                         }

@@ -9,14 +9,12 @@ using System.Windows.Forms;
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using CYBELIO.Trends.Data.BLL;
 using C1.Win.Calendar;
-using CYBELIO.Trends.Winforms.Ribbon;
 using CYBELIO.Trends.Winforms.Forms;
-using static CYBELIO.Trends.Data.modDdlValues;
 using Microsoft.IdentityModel.Tokens;
 using Serilog;
 

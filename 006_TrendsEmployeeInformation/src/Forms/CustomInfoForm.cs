@@ -1,7 +1,7 @@
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using TrendsEmployeeInformation.BLL;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using System.Runtime.ConstrainedExecution;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Winforms;
 using System.Collections.Generic;
 using CYBELIO.Trends.Data.TrendsGlobals;

@@ -95,10 +95,10 @@ namespace TrendsEmployeeInformation.Forms
                 Size = new Size(1141, 545);
                 CenterToScreen();
                 originalFormSize = new Rectangle(Location.X, Location.Y, 1141, 545);
-                GetOriginalSizeControls(this, l_ControlList);
+                CommonFormRoutines.GetOriginalSizeControls(this, l_ControlList);
                 // Only IsCompleted is read, so this call is never awaited and Load goes on while
                 // the task runs.
-                _ = ResizeFormToSmallerMonitorAsync(this, originalFormSize, l_ControlList).IsCompleted;
+                _ = CommonFormRoutines.ResizeFormToSmallerMonitorAsync(this, originalFormSize, l_ControlList).IsCompleted;
                 // In CareerTech mode the instruction and non-instruction job filters are hidden,
                 // so they cannot be ticked.
                 if (GlobalVars.CareerTech)
@@ -108,7 +108,7 @@ namespace TrendsEmployeeInformation.Forms
                 }
                 // The grid columns are auto-sized again after each resize, because the form
                 // scaling changes their widths.
-                EnableOptimizedResize(this, originalFormSize, l_ControlList, (form) => ResizeCustom());
+                CommonFormRoutines.EnableOptimizedResize(this, originalFormSize, l_ControlList, (form) => ResizeCustom());
                 // The text handlers are attached before the "000" defaults are set, so the
                 // defaults also go through validation.
                 HookupEvents();

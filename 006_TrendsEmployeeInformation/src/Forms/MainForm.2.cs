@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using C1.Win.C1FlexGrid;
-using TrendsEmployeeInformation.Logic;
 
 namespace TrendsEmployeeInformation.Forms
 {

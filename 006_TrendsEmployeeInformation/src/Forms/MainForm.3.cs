@@ -2,7 +2,7 @@ using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Classes;

@@ -4,17 +4,11 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.GlobalDataBusLogic;
-using CYBELIO.Trends.Data.Models.ConfigurationModels;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
-using CYBELIO.Trends.Data.Models.GlobalModels;
-using CYBELIO.Trends.Winforms.Forms.Master;
-using C1.Documents;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Input;
-using Constants = TrendsEmployeeInformation.Forms.Helpers.Constants;
 using Control = System.Windows.Forms.Control;
 using Screen = System.Windows.Forms.Screen;
 

@@ -9,22 +9,14 @@ using System.Data;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
-using CYBELIO.Common.Interfaces;
-using TrendsEmployeeInformation.BLL;
-using CYBELIO.Trends.Business.BLL;
-using TH.Utilities.Extensions;
 using CYBELIO.Trends.Data.BLL;
 using Datatable = System.Data.DataTable;
 using MessageBox = System.Windows.Forms.MessageBox;
-using CYBELIO.WinFormsUtilities;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using System.Diagnostics;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Common.Enumerations;
-using CYBELIO.Trends.Common.Extensions;
-using CYBELIO.Trends.WinFormsUtilities;
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.Constants;
 
 namespace TrendsEmployeeInformation.Forms
 {
@@ -874,7 +866,7 @@ namespace TrendsEmployeeInformation.Forms
             // the current certification and sort filters.
             if (showAllUnarchivedEmployeesToolStripMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(Archived.NotArchived, CertifiedFilter, SortFilter);
+                LoadEmployees((int)Archived.NotArchived, CertifiedFilter, SortFilter);
                 showArchivedEmployeesOnlyToolStripMenuItem.CheckState = CheckState.Unchecked;
                 showAllEmployeesToolStripMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -885,7 +877,7 @@ namespace TrendsEmployeeInformation.Forms
         {
             if (showArchivedEmployeesOnlyToolStripMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(Archived.Archived, CertifiedFilter, SortFilter);
+                LoadEmployees((int)Archived.Archived, CertifiedFilter, SortFilter);
                 showAllUnarchivedEmployeesToolStripMenuItem.CheckState = CheckState.Unchecked;
                 showAllEmployeesToolStripMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -896,7 +888,7 @@ namespace TrendsEmployeeInformation.Forms
         {
             if (showAllEmployeesToolStripMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(Archived.All, CertifiedFilter, SortFilter);
+                LoadEmployees((int)Archived.All, CertifiedFilter, SortFilter);
                 showArchivedEmployeesOnlyToolStripMenuItem.CheckState = CheckState.Unchecked;
                 showAllUnarchivedEmployeesToolStripMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -911,7 +903,7 @@ namespace TrendsEmployeeInformation.Forms
             // sort filters.
             if (showAllCertTypesmenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(ArchivedFilter, CertifiedMemberStatus.All, SortFilter);
+                LoadEmployees(ArchivedFilter, (int)CertifiedMemberStatus.All, SortFilter);
                 showCertifiedOnlyMenuItem.CheckState = CheckState.Unchecked;
                 ShowAllNonCertMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -922,7 +914,7 @@ namespace TrendsEmployeeInformation.Forms
         {
             if (showCertifiedOnlyMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(ArchivedFilter, CertifiedMemberStatus.OnlyCertified, SortFilter);
+                LoadEmployees(ArchivedFilter, (int)CertifiedMemberStatus.OnlyCertified, SortFilter);
                 showAllCertTypesmenuItem.CheckState = CheckState.Unchecked;
                 ShowAllNonCertMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -933,7 +925,7 @@ namespace TrendsEmployeeInformation.Forms
         {
             if (ShowAllNonCertMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(ArchivedFilter, CertifiedMemberStatus.OnlyNonCertified, SortFilter);
+                LoadEmployees(ArchivedFilter, (int)CertifiedMemberStatus.OnlyNonCertified, SortFilter);
                 showCertifiedOnlyMenuItem.CheckState = CheckState.Unchecked;
                 showAllCertTypesmenuItem.CheckState = CheckState.Unchecked;
             }

@@ -7,17 +7,11 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
-using TrendsEmployeeInformation.Controls;
-using TrendsEmployeeInformation.Enums;
-using CYBELIO.Trends.Business.DTOs.EmployeeInformation.Get;
 using C1.Win.C1Command;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.BLL.Lookup;
 using CYBELIO.Trends.Data;
-using CYBELIO.Trends.Data.BLL.Management;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.StateReporting;
 using CYBELIO.Trends.Common.Enums;
 using CYBELIO.Winforms;
 
@@ -584,7 +578,7 @@ namespace TrendsEmployeeInformation.Forms
                 } else
                 {
                     MessageBox.Show("Your file has been saved to your default trends save path, we will now open a folder to the file.", "BSO SSN Verification File");
-                    modSettings.DocFolderPath info = modSettings.GetDocsFolder(modSettings.ExportFileType.None, modSettings.ValidationOptions.All, modSettings.InvalidPathOptions.ReturnPath, "");
+                    modSettings.DocFolderResult info = modSettings.GetDocsFolder(modSettings.ExportFileType.None, modSettings.ValidationOptions.All, modSettings.InvalidPathOptions.ReturnPath, "");
                     string filepath = info.DocPath;
                     Process.Start(filepath);
                 }

@@ -2,24 +2,19 @@ using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Utils.Nacha;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1SpellChecker;
 using Serilog;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TrendsEmployeeInformation.Classes;
-using TrendsEmployeeInformation.Classes.Extensions;
-using TrendsEmployeeInformation.Reports;
-using static C1.Win.C1FlexGrid.FormatRangeEventArgs;
 
 namespace TrendsEmployeeInformation.Forms
 {

@@ -5,12 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using C1.Win.C1Themes;
 using Serilog;
-using TrendsEmployeeInformation.Models;
 
 namespace TrendsEmployeeInformation.Forms
 {

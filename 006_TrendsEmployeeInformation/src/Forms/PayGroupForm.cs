@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CYBELIO.Legacy.Trends.Data.DAL;
-using CYBELIO.Trends.Business.BLL;
-using CYBELIO.Trends.Business.SBO;
-using CYBELIO.Trends.Common.ReportDataSets;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.TrendsGlobals;
@@ -15,7 +12,6 @@ using CYBELIO.Utils.Nacha;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using Serilog;
-using TH;
 
 namespace TrendsEmployeeInformation.Forms;
 

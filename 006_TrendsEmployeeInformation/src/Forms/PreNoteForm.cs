@@ -18,6 +18,7 @@ namespace TrendsEmployeeInformation.Forms {
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using TrendsHelper;
+    using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
     public class PreNoteForm : Form {
         private const int CheckingCreditPrenoteCode = 23;
@@ -318,7 +319,7 @@ namespace TrendsEmployeeInformation.Forms {
                         CompanyId = "1" + prenote.SYSI_EIN, EntryDescription = "PAYROLL DD",
                         CompanyDescriptiveDate = this.dtpEffectiveDate.Value, EffectiveEntryDate = this.dtpEffectiveDate.Value,
                         OriginatingDfiIdentification = prenote.PRIN_orig_bank_rteno.ToString(),
-                        StandardEntryClassCode = CommandLineParser.RegisterType == CommandLineParser.CheckRegisterType.AccountsPayable ? "CCD" : "PPD"
+                        StandardEntryClassCode = CommandLineParser.RegisterType == CommandLineParser.CheckRegisterType.AP ? "CCD" : "PPD"
                     };
                     if (new decimal[] { 894 }.Contains(prenote.SYSI_id_num)) {
                         batchHeader.CompanyDescriptiveDateFormat = "yyMMdd";

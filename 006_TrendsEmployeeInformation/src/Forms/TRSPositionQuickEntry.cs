@@ -4,19 +4,16 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYBELIO.Legacy.Trends.Data.Methods;
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Common.Utilities;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Methods;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.TeacherRetirementModel;
+using static CYBELIO.Trends.Data.Models.TeacherRetirementModel;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
-using static CYBELIO.Trends.Data.TrendsGlobals;
+using CYBELIO.Trends.Data.TrendsGlobals;
 using static CYBELIO.Winforms.CommonFormRoutines;
 namespace TrendsEmployeeInformation.Forms;
 
@@ -59,14 +56,14 @@ public partial class TRSPositionQuickEntry : Form
             originalFormSize = new Rectangle(Location.X, Location.Y, 901, 634);
 
             // Build the list of the controls
-            GetOriginalSizeControls(this, l_ControlList);
+            CommonFormRoutines.GetOriginalSizeControls(this, l_ControlList);
 
             // Now compare to the smaller form size
-            _ = ResizeFormToSmallerMonitorAsync(this, originalFormSize, l_ControlList);
+            _ = CommonFormRoutines.ResizeFormToSmallerMonitorAsync(this, originalFormSize, l_ControlList);
 
             // Finally Enable the Optimized Resizing
             // Ok, call the resizeCustom sub routine when the form resizes
-            EnableOptimizedResize(this, originalFormSize, l_ControlList, _ => ResizeCustom(), null);
+            CommonFormRoutines.EnableOptimizedResize(this, originalFormSize, l_ControlList, _ => ResizeCustom(), null);
 
             LoadClassificationCbo();
             LoadFlexYNCbo();

@@ -1,20 +1,18 @@
-using CYBELIO.Trends.Business.BLL;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Trends.Data.Models.TeacherRetirementModel;
+using static CYBELIO.Trends.Data.Models.TeacherRetirementModel;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
-using C1.Win.SearchPanel;
 using Microsoft.IdentityModel.Tokens;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using CYBELIO.Trends.Business.Models;
 using System.Text.RegularExpressions;
 using System.Linq;
 

@@ -4,8 +4,8 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYBELIO.Trends.Data.Models.TeacherRetirementModel;
-using CYBELIO.Utilities.Service.CommonMethods;
+using CYBELIO.Trends.Data;
+using static CYBELIO.Trends.Data.Models.TeacherRetirementModel;
 using C1.Win.C1FlexGrid;
 using BLL = CYBELIO.Trends.Data.BLL;
 using Button = System.Windows.Forms.Button;
@@ -29,7 +29,7 @@ namespace TrendsEmployeeInformation.Forms
             {
                 using (var wrk = new BLL.TeacherRetirementBLL(Logger, DataAccess))
                 {
-                    TRTMTYear settings = MapSchoolSettingsToModel();
+                    TRMT_YEARMODEL settings = MapSchoolSettingsToModel();
                     // The settings are saved against the highest fiscal year before the screen
                     // goes back to view mode.
                     wrk.UpdateTRTMTYear(settings, HighestYear);

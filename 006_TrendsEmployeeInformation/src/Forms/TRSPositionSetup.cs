@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.TeacherRetirementModel;
+using static CYBELIO.Trends.Data.Models.TeacherRetirementModel;
 using CYBELIO.Trends.Common;using CYBELIO.Winforms;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using C1.Win.C1Input;

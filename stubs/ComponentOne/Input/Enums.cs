@@ -4,7 +4,7 @@ using System;
 namespace C1.Win.C1Input
 {
     public enum VisualStyle { Custom, System, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, Windows7, Office2016Black, Office2016Blue, Office2016Colorful, Office2016White }
-    public enum InitialSelectionEnum { SelectAll, CaretAtStart, CaretAtEnd, FirstField }
+    public enum InitialSelectionEnum { SelectAll, CaretAtStart, CaretAtEnd, FirstField, DateTimeField }
     public enum DateTimeField { Year, Month, Day, Hour, Minute, Second, AmPm, Era }
     public enum FormatTypeEnum { DefaultFormat, UseEvent, CustomFormat, GeneralNumber, Currency, FixedPoint, StandardNumber, Percent, Scientific, YesNo, TrueFalse, OnOff, Integer, Hexadecimal, GeneralDate, LongDate, MediumDate, ShortDate, LongTime, MediumTime, ShortTime, LongDateShortTime, LongDateLongTime, ShortDateShortTime, ShortDateLongTime }
 
