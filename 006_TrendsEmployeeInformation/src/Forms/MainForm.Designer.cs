@@ -588,6 +588,7 @@ namespace TrendsEmployeeInformation.Forms
             this.txtSSN.Location = new System.Drawing.Point(120, 96);
             this.txtSSN.Name = "txtSSN";
             this.txtSSN.Size = new System.Drawing.Size(170, 21);
+            this.txtSSN.TextChanged += new System.EventHandler(this.txtSSN_TextChanged);
             // lblEmploymentType
             this.lblEmploymentType.AutoSize = false;
             this.lblEmploymentType.Location = new System.Drawing.Point(12, 127);
@@ -1451,6 +1452,7 @@ namespace TrendsEmployeeInformation.Forms
             this.lblNoDirectDepositEmail.Size = new System.Drawing.Size(240, 17);
             this.lblNoDirectDepositEmail.Text = "No direct deposit e-mail on file";
             this.lblNoDirectDepositEmail.ForeColor = System.Drawing.Color.Red;
+            this.lblNoDirectDepositEmail.Visible = false;
             // lblDDTabMoreInfo
             this.lblDDTabMoreInfo.AutoSize = false;
             this.lblDDTabMoreInfo.Location = new System.Drawing.Point(12, 256);
@@ -1467,6 +1469,7 @@ namespace TrendsEmployeeInformation.Forms
             this.lblDDOff.Size = new System.Drawing.Size(600, 17);
             this.lblDDOff.Text = "Direct deposit is turned off in the system settings.";
             this.lblDDOff.ForeColor = System.Drawing.Color.Red;
+            this.lblDDOff.Visible = false;
             // lblACHSplitOff
             this.lblACHSplitOff.AutoSize = false;
             this.lblACHSplitOff.Location = new System.Drawing.Point(12, 302);
@@ -1474,6 +1477,7 @@ namespace TrendsEmployeeInformation.Forms
             this.lblACHSplitOff.Size = new System.Drawing.Size(600, 17);
             this.lblACHSplitOff.Text = "Split deposits are turned off: ACH is not in use.";
             this.lblACHSplitOff.ForeColor = System.Drawing.Color.Red;
+            this.lblACHSplitOff.Visible = false;
             // pnlDDInfo
             this.pnlDDInfo.Controls.Add(this.btnHideDD);
             this.pnlDDInfo.Controls.Add(this.lblRoutingInfo);
@@ -1725,8 +1729,6 @@ namespace TrendsEmployeeInformation.Forms
             this.timerRefresh.Interval = 500;
             this.timerRefresh.Tick += new System.EventHandler(this.timerRefresh_Tick);
             // MainForm
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1003, 673);
             this.Controls.Add(this.lblCYBELIOEmployeeKey);
             this.Controls.Add(this.c1tabEmployee);
