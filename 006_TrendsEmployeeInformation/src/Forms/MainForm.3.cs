@@ -357,13 +357,13 @@ namespace TrendsEmployeeInformation.Forms
 
         /// <summary>
         /// Keeps at least one certification filter selected: when all are cleared, it reloads with
-        /// filter 0 and checks "show all".
+        /// filter 2 (all) and checks "show all".
         /// </summary>
         private void CheckAllUncheckedCertLevel()
         {
             if (!showAllCertTypesmenuItem.Checked && !showCertifiedOnlyMenuItem.Checked && !ShowAllNonCertMenuItem.Checked)
             {
-                LoadEmployees(ArchivedFilter, 0, SortFilter);
+                LoadEmployees(ArchivedFilter, 2, SortFilter);
                 showAllCertTypesmenuItem.Checked = true;
             }
         }

@@ -270,12 +270,12 @@ namespace CYBELIO.Trends.Data.DAL
 
         /// <summary>
         /// EmployeeInactiveSwitch 0 lists active employees, 1 inactive ones, anything else all;
-        /// Certified 1 lists only certified employees.
+        /// Certified 1 lists only certified employees, 0 only the others, anything else all.
         /// </summary>
         public IEnumerable<EmployeeRecsAndPrivateModel> GetEmployeeList(int EmployeeInactiveSwitch, int Certified, bool OrderByCreationDate)
         {
             string sql = EmployeeSelect + @"WHERE (@Inactive NOT IN (0, 1) OR e.EMPL_Inactive = @Inactive)
-                AND (@Certified <> 1 OR v.EMPV_Cert_YN = 1)"
+                AND (@Certified NOT IN (0, 1) OR ISNULL(v.EMPV_Cert_YN, 0) = @Certified)"
                 + (OrderByCreationDate ? " ORDER BY e.EMPL_autoinc_key DESC" : " ORDER BY e.EMPL_lname, e.EMPL_fname, e.EMPL_mi");
             return DataAccess.Query<EmployeeRecsAndPrivateModel>(sql, new { Inactive = EmployeeInactiveSwitch, Certified });
         }
