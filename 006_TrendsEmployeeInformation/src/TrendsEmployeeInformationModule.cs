@@ -28,7 +28,7 @@ namespace TrendsEmployeeInformation
         }
 
         /// <summary>
-        /// Show returns the window handle; ShowDialog and Class return 0, and any other style
+        /// Form returns the window handle; FormAsDialog and RunCode return 0, and any other style
         /// throws NotSupportedException after logging.
         /// </summary>
         public int LoadModule(ModuleLoadOptions moduleLoadModel)
