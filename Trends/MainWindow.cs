@@ -54,6 +54,10 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsInventoryReports.TrendsInventoryReports(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.TrendsSystemSetup, Caption = "System Setup",
                 StartupForm = "MainSetupForm", Create = bl => new TrendsSystemSetup.TrendsSystemSetupModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.ReviewRequisitions, Caption = "Review Requisitions",
+                StartupForm = "MainForm", Create = bl => new TrendsReqReviewer.TrendsReqReviewer(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.EmployeeInformation, Caption = "Employee Information",
+                StartupForm = "MainForm", Create = bl => new TrendsEmployeeInformation.TrendsEmployeeInformationModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;

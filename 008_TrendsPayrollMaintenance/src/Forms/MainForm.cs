@@ -661,7 +661,7 @@ namespace TrendsPayrollMaintenance.Forms
             // types" is checked again, so one option is always on.
             if (!showAllCertTypesmenuItem.Checked && !showCertifiedOnlyMenuItem.Checked && !ShowAllNonCertMenuItem.Checked)
             {
-                LoadEmployees(ArchivedFilter, 0, SortFilter);
+                LoadEmployees(ArchivedFilter, 2, SortFilter);
                 showAllCertTypesmenuItem.Checked = true;
             }
         }
