@@ -52,18 +52,18 @@ namespace TrendsUserSetup
 
       try
       {
-        // Show returns the window handle. Hide opens nothing and returns 0. ShowDialog blocks
+        // Form returns the window handle. RunCode opens nothing and returns 0. FormAsDialog blocks
         // until the form closes and then returns 0.
         switch (moduleLoadModel.ModuleLoadStyle)
         {
-          case ModuleLoadStyle.Show:
-            return this.Show(moduleLoadModel.FormOwner);
+          case ModuleLoadStyle.Form:
+            return this.Show((IWin32Window)moduleLoadModel.FormOwner);
 
-          case ModuleLoadStyle.Hide:
+          case ModuleLoadStyle.RunCode:
             return 0;
 
-          case ModuleLoadStyle.ShowDialog:
-            ShowDialog(moduleLoadModel.FormOwner);
+          case ModuleLoadStyle.FormAsDialog:
+            ShowDialog((IWin32Window)moduleLoadModel.FormOwner);
             return 0;
 
           default:

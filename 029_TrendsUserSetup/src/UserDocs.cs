@@ -4,8 +4,8 @@ using System;
 using System.Drawing.Printing;
 using C1.Win.FlexReport;
 using C1.Win.C1Document;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Winforms.Extensions;
 using CYBELIO.Trends.Winforms.Forms;
 
 namespace TrendsUserSetup

@@ -7,8 +7,6 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.Templates;
-using CYBELIO.Trends.Data.Models.Users;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms.Forms;
 using CYBELIO.Winforms;
@@ -57,7 +55,7 @@ namespace TrendsUserSetup.Forms
             PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
 
             // SetTheme
-            TrendsGlobals.GlobalVars.ThemeChanged += SetTheme;
+            GlobalVars.ThemeChanged += SetTheme;
             SetTheme();
 
             try
@@ -88,7 +86,7 @@ namespace TrendsUserSetup.Forms
         {
             try
             {
-                c1ThemeController1.Theme = TrendsGlobals.GlobalVars.ThemeName;
+                c1ThemeController1.Theme = GlobalVars.ThemeName;
             }
             catch (Exception e)
             {

@@ -13,6 +13,7 @@ using CYBELIO.Winforms;
 using CYBELIO.Trends.Data.BLL;
 
 using CYBELIO.Trends.Data.Models;
+using CYBELIO.Utils;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms;

@@ -5,14 +5,9 @@ using System.Drawing;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using CYBELIO.Trends.Business.Header;
-using CYBELIO.Trends.Business.Requisition;
-using CYBELIO.Trends.Common.Header;
-using CYBELIO.Trends.Common.Structures;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Model;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Winforms.C1Grid;
+using CYBELIO.Utils;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 

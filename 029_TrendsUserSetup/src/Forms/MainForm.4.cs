@@ -299,7 +299,7 @@ public partial class MainForm
 
             this.rdoTab1ViewPrimLevel.Text = "0 Primary Level(s) for Budget Reporting";
             this.rdoTab1ViewPrimLevel.Font = new Font(this.rdoTab1ViewPrimLevel.Font, FontStyle.Regular);
-            _ = this.ClearTab1PrimLevels();
+            this.ClearTab1PrimLevels();
 
 
             using (var userBLL = new UsersBLL(this.Logger, this.DataAccess))
@@ -349,7 +349,7 @@ public partial class MainForm
 
             this.rdoTab1ViewSecdLevel.Text = "0 Secondary Level(s) for Budget Reporting";
             this.rdoTab1ViewSecdLevel.Font = new Font(this.rdoTab1ViewSecdLevel.Font, FontStyle.Regular);
-            _ = this.ClearTab1SecdLevels();
+            this.ClearTab1SecdLevels();
 
             using (var userBLL = new UsersBLL(this.Logger, this.DataAccess))
             {

@@ -3,7 +3,6 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexReport;
 using Serilog;
 using System;
 using System.Collections.Generic;
@@ -11,7 +10,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Utility = CYBELIO.Trends.Common.Utilities.UtilityHelper;
 
 namespace TrendsUserSetup.Forms
 {

@@ -1,5 +1,4 @@
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Data;
 using CYBELIO.Trends.Data.Models;
 using C1.Win.C1FlexGrid;
 using Serilog;
@@ -10,7 +9,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
-using static CYBELIO.WinForms.UI.Common.UDFCommon;
 
 namespace TrendsUserSetup.Forms
 {

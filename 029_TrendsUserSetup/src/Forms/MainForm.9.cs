@@ -1,14 +1,10 @@
-using CYBELIO.Trends.Business.BLL;
-using CYBELIO.Trends.Business.BLL.Lookups;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Common.Enums;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Winforms.Extensions;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Classic;
 using Microsoft.Win32;
 using Serilog;
 using System;

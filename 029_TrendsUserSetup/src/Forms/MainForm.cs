@@ -18,7 +18,6 @@ using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 
-using TrendsUserSetup.Classes;
 
 using GlobalVars = CYBELIO.Trends.Data.TrendsGlobals.GlobalVars;
 
