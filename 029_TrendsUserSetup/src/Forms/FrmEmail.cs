@@ -530,10 +530,10 @@ public class FrmEmail : Form
         var data = bll.FillEmployeeEmails()
             .Select(x => new
             {
-                EmployeeId = 0,
+                Selection = 0,
                 Name = x.Name,
                 Address = x.PEML_Email,
-                EmplId = x.EMPL_autoinc_key,
+                EmployeeId = x.EMPL_autoinc_key,
                 Last = x.LastName,
                 First = x.FirstName,
                 Middle = x.MiddleInitial

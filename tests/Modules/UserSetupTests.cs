@@ -1,0 +1,129 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using CYBELIO.Trends.Common;
+using CYBELIO.Trends.Data;
+using Microsoft.VisualBasic;
+using Serilog;
+using TrendsUserSetup.Forms;
+using Xunit;
+
+namespace Tests.Modules
+{
+    /// <summary>
+    /// The user setup module (029): its startup form reads the system settings in its constructor,
+    /// so with the server out of reach it reports the failure in a message and hands the error on
+    /// to the host, leaving no window open; disposing the module tells the host once. Then the
+    /// e-mail wizard's rules, which need no server: the address formats and the address check.
+    /// </summary>
+    public class UserSetupTests
+    {
+        [Fact]
+        public void MainFormReportsTheUnreachableServerAndHandsTheErrorOnAndDisposingRaisesModuleClosingOnce()
+        {
+            // The setting points the connection at a closed port of this machine.
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            var messages = new System.Collections.Generic.List<string>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages.Add(box.Text);
+                    box.Close();
+                }
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                {
+                    var businessLogic = new BusinessLogic(Log.Logger, dataAccess);
+                    var module = new TrendsUserSetup.TrendsUserSetup(businessLogic);
+                    int closed = 0;
+                    string name = null;
+                    module.ModuleClosing += (s, n) => { closed++; name = n; };
+
+                    answer.Start();
+                    Assert.ThrowsAny<SqlException>(() => module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, "MainForm")));
+                    answer.Stop();
+                    Assert.Equal(new[] { "Trends User Setup" }, messages);
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainForm);
+                    Assert.Equal(0, closed);
+
+                    module.Dispose();
+                    module.Dispose();
+                    Assert.Equal(1, closed);
+                    Assert.Equal("TrendsUserSetup", name);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+        }
+
+        [Theory]
+        [InlineData(1, "jane.sample@district.org")]
+        [InlineData(2, "sample.jane@district.org")]
+        [InlineData(3, "sample.j@district.org")]
+        [InlineData(4, "jane.q.sample@district.org")]
+        [InlineData(5, "j.sample@district.org")]
+        [InlineData(6, "samplej@district.org")]
+        [InlineData(7, "jsample@district.org")]
+        [InlineData(8, "jane_sample@district.org")]
+        [InlineData(9, "janesample@district.org")]
+        [InlineData(10, "samplejane@district.org")]
+        [InlineData(11, "janes@district.org")]
+        [InlineData(12, "sample_jane@district.org")]
+        public void EachEmailFormatBuildsALowerCaseAddressThatPassesTheAddressCheck(int option, string expected)
+        {
+            var form = EmailWizard(option, "@district.org");
+            string address = (string)Invoke(form, "ApplyFormat", "Jane", "Q", "Sample");
+            Assert.Equal(expected, address);
+            Assert.True((bool)Invoke(form, "ValidateAddress", address));
+        }
+
+        [Theory]
+        [InlineData("jane.sample@district.org", true)]
+        [InlineData("o'neil+pay@mail.district.k12.ok.us", true)]
+        [InlineData("jane@10.0.0.12", true)]
+        [InlineData("jane sample@district.org", false)]
+        [InlineData("jane..sample@district.org", false)]
+        [InlineData(".jane@district.org", false)]
+        [InlineData("jane@district", false)]
+        [InlineData("@district.org", false)]
+        [InlineData("", false)]
+        public void TheAddressCheckWantsALocalPartWithSingleDotsAndADottedHost(string address, bool valid)
+        {
+            var form = EmailWizard(1, "");
+            Assert.Equal(valid, (bool)Invoke(form, "ValidateAddress", address));
+        }
+
+        /// <summary>
+        /// FrmEmail without its constructor (which reads the server): only the domain box and the
+        /// twelve format options that ApplyFormat reads, one of them checked.
+        /// </summary>
+        private static FrmEmail EmailWizard(int option, string domain)
+        {
+            var form = (FrmEmail)FormatterServices.GetUninitializedObject(typeof(FrmEmail));
+            GC.SuppressFinalize(form);
+            Set(form, "txtDomain", new TextBox { Text = domain });
+            for (int n = 1; n <= 12; n++)
+            {
+                Set(form, "rdoOpt" + n, new RadioButton { Checked = n == option });
+            }
+            return form;
+        }
+
+        private static void Set(object target, string field, object value) =>
+            typeof(FrmEmail).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+
+        private static object Invoke(object target, string method, params object[] args) =>
+            typeof(FrmEmail).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+    }
+}
