@@ -86,32 +86,23 @@ namespace TrendsUserSetup.Forms
             }
         }
 
-        private void btnAssign_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                using var bll = new UsersBLL(Logger, DataAccess);
-                foreach (AccountsModel account in listAvailable.SelectedItems.Cast<AccountsModel>().ToList())
-                {
-                    bll.AddAccountByUser(PassId, account.Id);
-                }
-            }
-            catch (Exception ex)
-            {
-                Logger.Error(ex.Message);
-                MessageBox.Show(ex.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            FillAccounts();
-        }
+        private void btnAssign_Click(object sender, EventArgs e) =>
+            Change(listAvailable, (bll, accountId) => bll.AddAccountByUser(PassId, accountId));
 
-        private void btnUnassign_Click(object sender, EventArgs e)
+        private void btnUnassign_Click(object sender, EventArgs e) =>
+            Change(listAssigned, (bll, accountId) => bll.RemoveAccountByUser(PassId, accountId));
+
+        /// <summary>
+        /// Adds or removes each account selected in the list, then shows both lists again.
+        /// </summary>
+        private void Change(ListBox list, Func<UsersBLL, int, int> change)
         {
             try
             {
                 using var bll = new UsersBLL(Logger, DataAccess);
-                foreach (AccountsModel account in listAssigned.SelectedItems.Cast<AccountsModel>().ToList())
+                foreach (AccountsModel account in list.SelectedItems.Cast<AccountsModel>().ToList())
                 {
-                    bll.RemoveAccountByUser(PassId, account.Id);
+                    change(bll, account.Id);
                 }
             }
             catch (Exception ex)
