@@ -1,5 +1,5 @@
 #region Imports
-using CYBELIO.Trends.Common.Classes;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;

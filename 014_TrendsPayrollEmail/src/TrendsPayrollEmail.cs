@@ -56,14 +56,14 @@ namespace TrendsPayrollEmail
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Modaless:
+                    case ModuleLoadStyle.Form:
                         return Show((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
-                    case ModuleLoadStyle.Modal:
+                    case ModuleLoadStyle.FormAsDialog:
                         // ShowDialog blocks until the form closes, so no live window handle
                         // remains to return and 0 is returned.
                         ShowDialog((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
                         return 0;
-                    case ModuleLoadStyle.NotVisible:
+                    case ModuleLoadStyle.RunCode:
                         // Nothing is created or shown, and the caller gets 0 as for the modal
                         // style.
                         return 0;

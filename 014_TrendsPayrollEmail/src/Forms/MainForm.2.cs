@@ -1,4 +1,5 @@
 using CYBELIO.Trends.Business;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Winforms.Forms;
@@ -12,7 +13,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using TrendsPayrollEmail.Extensions;
 
 namespace TrendsPayrollEmail.Forms
 {
@@ -618,8 +618,10 @@ namespace TrendsPayrollEmail.Forms
 
                 tabAdmin.Focus();
 
-                var frmEmail = new FrmEmail(BusinessLogic, PassId);
+#if USERSETUP
+                var frmEmail = new TrendsUserSetup.Forms.FrmEmail(BusinessLogic, PassId);
                 frmEmail.Show();
+#endif
 
             }
             catch (Exception ex)

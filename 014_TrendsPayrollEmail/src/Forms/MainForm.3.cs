@@ -1,7 +1,6 @@
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
-using CYBELIO.Winforms.Business;
 using C1.Win.C1FlexGrid;
 
 using Serilog;
@@ -9,7 +8,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CNV;
 using System.Text.RegularExpressions;
 using System.Security;
 

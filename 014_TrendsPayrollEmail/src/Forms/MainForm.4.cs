@@ -1,9 +1,7 @@
-using CYBELIO.Trends.Business.Classes;
-using CYBELIO.Trends.Business.Common;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.PayrollReportsModels;
+using static CYBELIO.Trends.Data.Models.PayrollReportsModels;
 using CYBELIO.Trends.Winforms.Classes;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;

@@ -1,13 +1,11 @@
 using CYBELIO.Trends.Business;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.StoredProcModels;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms;
-using CYBELIO.Trends.Winforms.CommandWin;
 using CYBELIO.Winforms.Classes;
-using CYBELIO.Winforms.FlexGrid;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using Serilog;
@@ -17,9 +15,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using PrinterController = CYBELIO.Trends.Business.DocumentControllers.PrinterController;
 using C1.Win.C1FlexGrid.Util;
-using CYBELIO.Trends.Business.Extensions;
 
 namespace TrendsPayrollEmail.Forms
 {

@@ -17,6 +17,8 @@ namespace C1.Win.C1Input
     [Flags]
     public enum DropDownControlButtonFlags { None = 0, DropDown = 1, UpDown = 2, Modal = 4, Custom = 8 }
 
+    public enum DropDownStyle { Default, DropDownList }
+
     [Flags]
     public enum NumericInputKeyFlags { None = 0, F9 = 1, Minus = 2, Plus = 4, Decimal = 8, X = 16, Auto = 32, Default = 63 }
 }

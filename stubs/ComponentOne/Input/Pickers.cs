@@ -158,6 +158,13 @@ namespace C1.Win.C1Input
         public int GapHeight { get; set; }
         public Padding ImagePadding { get; set; }
 
+        /// <summary>DropDownList allows only the listed items; Default lets the text be typed.</summary>
+        public new DropDownStyle DropDownStyle
+        {
+            get => base.DropDownStyle == ComboBoxStyle.DropDownList ? DropDownStyle.DropDownList : DropDownStyle.Default;
+            set => base.DropDownStyle = value == DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+        }
+
         /// <summary>The items' list; the combo box shows the ItemsDisplayMember field of each.</summary>
         public object ItemsDataSource { get => DataSource; set => DataSource = value; }
         public string ItemsDisplayMember { get => DisplayMember; set => DisplayMember = value; }

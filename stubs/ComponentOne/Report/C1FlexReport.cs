@@ -40,6 +40,13 @@ namespace C1.Win.FlexReport
         {
         }
 
+        /// <summary>Renders the report and writes it through the filter: an empty document of its format.</summary>
+        public void RenderToFilter(C1.Win.C1Document.Export.ExportFilter filter)
+        {
+            Render();
+            Export(filter);
+        }
+
         /// <summary>Drops the rendered output; the stand-in has none.</summary>
         public void Clear()
         {
@@ -95,6 +102,21 @@ namespace C1.Win.FlexReport
         public string Name { get; set; }
 
         public bool Visible { get; set; } = true;
+
+        public ForcePageBreakEnum ForcePageBreak { get; set; }
+
+        /// <summary>The section's subsections, in layout order.</summary>
+        public List<SubSection> SubSections { get; } = new List<SubSection>();
+    }
+
+    public class SubSection
+    {
+        public bool Visible { get; set; } = true;
+    }
+
+    public enum ForcePageBreakEnum
+    {
+        None
     }
 
     public class ReportParameter

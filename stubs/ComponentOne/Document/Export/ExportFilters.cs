@@ -41,6 +41,9 @@ namespace C1.Win.C1Document.Export
 
         public bool UseCompression { get; set; }
 
+        /// <summary>The passwords are kept; the stand-in's empty document is written without them.</summary>
+        public PdfSecurityOptions PdfSecurityOptions { get; } = new PdfSecurityOptions();
+
         /// <summary>A PDF with one blank letter-size page.</summary>
         protected override void WriteEmpty(Stream stream)
         {
@@ -65,6 +68,13 @@ namespace C1.Win.C1Document.Export
             byte[] bytes = Encoding.ASCII.GetBytes(pdf.ToString());
             stream.Write(bytes, 0, bytes.Length);
         }
+    }
+
+    public class PdfSecurityOptions
+    {
+        public string OwnerPassword { get; set; }
+
+        public string UserPassword { get; set; }
     }
 
     /// <summary>Excel output: OpenXml (.xlsx) when the file name says so, else the binary .xls format.</summary>
