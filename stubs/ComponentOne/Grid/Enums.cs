@@ -4,12 +4,12 @@ using System;
 namespace C1.Win.C1FlexGrid
 {
     public enum AllowDraggingEnum { None, Columns, Rows, Both }
-    public enum AllowSortingEnum { None, SingleColumn, MultiColumn, IncludeFixed }
+    public enum AllowSortingEnum { None, SingleColumn, MultiColumn, IncludeFixed, Free }
     public enum AllowResizingEnum { None, Columns, Rows, Both, ColumnsUniform, RowsUniform, BothUniform }
     public enum AllowMergingEnum { None, Free, RestrictRows, RestrictCols, RestrictAll, Spill, Nodes, FixedOnly, Custom }
     public enum AllowFreezingEnum { None, Columns, Rows, Both }
     public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox, MultiRange }
-    public enum FocusRectEnum { None, Light, Heavy, Solid, Raised, Inset }
+    public enum FocusRectEnum { None, Light, Heavy, Solid, Raised, Inset, Default }
     public enum KeyActionEnum { None, MoveDown, MoveAcross, MoveAcrossOut, MoveDownOut }
     public enum TextAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, GeneralTop, GeneralCenter, GeneralBottom }
     public enum ImageAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, Scale, Stretch, Tile, Hide, TileStretch }
@@ -21,7 +21,7 @@ namespace C1.Win.C1FlexGrid
     public enum DrawModeEnum { Normal, OwnerDraw }
     public enum AutoSearchEnum { None, FromTop, FromCursor }
     public enum SubtotalPositionEnum { AboveData, BelowData }
-    public enum AggregateEnum { None, Clear, Sum, Percent, Count, Average, Max, Min, Std, Var, StdPop, VarPop }
+    public enum AggregateEnum { None, Clear, Sum, Percent, Count, Average, Max, Min, Std, Var, StdPop, VarPop, CountDistinct }
     public enum TreeStyleFlags { None = 0, Lines = 1, Symbols = 2, ButtonBar = 4, Leaf = 8, Complete = 3, CompleteLeaf = 11, Simple = 3 }
     public enum BorderStyleEnum { None, Flat, Double, Raised, Inset, Groove, Fillet, Dotted }
     public enum BorderDirEnum { Both, Horizontal, Vertical }
@@ -29,8 +29,8 @@ namespace C1.Win.C1FlexGrid
     public enum TextEffectEnum { Flat, Raised, Inset }
     public enum CheckEnum { None, Checked, Unchecked, Grayed, TSChecked, TSUnchecked, TSGrayed }
     public enum ClearFlags { Content = 1, Style = 2, UserData = 4, All = 7 }
-    public enum SearchMode { None, Always, Delayed, OnEnter }
-    public enum SearchHighlightMode { None, Always, OnlyWithFilter }
+    public enum SearchMode { None, Always, Delayed, OnEnter, FirstCharacters }
+    public enum SearchHighlightMode { None, Always, OnlyWithFilter, CellStyleWithRowHighlighting }
 
     [Flags]
     public enum SortFlags { None = 0, Ascending = 1, Descending = 2, AsDisplayed = 4, IgnoreCase = 8, UseColSort = 16 }
