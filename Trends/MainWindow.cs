@@ -58,6 +58,10 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsReqReviewer.TrendsReqReviewer(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.EmployeeInformation, Caption = "Employee Information",
                 StartupForm = "MainForm", Create = bl => new TrendsEmployeeInformation.TrendsEmployeeInformationModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.UserSetup, Caption = "User Setup",
+                StartupForm = "MainForm", Create = bl => new TrendsUserSetup.TrendsUserSetup(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollEMailDDeposit, Caption = "Payroll E-mail",
+                StartupForm = "MainForm", Create = bl => new TrendsPayrollEmail.TrendsPayrollEmail(bl) },
         };
 
         readonly IBusinessLogic businessLogic;

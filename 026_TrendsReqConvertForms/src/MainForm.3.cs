@@ -229,10 +229,8 @@ namespace TrendsReqConvert.Forms
                 // The wait cursor is reset in finally. Because Show is modeless, it only covers
                 // the form's construction.
                 Cursor.Current = Cursors.WaitCursor;
-#if REQREVIEWER
                 TrendsReqReviewer.Forms.FrmDisplay frmApprovers = new TrendsReqReviewer.Forms.FrmDisplay(BusinessLogic);
                 frmApprovers.Show();
-#endif
             }
             catch (Exception ex)
             {
@@ -296,10 +294,8 @@ namespace TrendsReqConvert.Forms
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-#if USERSETUP
                 TrendsUserSetup.Forms.FrmEmail test_email = new TrendsUserSetup.Forms.FrmEmail(BusinessLogic, PassId);
                 test_email.Show();
-#endif
             }
             catch (Exception ex)
             {

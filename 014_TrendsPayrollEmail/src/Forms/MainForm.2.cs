@@ -618,10 +618,8 @@ namespace TrendsPayrollEmail.Forms
 
                 tabAdmin.Focus();
 
-#if USERSETUP
                 var frmEmail = new TrendsUserSetup.Forms.FrmEmail(BusinessLogic, PassId);
                 frmEmail.Show();
-#endif
 
             }
             catch (Exception ex)

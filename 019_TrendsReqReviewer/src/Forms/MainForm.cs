@@ -1632,10 +1632,8 @@ namespace TrendsReqReviewer.Forms
             try
             {
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-#if USERSETUP
                 TrendsUserSetup.Forms.FrmEmail frmEmail = new TrendsUserSetup.Forms.FrmEmail(BusinessLogic, PassId);
                 frmEmail.Show();
-#endif
             }
             catch (Exception ex)
             {
