@@ -48,6 +48,20 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsReqConvert.TrendsReqConvert(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.PurchaseOrders, Caption = "Purchase Orders",
                 StartupForm = "MainForm", Create = bl => new TrendsPurchaseOrdersAP.TrendsPurchaseOrdersAP(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.BudgetingSetup, Caption = "Budgeting",
+                StartupForm = "MainForm", Create = bl => new TrendsBudget.TrendsBudgetModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.InventoryReports, Caption = "Inventory Reports",
+                StartupForm = "MainForm", Create = bl => new TrendsInventoryReports.TrendsInventoryReports(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.TrendsSystemSetup, Caption = "System Setup",
+                StartupForm = "MainSetupForm", Create = bl => new TrendsSystemSetup.TrendsSystemSetupModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.AccountsPayable, BtmMenu = BtmMenus.ReviewRequisitions, Caption = "Review Requisitions",
+                StartupForm = "MainForm", Create = bl => new TrendsReqReviewer.TrendsReqReviewer(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.EmployeeInformation, Caption = "Employee Information",
+                StartupForm = "MainForm", Create = bl => new TrendsEmployeeInformation.TrendsEmployeeInformationModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.UserSetup, Caption = "User Setup",
+                StartupForm = "MainForm", Create = bl => new TrendsUserSetup.TrendsUserSetup(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollEMailDDeposit, Caption = "Payroll E-mail",
+                StartupForm = "MainForm", Create = bl => new TrendsPayrollEmail.TrendsPayrollEmail(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
@@ -125,11 +139,9 @@ namespace Trends
             {
                 var module = entry.Create(businessLogic);
                 openModules[entry] = module;
-                module.ModuleClosing += (s, name) =>
-                {
-                    openModules.Remove(entry);
-                    module.Dispose();
-                };
+                // ModuleClosing is raised from the module's own Dispose (when its form is closed), so
+                // it is not disposed again here: that would raise ModuleClosing again, without end.
+                module.ModuleClosing += (s, name) => openModules.Remove(entry);
                 module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, entry.StartupForm, this));
                 return module;
             }

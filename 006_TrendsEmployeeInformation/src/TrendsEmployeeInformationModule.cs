@@ -28,7 +28,7 @@ namespace TrendsEmployeeInformation
         }
 
         /// <summary>
-        /// Show returns the window handle; ShowDialog and Class return 0, and any other style
+        /// Form returns the window handle; FormAsDialog and RunCode return 0, and any other style
         /// throws NotSupportedException after logging.
         /// </summary>
         public int LoadModule(ModuleLoadOptions moduleLoadModel)
@@ -38,18 +38,18 @@ namespace TrendsEmployeeInformation
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
+                    case ModuleLoadStyle.Form:
                         {
                             return Show(null, moduleLoadModel.StartupFormName);
                         }
 
-                    case ModuleLoadStyle.ShowDialog:
+                    case ModuleLoadStyle.FormAsDialog:
                         {
                             ShowDialog(null, moduleLoadModel.StartupFormName);
                             return 0;
                         }
 
-                    case ModuleLoadStyle.Class:
+                    case ModuleLoadStyle.RunCode:
                         {
                             return 0;
                         }

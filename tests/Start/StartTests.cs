@@ -71,5 +71,43 @@ namespace Tests.Start
                 Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
             }
         }
+    
+        [Fact]
+        public void AModuleOpenedFromTheMenuIsReleasedWhenItsFormCloses()
+        {
+            // The setting points the connection at a closed port of this machine; user 32 skips the menu-access query.
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            string savedUser = Interaction.GetSetting("Trends", "Settings", "g_int_UserID", "0");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            Interaction.SaveSetting("Trends", "Settings", "g_int_UserID", "32");
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    box.Close();
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                using (var window = new MainWindow(new BusinessLogic(Log.Logger, dataAccess)))
+                {
+                    window.Show();
+                    answer.Start();
+                    var module = window.OpenModule(MainWindow.Modules.Single(m => m.BtmMenu == BtmMenus.AccountsPayableSetup));
+                    answer.Stop();
+                    int closings = 0;
+                    module.ModuleClosing += (s, name) => closings++;
+                    Application.OpenForms.Cast<Form>().Single(f => f.Owner == window).Close();
+                    Assert.Equal(1, closings);
+                    Assert.False(window.IsDisposed);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+                Interaction.SaveSetting("Trends", "Settings", "g_int_UserID", savedUser);
+            }
+        }
     }
 }

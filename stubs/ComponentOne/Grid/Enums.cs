@@ -15,7 +15,7 @@ namespace C1.Win.C1FlexGrid
     public enum ImageAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, Scale, Stretch, Tile, Hide, TileStretch }
     public enum ShowThemedHeadersEnum { None, Rows, Columns, Both, AllRows }
     public enum ShowButtonsEnum { WithFocus, WhenEditing, Always }
-    public enum FilterIconVisibility { Auto, Always, Never, FilteredColumns }
+    public enum FilterIconVisibility { Auto, Always, Never, FilteredColumns, SortActive, Visible }
     public enum HighLightEnum { Never, Always, WithFocus }
     public enum DropModeEnum { None, Manual }
     public enum DrawModeEnum { Normal, OwnerDraw }
@@ -25,7 +25,7 @@ namespace C1.Win.C1FlexGrid
     public enum TreeStyleFlags { None = 0, Lines = 1, Symbols = 2, ButtonBar = 4, Leaf = 8, Complete = 3, CompleteLeaf = 11, Simple = 3 }
     public enum BorderStyleEnum { None, Flat, Double, Raised, Inset, Groove, Fillet, Dotted }
     public enum BorderDirEnum { Both, Horizontal, Vertical }
-    public enum DisplayEnum { TextOnly, ImageOnly, Stack, Overlay, None }
+    public enum DisplayEnum { TextOnly, ImageOnly, Stack, Overlay, None, Both }
     public enum TextEffectEnum { Flat, Raised, Inset }
     public enum CheckEnum { None, Checked, Unchecked, Grayed, TSChecked, TSUnchecked, TSGrayed }
     public enum ClearFlags { Content = 1, Style = 2, UserData = 4, All = 7 }
@@ -50,5 +50,5 @@ namespace C1.Win.C1FlexGrid
 
 namespace C1.Win.C1FlexGrid.Util.BaseControls
 {
-    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Light3D, XpThemes, Flat }
+    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Light3D, XpThemes, Flat, Flat3D }
 }

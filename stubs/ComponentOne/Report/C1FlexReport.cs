@@ -21,6 +21,8 @@ namespace C1.Win.FlexReport
 
         public SectionCollection Sections { get; } = new SectionCollection();
 
+        public GroupCollection Groups { get; } = new GroupCollection();
+
         public ReportParameterCollection Parameters { get; } = new ReportParameterCollection();
 
         public DataSource DataSource { get; } = new DataSource();
@@ -38,6 +40,13 @@ namespace C1.Win.FlexReport
         /// <summary>Generates the report; the stand-in produces no pages.</summary>
         public void Render()
         {
+        }
+
+        /// <summary>Renders the report and writes it through the filter: an empty document of its format.</summary>
+        public void RenderToFilter(C1.Win.C1Document.Export.ExportFilter filter)
+        {
+            Render();
+            Export(filter);
         }
 
         /// <summary>Drops the rendered output; the stand-in has none.</summary>
@@ -95,6 +104,21 @@ namespace C1.Win.FlexReport
         public string Name { get; set; }
 
         public bool Visible { get; set; } = true;
+
+        public ForcePageBreakEnum ForcePageBreak { get; set; }
+
+        /// <summary>The section's subsections, in layout order.</summary>
+        public List<SubSection> SubSections { get; } = new List<SubSection>();
+    }
+
+    public class SubSection
+    {
+        public bool Visible { get; set; } = true;
+    }
+
+    public enum ForcePageBreakEnum
+    {
+        None
     }
 
     public class ReportParameter
