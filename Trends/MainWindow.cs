@@ -62,6 +62,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsUserSetup.TrendsUserSetup(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollEMailDDeposit, Caption = "Payroll E-mail",
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollEmail.TrendsPayrollEmail(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.TrendsRollover, Caption = "Rollover",
+                StartupForm = "MainForm", Create = bl => new TrendsRollover.TrendsRolloverModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;

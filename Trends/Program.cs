@@ -26,6 +26,8 @@ namespace Trends
                 Log.Error(e.Exception, "Unhandled error.");
                 MessageBox.Show(e.Exception.Message, "Trends", MessageBoxButtons.OK, MessageBoxIcon.Error);
             };
+            // The program's folder, which the menu file and the modules' help files are read from.
+            CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.WrkDir = AppDomain.CurrentDomain.BaseDirectory;
             using (var dataAccess = new DataAccess(Log.Logger))
             {
                 var businessLogic = new BusinessLogic(Log.Logger, dataAccess);
