@@ -623,7 +623,8 @@ namespace TalmeLia
             ProgressBar1.Value = 0;
             ProgressBar1.Visible = true;
 
-            foreach (var s in DbcXmlSettings.Servers)
+            // A copy is walked: a finished work item already writes its server back into the list.
+            foreach (var s in DbcXmlSettings.Servers.ToList())
             {
                 if (s.ServerName != "NULL")
                 {
