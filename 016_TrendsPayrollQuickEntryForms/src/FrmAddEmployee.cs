@@ -13,7 +13,6 @@ using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using Serilog;
-using static CYBELIO.Trends.Data.Extensions;
 
 namespace TrendsPayrollQuickEntry.Forms
 {

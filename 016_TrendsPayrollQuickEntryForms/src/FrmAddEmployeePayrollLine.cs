@@ -8,7 +8,6 @@ using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
 using Serilog;
-using static CYBELIO.Trends.Data.Logger.LoggerExtensions;
 using static CYBELIO.Trends.Data.TrendsGlobals.GlobalVars;
 
 namespace TrendsPayrollQuickEntry.Forms
@@ -264,14 +263,14 @@ namespace TrendsPayrollQuickEntry.Forms
                 {
                     var error = string.Empty;
                     // Regular lines pass 1 for contract and 2 for hourly to the validator; "B"
-                    // lines use the overload without that argument.
+                    // lines pass 3.
                     if (p.PRAT_Type != "B")
                         error = poValidator.ValidateEncumbranceNumber(p.FiscalYear, int.Parse(p.Dim2), p.PONumber,
                             p.PayrollGroupKey, p.EmployeeKey, p.PayrollAuthKey,
                             p.ContractOrHourly == "C" ? 1 : 2);
                     else
                         error = poValidator.ValidateEncumbranceNumber(p.FiscalYear, int.Parse(p.Dim2), p.PONumber,
-                            p.PayrollGroupKey, p.EmployeeKey, p.PayrollAuthKey);
+                            p.PayrollGroupKey, p.EmployeeKey, p.PayrollAuthKey, 3);
 
                     // An empty string from the validator means the encumbrance number was
                     // accepted; any other text is shown and nothing is inserted.

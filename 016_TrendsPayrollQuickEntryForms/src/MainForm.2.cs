@@ -1,5 +1,4 @@
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.Extensions;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Data.Models;

@@ -1,7 +1,6 @@
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
-using CYBELIO.Winforms.Misc;
 using Serilog;
 using System;
 using System.Drawing;

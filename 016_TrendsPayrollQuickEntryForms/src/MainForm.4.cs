@@ -1,15 +1,10 @@
-using CYBELIO.Trends.Common.BaseClasses;
-using CYBELIO.Trends.Common.Constants;
-using CYBELIO.Trends.Common.ControlExtensions;
 using CYBELIO.Trends.Common.Enums;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Winforms.User_Control;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Themes;
-using ExportDocs.Forms.GeneralForms;
 using Serilog;
 using System;
 using System.Collections.Generic;
@@ -19,15 +14,10 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TrendsPayrollAuthorization.Forms;
-using TrendsPayrollAuthorization.Models;
-using TrendsPayrollQuickEntry.Extensions;
-using static CYBELIO.Trends.Common.Constants.TrendsEnum;
 using CYBELIO.Winforms;
 using CYBELIO.Trends.Winforms.Forms;
-using TrendsEmployeeInformation.Models;
 using System.Drawing;
-using TrendsEmployeeInformation.Models.Models;
-using CYBELIO.Trends.Data.Models.EmployeeInformationModels;
+using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
 using TrendsEmployeeInformation.Forms;
 
 namespace TrendsPayrollQuickEntry.Forms

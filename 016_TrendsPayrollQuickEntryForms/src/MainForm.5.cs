@@ -1,6 +1,5 @@
 using CYBELIO.Winforms;
 using C1.Win.C1FlexGrid;
-using SLExceptionLibrary;
 using System;
 using System.Data;
 using System.Collections.Generic;
@@ -8,18 +7,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYBELIO.Trends.Business.Models;
-using CYBELIO.Trends.Utilities.Common;
-using CYBELIO.Trends.Utilities.CSV;
 using C1.Win.C1FlexGrid.Util;
-using CYBELIO.Trends.Utilities.Operations;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models;
+using CYBELIO.Trends.Winforms;
 using CYBELIO.Trends.Data.BLL;
 using Serilog;
 using System.Windows.Forms.VisualStyles;
 using TrendsPayrollAuthorization.Forms;
 using TrendsEmployeeInformation.Forms;
-using CYBELIO.Trends.Data.Models.PayrollEntryHelpers;
 using System.Threading.Tasks;
 using System.Collections;
 
@@ -186,7 +182,7 @@ namespace TrendsPayrollQuickEntry.Forms
                         DetailEditForm frm = new DetailEditForm(BusinessLogic, selectedEmployee, selectedYear, selectedGroup, bll.GetEmployeePayrollLine(selectedYear.PayrollYear, selectedEmployee.EmployeeKey, selectedGroup.PayrollKey, int.Parse(r["prat_autoinc_key"].ToString())));
                         // Payees are recalculated after the line has been read for the form and
                         // before the form is shown.
-                        bll.RecalcPayrollPayees(selectedEmployee.EmployeeKey, selectedGroup.PayrollKey, selectedYear.PayrollYear);
+                        bll.RecalcPayrollPayees(selectedEmployee.EmployeeKey, selectedGroup.PayrollKey, selectedYear.PayrollYear, 0);
                         frm.Show();
                     }
 
@@ -228,7 +224,7 @@ namespace TrendsPayrollQuickEntry.Forms
                 {
                     // This reads the SelectedEmployee property again rather than the local copy
                     // checked for null above.
-                    bll.RecalcPayrollPayees(SelectedEmployee.EmployeeKey, SelectedGroup.PayrollKey, SelectedYear.PayrollYear);
+                    bll.RecalcPayrollPayees(SelectedEmployee.EmployeeKey, SelectedGroup.PayrollKey, SelectedYear.PayrollYear, 0);
                 }
 
                 frm.Show();

@@ -5,17 +5,13 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CYBELIO.Trends.Business.DataAccess;
-using CYBELIO.Trends.Business.Models;
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.Extensions;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms.Forms;
 using Serilog;
-using TrendsEmployeeInformation.TrendsEmployeeInformationForms;
-using TrendsPayrollAuthorization.TrendsPayrollAuthorizationForms;
 
 namespace TrendsPayrollQuickEntry.Forms
 {
@@ -71,7 +67,7 @@ namespace TrendsPayrollQuickEntry.Forms
                 if (modSettings.IsOnCloud)
                 {
                     var SelectFilesCloudForm = new SelectFilesCloudForm();
-                    SelectFilesCloudForm.FileType = modSettings.ExportFileType.CSVFile;
+                    SelectFilesCloudForm.FileType = (short)CYBELIO.Trends.Winforms.Forms.SelectFilesCloudForm.ImportFileType.LeaveFile;
                     SelectFilesCloudForm.ShowDialog();
                     fullFilePath = SelectFilesCloudForm.FullFilePath;
                 }

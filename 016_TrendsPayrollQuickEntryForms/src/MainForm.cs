@@ -16,7 +16,6 @@ using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Trends.Winforms;
 using CYBELIO.Winforms;
-using TrendsEmployeeInformation.Controls;
 
 namespace TrendsPayrollQuickEntry.Forms
 {
@@ -48,7 +47,6 @@ namespace TrendsPayrollQuickEntry.Forms
         #endregion
 
         #region controls
-        private System.ComponentModel.IContainer components;
         private C1.Win.C1Themes.C1ThemeController c1ThemeController1;
         private Label lblFiscalYear;
         private ComboBox cboGroup;

@@ -45,18 +45,18 @@ namespace TrendsPayrollQuickEntry
             {
                 switch (moduleLoadOptions.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
-                        // Show mode returns the startup form's window handle to the host; the
+                    case ModuleLoadStyle.Form:
+                        // Form mode returns the startup form's window handle to the host; the
                         // other styles return 0.
-                        return Show(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
-                    case ModuleLoadStyle.ShowDialog:
+                        return Show((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                    case ModuleLoadStyle.FormAsDialog:
                         // Blocks until the dialog closes; its DialogResult is discarded.
-                        ShowDialog(moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
+                        ShowDialog((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
                         return 0;
-                    case ModuleLoadStyle.None:
+                    case ModuleLoadStyle.RunCode:
                         return 0;
                     default:
-                        // Any load style beyond Show, ShowDialog and None fails here and is logged
+                        // Any load style beyond Form, FormAsDialog and RunCode fails here and is logged
                         // and rethrown by the catch below.
                         throw new NotImplementedException();
                 }

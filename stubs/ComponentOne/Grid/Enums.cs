@@ -15,7 +15,7 @@ namespace C1.Win.C1FlexGrid
     public enum ImageAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, Scale, Stretch, Tile, Hide, TileStretch }
     public enum ShowThemedHeadersEnum { None, Rows, Columns, Both, AllRows }
     public enum ShowButtonsEnum { WithFocus, WhenEditing, Always }
-    public enum FilterIconVisibility { Auto, Always, Never, FilteredColumns, SortActive, Visible }
+    public enum FilterIconVisibility { Auto, Always, Never, FilteredColumns, SortActive, Visible, EditorOnly }
     public enum HighLightEnum { Never, Always, WithFocus }
     public enum DropModeEnum { None, Manual }
     public enum DrawModeEnum { Normal, OwnerDraw }
