@@ -64,6 +64,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollEmail.TrendsPayrollEmail(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.SystemSetup, BtmMenu = BtmMenus.TrendsRollover, Caption = "Rollover",
                 StartupForm = "MainForm", Create = bl => new TrendsRollover.TrendsRolloverModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollQuickEntry, Caption = "Payroll Quick Entry",
+                StartupForm = "MainForm", Create = bl => new TrendsPayrollQuickEntry.TrendsPayrollQuickEntryModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
