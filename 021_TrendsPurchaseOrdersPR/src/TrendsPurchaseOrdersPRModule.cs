@@ -34,19 +34,19 @@ namespace TrendsPurchaseOrdersPR
                 switch (moduleLoadOptions.ModuleLoadStyle)
                 {
 
-                    case ModuleLoadStyle.Normal:
+                    case ModuleLoadStyle.Form:
                         // Returns the window handle so the host can track the open window; the
                         // owner must be an IWin32Window or null, or the cast throws.
                         return Show((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
 
-                    case ModuleLoadStyle.ShowDialog:
+                    case ModuleLoadStyle.FormAsDialog:
                         ShowDialog((IWin32Window)moduleLoadOptions.FormOwner, moduleLoadOptions.StartupFormName);
                         // The modal result is dropped; the host always gets 0 once the dialog has
                         // closed.
                         return 0;
 
-                    case ModuleLoadStyle.Exit:
-                        // Exit opens nothing and returns 0.
+                    case ModuleLoadStyle.RunCode:
+                        // RunCode opens nothing and returns 0.
                         return 0;
 
                     default:

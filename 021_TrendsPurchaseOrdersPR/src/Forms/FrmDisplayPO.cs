@@ -8,13 +8,13 @@ using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using TrendsPayrollAuthorization.Classes;
-using CYBELIO.Trends.Data.Models.RecurringModels;
 using System.Drawing;
 using CYBELIO.Winforms;
 using CYBELIO.Winforms.Controls;
 using C1.Win.C1FlexGrid;
 using Serilog;
-using static CYBELIO.Trends.Data.TrendsGlobals;
+using CYBELIO.Trends.Data;
+using CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsPurchaseOrdersPR.Forms
 {
@@ -33,8 +33,8 @@ namespace TrendsPurchaseOrdersPR.Forms
          Logger = businessLogic.Logger;
          DataAccess = businessLogic.DataAccess;
 
-         // Settings that are missing fall back to "0", which gives false or zero.
-         AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "0"));
+         // Settings that are missing fall back to "False" or "0", which gives false or zero.
+         AccessAllFunds = Convert.ToBoolean(modSettings.GetSettingDB("Trends", "Settings", "g_bol_HasAllFunds", "False"));
          GroupAccountId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserAcctGrpID", "0"));
          PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
 
@@ -883,7 +883,7 @@ namespace TrendsPurchaseOrdersPR.Forms
    /// </summary>
    private void txtSearchByVendor_KeyPress(object sender, KeyPressEventArgs e)
    {
-      CommonFormRoutines.SearchSelectGrid(GridVendors, txtSearchByVendor, 1, 1, ref CharacterCount, e.KeyChar);
+      CommonFormRoutines.SearchSelectGrid(ref GridVendors, ref txtSearchByVendor, 1, 1, ref CharacterCount, e.KeyChar);
       e.Handled = true;
    }
    private void txtSearchByVendor_Click(object sender, EventArgs e)

@@ -4,38 +4,23 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Windows.Input;
 using System.Drawing;
 using System.Reflection;
 
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Business;
-using CYBELIO.Trends.Business.Search;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.TransactionModels;
-using CYBELIO.Trends.Data.Interfaces;
 using CYBELIO.Winforms;
-using CYBELIO.Winforms.Search;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using static CYBELIO.Trends.Data.TrendsGlobals.GlobalVars;
 using Serilog;
 
 using TrendsPayrollAuthorization.Forms;
-using TrendsPayrollAuthorization.Data.Interfaces;
-using TrendsPayrollAuthorization.Data.Models;
 using TrendsPayrollAuthorization.Classes;
 using TrendsPurchaseOrdersAP.Forms;
-using TrendsPurchaseOrdersAP.Classes;
-using TrendsPurchaseOrdersAP.Classes.Validation;
-using TrendsPurchaseOrdersAP.Data.Models;
-using TrendsPurchaseOrdersAP.Data.Interfaces;
-using TrendsPurchaseOrdersAP.Data.Models.TransactionModels;
-using TrendsPurchaseOrdersAP.Data;
-using TrendsPurchaseOrdersAP.Dialog;
 
 using C1.Win.C1Input;
 
