@@ -66,6 +66,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsRollover.TrendsRolloverModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollQuickEntry, Caption = "Payroll Quick Entry",
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollQuickEntry.TrendsPayrollQuickEntryModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollPurchaseOrders, Caption = "Payroll Purchase Orders",
+                StartupForm = "MainForm", Create = bl => new TrendsPurchaseOrdersPR.TrendsPurchaseOrdersPRModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
