@@ -31,12 +31,12 @@ namespace TrendsFinancialReports
             {
                 switch (moduleLoadModel.ModuleLoadStyle)
                 {
-                    case ModuleLoadStyle.Show:
-                        return Show(moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
-                    case ModuleLoadStyle.ShowDialog:
-                        ShowDialog(moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
+                    case ModuleLoadStyle.Form:
+                        return Show((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
+                    case ModuleLoadStyle.FormAsDialog:
+                        ShowDialog((IWin32Window)moduleLoadModel.FormOwner, moduleLoadModel.StartupFormName);
                         break;
-                    case ModuleLoadStyle.NoVisual:
+                    case ModuleLoadStyle.RunCode:
                         break;
                     default:
                         // Unknown load styles fail fast instead of silently returning 0.

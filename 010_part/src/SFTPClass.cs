@@ -31,6 +31,8 @@ public class SFTPClass : IDisposable
         TreasurySupportingDocs = 16,
         ActivitySupportingDocs = 17,
         TrendsUpdateClient = 18,
+        // The financial reports' exports (009's unpaid-encumbrance file); it takes the login's own folder.
+        Export = 19,
     }
 
     ConnectionInfo Connection;

@@ -1,8 +1,7 @@
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
-using CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
+using static CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Utils.Extensions;
 using CYBELIO.Trends.Winforms.Forms;
 using C1.Win.FlexReport;
 using System;

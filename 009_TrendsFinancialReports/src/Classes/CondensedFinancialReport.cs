@@ -1,7 +1,7 @@
 using CYBELIO.BoldCode;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
+using static CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Winforms.Forms;
 using C1.Win.FlexReport;

@@ -1,5 +1,5 @@
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
+using static CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Winforms.Forms;
 using C1.Win.FlexReport;

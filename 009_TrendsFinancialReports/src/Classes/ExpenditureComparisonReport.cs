@@ -6,21 +6,14 @@ using System.Drawing.Design;
 
 using CYBELIO;
 using CYBELIO.Utils;
-using CYBELIO.Winforms.Services;
 
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.BLL;
 
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
 
-using CYBELIO.Trends.Winforms.DAL;
-using CYBELIO.Trends.Winforms.BLL;
-using CYBELIO.Trends.Winforms.Main;
-using CYBELIO.Trends.Winforms.Services;
 using CYBELIO.Trends.Winforms.Forms;
-using CYBELIO.Trends.Winforms.Controls;
 
 using CYBELIO.BoldCode;
 

@@ -3,15 +3,8 @@ using C1.Win.FlexReport;
 using Serilog.Context;
 using System;
 using System.Data;
-using Trends.Business.Exceptions;
-using Trends.Common.Interfaces;
-using CYBELIO.Trends.Data.Interfaces;
-using Trends.Data.Constants;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.FinancialReports.RequisitionsReportModels.cs;
-using CYBELIO.Trends.Data.Models.FinancialReports.RequisitionsReportModels;
-using CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
-using C1.Win.FlexGrid;
+using static CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
 
 
 namespace TrendsFinancialReports.Classes

@@ -420,9 +420,9 @@ namespace TrendsFinancialReports.Forms
             var _ = CommonFormRoutines.ResizeFormToSmallerMonitorAsync(this, originalFormSize, l_ControlList);
             CommonFormRoutines
                 .EnableOptimizedResize(this,
-                                        originalFormSize: originalFormSize,
-                                        controls: l_ControlList,
-                                        onFinishedAction: (form) =>
+                                        originalSize: originalFormSize,
+                                        ListControlItems: l_ControlList,
+                                        afterResizeAction: (form) =>
                                         {
                                             // Column widths are set again after each optimized
                                             // resize, because scaling the controls does not size

@@ -3,7 +3,6 @@ using C1.Win.C1Themes;
 using System;
 using System.Windows.Forms;
 using CYBELIO.Trends.Data;
-using CYBELIO.Trends.Data.BLL.MetricsBLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using CYBELIO.Winforms;

@@ -615,7 +615,7 @@ namespace TrendsFinancialReports.Forms
             this.pbDimUpdateTab4.Maximum = 100;
             this.pbDimUpdateTab4.Name = "pbDimUpdateTab4";
             this.pbDimUpdateTab4.Size = new System.Drawing.Size(215, 10);
-            this.pbDimUpdateTab4.StartPosition = CYBELIO.Winforms.Controls.PrirodorSimpleProgressBar.LayoutPosition.Center;
+            this.pbDimUpdateTab4.StartPosition = CYBELIO.Winforms.Controls.PrirodorSimpleProgressBar.LayoutPosition.Left;
             this.pbDimUpdateTab4.TabIndex = 22;
             c1ThemeController1.SetTheme(this.pbDimUpdateTab4, "(default)");
             this.pbDimUpdateTab4.Value = ((long)(0));

@@ -1,6 +1,4 @@
 using CYBELIO.BoldCode;
-using CYBELIO.Trends.Business.BLL.AppropriationsBL;
-using CYBELIO.Trends.Common.Utils;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
@@ -13,7 +11,7 @@ using System;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TrendsFinancialReports.Properties;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsFinancialReports.Forms
 {

@@ -1,11 +1,8 @@
 using CYBELIO.BoldCode;
-using CYBELIO.Trends.Common.Utils;
+using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Data.Models.DTO;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.ReportModels;
 using CYBELIO.Trends.Data.TrendsGlobals;
-using CYBELIO.Winforms.Base;
 using CYBELIO.Winforms.Controls;
 using C1.Win.C1FlexGrid;
 using C1.Win.FlexReport;
@@ -14,8 +11,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CYBELIO.Trends.Common.Extensions;
-using CYBELIO.Trends.Common.Classes;
 using TrendsFinancialReports.Classes;
 using System.Runtime.CompilerServices;
 
@@ -714,7 +709,7 @@ namespace TrendsFinancialReports.Forms
                     // after the upload call returns, so on an exception it stays on disk.
                     if (File.Exists(fullyQualifiedPath))
                     {
-                        using (SFTPClass sftp = new SFTPClass(SFTPClass.LoginAs.TrendsFinancial, SFTPClass.FTPDirectory.Export, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
+                        using (SFTPClass sftp = new SFTPClass(SFTPClass.LoginAs.Trends, SFTPClass.FTPDirectory.Export, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
                         {
                             sftp.uploadFileSingle(fullyQualifiedPath, filename);
                             File.Delete(fullyQualifiedPath);

@@ -1,15 +1,11 @@
-using CYBELIO.BoldCode.Util;
-using CYBELIO.BoldCode.Winforms.ExceptionHandling;
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.DAL;
 using CYBELIO.Trends.Data.Enums;
-using CYBELIO.Trends.Data.EventArguments;
-using CYBELIO.Trends.Data.Models.AuditPackage;
 using CYBELIO.Trends.Data.Models.LookupModels;
 using CYBELIO.Trends.Utils;
-using CYBELIO.Utils.SFTPUtil;
+using static CYBELIO.Utils.Extensions;
 using CYBELIO.Winforms.Controls;
 using C1.C1Excel;
 using C1.Win.C1Document;
@@ -31,6 +27,7 @@ using System.Windows.Forms;
 using TrendsRollover;
 using static CYBELIO.Winforms.Controls.DimensionControl;
 using Thread = System.Threading.Thread;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsFinancialReports.Forms
 {

@@ -4,19 +4,13 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
 using CYBELIO.BoldCode;
-using CYBELIO.Trends.Business.BusinessObjects;
-using CYBELIO.Trends.Business.Enums;
-using CYBELIO.Trends.Business.FlexReportObjects;
-using CYBELIO.Trends.Business.Utils;
 using CYBELIO.Trends.Common;
-using CYBELIO.Winforms.UserControls;
 using C1.Win.C1Document;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using C1.Win.C1Themes;
 using C1.Win.FlexReport;
 using Serilog;
-using PrintTools = CYBELIO.Trends.Business.Utils.PrintTools;
 
 namespace TrendsFinancialReports.Forms
 {
@@ -354,66 +348,66 @@ namespace TrendsFinancialReports.Forms
             // 
             // dtpFromTab2
             // 
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).AcceptsTab = true;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.dtpFromTab2.AcceptsTab = true;
+            this.dtpFromTab2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.dtpFromTab2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.dtpFromTab2.Calendar.RightToLeft = System.Windows.Forms.RightToLeft.Inherit;
             this.dtpFromTab2.Calendar.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
+            this.dtpFromTab2.DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
+            this.dtpFromTab2.DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
             | C1.Win.C1Input.FormatInfoInheritFlags.FormatType) 
             | C1.Win.C1Input.FormatInfoInheritFlags.CustomFormat)));
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).Enabled = false;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).ExitOnLastChar = true;
+            this.dtpFromTab2.Enabled = false;
+            this.dtpFromTab2.ExitOnLastChar = true;
             this.dtpFromTab2.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
-            ((C1.Win.C1Input.C1DropDownControl)(this.dtpFromTab2)).GapHeight = 0;
-            ((C1.Win.C1Input.C1DropDownControl)(this.dtpFromTab2)).ImagePadding = new System.Windows.Forms.Padding(0);
+            this.dtpFromTab2.GapHeight = 0;
+            this.dtpFromTab2.ImagePadding = new System.Windows.Forms.Padding(0);
             this.dtpFromTab2.InitialField = C1.Win.C1Input.DateTimeField.Month;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).InitialSelection = C1.Win.C1Input.InitialSelectionEnum.Select;
+            this.dtpFromTab2.InitialSelection = C1.Win.C1Input.InitialSelectionEnum.Select;
             this.dtpFromTab2.Location = new System.Drawing.Point(7, 51);
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).LoopPosition = false;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).MaskInfo.AutoTabWhenFilled = true;
+            this.dtpFromTab2.LoopPosition = false;
+            this.dtpFromTab2.MaskInfo.AutoTabWhenFilled = true;
             this.dtpFromTab2.Name = "dtpFromTab2";
             this.dtpFromTab2.Size = new System.Drawing.Size(202, 25);
             this.dtpFromTab2.TabIndex = 32;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).Tag = null;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.dtpFromTab2.Tag = null;
+            this.dtpFromTab2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.c1ThemeController1.SetTheme(this.dtpFromTab2, "(default)");
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).Value = new System.DateTime(((long)(0)));
-            ((C1.Win.C1Input.C1TextBox)(this.dtpFromTab2)).VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
+            this.dtpFromTab2.Value = new System.DateTime(((long)(0)));
+            this.dtpFromTab2.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
             // 
             // dtpToTab2
             // 
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).AcceptsTab = true;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.dtpToTab2.AcceptsTab = true;
+            this.dtpToTab2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.dtpToTab2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.dtpToTab2.Calendar.RightToLeft = System.Windows.Forms.RightToLeft.Inherit;
             this.dtpToTab2.Calendar.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
+            this.dtpToTab2.DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
+            this.dtpToTab2.DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
             | C1.Win.C1Input.FormatInfoInheritFlags.FormatType) 
             | C1.Win.C1Input.FormatInfoInheritFlags.CustomFormat)));
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).EditFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).EditFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
+            this.dtpToTab2.EditFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
+            this.dtpToTab2.EditFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
             | C1.Win.C1Input.FormatInfoInheritFlags.FormatType) 
             | C1.Win.C1Input.FormatInfoInheritFlags.CustomFormat)));
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).Enabled = false;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).ExitOnLastChar = true;
-            ((C1.Win.C1Input.C1DropDownControl)(this.dtpToTab2)).GapHeight = 0;
-            ((C1.Win.C1Input.C1DropDownControl)(this.dtpToTab2)).ImagePadding = new System.Windows.Forms.Padding(0);
+            this.dtpToTab2.Enabled = false;
+            this.dtpToTab2.ExitOnLastChar = true;
+            this.dtpToTab2.GapHeight = 0;
+            this.dtpToTab2.ImagePadding = new System.Windows.Forms.Padding(0);
             this.dtpToTab2.InitialField = C1.Win.C1Input.DateTimeField.Month;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).InitialSelection = C1.Win.C1Input.InitialSelectionEnum.Select;
+            this.dtpToTab2.InitialSelection = C1.Win.C1Input.InitialSelectionEnum.Select;
             this.dtpToTab2.Location = new System.Drawing.Point(9, 107);
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).LoopPosition = false;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).MaskInfo.AutoTabWhenFilled = true;
+            this.dtpToTab2.LoopPosition = false;
+            this.dtpToTab2.MaskInfo.AutoTabWhenFilled = true;
             this.dtpToTab2.Name = "dtpToTab2";
             this.dtpToTab2.Size = new System.Drawing.Size(203, 25);
             this.dtpToTab2.TabIndex = 31;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).Tag = null;
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.dtpToTab2.Tag = null;
+            this.dtpToTab2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.c1ThemeController1.SetTheme(this.dtpToTab2, "(default)");
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).Value = new System.DateTime(((long)(0)));
-            ((C1.Win.C1Input.C1TextBox)(this.dtpToTab2)).VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
+            this.dtpToTab2.Value = new System.DateTime(((long)(0)));
+            this.dtpToTab2.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
             // 
             // cbDateSelectionTab2
             // 
@@ -1050,70 +1044,70 @@ namespace TrendsFinancialReports.Forms
             // 
             // dpFromReqRep
             // 
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).AcceptsTab = true;
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.dpFromReqRep.AcceptsTab = true;
+            this.dpFromReqRep.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.dpFromReqRep.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.dpFromReqRep.Calendar.RightToLeft = System.Windows.Forms.RightToLeft.Inherit;
             this.dpFromReqRep.Calendar.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).CustomFormat = "MMM-dd-yyyy";
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
+            this.dpFromReqRep.CustomFormat = "MMM-dd-yyyy";
+            this.dpFromReqRep.DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
+            this.dpFromReqRep.DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
             | C1.Win.C1Input.FormatInfoInheritFlags.FormatType) 
             | C1.Win.C1Input.FormatInfoInheritFlags.CustomFormat)));
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).Enabled = false;
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).ExitOnLastChar = true;
+            this.dpFromReqRep.Enabled = false;
+            this.dpFromReqRep.ExitOnLastChar = true;
             this.dpFromReqRep.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
-            ((C1.Win.C1Input.C1DropDownControl)(this.dpFromReqRep)).GapHeight = 0;
-            ((C1.Win.C1Input.C1DropDownControl)(this.dpFromReqRep)).ImagePadding = new System.Windows.Forms.Padding(0);
+            this.dpFromReqRep.GapHeight = 0;
+            this.dpFromReqRep.ImagePadding = new System.Windows.Forms.Padding(0);
             this.dpFromReqRep.InitialField = C1.Win.C1Input.DateTimeField.Month;
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).InitialSelection = C1.Win.C1Input.InitialSelectionEnum.Select;
+            this.dpFromReqRep.InitialSelection = C1.Win.C1Input.InitialSelectionEnum.Select;
             this.dpFromReqRep.Location = new System.Drawing.Point(7, 61);
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).LoopPosition = false;
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).MaskInfo.AutoTabWhenFilled = true;
+            this.dpFromReqRep.LoopPosition = false;
+            this.dpFromReqRep.MaskInfo.AutoTabWhenFilled = true;
             this.dpFromReqRep.Name = "dpFromReqRep";
             this.dpFromReqRep.Size = new System.Drawing.Size(202, 25);
             this.dpFromReqRep.TabIndex = 32;
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).Tag = null;
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.dpFromReqRep.Tag = null;
+            this.dpFromReqRep.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.c1ThemeController1.SetTheme(this.dpFromReqRep, "(default)");
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).Value = new System.DateTime(((long)(0)));
-            ((C1.Win.C1Input.C1TextBox)(this.dpFromReqRep)).VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
+            this.dpFromReqRep.Value = new System.DateTime(((long)(0)));
+            this.dpFromReqRep.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
             // 
             // dpToReqRep
             // 
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).AcceptsTab = true;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.dpToReqRep.AcceptsTab = true;
+            this.dpToReqRep.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.dpToReqRep.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.dpToReqRep.Calendar.RightToLeft = System.Windows.Forms.RightToLeft.Inherit;
             this.dpToReqRep.Calendar.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).CustomFormat = "MMM-dd-yyyy";
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).DisplayFormat.CustomFormat = "MMM-dd-yyyy";
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
+            this.dpToReqRep.CustomFormat = "MMM-dd-yyyy";
+            this.dpToReqRep.DisplayFormat.CustomFormat = "MMM-dd-yyyy";
+            this.dpToReqRep.DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
+            this.dpToReqRep.DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
             | C1.Win.C1Input.FormatInfoInheritFlags.FormatType) 
             | C1.Win.C1Input.FormatInfoInheritFlags.CustomFormat)));
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).EditFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).EditFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
+            this.dpToReqRep.EditFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
+            this.dpToReqRep.EditFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)((((C1.Win.C1Input.FormatInfoInheritFlags.AmbientFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) 
             | C1.Win.C1Input.FormatInfoInheritFlags.FormatType) 
             | C1.Win.C1Input.FormatInfoInheritFlags.CustomFormat)));
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).Enabled = false;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).ExitOnLastChar = true;
+            this.dpToReqRep.Enabled = false;
+            this.dpToReqRep.ExitOnLastChar = true;
             this.dpToReqRep.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
-            ((C1.Win.C1Input.C1DropDownControl)(this.dpToReqRep)).GapHeight = 0;
-            ((C1.Win.C1Input.C1DropDownControl)(this.dpToReqRep)).ImagePadding = new System.Windows.Forms.Padding(0);
+            this.dpToReqRep.GapHeight = 0;
+            this.dpToReqRep.ImagePadding = new System.Windows.Forms.Padding(0);
             this.dpToReqRep.InitialField = C1.Win.C1Input.DateTimeField.Month;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).InitialSelection = C1.Win.C1Input.InitialSelectionEnum.Select;
+            this.dpToReqRep.InitialSelection = C1.Win.C1Input.InitialSelectionEnum.Select;
             this.dpToReqRep.Location = new System.Drawing.Point(9, 117);
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).LoopPosition = false;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).MaskInfo.AutoTabWhenFilled = true;
+            this.dpToReqRep.LoopPosition = false;
+            this.dpToReqRep.MaskInfo.AutoTabWhenFilled = true;
             this.dpToReqRep.Name = "dpToReqRep";
             this.dpToReqRep.Size = new System.Drawing.Size(203, 25);
             this.dpToReqRep.TabIndex = 31;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).Tag = null;
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.dpToReqRep.Tag = null;
+            this.dpToReqRep.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.c1ThemeController1.SetTheme(this.dpToReqRep, "(default)");
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).Value = new System.DateTime(((long)(0)));
-            ((C1.Win.C1Input.C1TextBox)(this.dpToReqRep)).VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
+            this.dpToReqRep.Value = new System.DateTime(((long)(0)));
+            this.dpToReqRep.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Windows7;
             #endregion
         }
 

@@ -9,7 +9,6 @@ using C1.Win.C1Themes;
 using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
 using C1.Win.Calendar;
-using SFTPnET;
 using TrendsRollover;
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.FlexReport;
@@ -81,7 +80,7 @@ namespace TrendsFinancialReports.Forms
             pbarTab10.Maximum = 100L;
             pbarTab10.Name = "pbarTab10";
             pbarTab10.Size = new System.Drawing.Size(362, 10);
-            pbarTab10.StartPosition = CYBELIO.Winforms.Controls.PrirodorSimpleProgressBar.LayoutPosition.AlignBottomLeft;
+            pbarTab10.StartPosition = CYBELIO.Winforms.Controls.PrirodorSimpleProgressBar.LayoutPosition.Left;
             pbarTab10.TabIndex = 0;
             c1ThemeController1.SetTheme(pbarTab10, "(default)");
             pbarTab10.Value = 0L;

@@ -5,16 +5,11 @@ using C1.Win.C1FlexGrid;
 using System.Windows.Forms;
 using TrendsFinancialReports.Classes;
 using System.Data;
-using CYBELIO.Trends.Common.BLL;
-using CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
+using static CYBELIO.Trends.Data.BLL.FinancialReportsBLL;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Winforms.UI.SupportClasses;
-using CYBELIO.Trends.Repositories.Interfaces;
 using CYBELIO.Winforms.Controls;
 using C1.Win.C1Input;
-using CYBELIO.Trends.Winforms.UI.Reports;
 using CYBELIO.Trends.Data.BLL;
-using CYBELIO.Trends.Winforms.UI.Forms.Reports;
 
 
 namespace TrendsFinancialReports.Forms

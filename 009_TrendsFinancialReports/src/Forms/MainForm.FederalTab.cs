@@ -11,7 +11,7 @@ using System.Globalization;
 using Serilog;
 using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Winforms.Forms;
-using CYBELIO.BoldCode.JavaFeed;
+using TrendsGlobals = CYBELIO.Trends.Data.TrendsGlobals;
 
 namespace TrendsFinancialReports.Forms
 {

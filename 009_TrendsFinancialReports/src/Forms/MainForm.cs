@@ -1,11 +1,8 @@
 using CYBELIO.Trends.Common;
-using CYBELIO.Trends.Common.Helpers;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.Enums;
 using CYBELIO.Trends.Data.Models.LookupModels;
-using CYBELIO.Trends.Data.Models.ReportingModels;
 using CYBELIO.Trends.Utils;
-using CYBELIO.Utils.SFTP;
 using CYBELIO.Winforms.Controls.VendorSelect;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Themes;

@@ -107,6 +107,9 @@ namespace C1.Win.FlexReport
 
         public ForcePageBreakEnum ForcePageBreak { get; set; }
 
+        /// <summary>The section's height in twips.</summary>
+        public double Height { get; set; }
+
         /// <summary>The section's subsections, in layout order.</summary>
         public List<SubSection> SubSections { get; } = new List<SubSection>();
     }
@@ -118,13 +121,12 @@ namespace C1.Win.FlexReport
 
     public enum ForcePageBreakEnum
     {
-        None
+        None,
+        After
     }
 
-    public class ReportParameter
+    public class ReportParameter : C1.Win.C1Document.Parameter
     {
         public string Name { get; set; }
-
-        public object Value { get; set; }
     }
 }

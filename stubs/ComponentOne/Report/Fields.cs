@@ -32,6 +32,22 @@ namespace C1.Win.FlexReport
 
         /// <summary>The value shown in place of Text, e.g. a string or an expression.</summary>
         public object Value { get; set; }
+
+        /// <summary>Whether the field grows or shrinks to its text.</summary>
+        public AutoSizeBehavior AutoHeight { get; set; }
+    }
+
+    public enum AutoSizeBehavior
+    {
+        None,
+        CanGrow,
+        CanShrink,
+        CanGrowAndShrink
+    }
+
+    /// <summary>A field of formatted text.</summary>
+    public class ParagraphField : FieldBase
+    {
     }
 
     public class ImageField : FieldBase
