@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using CYBELIO.Trends.Common;
+using CYBELIO.Trends.Data;
+using Microsoft.VisualBasic;
+using Serilog;
+using TrendsFinancialReports;
+using TrendsFinancialReports.Forms;
+using Xunit;
+using DateEdit = C1.Win.C1Input.C1DateEdit;
+
+namespace Tests.Modules
+{
+    /// <summary>
+    /// The financial reports module (009): a startup form name it does not know is refused; MainForm opens,
+    /// its Load leaves the failed first query to the start when the server can't be reached, and closing it
+    /// tells the host. Then the SQL pieces and year choices MainForm builds from its options.
+    /// </summary>
+    public class FinancialReportsTests
+    {
+        [Fact]
+        public void UnknownStartupFormIsRefusedAndMainFormOpensAndClosingItRaisesModuleClosing()
+        {
+            // The setting points the connection at a closed port of this machine.
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            // As the start does, what the form leaves unhandled is caught here; a message box is answered.
+            var unhandled = new List<Exception>();
+            ThreadExceptionEventHandler onError = (s, e) => unhandled.Add(e.Exception);
+            Application.ThreadException += onError;
+            var messages = new List<string>();
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages.Add(box.Text);
+                    box.Close();
+                }
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                {
+                    var businessLogic = new BusinessLogic(Log.Logger, dataAccess);
+                    var refused = new FinancialReportsModule(businessLogic);
+                    var error = Assert.Throws<ArgumentException>(() =>
+                        refused.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, "NoSuchForm")));
+                    Assert.Equal("startUpForm", error.ParamName);
+
+                    var module = new FinancialReportsModule(businessLogic);
+                    string closed = null;
+                    module.ModuleClosing += (s, name) => closed = name;
+                    answer.Start();
+                    int hwnd = module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, "MainForm"));
+                    answer.Stop();
+                    var form = (Form)Control.FromHandle((IntPtr)hwnd);
+                    Assert.IsType<MainForm>(form);
+                    Assert.True(form.Visible);
+                    // Load's first query (the system settings) has no catch: its error is left to the start.
+                    Assert.IsType<System.Data.SqlClient.SqlException>(Assert.Single(unhandled));
+                    Assert.Empty(messages);
+                    Assert.Null(closed);
+                    form.Close();
+                    Assert.Equal("FinancialReportsModule", closed);
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+        }
+
+        static T Get<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        static object Call(object form, string name) =>
+            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+
+        /// <summary>MainForm as built, not shown: its Load (the only part that reads the server) does not run.</summary>
+        static MainForm NewMainForm()
+        {
+            var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger());
+            return new MainForm(new BusinessLogic(Log.Logger, dataAccess));
+        }
+
+        [Fact]
+        public void AccountsPayableReportSqlFollowsTheChosenTypeBlanketOrderAndDates()
+        {
+            var saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            try
+            {
+                using (var form = NewMainForm())
+                {
+                    Get<RadioButton>(form, "rbAllPOTypesTab2").Checked = true;
+                    Assert.Equal("", Call(form, "generateAPReportTypesFilter"));
+                    Get<RadioButton>(form, "rbAllPOTypesTab2").Checked = false;
+                    Get<ComboBox>(form, "cboSelectedTypesTab2").SelectedItem = "Payroll";
+                    Assert.Equal(" and gltr_gen_code = 'PR' ", Call(form, "generateAPReportTypesFilter"));
+
+                    Get<CheckBox>(form, "cbBlanketsOnlyTab2").Checked = true;
+                    Assert.Equal(" and purc_info.poty_id_num = 2 ", Call(form, "generateAPReportBlanket"));
+                    Get<CheckBox>(form, "cbBlanketsOnlyTab2").Checked = false;
+                    Get<CheckBox>(form, "cbNonBlanketsOnlyTab2").Checked = true;
+                    Assert.Equal(" and purc_info.poty_id_num <> 2 ", Call(form, "generateAPReportBlanket"));
+
+                    Assert.Equal("", Call(form, "generateAPReportOrderBy"));
+                    Get<CheckBox>(form, "cbOrderByTab2").Checked = true;
+                    Get<ComboBox>(form, "cboOrderByTab2").SelectedItem = "Vendor Name";
+                    Assert.Equal("  vend_name , ", Call(form, "generateAPReportOrderBy"));
+
+                    Assert.Equal("", Call(form, "generateAPReportDateFilter"));
+                    Get<CheckBox>(form, "cbDateSelectionTab2").Checked = true;
+                    Get<DateEdit>(form, "dtpFromTab2").Value = new DateTime(2024, 7, 1, 0, 0, 0);
+                    Get<DateEdit>(form, "dtpToTab2").Value = new DateTime(2025, 6, 30, 23, 59, 0);
+                    Assert.Equal(" and gltr_timedate between '07-01-2024 00:00' and '06-30-2025 23:59'", Call(form, "generateAPReportDateFilter"));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+
+        [Fact]
+        public void MonthlySummaryDatesAndComparedYearsComeFromTheChosenOptions()
+        {
+            var saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            try
+            {
+                using (var form = NewMainForm())
+                {
+                    Get<DateEdit>(form, "dtpFromTab9").Value = new DateTime(2024, 7, 1, 8, 30, 0);
+                    Get<DateEdit>(form, "dtpToTab9").Value = new DateTime(2024, 9, 30, 17, 0, 0);
+                    Assert.Equal("  between '07-01-2024 08:30' and '09-30-2024 17:00'", Call(form, "generateMonthlySummaryDateFilter"));
+                    Assert.Equal("  and gltr_timedate <='09-30-2024 17:00'", Call(form, "generateMonthlySummaryDateLimiter"));
+                    Assert.Equal(" Date Range Jul-01-2024 through Sep-30-2024", Call(form, "generateMonthlySummaryDateFriendlyString"));
+
+                    // Expenditure comparison: only the ticked fiscal years are compared.
+                    var years = Get<C1FlexGrid>(form, "flxFiscalYearsTab11");
+                    years.Rows.Count = 3;
+                    years[0, 1] = true; years[0, 2] = "2023";
+                    years[1, 1] = false; years[1, 2] = "2024";
+                    years[2, 1] = true; years[2, 2] = "2025";
+                    Assert.Equal(new List<int> { 2023, 2025 }, (List<int>)Call(form, "SelectedYears"));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+    }
+}
