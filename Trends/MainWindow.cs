@@ -68,6 +68,8 @@ namespace Trends
                 StartupForm = "MainForm", Create = bl => new TrendsPayrollQuickEntry.TrendsPayrollQuickEntryModule(bl) },
             new ModuleEntry { TopMenu = TopMenus.Applications, MidMenu = MidMenus.Payroll, BtmMenu = BtmMenus.NewPayrollPurchaseOrders, Caption = "Payroll Purchase Orders",
                 StartupForm = "MainForm", Create = bl => new TrendsPurchaseOrdersPR.TrendsPurchaseOrdersPRModule(bl) },
+            new ModuleEntry { TopMenu = TopMenus.Reports, MidMenu = MidMenus.FinancialReports, Caption = "Financial Reports",
+                StartupForm = "MainForm", Create = bl => new TrendsFinancialReports.FinancialReportsModule(bl) },
         };
 
         readonly IBusinessLogic businessLogic;
