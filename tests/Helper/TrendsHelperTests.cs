@@ -160,6 +160,15 @@ namespace Tests.Helper
                 var create = typeof(frmMain).GetMethod("CreateAchButton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 Record.Exception(() => create.Invoke(form, new object[] { form, EventArgs.Empty }));
             }
+            // The form ends its job with Application.Exit(), which leaves a quit for the next message
+            // loop of this process: a short-lived dialog takes it here, not a later test's message box.
+            using (var drain = new Form { ShowInTaskbar = false })
+            using (var closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (sender, e) => drain.Close();
+                closer.Start();
+                drain.ShowDialog();
+            }
             return File.ReadAllLines(Path.Combine(folder + @"\", "PRD.012"));
         }
 
