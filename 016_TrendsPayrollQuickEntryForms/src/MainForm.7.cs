@@ -482,7 +482,7 @@ namespace TrendsPayrollQuickEntry.Forms
         {
             // For negative input the remainder is negative, so it always takes the first branch.
             // Example: -2.3 gives Floor(-2.3) + 0.5 = -2.5.
-            var sd = num % 1;
+            var sd = (double)((decimal)num % 1);
             if (sd <= 0.6 && sd != 0) { return (Math.Floor(num) + 0.5); }
             else if (sd <= .99)
             {
