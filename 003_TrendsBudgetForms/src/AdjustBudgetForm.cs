@@ -113,7 +113,7 @@ namespace TrendsBudget.forms
                     string queryFileSubZero = "and unformattedBalance < '0'";
                     // The amount columns are formatted with "{0:N}", which produces "0.00" with no
                     // dollar sign.
-                    string queryFileZeros = "(Budgeted <> '$0.00' or Requisitioned <> '$0.00' or Expended <> '$0.00' or Encumbered <> '$0.00')";
+                    string queryFileZeros = "(Budgeted <> '0.00' or Requisitioned <> '0.00' or Expended <> '0.00' or Encumbered <> '0.00')";
 
 
                     string filter = "";
@@ -585,9 +585,18 @@ namespace TrendsBudget.forms
                                     
                                     // Each row saves the "from" amount, then the "to" amount, then
                                     // its own audit entry. An exception in one row is written to
-                                    // the console and the loop moves on to the next row.
+                                    // the console and stops the loop, and the user is told. If the
+                                    // "to" save fails, this row's "from" amount is written back.
                                     budgets.EditBudgetAmount(FromID, FromBudgetAmount);
-                                    budgets.EditBudgetAmount(ToID, newToAmount);
+                                    try
+                                    {
+                                        budgets.EditBudgetAmount(ToID, newToAmount);
+                                    }
+                                    catch
+                                    {
+                                        budgets.EditBudgetAmount(FromID, FromBudgetAmount + transferAmount);
+                                        throw;
+                                    }
                                     
                                     double dateMoved = DateTime.Now.ToOADate();
                                     budgets.AddBudgetAuditEntry(new BudgetAuditModel { budg_audit_fisyr = TransferYear, Moved_Date = dateMoved, Moved_In = 5, Frm_Actr_Autoinc_Key = FromID, To_Actr_Autoinc_Key = ToID, Pass_Autoinc_key = TrendsGlobals.GlobalVars.UserID, Amount_Moved = transferAmount });
@@ -595,6 +604,7 @@ namespace TrendsBudget.forms
                                 catch (Exception er)
                                 {
                                     Console.WriteLine(er.Message);
+                                    throw;
                                 }
                             }
                         }
