@@ -50,6 +50,7 @@ namespace TrendsBudget.forms
 
             FillYearCombo();
             FillScreen();
+            LoadEmployeesCombo((DataTable)gridAudit.DataSource);
 
             // The rectangle keeps the current position but uses a fixed 1012 x 659 design size as
             // the baseline for later resizing.
