@@ -424,9 +424,9 @@ namespace TrendsBudget.forms
             // unhide columns so they export properly
             foreach (Column column in gridBudget.Cols)
             {
-                // Shows columns 1–15. Columns 16 and 17 keep the visibility they already had, and
+                // Shows columns 1–17. Columns 18 and up keep the visibility they already had, and
                 // MakeBudgetedDimsColumnsVisible then re-hides unbudgeted dimensions.
-                if (column.Index < 16 && column.Index != 0)
+                if (column.Index < 18 && column.Index != 0)
                 {
                     gridBudget.Cols[column.Index].Visible = true;
                 }
