@@ -73,7 +73,7 @@ namespace TrendsBudget
 		private int Show(IWin32Window owner = null, string startupForm = "MainForm")
 		{
 			// An explicit null from LoadModule bypasses the default value, so it is replaced here;
-			// ShowDialog has no such check and a null name fails in GetStartupForm.
+			// ShowDialog replaces it the same way.
 			if (startupForm == null)
 				startupForm = "MainForm";
 
@@ -117,6 +117,9 @@ namespace TrendsBudget
 		/// <remarks>The ShowDialog loads a form as a dialog form and thus ties up Trends.net resources until the dialog form has been closed.</remarks>
 		private System.Windows.Forms.DialogResult ShowDialog(IWin32Window owner = null, string startupForm = "MainForm")
 		{
+			if (startupForm == null)
+				startupForm = "MainForm";
+
 			logger.Here().Information("ShowDialog method called.");
 
 			try
