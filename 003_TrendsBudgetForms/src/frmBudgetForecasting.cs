@@ -330,19 +330,18 @@ namespace TrendsBudget.Forms
 
             public decimal Forecast(int year)
             {
+                if (_historicalData.Count == 0) return 0;
                 decimal trendComponent = CalculateTrendWithLinearRegression(year);
                 var seasonalCycleData = CalculateDynamicSeasonality(year);
 
                 // Determine the appropriate seasonal component index for the forecast year
                 int seasonalIndex = (int)((year - _historicalData.Min(h => h.Year)) % _cycleLength);
-                decimal seasonalComponent = seasonalCycleData.TryGetValue(seasonalIndex, out decimal scale) ? scale : 0;
+                decimal seasonalComponent = seasonalCycleData.TryGetValue(seasonalIndex, out decimal scale) ? scale - _historicalData.Average(h => (decimal)h.Expense) : 0;
 
                 decimal forecast = trendComponent + seasonalComponent;
 
-                // The whole forecast, trend plus seasonal, is multiplied by the percentage, so a
-                // value of 75 reduces the result to 75% of the computed level rather than limiting
-                // growth.
-                return AdjustForExternalFactors(AddRandomEffects(forecast), year) * _extremityScale;
+                // The percentage scales the trend's growth in the trend calculation.
+                return AdjustForExternalFactors(AddRandomEffects(forecast), year);
             }
 
             private decimal CalculateTrendWithLinearRegression(int forecastYear)
@@ -366,7 +365,7 @@ namespace TrendsBudget.Forms
 
                 decimal denominator = (n * sumXX - sumX * sumX);
                 // A single year, or all years the same, leaves no slope, so the plain average is
-                // used. With no positive rows n is 0 and this divides by zero.
+                // used. With no positive rows Forecast has already returned 0.
                 if (denominator == 0) return sumY / n;  // Avoid division by zero, return average expense
 
                 decimal slope = (n * sumXY - sumX * sumY) / denominator;
@@ -376,7 +375,7 @@ namespace TrendsBudget.Forms
                 decimal minGrowthRate = 0.2m;
 
                 // Adjust forecast value based on minGrowthRate, using linear progression
-                return intercept + (slope * minGrowthRate * (decimal)(forecastYear - sortedData[0].Year));
+                return intercept + (slope * minGrowthRate * _extremityScale * (decimal)(forecastYear - sortedData[0].Year));
             }
 
             // Calculate seasonality using median of the last n years (for this example, 5 years)
@@ -393,9 +392,8 @@ namespace TrendsBudget.Forms
                     int cyclePosition = kvp.Key;
                     List<decimal> years = kvp.Value;
 
-                    decimal medianAll = Median(years);
-                    // The last-five median is taken after Median has sorted the list in place, so
-                    // "last 5" means the five largest values, not the five most recent years.
+                    decimal medianAll = Median(years.ToList());
+                    // Median sorts a copy, so "last 5" means the five most recent years.
                     decimal medianLast5 = Median(years.Skip(Math.Max(0, years.Count - 5)).ToList());
 
                     // Average the two medians
@@ -413,7 +411,7 @@ namespace TrendsBudget.Forms
             {
                 Dictionary<int, List<decimal>> seasonalData = new Dictionary<int, List<decimal>>();
 
-                foreach (var item in _historicalData)
+                foreach (var item in _historicalData.OrderBy(h => h.Year))
                 {
                     int cyclePosition = (int)((item.Year - _historicalData.Min(h => h.Year)) % _cycleLength);
                     if (!seasonalData.ContainsKey(cyclePosition))
@@ -510,9 +508,8 @@ namespace TrendsBudget.Forms
                 decimal sumY = (decimal)_historicalData.Sum(b => b.Expense);
                 decimal slope = CalculateSlope();
 
-                // The intercept uses the total of Y rather than the mean, and the minimum time
-                // value.
-                return sumY - slope * _historicalData.Min(b => (decimal)b.Year + (decimal)b.Month / 12);
+                // The intercept is the mean of Y at the mean time offset from the earliest year.
+                return sumY / _historicalData.Count - slope * (_historicalData.Average(b => (decimal)b.Year + (decimal)b.Month / 12) - _historicalData.Min(b => (decimal)b.Year));
             }
         }
 
@@ -837,20 +834,19 @@ namespace TrendsBudget.Forms
             try
             {
                 List<ExpendData> expendData = new List<ExpendData>();
-                // This query has fixed year bounds and a fixed 2023 last-year check below, unlike
-                // the main query that takes its year from the combo.
+                // This query takes its year bounds from the combo, like the main query.
                 string _query = @"select right(b.BUDG_id_num, len(b.BUDG_id_num )- 1) Account, sum(gltr_net_amount) as Expense, DATEPART(month, gltr_date) as [Month], GLTR_fisyr [Year], 'Real' as [status]
 								from genl_trans g 
 								left outer join acct_trans a on a.actr_autoinc_key = g.GLTR_acct_key 
 								left outer join budg_info b on a.BUDG_autoinc_key = b.BUDG_autoinc_key  
 								where
-								gltr_fisyr < 2024 and GLTR_acct_key <> 0 and gltr_encnum > 0 and ACTR_acct_name <> ''
+								gltr_fisyr < @FiscalYear and GLTR_acct_key <> 0 and gltr_encnum > 0 and ACTR_acct_name <> ''
 								group by b.budg_id_num,  DATEPART(month, gltr_date), GLTR_fisyr
 								order by GLTR_fisyr, [Month], b.budg_id_num";
 
                 using (SqlConnection cnn = new SqlConnection(DataAccess.ConnectionString))
                 {
-                    expendData = cnn.Query<ExpendData>(_query).ToList();
+                    expendData = cnn.Query<ExpendData>(_query, new { FiscalYear = cboFY.Text }).ToList();
                 }
 
 
@@ -891,7 +887,7 @@ namespace TrendsBudget.Forms
                     es.previousValue = (decimal)priorExpCode;
 
 
-                    if (YearsCode.Max() == 2023)
+                    if (YearsCode.Max() == int.Parse(cboFY.Text) - 1)
                     {// If the records year is last year and there was a transaction for this last year, forecast
                         // From 0 to 5 inclusive gives six years of twelve months each; one
                         // smoother is carried across all 72 months.
@@ -899,10 +895,10 @@ namespace TrendsBudget.Forms
                         {
                             for (int f = 1; f <= 12; f++)
                             {
-                                decimal forecast = bfm.Forecast(2024 + yearOffset, f);
+                                decimal forecast = bfm.Forecast(int.Parse(cboFY.Text) + yearOffset, f);
                                 decimal smoothedForecast = es.Forecast(forecast);
 
-                                expendData.Add(new ExpendData() { Account = distinctAccount, Expense = (float)smoothedForecast, Year = 2024 + yearOffset, Month = f, Status = "Projected" });
+                                expendData.Add(new ExpendData() { Account = distinctAccount, Expense = (float)smoothedForecast, Year = int.Parse(cboFY.Text) + yearOffset, Month = f, Status = "Projected" });
                             }
                         }
                     }
@@ -1021,7 +1017,7 @@ namespace TrendsBudget.Forms
                     // Determine the newest real year with non-zero expenses for the group
                     int newestRealYear = (int)entries
                         .Where(x => x.Status == "Real" && x.Expense > 0)
-                        .Max(x => x.Year);
+                        .Select(x => x.Year).DefaultIfEmpty().Max();
 
                     // Fetch the expenditure name for the newest real year
                     var expenditureName = data.Where(ed => ed.Account == group.Key && ed.Status == "Real" && ed.Year == newestRealYear && ed.Expense > 0);
@@ -1046,7 +1042,7 @@ namespace TrendsBudget.Forms
                         
                         // Name comes from a positive real row in the newest real year; the padding
                         // rows added for missing years carry no Name, so they never supply it.
-                        row[0] = expenditureName.Min().Name;
+                        row[0] = expenditureName.Min()?.Name ?? "";
 
                         // put each column in correct location for accounting built in columns - READ: this is populating the static budget columns NOT year columns
                         for (int Q = 0; Q < parsedAccount.Length; Q++)

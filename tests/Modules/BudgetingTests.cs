@@ -100,5 +100,21 @@ namespace Tests.Modules
             Assert.Equal(1060m, smoothing.Forecast(1200));
             Assert.Equal(200m, smoothing.GetError());
         }
+
+        [Fact]
+        public void SeasonalAndMonthlyForecastsKeepAFlatHistoryFlat()
+        {
+            // Seasonal, growth control 75: the trend level of 100 is kept (within the 1% noise),
+            // not doubled by the seasonal level nor cut to 75%.
+            var yearly = new List<frmBudgetForecasting.ExpendData> { Real(2020, 100), Real(2021, 100), Real(2022, 100) };
+            Assert.InRange(new frmBudgetForecasting.BudgetForecastYearSeasonal(yearly, 1, 75).Forecast(2023), 98m, 102m);
+            // A credit-only account has no positive rows and forecasts 0.
+            Assert.Equal(0m, new frmBudgetForecasting.BudgetForecastYearSeasonal(new List<frmBudgetForecasting.ExpendData> { Real(2022, -50) }, 1, 75).Forecast(2023));
+
+            // Monthly: twelve months of 50 forecast 50, not the year's total.
+            var monthly = Enumerable.Range(1, 12)
+                .Select(m => new frmBudgetForecasting.ExpendData { Year = 2022, Month = m, Expense = 50, Status = "Real" }).ToList();
+            Assert.Equal(50m, new frmBudgetForecasting.BudgetForecastMonth(monthly).Forecast(2023, 1));
+        }
     }
 }
