@@ -4,10 +4,11 @@ using System.Data.SqlClient;
 namespace CYBELIO.Legacy.Trends.Data.Models
 {
 	/// <summary>
-	/// No PrimaryKey attribute, so PetaPoco uses its default key column name for Update, Delete and
+	/// The PrimaryKey attribute names the key column PetaPoco uses for Update, Delete and
 	/// IsNew on this table.
 	/// </summary>
 	[TableName("dbo.DiskOut_Config")]
+	[PrimaryKey("DCFG_auotinc_key")]
 
 	[ExplicitColumns]
 	public class DiskOut_Config : LegacyTrendsDB.Record<DiskOut_Config>  
