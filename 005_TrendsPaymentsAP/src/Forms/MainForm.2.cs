@@ -415,12 +415,22 @@ namespace TrendsPaymentsAP.Forms
                         _ = Convert.ToInt32(GridPayment[r, 12]);
 
                         int vend = Convert.ToInt32(GridPayment[r, 14]);
+                        int encRow = GridEncumbrance.Row;
 
                         FrmVendor frmVendor = new FrmVendor(BusinessLogic, vend);
                         // The vendor form is modeless. The invoice update happens later, in
-                        // OnFrmVendor_VendorSelectChangeVendor, using whatever payment row is
-                        // current at that time.
-                        frmVendor.DocumentSelected += OnFrmVendor_VendorSelectChangeVendor;
+                        // OnFrmVendor_VendorSelectChangeVendor, after the rows that were current
+                        // at the double-click are selected again.
+                        frmVendor.DocumentSelected += (s, args) =>
+                        {
+                            if (args.Id >= 1)
+                            {
+                                GridEncumbrance.Row = encRow;
+                                GridPayment.Row = r;
+                            }
+
+                            OnFrmVendor_VendorSelectChangeVendor(s, args);
+                        };
                         frmVendor.Show();
                     }
                     catch (Exception ex)
