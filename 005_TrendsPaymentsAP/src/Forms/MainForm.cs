@@ -795,7 +795,7 @@ namespace TrendsPaymentsAP.Forms
                 cboFisyr.Focus();
 
                 // opens preview window
-                FrmSelectPrint frm = new FrmSelectPrint(this.BusinessLogic, FrmSelectPrint.ReportingType.WarrantSummary, this.FiscalYear, this.Fund);
+                FrmSelectPrint frm = new FrmSelectPrint(this.BusinessLogic, FrmSelectPrint.ReportingType.WarrantDetail, this.FiscalYear, this.Fund);
                 frm.Show();
             }
             catch (Exception pe)
