@@ -160,7 +160,10 @@ namespace TrendsEmployeeInformation
                     // like ACTR_year.ToString().
                     if ((settings.SYSI_fisyr ?? "") == (((YearListModel)cboFY.Items[i]).ACTR_year.ToString() ?? ""))
                     {
-                        cboFY.SelectedIndex = i;
+                        if (cboFY.SelectedIndex == i)
+                            LoadFullTimeGrid();
+                        else
+                            cboFY.SelectedIndex = i;
                         break;
                     }
                 }
@@ -248,6 +251,8 @@ namespace TrendsEmployeeInformation
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                logger.Error(ex, "EEO export failed");
+                Interaction.MsgBox("The EEO export could not be created: " + ex.Message, MsgBoxStyle.Critical, "EEO Export");
             }
             finally
             {
