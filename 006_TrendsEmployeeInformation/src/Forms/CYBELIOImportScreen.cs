@@ -201,7 +201,7 @@ public partial class CYBELIOImportScreen : Form
                 Com1Open.CheckFileExists = true;
                 Com1Open.CheckPathExists = true;
                 Com1Open.ShowReadOnly = false;
-                Com1Open.ShowDialog();
+                if (Com1Open.ShowDialog() != DialogResult.OK) return;
 
                 filePath = Com1Open.FileName;
             }
@@ -700,19 +700,21 @@ public partial class CYBELIOImportScreen : Form
                     {
                         //Default Values
                         info.EMPL_SSN = values[1].Replace("-","");
-                        // The name must be "First M Last". The first name is everything before the
+                        // The name is "First M Last" or "First Last". The first name is everything before the
                         // first space. A name with no space makes IndexOf return -1, Substring
                         // throws, and the row is listed as an error.
                         info.EMPL_fname = values[0].Substring(0, values[0].IndexOf(' '));
-                        // The middle initial is the single character after the first space. In
-                        // "JOHN A SMITH" it is "A".
-                        info.EMPL_mi = values[0].Substring(values[0].IndexOf(' ') + 1, 1);
+                        // The middle initial is the single character after the first space, taken
+                        // only when the name has more than two parts. In "JOHN A SMITH" it is "A".
+                        info.EMPL_mi = values[0].Split(' ').Length > 2
+                            ? values[0].Substring(values[0].IndexOf(' ') + 1, 1)
+                            : "";
                         // Every occurrence of the first name is removed, then two characters (the
                         // space and the initial) are skipped. For example, "JOHN A SMITH" becomes
-                        // " A SMITH", then " SMITH", then "SMITH". EMPL_mi is never null at this
-                        // point, so two characters are always skipped.
+                        // " A SMITH", then " SMITH", then "SMITH". The two characters are skipped
+                        // only when an initial was found.
                         info.EMPL_lname = values[0].Replace(info.EMPL_fname, "")
-                            .Substring(info.EMPL_mi != null ? 2 : 0, values[0].Replace(info.EMPL_fname, "").Length - (info.EMPL_mi != null ? 2 : 0)).Trim();
+                            .Substring(!string.IsNullOrEmpty(info.EMPL_mi) ? 2 : 0, values[0].Replace(info.EMPL_fname, "").Length - (!string.IsNullOrEmpty(info.EMPL_mi) ? 2 : 0)).Trim();
                         //Payroll history values
                         totalPayrollHistory.SSN = info.EMPL_SSN;
                         // Each amount must parse as a decimal under the current culture. One bad
@@ -851,7 +853,7 @@ public partial class CYBELIOImportScreen : Form
         {
             using (var bll = new EmployeeInformationBLL(Logger, DataAccess))
             {
-                bll.EditEmployeePesonalInfo(model, CareerTech, 2025);
+                bll.EditEmployeePesonalInfo(model, CareerTech, int.Parse(Year.PYFY_Fisyr.ToString()));
             }
         }
         catch (Exception ex)
