@@ -621,7 +621,7 @@ namespace TrendsEmployeeInformation.Forms
                                                   empl_ssn", report10.FiscalYear);
                 // Caption count and order must match the 30 SELECT columns, or captions shift onto
                 // the wrong data.
-                report10.GridHeader = "|SSN|EmpNum|FirstName|M|LastName|Address|Address2|City|ST|Zip|FProvince|Country|Gender|BirthDate|HomePhone|OfficePhone|OfficeExt|OtherPhone|PStatus|PStatusSub|PStatusDate|EmpStatus|EmpStatusSub|EmpStatusDate|Hire Date|PlanDate|CurContr|Annual Salary|Yrs of Svc";
+                report10.GridHeader = "|SSN|EmpNum|FirstName|M|LastName|Address|Address2|City|ST|Zip|FProvince|Country|Gender|BirthDate|HomePhone|OfficePhone|OfficeExt|OtherPhone|PStatus|PStatusSub|PStatusDate|EmpStatus|EmpStatusSub|EmpStatusDate|Hire Date|PlanDate|CurContr|Annual Salary|Vested|Yrs of Svc";
                 reports.Add(report10);
 
                 CustomGridReports report11 = new CustomGridReports();
@@ -1432,7 +1432,10 @@ namespace TrendsEmployeeInformation.Forms
             flxCustom.AutoSizeCol(9, 20);
             flxCustom.AutoSizeCol(10, 20);
             flxCustom.AutoSizeCol(11, 20);
-            flxCustom.AutoSizeCol(12, 20);
+            if (flxCustom.Cols.Count > 12)
+            {
+                flxCustom.AutoSizeCol(12, 20);
+            }
         }
 
         private void FormatGridTimesPaid(string GridHeaders)
@@ -1610,6 +1613,10 @@ namespace TrendsEmployeeInformation.Forms
 
         private void ResizeCustom()
         {
+            if (chkCustom.Checked)
+            {
+                return;
+            }
             LoadGridWithPresetReport();
         }
 
