@@ -37,6 +37,7 @@ namespace TrendsEmployeeInformation.Forms
             InitializeComponent();
             TopMost = false;
             GlobalVars.ThemeChanged += setTheme;
+            Disposed += (s, e) => GlobalVars.ThemeChanged -= setTheme;
             setTheme();
         }
         private Serilog.ILogger Logger { get; }
