@@ -344,7 +344,10 @@ namespace TrendsEmployeeInformation.Forms
                             {
                                 // Answering No returns before anything is saved.
                                 if (MessageBox.Show("Terminating an employee at this time between May and July 15th will remove them from your personnel report, are you sure you would like to save this?", "Employee Termination", MessageBoxButtons.YesNo) == DialogResult.No)
+                                {
+                                    btnEditPersonal.Enabled = true;
                                     return;
+                                }
 
                             }
                         }
@@ -413,9 +416,11 @@ namespace TrendsEmployeeInformation.Forms
 
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Logger.Here().Error(ex.Message);
+                MessageBox.Show($"An issue occurred saving employee personal information, please try again. Error Message: {ex.Message}");
+                btnEditPersonal.Enabled = true;
             }
         }
 
@@ -479,6 +484,8 @@ namespace TrendsEmployeeInformation.Forms
 
                             }
                         }
+                        else
+                            btnEditBanking.Enabled = true;
                     }
                     else
                         btnEditBanking.Enabled = true;
