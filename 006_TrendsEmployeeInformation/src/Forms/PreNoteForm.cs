@@ -258,7 +258,7 @@ namespace TrendsEmployeeInformation.Forms {
             // the ones read from BANK_INFO.
             if (new decimal[] { 803, 830 }.Contains(this.SchoolNum) || isCYBELIO) {
                 legacy_G_CurSysBankRteNo = G_CurSysBankRteNoValue;
-                legacy_G_CurSysBankAcctNo = Convert.ToDecimal(G_CurSysBankAcctNoValue);
+                legacy_G_CurSysBankAcctNo = string.IsNullOrEmpty(G_CurSysBankAcctNoValue) ? 0 : Convert.ToDecimal(G_CurSysBankAcctNoValue);
             }
 
             this.Logger.Here().Information("Adding bank details.");
@@ -361,8 +361,8 @@ namespace TrendsEmployeeInformation.Forms {
                 // Entries.Count + 1. It is built after the loop so that count is final.
                 offsetEntryDetail = new EntryDetail {
                     TransactionCode = (TransactionCode)CheckingDebitPrenoteCode,
-                    ReceivingDfiIdentification = preNotePrinOffset.BANK_rteno.ToString().Substring(0, 8),
-                    CheckDigit = Convert.ToChar(preNotePrinOffset.BANK_rteno.ToString().Substring(8, 1)),
+                    ReceivingDfiIdentification = preNotePrinOffset.BANK_rteno.ToString().PadLeft(9, '0').Substring(0, 8),
+                    CheckDigit = Convert.ToChar(preNotePrinOffset.BANK_rteno.ToString().PadLeft(9, '0').Substring(8, 1)),
                     DfiAccountNumber = preNotePrinOffset.BNAC_acctno,
                     IndividualIdentificationNumber = preNotePrinOffset.SYSI_EIN.ToString().TrimAndPadLeft(10, '0'),
                     IndividualName = Regex.Replace(preNotePrinOffset.SYSI_name, @"[^a-zA-Z0-9]", " "),
@@ -376,6 +376,12 @@ namespace TrendsEmployeeInformation.Forms {
 
                 offsetEntryDetail.Amount = 0;
                 achBatch.Entries.Add(offsetEntryDetail);
+            }
+
+            if (achBatch == null) {
+                this.Enabled = true;
+                _ = MessageBox.Show("There are no pre-notes to process for the selected employee(s).", "Trends", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
 
             achFile.Batches.Add(achBatch);
