@@ -553,12 +553,12 @@ namespace TrendsEmployeeInformation.Forms
         }
 
         /// <summary>
-        /// async void: LoadEmployeeTab continues into grid loading without waiting, so the grid may
-        /// load before the sync finishes.
+        /// Runs the sync on a worker thread and waits for it, so LoadEmployeeTab loads the grid only
+        /// after the sync finishes and exceptions reach the caller.
         /// </summary>
-        private async void EmployeeSync()
+        private void EmployeeSync()
         {
-            await Task.Run(() =>
+            Task.Run(() =>
             {
                 using (var bllu = new TeacherRetirementBLL(Logger, DataAccess))
                 {
@@ -566,7 +566,7 @@ namespace TrendsEmployeeInformation.Forms
                     // selected in cboFY.
                     bllu.SyncEmployeeJobs(HighestYear, BeginningFiscalYear, EndingFiscalYear);
                 }
-            });
+            }).GetAwaiter().GetResult();
         }
         private void SetSchoolInfoTabAndDisableAll()
         {
