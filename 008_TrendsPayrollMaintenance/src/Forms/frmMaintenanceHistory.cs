@@ -221,6 +221,11 @@ namespace TrendsPayrollMaintenance.Forms
         private void btnDelete_Click(object sender, EventArgs e)
         {
             int top = flxHistory.Selection.TopRow;
+            if (top < flxHistory.Rows.Fixed)
+            {
+                MessageBox.Show("No Line has been selected, please try again.");
+                return;
+            }
             try
             {
                 // Only the top row of the selection is deleted.
@@ -356,7 +361,8 @@ namespace TrendsPayrollMaintenance.Forms
             int top = flxHistory.Selection.TopRow;
             // The employee and description filters exclude each other, so checking one clears the
             // other.
-            chkFilterDescription.Checked = false;
+            if (chkFilter.Checked)
+                chkFilterDescription.Checked = false;
             try
             {
                 if (chkFilter.Checked)
@@ -400,7 +406,8 @@ namespace TrendsPayrollMaintenance.Forms
             int top = flxHistory.Selection.TopRow;
             // The description filter excludes the employee filter, so checking it clears the
             // employee box.
-            chkFilter.Checked = false;
+            if (chkFilterDescription.Checked)
+                chkFilter.Checked = false;
             try
             {
                 if (chkFilterDescription.Checked)
