@@ -153,7 +153,7 @@ namespace TrendsFinancialReports.Classes
                     // The credit loop can leave exact offsets at zero, e.g. 40 and -40. Those rows
                     // are removed, and idx steps back so the row that shifts into this slot is
                     // still checked.
-                    if(decimal.Parse(table.Rows[idx]["amountpaid"].ToString()) == Decimal.Zero)
+                    if(table.Rows[idx]["amountpaid"] != System.DBNull.Value && decimal.Parse(table.Rows[idx]["amountpaid"].ToString()) == Decimal.Zero)
                     {
                         table.Rows.RemoveAt(idx);
                         idx--;
