@@ -97,13 +97,13 @@ namespace TrendsFinancialReports.Classes
                 {
                     flxFuncSummary = l_PrintForm.flxFunctionSummary;
                 }
-                // This check always overrides the one above, so the percentages layout set above
-                // is replaced either by the portrait layout or by the plain layout.
+                // Portrait mode overrides the layout chosen above; otherwise the percentages layout
+                // chosen above is kept.
                 if(l_ReportFilters.PortraitMode == true)
                 {
                     flxFuncSummary = l_PrintForm.flxFunctionSummaryPortrait;
                 }
-                else
+                else if(l_ReportFilters.ShowPercentages != true)
                 {
                     flxFuncSummary = l_PrintForm.flxFunctionSummary;
                 }
