@@ -135,6 +135,7 @@ namespace TrendsFinancialReports
             // the form's Disposed event and the host both dispose the module.
             if (!_disposedValue)
             {
+                _disposedValue = true;
                 if (disposing)
                 {
                     ModuleClosing?.Invoke(this, moduleName);

@@ -79,6 +79,35 @@ namespace Tests.Modules
             }
         }
 
+        [Fact]
+        public void DisposingTheModuleWhileItsFormIsOpenRaisesModuleClosingOnce()
+        {
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            ThreadExceptionEventHandler onError = (s, e) => { };
+            Application.ThreadException += onError;
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                {
+                    var module = new FinancialReportsModule(new BusinessLogic(Log.Logger, dataAccess));
+                    int closings = 0;
+                    module.ModuleClosing += (s, name) => closings++;
+                    int hwnd = module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.Form, "MainForm"));
+                    Assert.NotNull(Control.FromHandle((IntPtr)hwnd));
+
+                    module.Dispose();
+
+                    Assert.Equal(1, closings);
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+        }
+
         static T Get<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
