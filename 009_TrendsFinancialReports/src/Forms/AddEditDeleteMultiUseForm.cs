@@ -150,7 +150,7 @@ namespace TrendsFinancialReports.Forms
             {
                 using (var GeneralLookupsBLL = new GeneralLookupsBLL(Logger, DataAccess))
                 {
-                    cboFundAddVend.DataSource = GeneralLookupsBLL.GetFundList(DimensionType.General, 2025);
+                    cboFundAddVend.DataSource = GeneralLookupsBLL.GetFundList(DimensionType.General, int.Parse(SelectedYear));
                     cboFundAddVend.DisplayMember = "ACID_id_number";
                     cboFundAddVend.ValueMember = "ACID_id_number";
                  
