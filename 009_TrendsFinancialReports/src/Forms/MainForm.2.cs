@@ -140,9 +140,10 @@ namespace TrendsFinancialReports.Forms
 			}
 			else
 			{
-				// For other years the fiscal year number itself is used as the target calendar
-				// year, so the shift is the target year minus the year currently in dtpToTab2.
-				changeYear = (currentYear - Year) * -1;
+				// For other years today's month is also mapped to its calendar year within the
+				// chosen fiscal year, so the shift is that year minus the year currently in dtpToTab2.
+				int calendarYear = GeneralLookupsBLL.GetFiscalYearCalendarYearGivenMonthAndFY(System.DateTime.Now.Month, Year);
+				changeYear = (currentYear - calendarYear) * -1;
 			}
 
 			dtpFromTab2.Value = DateTime.Parse(dtpFromTab2.Value.ToString()).AddYears(changeYear);
