@@ -108,6 +108,18 @@ namespace Tests.Modules
             }
         }
 
+        [Fact]
+        public void RunByPrimaryClearsPrintByProgram()
+        {
+            using (var form = NewMainForm())
+            {
+                Get<RadioButton>(form, "cbByProgramTab2").Checked = true;
+                Get<CheckBox>(form, "chkRunByPrimaryAP").Checked = true;
+
+                Assert.False(Get<RadioButton>(form, "cbByProgramTab2").Checked);
+            }
+        }
+
         static T Get<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 

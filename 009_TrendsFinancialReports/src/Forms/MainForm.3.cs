@@ -224,6 +224,7 @@ namespace TrendsFinancialReports.Forms
                 cbRepByProjectTab2.Checked = !chkRunByPrimaryAP.Checked;
                 cbShipToAttentionTab2.Checked = !chkRunByPrimaryAP.Checked;
                 cbRepByObjectTab2.Checked = !chkRunByPrimaryAP.Checked;
+                cbByProgramTab2.Checked = !chkRunByPrimaryAP.Checked;
             }
             // The primary level picker is enabled only while running by primary. When it is not
             // checked, the filter still reads the picker's value.
