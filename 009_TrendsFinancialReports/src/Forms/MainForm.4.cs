@@ -160,9 +160,9 @@ namespace TrendsFinancialReports.Forms
             {
                 var fi = new FileInfo(filePath);
                 var bold = new CYBELIO.BoldCode.BoldCode(BusinessLogic);
-                // The file's last write time is passed as a minute-precision string in 12-hour
-                // form without AM or PM, so a 1 PM write and a 1 AM write give the same value.
-                if (bold.DoWeNeedDimUpdate(int.Parse(cboFY.Text), fi.LastWriteTime.ToString("yyyy-MM-dd hh:mm")))
+                // The file's last write time is passed as a minute-precision string in 24-hour
+                // form, so a 1 PM write and a 1 AM write give different values.
+                if (bold.DoWeNeedDimUpdate(int.Parse(cboFY.Text), fi.LastWriteTime.ToString("yyyy-MM-dd HH:mm")))
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     lblDimUpdateTab4.Visible = true;
