@@ -103,7 +103,7 @@ namespace TrendsFinancialReports.Forms
         {
             using (var generalLookups = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                cboFundTab8.DataSource = generalLookups.GetFundList(DimensionType.Function, 2025);
+                cboFundTab8.DataSource = generalLookups.GetFundList(DimensionType.Fund, int.Parse(cboFY.Text));
                 cboFundTab8.DisplayMember = "ToString";
                 cboFundTab8.ValueMember = "ACID_id_number";
             }
