@@ -65,10 +65,13 @@ namespace TrendsFinancialReports.Forms
                         reportfed.RenderReport();
                         break;
                     case "Bold Code Report":
-                        // Admin cost rendering happens only when the career tech flag is off and
-                        // the bold code options are valid. Every other combination falls through
-                        // to the plain bold code report.
-                        if (!(CareerTech) && validateBoldCode())
+                        // No report renders when the bold code options are invalid. With the
+                        // career tech flag off, the cross reference form renders the bold code
+                        // report, and the admin cost report follows when its box is checked.
+                        // Career tech runs render the plain bold code report.
+                        if (!validateBoldCode())
+                            break;
+                        if (!(CareerTech))
                         {
                             BoldCode_ObjXref_WrkComp WrkCompBL = new BoldCode_ObjXref_WrkComp(BusinessLogic, generateBoldCodeFilters(), SystemSettings);
                             if (chkAdminCostReportTab4.Checked)
