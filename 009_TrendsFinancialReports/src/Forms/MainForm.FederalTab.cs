@@ -678,8 +678,8 @@ namespace TrendsFinancialReports.Forms
         {
             using(var DataLogic = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                // The fund list is always fetched for the year 2025, not for cboFY.
-                cboFundTab3.DataSource = DataLogic.GetFundList(DimensionType.All, 2025);
+                // The fund list is fetched for the fiscal year selected in cboFY.
+                cboFundTab3.DataSource = DataLogic.GetFundList(DimensionType.All, int.Parse(cboFY.Text));
                 cboFundTab3.DisplayMember = "ToString";
                 cboFundTab3.ValueMember = "ACID_id_number";
             }
