@@ -167,7 +167,7 @@ public sealed class PrintInteropmodSettings
 					SSQL = "SELECT DCFG_DDEP_PATH AS Path FROM DiskOut_Config";
 					break;
 				case ExportFileType.LogFiles:
-					array[0] = AppDomain.CurrentDomain.BaseDirectory + "\\";
+					array[0] = AppDomain.CurrentDomain.BaseDirectory + "\\Logs\\";
 					subFolder = "Logs";
 					break;
 				case ExportFileType.TeachersRetirement:
@@ -181,7 +181,7 @@ public sealed class PrintInteropmodSettings
 					subFolder = "CheckHist";
 					break;
 				case ExportFileType.CheckHist:
-					array[0] = AppDomain.CurrentDomain.BaseDirectory + "\\";
+					array[0] = AppDomain.CurrentDomain.BaseDirectory + "\\ChkHist\\";
 					subFolder = "ChkHist";
 					break;
 				case ExportFileType.TreasuryUNP:

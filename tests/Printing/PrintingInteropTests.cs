@@ -51,6 +51,15 @@ namespace Tests.Printing
         }
 
         [Fact]
+        public void OfflineLogFilesGoToTheLogsFolder()
+        {
+            var result = PrintInteropmodSettings.GetDocsFolder(PrintInteropmodSettings.ExportFileType.LogFiles);
+
+            Assert.Equal(PrintInteropmodSettings.DocFolderResultStatus.success, result.status);
+            Assert.EndsWith("\\Logs\\", result.DocPath);
+        }
+
+        [Fact]
         public void OnTheCloudOnlyLogFilesMayAskForAFolder()
         {
             Environment.SetEnvironmentVariable("SchoolId", "1234");
