@@ -114,6 +114,17 @@ namespace Tests.Printing
             Assert.StartsWith($"Server={Server}; Database=TrendsDB;", generator.ConnectionString);
         }
 
+        [Fact]
+        public void ASecondCallUsesItsOwnDatabase()
+        {
+            var generator = new Tax1099Generator();
+
+            MessagesShown(() => ((ITax1099Generator)generator).Generate1099MISCAll("TrendsDB", Server, 2024, true, ""));
+            MessagesShown(() => ((ITax1099Generator)generator).Generate1099MISCAll("OtherDB", Server, 2024, true, ""));
+
+            Assert.StartsWith($"Server={Server}; Database=OtherDB;", generator.ConnectionString);
+        }
+
         public static TheoryData<object, bool, bool> TaxIdArguments => new TheoryData<object, bool, bool>
         {
             // taxIdNumbers, message shown, server reached

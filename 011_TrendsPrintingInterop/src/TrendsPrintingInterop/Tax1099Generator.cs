@@ -158,10 +158,8 @@ namespace TrendsPrintingInterop
         }
 
         /// <summary>
-        /// Types 0 and 7 are the NEC types. Because tax1099DT_type is in the GROUP BY, a vendor
-        /// with both types gets a separate row for each. The 600 threshold also applies to each
-        /// type on its own. For example, 400 of type 0 plus 300 of type 7 gives no row in the
-        /// all-vendors query.
+        /// Types 0 and 7 are the NEC types. They are summed together for each vendor, so a vendor
+        /// with both types gets one row and the 600 threshold applies to the combined total.
         /// </summary>
         private DataTable GetRecipientAndEmployerData(int TaxYear,string OptionalFilter = "",int IDCount = 0, List<string> TaxIdNumbers = null)
         {
@@ -194,7 +192,7 @@ namespace TrendsPrintingInterop
             {OptionalFilter} -- Append the optional filter here
         GROUP BY 
             tax1099DT_taxnum, tax1099DT_vend_name, tax1099DT_addr1, tax1099DT_addr2,
-            tax1099DT_city, tax1099DT_state, tax1099DT_zipcode, tax1099DT_zipext, tax1099DT_type, tax1099DT_calyr
+            tax1099DT_city, tax1099DT_state, tax1099DT_zipcode, tax1099DT_zipext, tax1099DT_calyr
         HAVING 
             SUM(tax1099DT_amount) >= 600
     )
@@ -250,7 +248,7 @@ namespace TrendsPrintingInterop
             --Append the optional filter here
         GROUP BY
             tax1099DT_taxnum, tax1099DT_vend_name, tax1099DT_addr1, tax1099DT_addr2,
-            tax1099DT_city, tax1099DT_state, tax1099DT_zipcode, tax1099DT_zipext, tax1099DT_type, tax1099DT_calyr
+            tax1099DT_city, tax1099DT_state, tax1099DT_zipcode, tax1099DT_zipext, tax1099DT_calyr
     )
     SELECT
         RD.TotalCompensation,
@@ -442,14 +440,14 @@ ORDER BY
             }
         }
         /// <summary>
-        /// The connection string is built on the first read and then kept for the instance. DB and
-        /// ServerName must therefore be set before that first read; changing them afterwards has no
-        /// effect on this instance.
+        /// The connection string is rebuilt on each read from the current DB and ServerName, so
+        /// they must be set before it is read.
         /// </summary>
         public string ConnectionString
         {
             get
             {
+                _ConnectionString = null;
                 if (_ConnectionString == null)
                 {
                     _ConnectionString = GetConnectionString();
