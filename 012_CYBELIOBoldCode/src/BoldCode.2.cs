@@ -158,9 +158,9 @@ namespace CYBELIO.BoldCode
                     tmpEditCheck8 = tmpEditCheck8 + "\r\n(Temp dims present)";
                 if (StringType.StrCmp(Dim8, "000", false) == 0)
                     tmpEditCheck7 = tmpEditCheck7 + "\r\n(Payroll Codes Must have Job Classes)";
-                // DoubleType.FromString throws on non-numeric text, so a non-numeric dim 7 or dim
-                // 5 makes a payroll check throw instead of returning a message.
-                if (DoubleType.FromString(Dim7) >= 7600d && DoubleType.FromString(Dim7) <= 7699d)
+                // Conversion.Val reads only the leading digits, so a non-numeric dim 7 or dim 5
+                // counts as its numeric prefix, or zero, in the payroll checks.
+                if (Conversion.Val(Dim7) >= 7600d && Conversion.Val(Dim7) <= 7699d)
                     tmpEditCheck8 = tmpEditCheck8 + "\r\n(7600 Subject Invalid)";
                 // This runs a database query for every payroll check. A failed query counts as
                 // "not found", so it adds "Invalid Payroll Object".
@@ -186,7 +186,7 @@ namespace CYBELIO.BoldCode
 
                 // Object values above 199 are rejected on payroll lines, along with the payee
                 // lookup above.
-                if (DoubleType.FromString(Dim5) > 199d)
+                if (Conversion.Val(Dim5) > 199d)
                 {
                     tmpEditCheck8 = tmpEditCheck8 +
                                   "\r\n(Invalid Payroll Object) You cannot change a salary line to a benefit code.";

@@ -45,6 +45,14 @@ namespace Tests.Controls
         }
 
         [Fact]
+        public void PayrollLineWithALetterInTheSubjectIsCheckedNotThrown()
+        {
+            string result = NewBoldCode().EditCheckLine("1110002200130100000A000100", 2024, true, "R");
+
+            Assert.Contains("(Invalid Payroll Object)", result);
+        }
+
+        [Fact]
         public void EditCheckTableStarsFailingRowsAndSkipsAppropriationOnlyRows()
         {
             var table = new DataTable();
