@@ -1010,9 +1010,8 @@ namespace CYBELIO.BoldCode
 						EditCheck_Function = "Function with Fund";
 						return EditCheck_Function;
 					}
-					// Both sides test the same character, so only objects starting with "2" are
-					// rejected here.
-					if (Strings.Left(dim5, 1) == "2" | Strings.Left(dim5, 1) == "2")
+					// Objects starting with "1" or "2" are rejected here.
+					if (Strings.Left(dim5, 1) == "1" | Strings.Left(dim5, 1) == "2")
 					{
 						EditCheck_Function = "Function with Object";
 						return EditCheck_Function;

@@ -53,6 +53,12 @@ namespace Tests.Controls
         }
 
         [Fact]
+        public void Function7800RejectsASalaryObject()
+        {
+            Assert.Contains("(Function with Object)", NewBoldCode().EditCheckLine("18200078001100000000000100", 2024));
+        }
+
+        [Fact]
         public void EditCheckTableStarsFailingRowsAndSkipsAppropriationOnlyRows()
         {
             var table = new DataTable();
