@@ -934,10 +934,9 @@ namespace CYBELIO.BoldCode
         {
             string result;
 
-            // Conversions.ToInteger parses the whole string rather than reading leading digits the
-            // way Val does. It throws on blank or non-numeric text instead of giving 0, and any
-            // exception reaches the caller.
-            var value = Conversions.ToInteger(dim7);
+            // Conversion.Val reads leading digits, as in the other checks, so blank or
+            // non-numeric text gives 0 rather than throwing.
+            var value = Conversion.Val(dim7);
             if (value == 1060 || (value >= 6000 && value <= 6999))
             {
                 // The program is parsed only for matching subjects, so a bad program value throws
