@@ -1239,14 +1239,13 @@ namespace CYBELIO.BoldCode
                         // values can match the per-project lists.
                         if (num126 == 2321.0 || num126 >= 2573.0 && num126 <= 2574.0)
                         {
-                            // The project range test runs first. Projects 701–712 and 801–803
-                            // never reach their own branches below, because 421–791 already
-                            // returns "Job Class with Project". Only 794, 796–799, 900s and
-                            // projects outside these ranges reach later tests.
+                            // The project range test runs first. The range 421–791 leaves out
+                            // projects 701–708 and 710–712, so those reach their own branches
+                            // below, as do 801–803, the 900s and projects outside these ranges.
                             double num127 = Conversion.Val(dim3);
-                            // For example, project 705 gives Project here. Project 795 is not in
+                            // For example, project 600 gives Project here. Project 795 is not in
                             // any listed range, so it goes on to the project-specific branches.
-                            if (num127 == 331.0 || num127 == 334.0 || num127 >= 421.0 && num127 <= 791.0 || num127 == 794.0 || num127 >= 796.0 && num127 <= 799.0)
+                            if (num127 == 331.0 || num127 == 334.0 || num127 >= 421.0 && num127 <= 700.0 || num127 == 709.0 || num127 >= 713.0 && num127 <= 791.0 || num127 == 794.0 || num127 >= 796.0 && num127 <= 799.0)
                                 boldCode_JobClass = "Job Class with Project";
                             else if (Conversion.Val(dim3) == 701.0)
                             {

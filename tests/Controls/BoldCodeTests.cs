@@ -59,6 +59,12 @@ namespace Tests.Controls
         }
 
         [Fact]
+        public void JobClass690WithProject701UsesTheProjectsFunctionList()
+        {
+            Assert.DoesNotContain("Job Class with Project", NewBoldCode().EditCheckLine("11170125733000000000690100", 2024));
+        }
+
+        [Fact]
         public void EditCheckTableStarsFailingRowsAndSkipsAppropriationOnlyRows()
         {
             var table = new DataTable();
