@@ -177,13 +177,14 @@ public partial class BoldCode
     }
 
     /// <summary>
-    /// The work runs on a background task so the form stays responsive. The method returns true
-    /// even when that work fails and only logs the error.
+    /// The work runs on a background task so the form stays responsive. The method returns false
+    /// when that work fails and logs the error.
     /// </summary>
     public async Task<bool> DimensionUpdate(string pDimensionFilepath, int pBoldCodeYear, string message,
         bool pOpenMIEAFile, bool displayTabbedMessage)
     {
         var dim_count = 0;
+        var succeeded = true;
 
         //validate everything
         var dimensionLines = dimVerifyTXT_to_Class(pDimensionFilepath);
@@ -266,13 +267,15 @@ public partial class BoldCode
                 foreach (var q in query)
                 try
                 {
-                    // Each query has a 30-second timeout. A failing query is ignored and the rest
-                    // still run.
+                    // Each query has a 30-second timeout. A failing query is logged and stops the
+                    // update.
                     dal.ExecuteCommandFunctionReturnError(q, null, 30);
                     i += 1;
                 }
                 catch (Exception ex)
                 {
+                    logger.Error(ex.Message);
+                    throw;
                 }
 
                 //dim3 check and add indicator
@@ -298,9 +301,10 @@ public partial class BoldCode
             catch (Exception ex)
             {
                 logger.Error(ex.Message);
+                succeeded = false;
             }
         }));
-        return true;
+        return succeeded;
     }
 
     /// <summary>
