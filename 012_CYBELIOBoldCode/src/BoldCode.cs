@@ -70,6 +70,9 @@ namespace CYBELIO.BoldCode
             List<string> arrList = new List<string>();
             var intChkCount = 0;
             var intUpdateCount = 0;
+            var intFailCount = 0;
+            lock (queries)
+                queries.Clear();
             try
             {
                 // Table validation.
@@ -131,12 +134,16 @@ namespace CYBELIO.BoldCode
                         }
                         catch(Exception ex)
                         {
+                            logger.Error(ex, "Dimension statement failed: " + querystring);
+                            intFailCount++;
                         }
 
 
                 sStatement = string.Format("UPDATE dim3_vals SET dmv3_federal_yn = -1 WHERE dmv3_year ={0} ", arg_Fisyr);
                 sStatement = sStatement + " AND CAST (DMV3_number AS INT) BETWEEN 500 AND 799";
                 dal.ExecuteCommand(sStatement, timeout: 600);
+                if (intFailCount > 0)
+                    throw new Exception(string.Format("{0} dimension statements failed; the {1} dimension update was not completed.", intFailCount, arg_Fisyr));
                 sStatement = string.Format("UPDATE BoldCodeGM_Updates SET BCGM_UPDT_Update_sw = 0, BCGM_UPDT_DimNum = 0, BCGM_UPDT_LastUpdate = FORMAT (getdate(), 'yyyy-MM-dd HH:mm') where bcgm_updt_fisyr = {0}", arg_Fisyr);
                 dal.ExecuteCommand(sStatement, timeout: 600);
 
@@ -240,7 +247,7 @@ namespace CYBELIO.BoldCode
                                 queryList.Add(sStatement);
                             }
 
-                            if (Operators.CompareString(sDimDescr, "No description available please update. z", false) == 0)
+                            if (Operators.CompareString(sDimDescr, "No description available please update z", false) == 0)
                             {
                                 // they are always updated
                                 string sStatement = "UPDATE dim" + line.DimensionTable + "_vals SET dmv" + line.DimensionTable + "_descr = '" + SqlText(line.DimensionDescription) + "' WHERE dmv" + line.DimensionTable + "_autoinc_key = " + sDimKey;
