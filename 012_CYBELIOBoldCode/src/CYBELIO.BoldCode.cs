@@ -1557,9 +1557,9 @@ namespace CYBELIO.BoldCode
                             }
                     }
 
-                    // Project 641 also needs a site from 100 to 499. ToInteger is used here,
-                    // unlike the Val reads of dim9 elsewhere.
-                    switch (Conversions.ToInteger(dim9))
+                    // Project 641 also needs a site from 100 to 499. Val is used here, as with
+                    // the other reads of dim9, so a blank site fails soft.
+                    switch (Conversion.Val(dim9))
                     {
                         case var siteCode when siteCode >= 100 && siteCode <= 499: // Site Code
                             {

@@ -65,6 +65,12 @@ namespace Tests.Controls
         }
 
         [Fact]
+        public void Project641WithABlankSiteAsksForASite()
+        {
+            Assert.Contains("(Project with Site)", NewBoldCode().EditCheckLine("11164122003002391010000   ", 2024));
+        }
+
+        [Fact]
         public void EditCheckTableStarsFailingRowsAndSkipsAppropriationOnlyRows()
         {
             var table = new DataTable();
