@@ -236,9 +236,7 @@ namespace TrendsSystemSetup.forms
                 Com1Open.CheckFileExists = true;
                 Com1Open.CheckPathExists = true;
                 Com1Open.ShowReadOnly = false;
-                Com1Open.ShowDialog();
-
-                fullpath = Com1Open.FileName;
+                fullpath = Com1Open.ShowDialog() == DialogResult.OK ? Com1Open.FileName : string.Empty;
             }
             
             // Cancelling either dialog leaves the path empty, so nothing is saved.
