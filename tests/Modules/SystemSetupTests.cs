@@ -187,6 +187,34 @@ namespace Tests.Modules
         }
 
         [Fact]
+        public void SaveRefusesABlankQuoteThresholdBeforeWritingAnything()
+        {
+            // The e-mail check before it needs a business logic; the server is a closed port.
+            string saved = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                using (var form = NewMainSetupForm())
+                {
+                    form.GetType().GetField("<BusinessLogic>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .SetValue(form, new BusinessLogic(Log.Logger, dataAccess));
+                    var save = Get<Button>(form, "btnSaveChanges");
+                    save.Text = "Save Changes";
+                    Get<TextBox>(form, "txtQuotesThresholdTab1").Text = "";
+                    var messages = Answering(() => Call(form, "btnSaveChanges_Click", save, EventArgs.Empty));
+                    Assert.Single(messages);
+                    Assert.Contains("Quote threshold is in an incorrect format", messages[0]);
+                    Assert.Equal("Save Changes", save.Text);
+                }
+            }
+            finally
+            {
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", saved);
+            }
+        }
+
+        [Fact]
         public void MicrEncodingStaysOffWithoutItsLicence()
         {
             string savedLicence = Interaction.GetSetting("Trends", "Settings", "MICRLic", "");

@@ -50,7 +50,7 @@ namespace TrendsSystemSetup.Forms
             else if (btnSaveChanges.Text == "Save Changes")
             {
                 // Only SqlException is caught below. A parse failure in this block, such as a bad
-                // year, restriction or threshold text, is not handled here.
+                // year or restriction text, is not handled here.
                 try
                 {
 
@@ -94,6 +94,14 @@ namespace TrendsSystemSetup.Forms
                     if (chkEmailAWSTab3.CheckState == CheckState.Checked && txtEmailSenderTab3.Text == "")
                     {
                         MessageBox.Show("A sender address needs to be supplied when using CYBELIO hosted email, please enter a valid sender email.");
+                        return;
+                    }
+
+                    // The quote threshold is checked before anything is written, so a bad value
+                    // leaves the database untouched.
+                    if (!decimal.TryParse(txtQuotesThresholdTab1.Text, System.Globalization.NumberStyles.Currency, null, out decimal quoteThreshold))
+                    {
+                        MessageBox.Show("Quote threshold is in an incorrect format, please fix before saving.");
                         return;
                     }
 
