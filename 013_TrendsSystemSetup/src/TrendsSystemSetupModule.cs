@@ -133,6 +133,7 @@ namespace TrendsSystemSetup
 		/// <returns></returns>
 		private DialogResult ShowDialog(System.Windows.Forms.IWin32Window? owner = null, string startupForm = "MainSetupForm")
 		{
+			startupForm ??= "MainSetupForm";
 			logger.Here().Information("ShowDialog method called.");
 			try
 			{
