@@ -291,8 +291,8 @@ namespace TrendsPayrollEmail
         {
             try
             {
-                // The leave switch is read for the first employee only and then used for every
-                // stub in the run. An empty list throws here before any work starts.
+                // The leave switch is read here for the first employee, and each task reads it
+                // again for every stub. An empty list throws here before any work starts.
                 var first = lstBusiness[0];
                 int leaveSw = this.GetPersonnelSwitch(first.EmployeeId);
 
@@ -369,7 +369,7 @@ namespace TrendsPayrollEmail
                         lstCheck.Add(doc);
 
                         var dataTable = this.BuildCheckStubTable(lstCheck);
-                        var eReport = this.RenderEmployeeCheck(dataTable, LeaveSw, localPrintForm);
+                        var eReport = this.RenderEmployeeCheck(dataTable, this.GetPersonnelSwitch(NextBusiness.EmployeeId), localPrintForm);
                         var employee = usersBLL.FillEmployeeEmail(NextBusiness.EmployeeId);
                         var fileName = this.WritePDFEmployeeCheck(eReport, employee, NextBusiness);
 
@@ -448,9 +448,8 @@ namespace TrendsPayrollEmail
             {
                 var report = printform.flxPayrollCheckMultiStub;
                 var leaveBalances = (SubreportField)report.Fields["leaveBalances"];
-                // A leave switch of 0 hides the leave balances subreport; 1 leaves it as the
-                // report layout defines it.
-                if (leaveSw == 0) leaveBalances.Visible = false;
+                // A leave switch of 0 hides the leave balances subreport; 1 shows it.
+                leaveBalances.Visible = leaveSw != 0;
                 var topCheckNumber = report.Parameters["TopCheckNumber"];
                 var grpCheckNumberFooter = report.Sections["Group_CheckNumber_Footer"];
                 // A TopCheck of zero, which every emailed stub passes, turns off the forced page
@@ -569,7 +568,7 @@ namespace TrendsPayrollEmail
 						set @FromDate = '1/1/' + convert(varchar, @TaxYear);
 						set @ToDate = '12/31/' + convert(varchar, @TaxYear);
 
-						With W2
+						With W2All
 						as (SELECT empl_recs.empl_autoinc_key,
 								   SUM(phtr_taxable_amt) as Amount,
 								   'Box1' as ItemType,
@@ -704,7 +703,8 @@ namespace TrendsPayrollEmail
 								  AND phtr_date <= @ToDate
 								  AND TB13_Autoinc_Key = 9
 							GROUP BY empl_recs.empl_Autoinc_Key
-						   )
+						   ),
+						W2 as (SELECT * FROM W2All WHERE EMPL_autoinc_key IN ({sEmployeeIds}))
 						select isnull(
 							   (
 								   SELECT sum(AMOUNT) FROM W2 WHERE ItemType = 'Box1'
@@ -814,6 +814,7 @@ namespace TrendsPayrollEmail
 													  AND phtr_date >= @FromDate
 													  AND phtr_date <= @ToDate
 													  AND TB13_Autoinc_Key = 24
+													  AND empl_recs.empl_autoinc_key IN ({sEmployeeIds})
 											),
 											0
 										  )
@@ -840,6 +841,7 @@ namespace TrendsPayrollEmail
 																							AND paye_genled_code = 0
 																							and paye_archive_type < 10
 																				  )
+												AND empl_recs.empl_autoinc_key IN ({sEmployeeIds})
 										  ),
 										  0
 											  )
@@ -867,6 +869,7 @@ namespace TrendsPayrollEmail
 																						and paye_archive_type 
 																			between 10 and 11
 																				  )
+												AND empl_recs.empl_autoinc_key IN ({sEmployeeIds})
 										  ),
 										  0
 											  ),
