@@ -23,8 +23,7 @@ namespace TrendsPayrollEmail.Forms {
             int iValue = (int)c1Tab2Registers[iRow, "RegNumber"];
             string sStatus = (string)c1Tab2Registers[iRow, "DDStatus"];
 
-            // Only A, P and R change the email button. Any other status, E included, leaves it as
-            // the previous row set it.
+            // Only R enables the email button. Any other status, E included, disables it.
             switch (sStatus) {
                 case "A":
                     btnTab2Email.Enabled = false;
@@ -34,6 +33,9 @@ namespace TrendsPayrollEmail.Forms {
                     break;
                 case "R":
                     btnTab2Email.Enabled = true;
+                    break;
+                default:
+                    btnTab2Email.Enabled = false;
                     break;
             }
             
