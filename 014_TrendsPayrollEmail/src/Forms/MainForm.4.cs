@@ -368,8 +368,8 @@ namespace TrendsPayrollEmail.Forms
                     model.EmployerReportingName = txtEmployerName.Text;
                     model.ContactPersonPhone = txtEmployerContactPhone.Text;
 
-                    // int.Parse throws when cboFisyr has no year selected. The catch only writes
-                    // to the console, so nothing is saved and the user sees no message.
+                    // int.Parse throws when cboFisyr has no year selected. The catch shows the
+                    // error to the user, and nothing is saved.
                     db.Update1094Info(model, int.Parse(cboFisyr.Text));
 
                     MessageBox.Show("Information successfully saved!", "1095 Year Specific Information");
@@ -378,6 +378,7 @@ namespace TrendsPayrollEmail.Forms
             catch (Exception exc)
             {
                 Console.WriteLine(exc.Message);
+                MessageBox.Show(exc.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
