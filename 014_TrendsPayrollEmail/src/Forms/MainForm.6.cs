@@ -515,7 +515,7 @@ namespace TrendsPayrollEmail.Forms
             // The register grid is refreshed first, so the new print status is shown even when the
             // run was cancelled.
             SetRegister();
-            if (!bgStubs.CancellationPending)
+            if (!bgStubs.CancellationPending && e.Error == null)
             {
                 AppendLabel(lblSentCount,
                     @"Sent: " + BackGroundWorkerList.Count + @"/" + BackGroundWorkerList.Count + @" emails");
@@ -523,9 +523,13 @@ namespace TrendsPayrollEmail.Forms
             // Stopping the stopwatch ends the elapsed-time loop in the timer worker.
             sw.Stop();
             LockTab(1, false);
-            if (!bgStubs.CancellationPending)
+            if (!bgStubs.CancellationPending && e.Error == null)
             {
                 MessageBox.Show($"{BackGroundWorkerList.Count} documents emailed successfully.", MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // A new list is set after the messages, which still read the old list's Count. The
@@ -561,7 +565,7 @@ namespace TrendsPayrollEmail.Forms
 
         private void bgTaxDocs_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!bgTaxDocs.CancellationPending)
+            if (!bgTaxDocs.CancellationPending && e.Error == null)
             {
                 AppendLabel(lblSentCountTaxDocs,
                 @"Sent: " + BackGroundWorkerList.Count + @"/" + BackGroundWorkerList.Count + @" emails");
@@ -570,14 +574,18 @@ namespace TrendsPayrollEmail.Forms
             sw.Stop();
 
             LockTab(2, false);
-            if (!bgTaxDocs.CancellationPending)
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            if (!bgTaxDocs.CancellationPending && e.Error == null)
             {
                 if (rdoTab3Show1095.Checked)
                 {
                     MessageBox.Show($"{BackGroundWorkerList.Count} 1095-C documents emailed successfully.", MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            if (!bgTaxDocs.CancellationPending)
+            if (!bgTaxDocs.CancellationPending && e.Error == null)
             {
                 if (rdoTab3ShowW2.Checked)
                 {
