@@ -375,6 +375,7 @@ namespace TrendsPayrollEmail.Forms
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
+                MessageBox.Show("The check stubs were not sent." + "\r\n" + ex.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -675,6 +676,12 @@ namespace TrendsPayrollEmail.Forms
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
+                MessageBox.Show("The check stubs were not sent." + "\r\n" + ex.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (!bgStubs.IsBusy)
+                {
+                    sw.Stop();
+                    LockTab(1, false);
+                }
                 return;
             }
 
