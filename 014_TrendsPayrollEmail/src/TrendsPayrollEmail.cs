@@ -138,7 +138,7 @@ namespace TrendsPayrollEmail
             this.logger.Here().Information("ShowDialog method called.");
             try
             {
-                var frm = GetStartupForm(startupForm);
+                var frm = GetStartupForm(startupForm ?? "MainForm");
                 // There are two overloads for this method - with and without the owner.
                 if (owner == null)
                     return frm.ShowDialog();
