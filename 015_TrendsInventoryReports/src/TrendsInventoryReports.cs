@@ -60,8 +60,7 @@ namespace TrendsInventoryReports
 
         private int Show(System.Windows.Forms.IWin32Window owner = null, string startupForm = "MainForm")
         {
-            // A null name from the host falls back to MainForm here, but ShowDialog has no such
-            // fallback, so a null name there ends in the ArgumentException.
+            // A null name from the host falls back to MainForm here, as it does in ShowDialog.
             if (startupForm == null)
                 startupForm = "MainForm";
             logger.Here().Information("Show method called.");
@@ -96,6 +95,8 @@ namespace TrendsInventoryReports
 
         private DialogResult ShowDialog(System.Windows.Forms.IWin32Window owner = null, string startupForm = "MainForm")
         {
+            if (startupForm == null)
+                startupForm = "MainForm";
             logger.Here().Information("ShowDialog method called.");
             System.Windows.Forms.DialogResult returnValue;
             try

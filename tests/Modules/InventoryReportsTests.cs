@@ -70,6 +70,37 @@ namespace Tests.Modules
             }
         }
 
+        /// <summary>
+        /// A modal load with no form name falls back to MainForm, as the modeless one does, so it
+        /// gets as far as MainForm's first query instead of being refused.
+        /// </summary>
+        [Fact]
+        public void AModalLoadWithNoFormNameOpensMainForm()
+        {
+            string saved = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    box.Close();
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                {
+                    var module = new TrendsInventoryReports.TrendsInventoryReports(new BusinessLogic(Log.Logger, dataAccess));
+                    answer.Start();
+                    Assert.Throws<SqlException>(() => module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.FormAsDialog, null)));
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", saved);
+            }
+        }
+
         // The rules below read nothing of the server, so the form is taken without its constructor
         // (which queries it), with just the check boxes a rule reads.
         static MainForm Form(params string[] checkBoxes)
