@@ -59,9 +59,16 @@ namespace TrendsPayrollQuickEntry.Forms
         /// </summary>
         private async void FillDimension2Async()
         {
-            using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+            try
             {
-                LstDimension2 = await Task.Run(() => bll.Fill(2).ToList()).ConfigureAwait(true);
+                using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+                {
+                    LstDimension2 = await Task.Run(() => bll.Fill(2).ToList()).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
             }
         }
 
