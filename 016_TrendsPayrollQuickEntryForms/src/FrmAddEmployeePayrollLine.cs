@@ -53,6 +53,7 @@ namespace TrendsPayrollQuickEntry.Forms
    
         private SystemInfoModel SystemSettings { get; set; }
         private PayrollEmployeeModel Employee { get;  set; }
+        private PayrollEmployeeModel EntryEmployee;
 
         private PayrollEmployeeModel SelectedEmployee
         {
@@ -166,7 +167,11 @@ namespace TrendsPayrollQuickEntry.Forms
                 f.Show();
                 // Show is non-modal, so the entry form stays open while this dialog keeps running,
                 // and its callback arrives later.
-                f.NewPOCallBackEvent += AddNewEncumbranceCallBack;
+                f.NewPOCallBackEvent += (s, a) =>
+                {
+                    EntryEmployee = d;
+                    AddNewEncumbranceCallBack(s, a);
+                };
             }
             catch (Exception e)
             {
@@ -224,7 +229,7 @@ namespace TrendsPayrollQuickEntry.Forms
                 var p = new PayrollLineModel();
                 var year = Year;
                 var group = Group;
-                var e = SelectedEmployee;
+                var e = EntryEmployee;
                 if (e == null) return;
                 // The PO text from the entry form must parse as an integer, or the line is not
                 // saved and the error is only logged.
@@ -297,6 +302,7 @@ namespace TrendsPayrollQuickEntry.Forms
             catch (Exception e)
             {
                 Logger.Here().Error(e.Message);
+                MessageBox.Show(e.Message, "Payroll");
             }
         }
 
