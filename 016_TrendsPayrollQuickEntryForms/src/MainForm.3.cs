@@ -197,7 +197,7 @@ namespace TrendsPayrollQuickEntry.Forms
                     // For FlexFringe types the backend check runs before normalisation. If the
                     // check rejects the entered amount, the cell goes back to the row's
                     // EMPY_Monthly_Amount_O value.
-                    if(SelectedType.ValueType2 == "FlexFringe")
+                    if(SelectedType.ValueType2 == "FlexFringe" && flxEmployees[e.Row, 5] != null && flxEmployees[e.Row, 5].ToString() != "" && ValidateDecimal(flxEmployees[e.Row, 5].ToString()))
                     {
                         using (var ba = new CYBELIO.Trends.Data.BLL.PayrollBLL(Logger, DataAccess))
                         {
