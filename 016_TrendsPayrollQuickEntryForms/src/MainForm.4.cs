@@ -365,7 +365,13 @@ namespace TrendsPayrollQuickEntry.Forms
                 if (r == null)
                     return;
                 // The PO number is the first five characters of the combo text. Text shorter than
-                // five characters makes Substring throw.
+                // five characters, or not numeric, is refused with a message.
+                int poNumber;
+                if (cboAvailPONums.Text.Length < 5 || !int.TryParse(cboAvailPONums.Text.Substring(0, 5), out poNumber))
+                {
+                    MessageBox.Show("Please select a valid PO number, please try again.", "Payroll Quick Entry");
+                    return;
+                }
                 r["prat_encnum"] = cboAvailPONums.Text.Substring(0, 5);
                 // "B" marks a blanket PO and "R" any other, taken from the checkbox.
                 r["PRAT_TYPE"] = (chkBlanket.Checked) ? "B" : "R";
@@ -524,8 +530,8 @@ namespace TrendsPayrollQuickEntry.Forms
                         {
                             // Column 0 and hidden columns are left out. Commas inside values are
                             // removed so they cannot split a CSV field.
-                            if (c.Index != 0 && c.Visible && r[c.Index] != null)
-                                datarow = datarow + (r[c.Index]).ToString().Replace(",","") + ",";
+                            if (c.Index != 0 && c.Visible)
+                                datarow = datarow + (r[c.Index] ?? "").ToString().Replace(",","") + ",";
                         }
 
                         // The trailing comma added after the last value is cut off.
@@ -627,6 +633,7 @@ namespace TrendsPayrollQuickEntry.Forms
             // Characters not allowed in Windows file names are stripped from the vendor name.
             filename = Regex.Replace(filename, @"[\\/:*?""<>|]", "");
             string path = Path.Combine(modSettings.GetDocsFolder(modSettings.ExportFileType.Excel, modSettings.ValidationOptions.CreateIfNotExist, modSettings.InvalidPathOptions.OpenActualFolder).DocPath, filename);
+            bool excelSaved = true;
             try
             {
                 // Call save excel
@@ -638,17 +645,19 @@ namespace TrendsPayrollQuickEntry.Forms
             catch (Exception dc)
             {
 
-                // A failed Excel save is only written to the console, and the messages below still
-                // run.
+                // A failed Excel save is written to the console and reported, and the messages below
+                // are skipped.
                 Console.WriteLine(dc.Message);
+                excelSaved = false;
+                MessageBox.Show("An error occurred producing your export. " + dc.Message);
             }
            
-            if (modSettings.IsOnCloud)
+            if (excelSaved && modSettings.IsOnCloud)
             {
                 File.Copy(path, Path.Combine(modSettings.GetDocsFolder(modSettings.ExportFileType.Temp, modSettings.ValidationOptions.CreateIfNotExist, modSettings.InvalidPathOptions.OpenActualFolder).DocPath, filename), true);
                 MessageBox.Show("Your file has been saved to your browser.", "Payroll Quick Entry Export");
             }
-            else
+            else if (excelSaved)
             {
                 MessageBox.Show("Your file has been saved to your default trends save path with the name: " + filename + ", we will now open a folder to the file." , "Payroll Quick Entry Export");
                 Process.Start(modSettings.GetDocsFolder(modSettings.ExportFileType.Excel, modSettings.ValidationOptions.CreateIfNotExist, modSettings.InvalidPathOptions.OpenActualFolder).DocPath);
