@@ -716,14 +716,17 @@ namespace TrendsPayrollQuickEntry.Forms
 
             // The dimension fills are async void and are not awaited. The payroll fill and the job
             // and object lists below run while they are still loading.
-            FillDimension2Async();
-            FillDimension3Async();
-            FillDimension4Async();
-            FillDimension5Async();
-            FillDimension6Async();
-            FillDimension7Async();
-            FillDimension8Async();
-            FillDimension9Async();
+            if (int.TryParse(cboFY.Text, out _))
+            {
+                FillDimension2Async();
+                FillDimension3Async();
+                FillDimension4Async();
+                FillDimension5Async();
+                FillDimension6Async();
+                FillDimension7Async();
+                FillDimension8Async();
+                FillDimension9Async();
+            }
             FillPayrolls();
 
             if (cboFY.Text != "")
@@ -733,12 +736,20 @@ namespace TrendsPayrollQuickEntry.Forms
                     IEnumerable<string> lstJob = bll.GetJobList(cboFY.Text);
                     IEnumerable<string> lstobject = bll.GetUsedObjectList(cboFY.Text);
 
-                    // Items are added without clearing first, so each change of year adds to the
-                    // lists already there. SelectedIndex 0 throws if the list is empty.
+                    // The lists are cleared before the items for the year are added. The first
+                    // item is only selected when the list has items.
+                    cboJobCode.Items.Clear();
                     cboJobCode.Items.AddRange(lstJob.Cast<object>().ToArray());
-                    cboJobCode.SelectedIndex = 0;
+                    if (cboJobCode.Items.Count > 0)
+                    {
+                        cboJobCode.SelectedIndex = 0;
+                    }
+                    cboObjectCode.Items.Clear();
                     cboObjectCode.Items.AddRange(lstobject.Cast<object>().ToArray());
-                    cboObjectCode.SelectedIndex = 0;
+                    if (cboObjectCode.Items.Count > 0)
+                    {
+                        cboObjectCode.SelectedIndex = 0;
+                    }
                 }
             }
            
@@ -766,8 +777,8 @@ namespace TrendsPayrollQuickEntry.Forms
 
         private async void FillDimension2Async()
         {
-            // cboFY.Text must parse as a year. An empty or non-numeric value throws inside this
-            // async void, where no caller can catch it.
+            // cboFY.Text must parse as a year; cboFY_SelectedIndexChanged only starts the fills
+            // when it does.
             if (!Loading)
             {
                 // Each fill uses its own DimensionBLL, which is disposed after the background Fill
