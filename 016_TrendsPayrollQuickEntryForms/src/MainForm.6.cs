@@ -173,9 +173,10 @@ namespace TrendsPayrollQuickEntry.Forms
             }
             catch (Exception ex)
             {
-                // Errors are written only to the console, and the summary message is not shown
-                // when one occurs.
+                // Errors are written to the console and shown to the user, and the summary
+                // message is not shown when one occurs.
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message, "Payroll Quick Entry");
             }
         }
 
@@ -255,8 +256,7 @@ namespace TrendsPayrollQuickEntry.Forms
                                 errorStr = errorStr + "Employee payroll line key doesn't exist in hourly grid. \r\n";
                             }
                             // Dates are parsed before the error check, so an unparsable date
-                            // throws. The inner catch then drops the line without adding it to
-                            // BadLines.
+                            // throws. The inner catch then adds the line to BadLines.
                             newLine.BeginDate = DateTime.Parse(lineValues[5].ToString());
                             newLine.EndDate = DateTime.Parse(lineValues[6].ToString());
                             // A date range spanning more than 5 days rejects the line. The message
@@ -268,8 +268,8 @@ namespace TrendsPayrollQuickEntry.Forms
                             if (errorStr != "")
                             {
                                 // The employee name is looked up only when the ID cell is
-                                // non-empty. A non-numeric ID throws here and the line is lost to
-                                // the inner catch.
+                                // non-empty. A non-numeric ID throws here and the inner catch
+                                // reports the line.
                                 BadLines.Add((lineValues[1] == null || lineValues[1] == "" ? "" : employeeInformationBLL.GetEmployee(int.Parse(lineValues[1].ToString())) + " ") + errorStr + " Line:[" + line + "]");
                                 continue;
                             }
@@ -300,6 +300,7 @@ namespace TrendsPayrollQuickEntry.Forms
                         catch (Exception ex)
                         {
                             Console.WriteLine(ex.Message);
+                            BadLines.Add(ex.Message + " Line:[" + line + "]");
                         }
                     }
 
@@ -402,6 +403,7 @@ namespace TrendsPayrollQuickEntry.Forms
                         catch (Exception ex)
                         {
                             Console.WriteLine(ex.Message);
+                            BadLines.Add(ex.Message + " Line:[" + line + "]");
                         }
                     }
 
@@ -495,6 +497,7 @@ namespace TrendsPayrollQuickEntry.Forms
                         catch (Exception ex)
                         {
                             Console.WriteLine(ex.Message);
+                            BadLines.Add(ex.Message + " Line:[" + line + "]");
                         }
                     }
 

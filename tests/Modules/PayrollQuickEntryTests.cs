@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
 using Microsoft.VisualBasic;
@@ -94,6 +97,42 @@ namespace Tests.Modules
                 Assert.Equal(2, records.Count);
                 Assert.Equal(new[] { "12", "Smith, Jo", "first" + Environment.NewLine + "second", "7.5" }, records[0]);
                 Assert.Equal(new[] { "13", "Doe", "", "3" }, records[1]);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// The eight-column hours file: a line whose pay line key is in the grid but whose date
+        /// can't be read is not imported, and it is listed in the bad lines report.
+        /// </summary>
+        [Fact]
+        public void AnHoursLineWithAnUnreadableDateIsReportedAsBad()
+        {
+            var form = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(form);
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(MainForm).GetField("<Logger>k__BackingField", flags).SetValue(form, new LoggerConfiguration().CreateLogger());
+            // Row 0 is the header and the last row is left out, so the pay line sits in row 1.
+            var grid = new C1FlexGrid { Rows = { Count = 3 }, Cols = { Count = 2 } };
+            grid.Cols[0].Name = "PRAT_autoinc_key";
+            grid.Cols[1].Name = "empy_rate";
+            grid[1, 0] = "500";
+            grid[1, 1] = "25.00";
+            typeof(MainForm).GetField("flxEmployees", flags).SetValue(form, grid);
+            var badLines = new List<string>();
+            typeof(MainForm).GetProperty("BadLines", flags).SetValue(form, badLines);
+
+            string path = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(path, "Employee ID,Pay Line,a,Unit,Units,From,To,b\n12,500,a,D,7.5,13/45/2024,1/2/2024,b\n");
+                var read = (List<CYBELIO.Trends.Data.Models.EmployeeQuickEntryHourlyImport>)typeof(MainForm)
+                    .GetMethod("GetEmployeeInfoFromCSVRedRoverHoursFileSoldezo", flags).Invoke(form, new object[] { path });
+                Assert.Empty(read);
+                Assert.Contains(badLines, l => l.Contains("13/45/2024"));
             }
             finally
             {
