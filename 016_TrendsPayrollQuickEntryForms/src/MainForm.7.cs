@@ -311,7 +311,7 @@ namespace TrendsPayrollQuickEntry.Forms
                                 }
 
                                 // The dates are parsed before the error check. An unparsable date
-                                // skips the line through the catch below, and nothing is added to
+                                // skips the line through the catch below, which adds it to
                                 // BadLines.
                                 em.BeginDate = DateTime.Parse(fields[5]);
                                 em.EndDate = DateTime.Parse(fields[6]);
@@ -340,7 +340,7 @@ namespace TrendsPayrollQuickEntry.Forms
                                 }
                                 // Column 2 is the ID of the employee being covered. It must parse
                                 // as an employee ID, or the line falls to the catch below and is
-                                // dropped.
+                                // reported in BadLines.
                                 em.EmployeeIDSubingFor = int.Parse(fields[2]);
                                 em.EmployeeID = int.Parse(fields[0]);
                                 em.UnitCode = fields[3];
@@ -361,6 +361,9 @@ namespace TrendsPayrollQuickEntry.Forms
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.Message);
+                                BadLines.Add("Line could not be read: " + ex.Message + " \r\n"
+                                             + " Line:"
+                                             + "[" + string.Join(" | ", fields) + "]");
                             }
 
                         }
