@@ -530,6 +530,7 @@ namespace TrendsPayrollQuickEntry.Forms
                     {
                         if (group.PayrollDescription == SGroup.PayrollDescription)
                         {
+                            cboGroup.SelectedItem = group;
                             cboGroup.SelectedIndexChanged += new EventHandler(cboGroup_SelectedIndexChanged);
                             return;
                         }
