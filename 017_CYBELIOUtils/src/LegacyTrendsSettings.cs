@@ -598,7 +598,7 @@ namespace CYBELIO.Utils
 					appNameAttribute.Value = sectionName;
 					setting.Attributes.SetNamedItem(appNameAttribute);
 					appNameAttribute = doc.CreateAttribute("settingName");
-					appNameAttribute.Value = settingName;
+					appNameAttribute.Value = this.FixSettingName(settingName);
 					setting.Attributes.SetNamedItem(appNameAttribute);
 				}
 				
