@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using CYBELIO.Utils.Registry;
 using Microsoft.VisualBasic;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Tests.Base
@@ -53,6 +55,26 @@ namespace Tests.Base
                 answer.Dispose();
                 try { Interaction.DeleteSetting("TrendsRoundTrip"); } catch (ArgumentException) { }
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AnEmptyBinaryValueImportsBack()
+        {
+            // As ToXmlDoc writes a binary value with no bytes: an empty text.
+            var xDoc = new XmlDocument();
+            xDoc.LoadXml("<HKEY_CURRENT_USER><Software><TrendsEmptyBinary><ValueNames>" +
+                         "<Value ValueKind=\"3\" ValueName=\"Blob\"></Value></ValueNames></TrendsEmptyBinary></Software></HKEY_CURRENT_USER>");
+            try
+            {
+                // A failed value is reported in a message box: it is answered by closing it.
+                Tests.Controls.Dialogs.CloseWhileRunning(() => RegUtils.XmlToRegistry(xDoc));
+                using (var key = Registry.CurrentUser.OpenSubKey(@"Software\TrendsEmptyBinary"))
+                    Assert.Equal(new byte[0], (byte[])key?.GetValue("Blob"));
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\TrendsEmptyBinary", false);
             }
         }
     }

@@ -209,7 +209,7 @@ namespace CYBELIO.Utils.Registry
                                     value = n.InnerText;
                                     // Binary text is in BitConverter.ToString form, e.g. "0A-FF"
                                     // becomes bytes 0x0A, 0xFF.
-                                    string[] bytes = n.InnerText.Split('-');
+                                    string[] bytes = n.InnerText.Length == 0 ? new string[0] : n.InnerText.Split('-');
                                     byte[] byteArray = Array.ConvertAll(bytes, b => Convert.ToByte(b, 16));
                                     key.SetValue(valueName, byteArray, kind);
                                 }
