@@ -35,7 +35,7 @@ namespace CYBELIO.Utils
 
                 foreach (ZipEntry entry in unzip)
                 {
-                    entry.Extract(DestinationFilePath, ExtractExistingFileAction.OverwriteSilently);
+                    entry.Extract(baseDir, ExtractExistingFileAction.OverwriteSilently);
                 }
             }
         }
