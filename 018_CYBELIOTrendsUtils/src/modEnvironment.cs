@@ -64,13 +64,18 @@ namespace CYBELIO.Trends.Utils
 
         /// <summary>
         /// Returns the variable's value, or an empty string when it is not set. Values of 256
-        /// characters or more return the required size, so Left yields only padding spaces.
+        /// characters or more return the required size, so the buffer is enlarged and read again.
         /// </summary>
         public static string GetEnvironmentVar(string EnvName)
         {
             var sSave = Strings.Space(256);
             int nRet;
             nRet = GetEnvironmentVariable(ref EnvName, ref sSave, Strings.Len(sSave));
+            while (nRet > Strings.Len(sSave))
+            {
+                sSave = Strings.Space(nRet);
+                nRet = GetEnvironmentVariable(ref EnvName, ref sSave, Strings.Len(sSave));
+            }
             if (nRet == 0)
                 return "";
             return Strings.Left(sSave, nRet);
