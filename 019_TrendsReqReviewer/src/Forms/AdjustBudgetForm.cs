@@ -551,8 +551,8 @@ namespace TrendsReqReviewer.Forms
 			cboFund.SelectedIndexChanged -= cboFund_SelectedIndexChanged;
 			using (GeneralLookupsBLL genLookups = new GeneralLookupsBLL(Logger, DataAccess))
 			{
-				// The fund list is requested for a fixed year, not FiscalYear.
-				cboFund.DataSource = genLookups.GetFundList(DimensionType.Fund, 2025);
+				// The fund list is requested for FiscalYear.
+				cboFund.DataSource = genLookups.GetFundList(DimensionType.Fund, FiscalYear);
 				cboFund.DisplayMember = "ToString";
 				cboFund.ValueMember = "ACID_id_number";
 			}
@@ -582,7 +582,7 @@ namespace TrendsReqReviewer.Forms
 			cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
 
 			cboProjects.DataSource = this.DataAccess.GetDataTable(strProjectSQL, null, 600);
-			cboProjects.DisplayMember = "Text";
+			cboProjects.DisplayMember = "DMV3_number";
 			cboProjects.ValueMember = "DMV3_number";
 			cboProjects.SelectedIndex = 0;
 
@@ -610,7 +610,7 @@ namespace TrendsReqReviewer.Forms
 
 			cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
 			cboProjects.DataSource = this.DataAccess.GetDataTable(strProjectSQL, null, 600);
-			cboProjects.DisplayMember = "Text";
+			cboProjects.DisplayMember = "DMV3_number";
 			cboProjects.ValueMember = "DMV3_number";
 			cboProjects.SelectedIndex = 0;
 
@@ -638,7 +638,7 @@ namespace TrendsReqReviewer.Forms
 
 			cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
 			cboProjects.DataSource = this.DataAccess.GetDataTable(strProjectSQL, null, 600);
-			cboProjects.DisplayMember = "Text";
+			cboProjects.DisplayMember = "DMV3_number";
 			cboProjects.ValueMember = "DMV3_number";
 			cboProjects.SelectedIndex = 0;
 
@@ -1250,10 +1250,19 @@ namespace TrendsReqReviewer.Forms
 				using (BudgetBLL budget = new BudgetBLL(Logger, DataAccess, FiscalYear))
 				{
 					// The source is written before the target, and the audit entry is added only
-					// after both writes. If the second write throws, the catch block reports the
-					// error, and neither the grid rows nor the audit entry are updated.
+					// after both writes. If the second write throws, the source amount is written
+					// back, the catch block reports the error, and neither the grid rows nor the
+					// audit entry are updated.
 					budget.EditBudgetAmount(sSourceBudgetKey, dFromTransferBudget);
-					budget.EditBudgetAmount(sTargetBudgetKey, dToTransferBudget);
+					try
+					{
+						budget.EditBudgetAmount(sTargetBudgetKey, dToTransferBudget);
+					}
+					catch
+					{
+						budget.EditBudgetAmount(sSourceBudgetKey, dFromBudgetAmount);
+						throw;
+					}
 
 					// The balance moves by the same amount as the budget. A source balance of
 					// 300.00 with a 200.00 transfer shows 100.00 and stores 100.00 in the
