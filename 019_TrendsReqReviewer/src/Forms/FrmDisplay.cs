@@ -223,7 +223,19 @@ public partial class FrmDisplay : Form
 
         if (IsLoading == false)
         {
-            FillRequisitions();
+            // The fund list is read again for the newly selected year.
+            IsLoading = true;
+            FillFundCombo();
+            IsLoading = false;
+
+            if (rdoByVendor.Checked)
+            {
+                FillReqListByVendors();
+            }
+            else
+            {
+                FillRequisitions();
+            }
         }
     }
 
@@ -233,7 +245,14 @@ public partial class FrmDisplay : Form
 
         if (IsLoading == false)
         {
-            FillRequisitions();
+            if (rdoByVendor.Checked)
+            {
+                FillReqListByVendors();
+            }
+            else
+            {
+                FillRequisitions();
+            }
         }
     }
 
@@ -323,8 +342,8 @@ public partial class FrmDisplay : Form
         // fill the lookup and set the selection
         using (GeneralLookupsBLL generalLookupsBLL = new GeneralLookupsBLL(Logger, DataAccess))
         {
-            // The fund list is always read for 2025, not for the selected fiscal year.
-            cboFund.DataSource = generalLookupsBLL.GetFundList(DimensionType.Fund, 2025);
+            // The fund list is read for the selected fiscal year; a year change fills it again.
+            cboFund.DataSource = generalLookupsBLL.GetFundList(DimensionType.Fund, FiscalYear);
             cboFund.DisplayMember = "ToString";
             cboFund.ValueMember = "Acid_Id_Number";
         }
@@ -360,6 +379,7 @@ public partial class FrmDisplay : Form
     /// </summary>
     private void FillRequisitions()
     {
+        bool updating = false;
         try
         {
             string query;
@@ -396,6 +416,7 @@ public partial class FrmDisplay : Form
             }
 
             GridRequisitions.BeginUpdate();
+            updating = true;
             // RowColChange is detached while the data source is replaced, so rebinding does not
             // fire SetRequisition for a half-built grid. It is reattached only after Row is set to
             // -1.
@@ -428,6 +449,7 @@ public partial class FrmDisplay : Form
             GridRequisitions.Cols["APRQ_date"].Format = "MM-dd-yyyy";
 
             GridRequisitions.EndUpdate();
+            updating = false;
 
             // The grid is reset to no selection before the handler returns. Setting Row = 1 below
             // then always raises RowColChange, even when the previous selection was also row 1, so
@@ -453,6 +475,13 @@ public partial class FrmDisplay : Form
         }
         catch (Exception ex)
         {
+            if (updating)
+            {
+                GridRequisitions.EndUpdate();
+            }
+            GridRequisitions.RowColChange -= GridRequisitions_RowColChange;
+            GridRequisitions.RowColChange += GridRequisitions_RowColChange;
+            Logger.Error(ex, "Requisition list could not be loaded.");
             Console.WriteLine(ex.Message);
         }
     }
