@@ -104,5 +104,34 @@ namespace Tests.Modules
             var error = Assert.Throws<TargetInvocationException>(() => call(typeof(FrmDisplay), "SqlInteger", "11 OR 1=1"));
             Assert.IsType<FormatException>(error.InnerException);
         }
+
+        [Fact]
+        public void OpeningARequisitionKeepsItsStoredRemarksAndAHeldRequisitionKeepsItsStatus()
+        {
+            // Only the controls these two steps use are made; the constructor queries the server.
+            var form = (FrmEditRequest)FormatterServices.GetUninitializedObject(typeof(FrmEditRequest));
+            GC.SuppressFinalize(form);
+            Action<string, object> set = (field, value) =>
+                typeof(FrmEditRequest).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
+            Action<string, string> call = (method, value) =>
+                typeof(FrmEditRequest).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { value });
+
+            var comments = new TextBox();
+            set("GrpComments", new GroupBox());
+            set("BtnComment", new Button());
+            set("txtComments", comments);
+            call("FillComments", "Deliver to room 12");
+            // The comment box is what a save writes back as the requisition's remarks.
+            Assert.Equal("Deliver to room 12", comments.Text);
+
+            using (var host = new Form())
+            {
+                var status = new ComboBox();
+                host.Controls.Add(status);
+                set("cboStatus", status);
+                call("FillStatus", "H");
+                Assert.Equal("H", status.SelectedValue);
+            }
+        }
     }
 }

@@ -621,6 +621,7 @@ namespace TrendsReqReviewer.Forms
             var mRow = 0;
             mCol = h.Column;
             mRow = h.Row;
+            if (mRow < GridReviewer.Rows.Fixed) return;
 
             if (DocumentState.Locked) return;
 
@@ -748,8 +749,8 @@ namespace TrendsReqReviewer.Forms
         }
 
         /// <summary>
-        /// The text is used only to decide whether the Comments button shows. The comment box
-        /// itself is cleared. text must not be null.
+        /// The text decides whether the Comments button shows and fills the comment box. text
+        /// must not be null.
         /// </summary>
         private void FillComments(string text)
         {
@@ -757,7 +758,7 @@ namespace TrendsReqReviewer.Forms
             BtnComment.BackColor = System.Drawing.SystemColors.ButtonFace;
             BtnComment.Text = "Comments";
             BtnComment.Visible = text.Length > 0 ? true : false;
-            txtComments.Clear();
+            txtComments.Text = text;
         }
 
         private void FillFundCombo()
@@ -915,14 +916,14 @@ namespace TrendsReqReviewer.Forms
             choices.Clear();
 
             // check requisition is not closed
-            if (code == "O" || code.Length == 0) { choices.Add("O", "Open"); choices.Add("H", "Hold"); }
+            if (code == "O" || code == "H" || code.Length == 0) { choices.Add("O", "Open"); choices.Add("H", "Hold"); }
             if (code == "C") { choices.Add("C", "Closed"); }
 
             cboStatus.DataSource = new BindingSource(choices, null);
             cboStatus.DisplayMember = "Value";
             cboStatus.ValueMember = "Key";
             // Set default Index
-            cboStatus.SelectedIndex = 0;
+            if (choices.Count > 0) cboStatus.SelectedIndex = 0;
 
             var n = 0;
             cboStatus.SelectedIndex = -1;
@@ -2099,16 +2100,24 @@ namespace TrendsReqReviewer.Forms
         }
 
         /// <summary>
-        /// Quantity, unit price and total are parsed before validation, so text that does not parse
-        /// throws here rather than showing a validation message.
+        /// Quantity, unit price and total are parsed before validation. Text that does not parse
+        /// stops the save with a message.
         /// </summary>
         private int OnSaveEdit()
         {
             int rtn;
             // test for changes to the quantity and amount
-            int NewQuantity = int.Parse(txtQuantity.Text);
-            decimal NewUnitPrice = decimal.Parse(txtUnitP.Text.Replace("$", ""));
-            decimal NewTotalPrice = decimal.Parse(txtAmount.Text.Replace("$", ""));
+            int NewQuantity;
+            decimal NewUnitPrice;
+            decimal NewTotalPrice;
+            if (!int.TryParse(txtQuantity.Text, out NewQuantity)
+                || !decimal.TryParse(txtUnitP.Text.Replace("$", ""), out NewUnitPrice)
+                || !decimal.TryParse(txtAmount.Text.Replace("$", ""), out NewTotalPrice))
+            {
+                MessageBox.Show("Quantity Or Amount Invalid Or Missing!", MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                BtnSave.Enabled = true;
+                return 0;
+            }
 
             if (!OnValidate())
             {
