@@ -1066,11 +1066,11 @@ namespace TrendsReqReviewer.Forms
                     {
                         adv = ApproveRequisition(intAprqAutoincKey);
                         numChecked++;
-                    }
 
-                    if (adv > 0 && AllowEmail)
-                    {
-                        EmailApprovalNotification(intAprqAutoincKey);
+                        if (adv > 0 && AllowEmail)
+                        {
+                            EmailApprovalNotification(intAprqAutoincKey);
+                        }
                     }
                 }
             }
@@ -1279,11 +1279,11 @@ namespace TrendsReqReviewer.Forms
                     {
                         adv = RejectRequisition(intAprqAutoincKey, reason);
                         numChecked++;
-                    }
 
-                    if (adv > 0 && AllowEmail)
-                    {
-                        EmailRejectionNotification(intAprqAutoincKey);
+                        if (adv > 0 && AllowEmail)
+                        {
+                            EmailRejectionNotification(intAprqAutoincKey);
+                        }
                     }
                 }
             }
@@ -1403,6 +1403,11 @@ namespace TrendsReqReviewer.Forms
         /// </summary>
         private void GridRequisitions_DoubleClick(object sender, System.EventArgs e)
         {
+            if (GridRequisitions.Row < 1)
+            {
+                return;
+            }
+
             // If requisition is locked, don't allow checkmark to select it
             string reqNumber = Convert.ToString(GridRequisitions[GridRequisitions.Row, "APRQ_reqnum"]);
             if (IsRequisitionLocked(reqNumber))
