@@ -80,6 +80,10 @@ namespace TrendsReqReviewer
 
         private bool NoWarrants { get; set; }
 
+        private string WarrantNumberText { get; set; }
+
+        private bool WarrantNumberTextSaved { get; set; }
+
         private bool ReducedSize { get; set; }
 
         private string ShippingAddr3 { get; set; }
@@ -246,17 +250,24 @@ namespace TrendsReqReviewer
                 TextField mcWarrantNumber = (TextField)mcFlexTest.Fields["fldWarrantNumber"];
 
                 //Make them invisible if there aren't any warrants
-                if (this.NoWarrants)
+                mcTxtCheckDate.Visible = !this.NoWarrants;
+                mcCheckDate.Visible = !this.NoWarrants;
+                mcTxtWarrantNumber.Visible = !this.NoWarrants;
+                mcWarrantNumber.Visible = !this.NoWarrants;
+
+                if (!this.WarrantNumberTextSaved)
                 {
-                    mcTxtCheckDate.Visible = false;
-                    mcCheckDate.Visible = false;
-                    mcTxtWarrantNumber.Visible = false;
-                    mcWarrantNumber.Visible = false;
+                    this.WarrantNumberText = mcWarrantNumber.Text;
+                    this.WarrantNumberTextSaved = true;
                 }
 
                 if (this.MultiWarrants)
                 {
                     mcWarrantNumber.Text = "Multiple Checks";
+                }
+                else
+                {
+                    mcWarrantNumber.Text = this.WarrantNumberText;
                 }
 
                 byte[] siteGraphic = (byte[])SystemSettings.SYSI_Logo;
