@@ -130,10 +130,9 @@ namespace TrendsReqReviewer
             logger.Here().Information("ShowDialog method called.");
             try
             {
-                // Unlike Show, a null name is not replaced with "MainForm" here, so it reaches
-                // GetStartupForm and throws ArgumentException. The dialog form is not hooked to
+                // As in Show, a null name is treated as "MainForm". The dialog form is not hooked to
                 // Dispose, so closing it does not raise ModuleClosing.
-                var frm = GetStartupForm(startupForm);
+                var frm = GetStartupForm(startupForm ?? "MainForm");
                 if (owner == null)
                 {
                     return frm.ShowDialog();

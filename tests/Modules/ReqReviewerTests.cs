@@ -133,5 +133,40 @@ namespace Tests.Modules
                 Assert.Equal("H", status.SelectedValue);
             }
         }
+
+        [Fact]
+        public void AModalLoadWithNoStartupFormNameOpensTheMainFormAsTheModelessLoadDoes()
+        {
+            // As above, the server is out of reach, so MainForm's constructor reports it and fails.
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            var messages = new System.Collections.Generic.List<string>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages.Add(box.Text);
+                    box.Close();
+                }
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                {
+                    var module = new TrendsReqReviewer.TrendsReqReviewer(new BusinessLogic(Log.Logger, dataAccess));
+                    answer.Start();
+                    var error = Record.Exception(() => module.LoadModule(new ModuleLoadOptions(ModuleLoadStyle.FormAsDialog, null)));
+                    answer.Stop();
+                    Assert.IsNotType<ArgumentException>(error);
+                    Assert.Equal(new[] { "Review Requisitions" }, messages);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+        }
     }
 }
