@@ -132,8 +132,8 @@ public partial class MainForm : Form
 
             using (var GeneralLookupsBLL = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                // The fund list is always asked for with year 2025, whatever year is selected.
-                cboFund.DataSource = GeneralLookupsBLL.GetFundList(DimensionType.Projects, 2025);
+                // The fund list is asked for with the year selected in cboFY.
+                cboFund.DataSource = GeneralLookupsBLL.GetFundList(DimensionType.Projects, int.Parse(cboFY.Text));
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "Acid_Id_Number";
             }
@@ -224,7 +224,7 @@ public partial class MainForm : Form
     private void CheckForEmptyRecordset()
     {
         // If the grid has no rows then clear the textboxes are refresh
-        if (flxList.Rows.Count == 0)
+        if (flxList.Rows.Count <= flxList.Rows.Fixed)
         {
             txtEmployeeSearch.Text = "";
             flxDetail.DataSource = null;
@@ -818,7 +818,7 @@ public partial class MainForm : Form
                         {
                             // If the PO exists but is not in the grid, nothing is selected and no
                             // message is shown.
-                            if (int.Parse((item["appo_encnum"].ToString())) == LocalPO)
+                            if (item.Index >= flxList.Rows.Fixed && int.Parse((item["appo_encnum"].ToString())) == LocalPO)
                             {
 
                                 CellRange SelectCell = flxList.GetCellRange(item.Index, 1);
