@@ -601,7 +601,7 @@ namespace TrendsRequisitions.Forms
             cboFund.SelectedIndexChanged -= cboFund_SelectedIndexChanged;
             using (GeneralLookupsBLL aTmp = new(Logger, DataAccess))
             {
-                cboFund.DataSource = aTmp.GetFundList(DimensionType.Fund, 2025);
+                cboFund.DataSource = aTmp.GetFundList(DimensionType.Fund, FiscalYear);
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "ACID_id_number";               
             }
@@ -644,7 +644,7 @@ namespace TrendsRequisitions.Forms
             // grids exactly once afterwards.
             cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
             cboProjects.DataSource = DataAccess.GetDataTable(strSelectFundSql, null, 600);
-            cboProjects.DisplayMember = "Text";
+            cboProjects.DisplayMember = "DMV3_number";
             cboProjects.ValueMember = "DMV3_number";
             cboProjects.SelectedIndex = 0;
             cboProjects.SelectedIndexChanged += cboProject_SelectedIndexChanged;
@@ -676,7 +676,7 @@ namespace TrendsRequisitions.Forms
 
             cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
             cboProjects.DataSource = DataAccess.GetDataTable(strSelectFundSql, null, 600);
-            cboProjects.DisplayMember = "Text";
+            cboProjects.DisplayMember = "DMV3_number";
             cboProjects.ValueMember = "DMV3_number";
             cboProjects.SelectedIndex = 0;
             cboProjects.SelectedIndexChanged += cboProject_SelectedIndexChanged;
@@ -708,7 +708,7 @@ namespace TrendsRequisitions.Forms
 
             cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
             cboProjects.DataSource = DataAccess.GetDataTable(strSelectFundSql, null, 600);
-            cboProjects.DisplayMember = "Text";
+            cboProjects.DisplayMember = "DMV3_number";
             cboProjects.ValueMember = "DMV3_number";
             cboProjects.SelectedIndex = 0;
             cboProjects.SelectedIndexChanged += cboProject_SelectedIndexChanged;
@@ -1233,7 +1233,7 @@ namespace TrendsRequisitions.Forms
 
                 // The limit is the source's remaining balance, not its budget. Example: budget
                 // 1000 with balance 400 allows at most 400.
-                if (decTransferAmount > decSourceBalance)
+                if (decTransferAmount > decSourceBalance || decTransferAmount < 0)
                 {
                     MessageBox.Show("The Maximum Amount You Can Transfer For The Selected Account Is " + lblBudgetBalance.Text + "." + Environment.NewLine + Environment.NewLine + "Please Enter A New Amount And Try Again.", MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtTransferAmount.Focus();
