@@ -171,7 +171,7 @@ namespace TrendsRequisitions.Forms
 
             using (GeneralLookupsBLL p = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                cboFund.DataSource = p.GetFundList(DimensionType.Department, 2025);
+                cboFund.DataSource = p.GetFundList(DimensionType.Department, FiscalYear);
                 cboFund.DisplayMember = "ToString"; // Columna a mostrar
                 cboFund.ValueMember = "Acid_Id_Number"; // Valor para Data Context
             }
@@ -224,6 +224,7 @@ namespace TrendsRequisitions.Forms
         }
         private void FillRequisitions()
         {
+            var suspended = false;
             try
             {
                 string strSql = "";
@@ -312,6 +313,7 @@ namespace TrendsRequisitions.Forms
                 }
 
                 GridRequest.BeginUpdate();
+                suspended = true;
                 // The row-change handler is detached while the data source is replaced and styled,
                 // so rebinding does not load details for rows passing through selection. It is
                 // attached again only after EndUpdate.
@@ -428,6 +430,7 @@ namespace TrendsRequisitions.Forms
                 // then raises RowColChange, which loads the first requisition's details.
                 GridRequest.Row = -1;
                 GridRequest.EndUpdate();
+                suspended = false;
                 GridRequest.RowColChange += GridRequest_RowColChange;
 
                 // Print is enabled only when at least one data row came back, matching the
@@ -442,6 +445,13 @@ namespace TrendsRequisitions.Forms
             }
             catch (Exception ex)
             {
+                if (suspended)
+                {
+                    GridRequest.EndUpdate();
+                }
+
+                GridRequest.RowColChange -= GridRequest_RowColChange;
+                GridRequest.RowColChange += GridRequest_RowColChange;
                 Logger.Here().Error(ex, "FillRequisitions(): Error loading requisition information.");
                 MessageBox.Show($"FillRequisitions(): Error loading requisition information: {ex.Message}");
             }
