@@ -362,11 +362,16 @@ namespace TrendsRequisitions.Forms
 				{
 					DocumentState.Crud = State.New;
 					await Task.Run(() => SetView());
+
+					// This notice is shown only when OnDelete returned 1.
+					MessageBox.Show($"Requisition [{holdNumber}] Deleted From The System!", MsgBoxTitle);
+				}
+				else
+				{
+					MessageBox.Show($"Failed to delete requisition [{holdNumber}].", MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					BtnDelete.InvokeIfRequired(() => BtnDelete.Enabled = true);
 				}
 
-				// This notice is shown whenever the user confirmed, even when OnDelete did not
-				// return 1, so the form may still hold the requisition.
-				MessageBox.Show($"Requisition [{holdNumber}] Deleted From The System!", MsgBoxTitle);
 				txtNumber.InvokeIfRequired(() => txtNumber.Focus());
 
 			}
