@@ -43,14 +43,20 @@ namespace TrendsRequisitions.Forms
                 {
                     if (ExecuteOnUIThread(() => MessageBox.Show("Requisition [" + txtNumber.Text + "] Is Currently Assigned In the System.\n\nWould You Like To Use The Next Available Number?", MsgBoxTitle, MessageBoxButtons.YesNoCancel)) == DialogResult.Yes)
                     {
-                        // This takes the current highest number and adds one. If the highest is
-                        // "0457", the new number is 458, because the int parse drops leading
-                        // zeros. A highest number that is not numeric makes int.Parse throw, and
-                        // this call sits outside the try below.
+                        // This takes the current highest number and adds one, keeping its width.
+                        // If the highest is "0457", the new number is "0458". A highest number
+                        // that is not numeric stops the save so another number can be typed.
                         string maxnumber = bll.GetMaxRequisitionNumber(FiscalYear, Fund);
-                        int newnumber = int.Parse(maxnumber) + 1;
+                        if (!int.TryParse(maxnumber, out int newnumber))
+                        {
+                            ExecuteOnUIThread(() => MessageBox.Show("The Next Available Number Could Not Be Determined.", MsgBoxTitle));
+                            EnableSaveButton();
+                            txtNumber.Focus();
+                            return 0;
+                        }
+                        newnumber++;
 
-                        ExecuteOnUIThread(() => txtNumber.Text = newnumber.ToString());
+                        ExecuteOnUIThread(() => txtNumber.Text = newnumber.ToString().PadLeft(maxnumber.Length, '0'));
                     }
                     else
                     {
@@ -717,7 +723,7 @@ namespace TrendsRequisitions.Forms
         /// </summary>
         private async Task ClearReviewersAsync()
         {
-            await Task.Run(() =>
+            GridReviewer.InvokeIfRequired(() =>
             {
                 for (var i = 0; i < GridReviewer.Rows.Count; i++)
                 {
@@ -861,7 +867,7 @@ namespace TrendsRequisitions.Forms
                 if (AccessAllFunds)
                 {
                     fundList = (List<FundListModel>)await Task.Run(() =>
-                        bll.GetFundList(DimensionType.Fund, 2025));
+                        bll.GetFundList(DimensionType.Fund, FiscalYear));
                 }
                 else if (GroupAccountId == 0 && PassId > 0)
                 {
