@@ -313,16 +313,18 @@ namespace TrendsRequisitions.Forms
 
                     this.RequisitionMemory.Clear();
 
-                    // Clearing reviewers and applying the saved reviewer defaults run as two
-                    // separate tasks with nothing ordering them. If the clear finishes last, the
-                    // default check marks can be wiped out.
-                    Task.Run(() => ClearReviewersAsync().ConfigureAwait(false).GetAwaiter());
-
-                    // SetReviewersListAsync repeats this same setting check on its own.
-                    if (this.AllowSavedReviewers == 1)
+                    // Clearing reviewers and applying the saved reviewer defaults run in order
+                    // within one task, so the default check marks are set after the clear.
+                    Task.Run(async () =>
                     {
-                        Task.Run(() => this.SetReviewersListAsync());
-                    }
+                        await ClearReviewersAsync().ConfigureAwait(false);
+
+                        // SetReviewersListAsync repeats this same setting check on its own.
+                        if (this.AllowSavedReviewers == 1)
+                        {
+                            await this.SetReviewersListAsync().ConfigureAwait(false);
+                        }
+                    });
 
 
                     break;
