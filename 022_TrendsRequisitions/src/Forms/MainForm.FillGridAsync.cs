@@ -129,9 +129,9 @@ namespace TrendsRequisitions.Forms
                     }
                     GridReviewer.Cols["Selection"]!.Visible = true;
                     GridReviewer.Cols["Name"]!.Visible = true;
-                    for (int i = 0; i < GridReviewer.Rows.Count; i++)
+                    for (int i = GridReviewer.Rows.Fixed; i < GridReviewer.Rows.Count; i++)
                     {
-                        // This cast assumes every row, including row 0, holds an int in
+                        // This cast assumes every data row holds an int in
                         // APRV_MANDO_Rev. Mandatory reviewers are shown in bold.
                         if ((int)GridReviewer[i, "APRV_MANDO_Rev"] == 1)
                         {
