@@ -111,6 +111,14 @@ namespace Tests.Modules
             Assert.Equal(valid, Call<MainForm>("OnVerifyDate", fiscalYear, DateTime.Parse(date)));
         }
 
+        [Fact]
+        public void AMissingYesNoSettingReadsAsNo()
+        {
+            // The setting is absent, so the stored default "0" is read.
+            var read = (System.Threading.Tasks.Task<bool>)Call<MainForm>("GetBooleanSettingAsync", "NoSuchYesNoSetting");
+            Assert.False(read.Result);
+        }
+
         [Theory]
         [InlineData("12345678901234567890123456", "1-23-456-7890-123-456-7890-123-456")]
         [InlineData("1234567890", "")]

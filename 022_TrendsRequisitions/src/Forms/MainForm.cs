@@ -232,8 +232,8 @@ namespace TrendsRequisitions.Forms
         /// <summary>
         /// Order matters: controls and settings must be loaded before the form is sized and the
         /// fiscal year check runs, because that check reads FiscalYear, FiscalYearMax and
-        /// AccessAllFunds set up here. Exceptions are logged and swallowed, so MainForm_Load still
-        /// goes on to show the form.
+        /// AccessAllFunds set up here. Exceptions are logged and rethrown, so MainForm_Load shows
+        /// an error and keeps the form hidden.
         /// </summary>
         private async Task InitializeReqFormAsync()
         {
@@ -250,6 +250,7 @@ namespace TrendsRequisitions.Forms
             catch (Exception ex)
             {
                 Logger.Error(ex, "An error occurred during MainForm initialization.");
+                throw;
             }
         }
 
@@ -364,8 +365,11 @@ namespace TrendsRequisitions.Forms
         }
 
 
-        private async Task<bool> GetBooleanSettingAsync(string settingName) =>
-            Convert.ToBoolean(await modSettings.GetSettingDBAsync("Trends", "Settings", settingName, "0"));
+        private async Task<bool> GetBooleanSettingAsync(string settingName)
+        {
+            var value = Convert.ToString(await modSettings.GetSettingDBAsync("Trends", "Settings", settingName, "0"));
+            return bool.TryParse(value, out var result) ? result : Convert.ToInt32(value) != 0;
+        }
 
         private async Task<int> GetIntSettingAsync(string settingName) =>
             Convert.ToInt32(await modSettings.GetSettingDBAsync("Trends", "Settings", settingName, "0"));
