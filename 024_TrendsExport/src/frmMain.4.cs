@@ -15,8 +15,8 @@ public partial class frmMain : System.Windows.Forms.Form
     /// <summary>
     /// Builds SummaryTable from two fiscal-year payroll queries, plus one check query per manual
     /// row, and binds it to the grid. Returns true and enables Export only when either query
-    /// returned rows. A failure while loading rows is shown in a message box and the method carries
-    /// on, so the grid may be partly filled.
+    /// returned rows. A failure while loading rows is shown in a message box and the method returns
+    /// false without binding the grid.
     /// </summary>
     private System.Boolean SearchPayrollExpense()
     {
@@ -236,9 +236,10 @@ public partial class frmMain : System.Windows.Forms.Form
         }
         catch (Exception ex)
         {
-            // Errors are reported here instead of rethrown, so the grid is still bound and the
-            // record count below still runs.
+            // Errors are reported here instead of rethrown, and the method returns false without
+            // binding the grid.
             Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, MSGTITLE);
+            return false;
         }
 
         try
@@ -601,6 +602,7 @@ public partial class frmMain : System.Windows.Forms.Form
             varDate = varDate.AddHours(0 - varHour);
             varDate = varDate.AddMinutes(0 - varMinute);
             varDate = varDate.AddSeconds(0 - varSecond);
+            varDate = varDate.AddMilliseconds(0 - varDate.Millisecond);
             DatePicker1.Value = varDate;
         }
         catch (Exception ex)

@@ -129,6 +129,21 @@ namespace Tests.Export
             }
         }
 
+        [Fact]
+        public void StartDateIsMovedToMidnightWithoutMilliseconds()
+        {
+            var form = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            Invoke(form, "InitializeComponent");
+            var start = Control<global::C1.Win.C1Input.C1DateEdit>("DatePicker1", form);
+            start.Value = new DateTime(2024, 7, 1, 9, 30, 15, 250);
+
+            Invoke(form, "SetDates");
+
+            Assert.Equal(new DateTime(2024, 7, 1), (DateTime)start.Value);
+            form.Dispose();
+        }
+
         private static T Control<T>(string name, frmMain form) =>
             (T)typeof(frmMain).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
