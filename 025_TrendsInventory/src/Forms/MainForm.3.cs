@@ -8,6 +8,7 @@ using C1.Win.C1Command;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -44,9 +45,9 @@ namespace TrendsInventory.Forms
                 if (status == "D")
                 {
                     DateTime dt = DateTime.Now;
-                    // The date is formatted with the current culture's DateTime.ToString, so the
-                    // text the database has to parse depends on the machine's regional settings.
-                    sql = string.Format("Update INV_DETL Set IVDT_deleted_date = '{0}' WHERE IVDT_autoinc_key = {1}", dt, key);
+                    // The date is formatted as ISO 8601 with the invariant culture, so the text the
+                    // database has to parse does not depend on the machine's regional settings.
+                    sql = string.Format("Update INV_DETL Set IVDT_deleted_date = '{0}' WHERE IVDT_autoinc_key = {1}", dt.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), key);
                     DataAccess.ExecuteCommand(sql, null, 600);
                 }
 
@@ -638,9 +639,9 @@ namespace TrendsInventory.Forms
                     // from the same choice.
                     fisyr = model.DPSC_serv_date.Year > 1901 ? GetFiscalYear(model.DPSC_serv_date) : GetFiscalYear(model.DPSC_datetime);
                     dt = model.DPSC_serv_date.Year > 1901 ? model.DPSC_serv_date : model.DPSC_datetime;
-                    // The date is written in the current culture's format, as in the status
+                    // The date is written in the invariant ISO 8601 format, as in the status
                     // update.
-                    sql = string.Format("Update DEPR_INFO Set DPSC_fisyr = {0}, DPSC_serv_date = '{1}' Where DPSC_autoinc_key = {2}", fisyr, dt, model.Id);
+                    sql = string.Format("Update DEPR_INFO Set DPSC_fisyr = {0}, DPSC_serv_date = '{1}' Where DPSC_autoinc_key = {2}", fisyr, dt.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), model.Id);
                     DataAccess.ExecuteCommand(sql, null, 600);
                 }
 
