@@ -405,9 +405,9 @@ namespace TrendsInventory.Forms
             }
             catch (Exception ex)
             {
-                // Errors, including parse failures above, go only to the console; the user sees no
-                // message and nothing is logged through Logger.
-                Console.WriteLine(ex.Message);
+                // Errors, including parse failures above, are logged and shown to the user.
+                Logger.Error(ex, "Saving inventory settings failed");
+                MessageBox.Show($"Inventory settings could not be saved.\r\n\r\n{ex.Message}", MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
