@@ -39,7 +39,7 @@ public partial class MainForm
             // its formatted columns with a count of zero.
             if (dt.Rows.Count < 1)
             {
-                GridInventory.DataSource = null;
+                GridInventory.DataSource = dt;
                 GridInventory.Rows.Count = 1;
                 FormatInventoryGrid();
                 Strip1.Items[0].Text = "Items: ";
