@@ -95,5 +95,28 @@ namespace Tests.Modules
             state.GetProperty("Account").SetValue(null, account);
             Assert.Equal(shown, state.GetProperty("AccountFormat").GetValue(null));
         }
+
+        [Fact]
+        public void LoadingARecordWhoseAssetTypeIsNotListedSelectsTheFirstAssetTypeNotThePreviousOne()
+        {
+            var main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(main);
+            var assets = new ComboBox();
+            assets.Items.AddRange(new object[]
+            {
+                new CYBELIO.Trends.Data.Models.InventoryAssetsModel { Id = 1 },
+                new CYBELIO.Trends.Data.Models.InventoryAssetsModel { Id = 2 },
+                new CYBELIO.Trends.Data.Models.InventoryAssetsModel { Id = 3 },
+            });
+            typeof(MainForm).GetField("cboTab2Asset", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, assets);
+            var assign = typeof(MainForm).GetMethod("AssignTab2Asset", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            // The previous record's type was the third entry.
+            assets.SelectedIndex = 2;
+            assign.Invoke(main, new object[] { 0 });
+            Assert.Equal(0, assets.SelectedIndex);
+            assign.Invoke(main, new object[] { 2 });
+            Assert.Equal(1, assets.SelectedIndex);
+        }
     }
 }

@@ -19,8 +19,7 @@ public partial class MainForm
         try
         {
             int index = 0;
-            // Selects the item whose Id matches; if the first item matches or none is found before
-            // the list ends with nothing counted, the first item is selected.
+            // Selects the item whose Id matches; if none is found, the first item is selected.
             foreach (InventoryAssetsModel model in cboTab2Asset.Items)
             {
                 if (id == model.Id)
@@ -30,9 +29,8 @@ public partial class MainForm
                 }
                 index++;
             }
-            // Index is 0 only when the list is empty or the first item matched; when no later item
-            // matches, the index ends at the item count and the selection is left as it was.
-            if (index == 0) cboTab2Asset.SelectedIndex = index;
+            // When no item matches, the index ends at the item count and the first item is selected.
+            if (index == cboTab2Asset.Items.Count && index > 0) cboTab2Asset.SelectedIndex = 0;
         }
         catch (Exception ex)
         {
