@@ -738,9 +738,9 @@ namespace TrendsInventory.Forms
                 this.txtTab2Model.Text = model.IVDT_MODEL;
                 this.txtTab2Serial.Text = model.IVDT_SERIAL_NUM;
                 this.txtTab2Pieces.Text = model.IVDT_PIECES.ToString();
-                // Formatted with US culture, for example 1234.5 becomes "1,234.50"; parsing later
-                // uses the current culture.
-                this.txtTab2Cost.Text = model.IVDT_UNITP.ToString("N", new CultureInfo("en-US"));
+                // Formatted with the current culture, for example 1234.5 becomes "1,234.50" in US
+                // style; parsing later uses the same current culture.
+                this.txtTab2Cost.Text = model.IVDT_UNITP.ToString("N", CultureInfo.CurrentCulture);
                 this.txtTab2PO.Text = model.ivdt_encnum;
                 this.txtTab2Check.Text = model.ivdt_warnum;
 
