@@ -237,6 +237,7 @@ namespace TrendsInventory.Forms
                     GridInventory.BeginUpdate();
                     // The grid is rebound inside BeginUpdate/EndUpdate so formatting happens
                     // before one repaint; EndUpdate runs in finally even when formatting throws.
+                    btnFinish.Enabled = false;
                     GridInventory.DataSource = e.SourceTable;
                     FormatInventoryGrid();
                     btnRenumber.Enabled = true;
@@ -425,7 +426,11 @@ namespace TrendsInventory.Forms
                                 // The "Site" column holds the previewed new number that Renumber
                                 // wrote; it is relabelled "New Number" in FormatInventoryGrid and
                                 // is never the item's site.
-                                var NewNumber = (string)GridInventory[row, "Site"];
+                                var NewNumber = GridInventory[row, "Site"] as string;
+                                if (string.IsNullOrEmpty(NewNumber))
+                                {
+                                    break;
+                                }
                                 // One InventoryModel is reused for every row; Id and IVDT_INV_NUM
                                 // are set again before each call.
                                 cInventory.Id = ID;
