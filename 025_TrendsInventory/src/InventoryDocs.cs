@@ -8,7 +8,8 @@ namespace TrendsInventory
 {
     /// <summary>
     /// Builds the inventory module's reports and hands each one to a single PrintForm created in
-    /// the constructor, so every preview or print in one instance reuses that window.
+    /// the constructor, and created again once the user closes it, so every preview or print in
+    /// one instance reuses that window while it is open.
     /// </summary>
     public class InventoryDocs
     {
@@ -44,6 +45,15 @@ namespace TrendsInventory
         private void printFormStatusPane_TextChanged(string newText)
         {
             l_PrintForm.updatePaneStatus(newText);
+        }
+        private void EnsurePrintForm()
+        {
+            if (l_PrintForm != null && !l_PrintForm.IsDisposed) { return; }
+            l_PrintForm = new CYBELIO.Trends.Winforms.Forms.PrintForm(BusinessLogic);
+            l_PrintForm.UpdateCursor += printFormCursor_StateChanged;
+            l_PrintForm.UpdateStatusPane += printFormStatusPane_TextChanged;
+            l_PrintForm.DisplayMessage += printFormDisplayMessage_Message;
+            l_PrintForm.UpdateSource += printFormDocumentSource_SourceChanged;
         }
         private IBusinessLogic BusinessLogic { get; }
         private IDataAccess DataAccess { get; }
@@ -265,6 +275,7 @@ namespace TrendsInventory
             {
                 // The window is shown before the status and cursor change so the user sees the
                 // busy state while the report loads.
+                EnsurePrintForm();
                 l_PrintForm.Show();
                 if (email.Length > 0) { l_PrintForm.EmailToName = email; }
                 printFormStatusPane_TextChanged($"Generating report, this could take a few minutes...");
@@ -291,6 +302,7 @@ namespace TrendsInventory
         {
             try
             {
+                EnsurePrintForm();
                 l_PrintForm.Show();
                 printFormStatusPane_TextChanged($"Generating report, this could take a few minutes...");
                 printFormCursor_StateChanged(true);
