@@ -517,8 +517,8 @@ namespace TrendsReqConvert.Forms
 
 			using (GeneralLookupsBLL data = new (Logger, DataAccess))
 			{
-				// The fund list is always requested for fiscal year 2025, not for FiscalYear.
-				cboFund.DataSource = data.GetFundList(DimensionType.Fund, 2025);
+				// The fund list is requested for the form's FiscalYear.
+				cboFund.DataSource = data.GetFundList(DimensionType.Fund, FiscalYear);
 				cboFund.DisplayMember = "ToString";
 				cboFund.ValueMember = "ACID_id_number";
 			}
@@ -979,7 +979,7 @@ namespace TrendsReqConvert.Forms
 
 				// The limit is the source balance, not its budget. An amount equal to the balance
 				// is allowed, and that brings the source balance to exactly zero.
-				if (transferAmount > sourceBalance)
+				if (transferAmount < 0 || transferAmount > sourceBalance)
 				{
 					MessageBox.Show("The Maximum Amount You Can Transfer For The Selected Account Is " + this.lblBudgetBalance.Text + "." + Environment.NewLine + Environment.NewLine + "Please Enter A New Amount And Try Again.", MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					this.txtTransferAmount.Focus();
