@@ -207,6 +207,8 @@ namespace CYBELIO.Trends.Winforms.Forms
             catch (Exception ex)
             {
                 Console.WriteLine(value: ex.Message);
+                Logger.Here().Error(ex, "Requisition Convert.");
+                MessageBox.Show(text: "The following exception occurred in Add Comments from Requisition Convert:\r\n" + ex.Message, caption: MsgBoxTitle, buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Error);
             }
         }
 
