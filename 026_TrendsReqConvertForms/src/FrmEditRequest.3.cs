@@ -621,7 +621,7 @@ namespace TrendsReqConvert.Forms
 				intReturn = 5;
 			}
 
-			if (!OnVerifyDate(FiscalYear, DtpIssued.Value))
+			if (FiscalYear < 2000 || !OnVerifyDate(FiscalYear, DtpIssued.Value))
 			{
 				strReturn = "Issued Date Not Within Fiscal Year!";
 				intReturn = 6;
