@@ -286,7 +286,7 @@ namespace TrendsReqConvert.Forms
                 int PrimeLevel = accountControl1.PrimaryLevelId;
                 int SecondLevel = accountControl1.SecondaryLevelId;
 
-                for (int r = 0; r < GridReviewer.Rows.Count; r++)
+                for (int r = GridReviewer.Rows.Fixed; r < GridReviewer.Rows.Count; r++)
                 {
                     if ((int)GridReviewer[r, "APRV_MANDO_Rev"] == 1 && (int)GridReviewer[r, "APRV_Mando_Type"] == 1)
                     {
@@ -404,8 +404,8 @@ namespace TrendsReqConvert.Forms
 
         private void CtxDeleteRequisition_Click(object sender, EventArgs e)
         {
-            // Delete stays disabled while the request is handled. It is re-enabled here only when
-            // the user answers No or Cancel.
+            // Delete stays disabled while the request is handled. It is re-enabled here when the
+            // user answers No or Cancel, or when the delete does not succeed.
             BtnDelete.Enabled = false;
 
             // The number is copied before deletion so the closing message can still show it after
@@ -420,9 +420,13 @@ namespace TrendsReqConvert.Forms
                 {
                     DocumentState.Crud = State.Ready;
                     SetView();
-                }
 
-                MessageBox.Show("Requisition [" + ReqNumber + "] Deleted From The System !", MsgBoxTitle);
+                    MessageBox.Show("Requisition [" + ReqNumber + "] Deleted From The System !", MsgBoxTitle);
+                }
+                else
+                {
+                    BtnDelete.Enabled = true;
+                }
             }
             else
             {
@@ -690,6 +694,7 @@ namespace TrendsReqConvert.Forms
             var r = 0;
             var col = HitTest.Column; // Get column number; not used in this code
             r = HitTest.Row;
+            if (r < GridReviewer.Rows.Fixed) { return; }
             if (DocumentState.Locked) { return; }
 
             if (DocumentState.Crud == State.View || DocumentState.Crud == State.None)
