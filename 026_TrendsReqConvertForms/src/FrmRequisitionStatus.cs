@@ -36,10 +36,11 @@ namespace TrendsReqConvert.Forms
             // fill calls below.
             this.PassId = Convert.ToInt32(modSettings.GetSettingDB("Trends", "Settings", "g_int_UserID", "0"));
 
-            // The handler is attached here and detached nowhere in this class, so a theme change
-            // raised through GlobalVars also reaches this form for as long as the static event
-            // holds it. SetTheme runs once right away so the form starts in the current theme.
+            // The handler is attached here and detached when the form is disposed, so a theme
+            // change raised through GlobalVars reaches this form only while it exists.
+            // SetTheme runs once right away so the form starts in the current theme.
             TrendsGlobals.GlobalVars.ThemeChanged += new CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.ThemeChangedEventHandler(this.SetTheme);
+            this.Disposed += (sender, e) => TrendsGlobals.GlobalVars.ThemeChanged -= new CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.ThemeChangedEventHandler(this.SetTheme);
             this.SetTheme();
 
             try
@@ -342,7 +343,7 @@ namespace TrendsReqConvert.Forms
 
                 using (GeneralLookupsBLL clsInfo = new GeneralLookupsBLL(Logger, this.DataAccess))
                 {
-                    this.cboFund.DataSource = clsInfo.GetFundList(DimensionType.Fund, 2025);
+                    this.cboFund.DataSource = clsInfo.GetFundList(DimensionType.Fund, FiscalYearSystem);
                     this.cboFund.DisplayMember = "ToString";
                     this.cboFund.ValueMember = "Acid_Id_Number";
                 }
@@ -366,6 +367,7 @@ namespace TrendsReqConvert.Forms
                 if (cboFund.SelectedIndex < 0)
                 {
                     cboFund.SelectedIndex = 0;
+                    Fund = ((FundListModel)cboFund.SelectedItem).ACID_id_number;
                 }
             }
             catch (Exception)
@@ -382,6 +384,7 @@ namespace TrendsReqConvert.Forms
 
         private void FillRequisitions()
         {
+            bool updating = false;
             try
             {
                 DataTable dt = new DataTable();
@@ -474,6 +477,7 @@ namespace TrendsReqConvert.Forms
                 // bound. This stops SetRequisition from running against rows that are still being
                 // set up.
                 this.GridRequisitions.BeginUpdate();
+                updating = true;
                 this.GridRequisitions.RowColChange -= new EventHandler(this.GridRequisitions_RowColChange);
 
                 dt = DataAccess.GetDataTable(sql, null, 600);
@@ -525,6 +529,7 @@ namespace TrendsReqConvert.Forms
                 GridRequisitions.Cols["APRQ_date"].Format = "MMM dd yyyy";
 
                 this.GridRequisitions.EndUpdate();
+                updating = false;
                 // Row is set to -1 while the handler is still detached. Setting Row = 1 after the
                 // handler is reattached then fires RowColChange and loads the first requisition's
                 // details.
@@ -554,6 +559,13 @@ namespace TrendsReqConvert.Forms
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.Message);
+                if (updating)
+                {
+                    this.GridRequisitions.EndUpdate();
+                }
+                this.GridRequisitions.RowColChange -= new EventHandler(this.GridRequisitions_RowColChange);
+                this.GridRequisitions.RowColChange += new EventHandler(this.GridRequisitions_RowColChange);
+                MessageBox.Show(ex.Message);
             }
 
 
@@ -683,10 +695,11 @@ namespace TrendsReqConvert.Forms
                     pos = pos + 1;
                 }
                 // If no year matches the system fiscal year, the first entry is selected, and
-                // FiscalYear keeps its previous value.
+                // FiscalYear takes that entry's year.
                 if (cboFisyr.SelectedIndex < 0)
                 {
                     cboFisyr.SelectedIndex = 0;
+                    FiscalYear = (int)((YearListModel)cboFisyr.SelectedItem).ACTR_year;
                 }
 
 
@@ -721,14 +734,14 @@ namespace TrendsReqConvert.Forms
 
                 int intRow = GridRequisitions.Row;
 
-                // These are direct casts. A DBNull in any of these columns throws
+                // The key and number are direct casts; a DBNull there throws
                 // InvalidCastException, which is rethrown after the layout is resumed.
                 int intReqID = (int)GridRequisitions[intRow, "APRQ_autoinc_key"];
-                int intOrigUser = (int)GridRequisitions[intRow, "APRQ_orig_user"];
-                int intVendID = (int)GridRequisitions[intRow, "VEND_id_num"];
+                int intOrigUser = GridRequisitions[intRow, "APRQ_orig_user"] is int origUser ? origUser : 0;
+                int intVendID = GridRequisitions[intRow, "VEND_id_num"] is int vendId ? vendId : 0;
                 string sReqNum = (string)GridRequisitions[intRow, "APRQ_reqnum"];
-                string sRemarks = (string)this.GridRequisitions[intRow, "APRQ_remarks"];
-                string sAttn = (string)this.GridRequisitions[intRow, "APRQ_attn"];
+                string sRemarks = this.GridRequisitions[intRow, "APRQ_remarks"] as string;
+                string sAttn = this.GridRequisitions[intRow, "APRQ_attn"] as string;
 
                 txtRemarks.Text = sRemarks;
                 txtAttention.Text = sAttn;
