@@ -344,7 +344,7 @@ namespace TrendsReqConvert.Forms
 
             using (GeneralLookupsBLL gLup = new GeneralLookupsBLL(Logger, this.DataAccess))
             {
-                cboFund.DataSource = gLup.GetFundList(DimensionType.None, 2025);
+                cboFund.DataSource = gLup.GetFundList(DimensionType.None, Convert.ToInt32(this.FiscalYear));
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "Acid_Id_Number";
             }
@@ -364,7 +364,7 @@ namespace TrendsReqConvert.Forms
                 idx++;
             }
 
-            if (cboFund.SelectedIndex < 0)
+            if (cboFund.SelectedIndex < 0 && cboFund.Items.Count > 0)
             {
                 cboFund.SelectedIndex = 0;
             }
@@ -462,14 +462,14 @@ namespace TrendsReqConvert.Forms
                     AND n.APRV_level = 'R'
                     )
                 )
-                SELECT a.APRQ_autoinc_key, CAST(APRQ_reqnum AS Int) AS APRQ_reqnum, APRQ_date, VEND_id_num
+                SELECT 0, a.APRQ_autoinc_key, CAST(APRQ_reqnum AS Int) AS APRQ_reqnum, APRQ_date, VEND_id_num
                 FROM REQ_APRV v, Approval a
                 WHERE v.APRQ_autoinc_key = a.APRQ_autoinc_key
                 AND v.APRV_autoinc_key = {7}
                 And v.RQAP_approved < 2
                 GROUP BY a.APRQ_autoinc_key, APRQ_reqnum, APRQ_date, vend_id_num
                 UNION
-                SELECT n.APRQ_autoinc_key, CAST(APRQ_reqnum AS Int) AS APRQ_reqnum, APRQ_date, n.VEND_id_num
+                SELECT 0, n.APRQ_autoinc_key, CAST(APRQ_reqnum AS Int) AS APRQ_reqnum, APRQ_date, n.VEND_id_num
                 FROM REQ_APRV v, NoReviewer n
                 WHERE v.APRQ_autoinc_key = n.APRQ_autoinc_key
                 AND v.APRV_autoinc_key = {8}
