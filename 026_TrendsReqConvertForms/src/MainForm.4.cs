@@ -703,11 +703,11 @@ namespace TrendsReqConvert.Forms
                 ctr++;
             }
 
-            // If nothing matched the id, ctr has run to Items.Count, so this fallback to index 0
-            // only happens when the list is empty or the first item matched.
-            if (ctr == 0)
+            // If nothing matched the id, ctr has run to Items.Count, and the first item is
+            // selected as a fallback when the list is not empty.
+            if (ctr == cboPOTypes.Items.Count && ctr > 0)
             {
-                cboPOTypes.SelectedIndex = ctr;
+                cboPOTypes.SelectedIndex = 0;
             }
         }
 

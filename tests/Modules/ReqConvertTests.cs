@@ -85,6 +85,24 @@ namespace Tests.Modules
         }
 
         [Fact]
+        public void ARequisitionWhoseOrderTypeIsNotListedGetsTheFirstOrderTypeNotThePreviousOne()
+        {
+            var form = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(form);
+            var types = new ComboBox();
+            types.Items.Add(new CYBELIO.Trends.Data.BLL.PurchaseOrderTypes { Id = 1, Code = "A1" });
+            types.Items.Add(new CYBELIO.Trends.Data.BLL.PurchaseOrderTypes { Id = 2, Code = "B2" });
+            typeof(MainForm).GetField("cboPOTypes", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, types);
+            var set = typeof(MainForm).GetMethod("SetPurchaseOrderType", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            // The previous requisition had type 2; this one has a type id that is not listed.
+            set.Invoke(form, new object[] { 2 });
+            Assert.Equal(1, types.SelectedIndex);
+            set.Invoke(form, new object[] { 99 });
+            Assert.Equal(0, types.SelectedIndex);
+        }
+
+        [Fact]
         public void OnlyWholeNumbersReachTheSqlTextOfTheRequisitionListsAndThePurchaseOrderReport()
         {
             // The requisition lists put the fund and system id into their SQL as invariant
