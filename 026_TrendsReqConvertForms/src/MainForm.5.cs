@@ -273,7 +273,7 @@ namespace TrendsReqConvert.Forms
             GridReviewer.Cols["Name"].Visible = true;
 
             // Color all the rows based on approval status
-            for (int row = 0; row < GridReviewer.Rows.Count; row++)
+            for (int row = GridReviewer.Rows.Fixed; row < GridReviewer.Rows.Count; row++)
             {
                 // Unapproved
                 if ((int)GridReviewer[row, "Approval"] == 0)
