@@ -557,6 +557,7 @@ public partial class MainForm : Form
                     {
                         //Request Quotes
                         PromptForQuotes(pReqId);
+                        iRtn = 0;
 
                         // Locked requisitions are not approved and do not use up an encumbrance
                         // number.
