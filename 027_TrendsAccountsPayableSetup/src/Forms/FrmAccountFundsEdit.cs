@@ -230,11 +230,15 @@ namespace TrendsAccountsPayableSetup.Forms
                     }
                 }
                 // Listeners hear of the change only after a successful write; any exception is
-                // swallowed and leaves the dialog open.
+                // logged and reported, and leaves the dialog open.
                 RaiseAccountChanged();
                 Close();
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+                MessageBox.Show("The account could not be saved: " + ex.Message, "Edit Bank Accounts");
+            }
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
