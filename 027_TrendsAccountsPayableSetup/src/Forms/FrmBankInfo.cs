@@ -184,7 +184,7 @@ namespace TrendsAccountsPayableSetup.Forms {
 					btnAdd.Text = "Add";
 					btnAddAccount.Enabled = true;
 					btnEditAccount.Enabled = true;
-					btnDeleteAccount.Enabled = true;
+					DisableDeleteButtonIfHistoryExists();
 					break;
 				// Edit and Add each repurpose their own button as Save, and Exit becomes Cancel.
 				// The click handlers branch on these button texts, so the text strings and the
