@@ -53,8 +53,8 @@ public partial class FrmDimensionSetup : Form
             using (var bll = new GeneralLookupsBLL(Logger, DataAccess))
             {
                 var ACCTDimList = new List<ACCTDims>();
-                // The list is taken from the combo's text here, while FillFlexGrid uses Year, so
-                // the grid and this lookup can be built from different years.
+                // The list is taken from the combo's text here, as in FillFlexGrid, so the grid
+                // and this lookup are built from the same year.
                 ACCTDimList = bll.GetACCTDims(cboFY.Text, false, true).ToList();
 
                 // Rows[TopRow] is read before Loaded, so an out-of-range TopRow throws even while
@@ -167,7 +167,7 @@ public partial class FrmDimensionSetup : Form
                 List<string> parentList =[];
                 List<string> childList = [];
 
-                ACCTDimList = bll.GetACCTDims(Year.ToString(), false, true).ToList();
+                ACCTDimList = bll.GetACCTDims(cboFY.Text, false, true).ToList();
                 
                 // There is always one parent node, and every dimension is placed under it at level
                 // 1.
@@ -216,7 +216,8 @@ public partial class FrmDimensionSetup : Form
         Loaded = false;
         FillFlexGrid();
         Loaded = true;
-        Flex.Select(new CellRange { c1 = 0, c2 = 0, r1 = 3, r2 = 3 });
+        if (Flex.Rows.Count > 3)
+            Flex.Select(new CellRange { c1 = 0, c2 = 0, r1 = 3, r2 = 3 });
     }
 
     /// <summary>
