@@ -326,9 +326,12 @@ namespace TrendsAccountsPayableSetup.Forms
             }
             catch (Exception ex)
             {
-                // Any failure here is written to the console only; the dialog stays open with no
-                // message to the user.
+                // Any failure here is written to the console and the log, and shown to the user;
+                // the dialog stays open.
                 Console.WriteLine(ex.Message);
+                Logger.Here().Error(ex.Message);
+                MessageBox.Show("An error occurred saving the account, please try again. \r\n Error Message:" + ex.Message,
+                    "Add New Account");
             }
         }
 
