@@ -184,8 +184,8 @@ namespace TrendsAccountsPayableSetup.Forms
 
             using (var bll = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                // The fund list is requested for year 2025 whatever fiscal year is selected.
-                cboFund.DataSource = bll.GetFundList(DimensionType.Group1, 2025);
+                // The fund list is requested for the selected fiscal year.
+                cboFund.DataSource = bll.GetFundList(DimensionType.Group1, FiscalYear);
 
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "Acid_Id_Number";
@@ -596,11 +596,11 @@ namespace TrendsAccountsPayableSetup.Forms
                     // MaxFund is taken as the largest fund number in the table just loaded, so it
                     // changes whenever the filters or the fund change.
                     MaxFund = dt.Compute("max([dmv2_number])", string.Empty).ToString();
-                    // The count shown is the grid row total minus one, because the DataTable row
-                    // count is treated the same way as the grid's header row. The "##,###" format
+                    // The count shown is the DataTable row count, which has no header row to
+                    // subtract. The "##,###" format
                     // turns 1234 into "1,234", and zero into an empty string, which is why the
                     // no-results branch below sets the text explicitly.
-                    lblRowCount.Text = @"Accounts Listed: " + decimal.Parse((dt.Rows.Count - 1).ToString()).ToString("##,###");
+                    lblRowCount.Text = @"Accounts Listed: " + decimal.Parse(dt.Rows.Count.ToString()).ToString("##,###");
                     flxCode.DataSource = dt;
                     FormatGrid();
                     try
