@@ -264,10 +264,17 @@ namespace UpdateClient.Services.Helpers
             DirectoryInfo destDir = new DirectoryInfo(_updateArchivePath.Replace(".zip", ""));
             if (destDir.Exists)
             {
-                await Task.Run(delegate
+                try
                 {
-                    destDir.Delete(true);
-                });
+                    await Task.Run(delegate
+                    {
+                        destDir.Delete(true);
+                    });
+                }
+                catch
+                {
+
+                }
             }
         }
 
