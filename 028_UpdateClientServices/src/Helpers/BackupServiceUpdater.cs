@@ -260,7 +260,11 @@ namespace UpdateClient.Services.Helpers
             var updateDir = new DirectoryInfo(_updateArchivePath.Replace(".zip", ""));
             if (updateDir.Exists)
             {
-                await Task.Run(() => { updateDir.Delete(true); });
+                try
+                {
+                    await Task.Run(() => { updateDir.Delete(true); });
+                }
+                catch { }
             }
         }
 
