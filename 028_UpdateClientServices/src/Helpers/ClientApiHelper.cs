@@ -330,8 +330,27 @@ namespace UpdateClient.Services.Helpers
                     stream.Dispose();
                     tempFileStream.Dispose();
 
-                    ZipFile.ExtractToDirectory(tempFileInfo.FullName, Path.Combine(saveDir, prodFolder));
-                    File.Delete(tempFileInfo.FullName);
+                    string extractDir = Path.GetFullPath(Path.Combine(saveDir, prodFolder)).TrimEnd(Path.DirectorySeparatorChar);
+                    try
+                    {
+                        Directory.CreateDirectory(extractDir);
+                        using (ZipArchive archive = ZipFile.OpenRead(tempFileInfo.FullName))
+                        {
+                            foreach (ZipArchiveEntry entry in archive.Entries)
+                            {
+                                string entryPath = Path.GetFullPath(Path.Combine(extractDir, entry.FullName));
+                                if (!entryPath.StartsWith(extractDir + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                                    throw new IOException($"Entry [{entry.FullName}] is outside the target directory.");
+                                Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
+                                if (entry.Name != "")
+                                    entry.ExtractToFile(entryPath, true);
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        File.Delete(tempFileInfo.FullName);
+                    }
 
                     return new DownloadResult { FilePath = savePath, Status = DownloadStatus.DownloadSuccess };
                 }
