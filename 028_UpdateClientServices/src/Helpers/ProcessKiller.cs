@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using UpdateClient.Services.Extensions;
 
@@ -9,6 +10,7 @@ namespace UpdateClient.Services.Helpers
         internal static void KillProcessesByName(string processName)
         {
             var cybelioConsoleProcesses = Process.GetProcessesByName(processName);
+            var failedIds = new HashSet<int>();
             while (cybelioConsoleProcesses.Length > 0)
             {
                 foreach (var process in cybelioConsoleProcesses)
@@ -20,10 +22,11 @@ namespace UpdateClient.Services.Helpers
                     }
                     catch
                     {
+                        failedIds.Add(process.Id);
                     }
                 }
                 System.Threading.Thread.Sleep(500);
-                cybelioConsoleProcesses = Process.GetProcessesByName(processName);
+                cybelioConsoleProcesses = Array.FindAll(Process.GetProcessesByName(processName), p => !failedIds.Contains(p.Id));
             }
         }
     }
