@@ -101,7 +101,7 @@ namespace UpdateClient.Services.Helpers
           _result.Message = "Failed to update files.";
           return _result;
         }
-        Cleanup();
+        await Cleanup();
       }
       catch (Exception ex)
       {
@@ -267,12 +267,17 @@ namespace UpdateClient.Services.Helpers
     /// <summary>
     /// Tries to clean up the update archive folder after the update.
     /// </summary>
-    private async void Cleanup()
+    private async Task Cleanup()
     {
       var updateDir = new DirectoryInfo(_updateArchivePath.Replace(".zip", ""));
 
-      if (updateDir.Exists)
-        await Task.Run(() => updateDir.Delete(true));
+      try
+      {
+        if (updateDir.Exists)
+          await Task.Run(() => updateDir.Delete(true));
+      }
+      catch
+      { }
     }
 
     #endregion Update Steps
