@@ -103,7 +103,7 @@ namespace UpdateClient.Services.Helpers
           _result.Message = "Failed to update files.";
           return _result;
         }
-        Cleanup();
+        await Cleanup();
       }
       catch (Exception ex)
       {
@@ -416,8 +416,10 @@ namespace UpdateClient.Services.Helpers
     /// <summary>
     /// Tries to clean up the update archive folder after the update.
     /// </summary>
-    private async void Cleanup()
+    private async Task Cleanup()
     {
+      try
+      {
       var updateDir = new DirectoryInfo(_updateArchivePath.Replace(".zip", ""));
 
       if (updateDir.Exists)
@@ -434,6 +436,11 @@ namespace UpdateClient.Services.Helpers
 
       if (systemDir.Exists)
         await Task.Run(() => systemDir.Delete(true));
+      }
+      catch (Exception)
+      {
+        // Cleanup is best effort; leftover files do not affect the update result.
+      }
     }
 
     #endregion Update Steps
