@@ -459,7 +459,7 @@ public partial class MainForm : Form
         this.c1DockTabUserInfo.Controls.Add(this.tabReviewer);
         this.c1DockTabUserInfo.Location = new System.Drawing.Point(300, 16);
         this.c1DockTabUserInfo.Name = "c1DockTabUserInfo";
-        this.c1DockTabUserInfo.SelectedIndex = 4;
+        this.c1DockTabUserInfo.SelectedIndex = 0;
         this.c1DockTabUserInfo.SelectedTabBold = true;
         this.c1DockTabUserInfo.Size = new System.Drawing.Size(750, 606);
         this.c1DockTabUserInfo.TabIndex = 95;
