@@ -277,8 +277,9 @@ namespace TrendsUserSetup.Forms
         private void btnTab3DeleteGroup_Click(object sender, EventArgs e)
         {
             var row = c1Groups.Row;
-            // The cast assumes the selected row has an integer Id; a row with no selection or a
-            // non-integer value throws here.
+            if (row < 0) return;
+            // The cast assumes the selected row has an integer Id; a non-integer value throws
+            // here.
             var nGroupId = (int)c1Groups[row, "Id"];
             var sGroup = Convert.ToString(c1Groups[row, "GRP_name"]);
             // The default answer is No so pressing Enter does not delete the group.
