@@ -230,7 +230,7 @@ namespace TrendsUserSetup.Forms
         {
             try
             {
-                for (int i = 0; i < c1Tab1Users.Rows.Count; i++)
+                for (int i = c1Tab1Users.Rows.Fixed; i < c1Tab1Users.Rows.Count; i++)
                 {
                     if ((int)c1Tab1Users[i, "Id"] == passId)
                     {
