@@ -309,7 +309,7 @@ public partial class MainForm
                 Count = UserLevels.Count();
                 if (Count == 0) { return Count; }
 
-                for (int row = 0; row < this.c1Tab1PrimLevel.Rows.Count; row++)
+                for (int row = this.c1Tab1PrimLevel.Rows.Fixed; row < this.c1Tab1PrimLevel.Rows.Count; row++)
                 {
                     PrimLevel = (int)this.c1Tab1PrimLevel[row, "Id"];
                     // FirstOrDefault yields 0 when there is no match, so a grid row whose Id is 0
