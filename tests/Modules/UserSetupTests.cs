@@ -104,6 +104,27 @@ namespace Tests.Modules
             Assert.Equal(valid, (bool)Invoke(form, "ValidateAddress", address));
         }
 
+        [Fact]
+        public void AStoredLevelInTheLastGridRowIsSelected()
+        {
+            // MainForm without its constructor (which reads the server): only the two level grids,
+            // a header row and three levels with ids 10, 20 and 30.
+            var form = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(form);
+            foreach (var (field, method) in new[] { ("c1Tab4PrimLevel", "SetPrimaryLevel"), ("c1Tab4SecdLevel", "SetSecondaryLevel") })
+            {
+                var grid = new global::C1.Win.C1FlexGrid.C1FlexGrid();
+                grid.Cols.Count = 2;
+                grid.Cols[1].Name = "Id";
+                grid.Rows.Count = 4;
+                for (int r = 1; r < 4; r++)
+                    grid[r, "Id"] = r * 10;
+                typeof(MainForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, grid);
+                typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 30 });
+                Assert.Equal(3, grid.Row);
+            }
+        }
+
         /// <summary>
         /// FrmEmail without its constructor (which reads the server): only the domain box and the
         /// twelve format options that ApplyFormat reads, one of them checked.

@@ -845,12 +845,12 @@ namespace TrendsUserSetup.Forms
         }
 
         /// <summary>
-        /// The search stops before the last row, so an id found only in the final row is never
+        /// The search runs through the last row, so an id found only in the final row is also
         /// selected.
         /// </summary>
         private void SetPrimaryLevel(Int32 id)
         {
-            for (Int32 row = 1; row < c1Tab4PrimLevel.Rows.Count - 1; row++)
+            for (Int32 row = 1; row < c1Tab4PrimLevel.Rows.Count; row++)
             {
                 if (id == Convert.ToInt32(c1Tab4PrimLevel[row, "Id"]))
                 {
