@@ -729,6 +729,7 @@ namespace TrendsUserSetup.Forms
             {
                 Logger.Here().Error(ex, MsgBoxTitle);
                 MessageBox.Show("The following exception occurred in " + MsgBoxTitle + ":" + "\r\n" + ex.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
