@@ -126,7 +126,7 @@ internal sealed class Module1
         TempSQL = string.Format("ACTR_Autoinc_key = {0}", arg_AcctID);
 
         // Activate the acct codes view and pull the budg_id_num tied to arg_AcctID
-        using DataView sourceView = AcctTrans.DefaultView;
+        DataView sourceView = AcctTrans.DefaultView;
         // sourceView is the table's own DefaultView, so this filter stays on AcctTrans after
         // return and affects every other user of that view until it is reset.
         sourceView.RowFilter = TempSQL;
@@ -254,14 +254,13 @@ internal sealed class Module1
         // Find the account code
         if (AcctTrans.Rows.Count > 0)
         {
-            // The code is inserted without quotes or wildcards, so LIKE here behaves as an
-            // equality test on the entered text; text that is not a valid filter literal makes
-            // RowFilter throw.
-            var acctNumComparer = string.Format("ACTR_id_num LIKE {0}", AcctCode);
+            // The code is inserted as a quoted string literal without wildcards, so LIKE here
+            // behaves as an equality test on the entered text.
+            var acctNumComparer = string.Format("ACTR_id_num LIKE '{0}'", AcctCode.Replace("'", "''"));
 
-            // Disposing DefaultView at the end of this block does not detach it from AcctTrans,
-            // and the filter set here stays on the view afterwards.
-            using var acctsView = AcctTrans.DefaultView;
+            // acctsView is the table's own DefaultView, and the filter set here stays on the
+            // view afterwards.
+            var acctsView = AcctTrans.DefaultView;
             {
                 acctsView.RowFilter = acctNumComparer;
                 using var acctsTable = acctsView.ToTable();
@@ -297,7 +296,7 @@ internal sealed class Module1
             return 0;
         }
 
-        var TempBudget = $"Budg_id_num LIKE {strBudgCode}";
+        var TempBudget = $"Budg_id_num LIKE '{strBudgCode?.Replace("'", "''")}'";
         BudgCodes.DefaultView.RowFilter = TempBudget;
 
         // If user enters a budg_id_num not in the table return: 0.
@@ -333,7 +332,7 @@ internal sealed class Module1
             var accountComparer = $"DMV{CurDim}_number = '{IDNum}' AND DMV{CurDim}_Year = {SelYear}";
             try
             {
-                using var accountsView = accountCodeTable.DefaultView;
+                var accountsView = accountCodeTable.DefaultView;
                 // Clearing the filter before and after the lookup keeps the shared DefaultView
                 // unfiltered for other callers, but only when no exception occurs.
                 accountsView.RowFilter = null;
