@@ -26,5 +26,22 @@ namespace Tests.Controls
                 Assert.False(form.Visible);
             }
         }
+
+        [Fact]
+        public void SavingANewVendorWithNoNameKeepsTheDialogOpen()
+        {
+            ILogger logger = new LoggerConfiguration().CreateLogger();
+            using (var form = new AddVendorForm(new DataAccess(logger), logger, AddVendorForm.AddState.Add))
+            {
+                form.Show();
+                var save = typeof(AddVendorForm).GetMethod("BtnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                // "Vendor name required." is answered by closing it.
+                Dialogs.CloseWhileRunning(() => save.Invoke(form, new object[] { form, EventArgs.Empty }));
+
+                Assert.False(form.IsDisposed);
+                Assert.True(form.Visible);
+            }
+        }
     }
 }

@@ -65,6 +65,10 @@ namespace CYBELIO.Winforms.Controls.VendorSelect.Forms
                 {
                     OnVendorAdded();
                 }
+                else
+                {
+                    return;
+                }
             }
             if (AddStateMode == AddState.Edit)
             {
@@ -72,10 +76,14 @@ namespace CYBELIO.Winforms.Controls.VendorSelect.Forms
                 {
                     OnVendorChanged();
                 }
+                else if (VendorId > 0)
+                {
+                    return;
+                }
             }
 
-            // The dialog closes after any Add or Edit attempt, even when OnSaveNewVendor or
-            // OnUpdateVendor returned early to put focus on a field.
+            // The dialog stays open when OnSaveNewVendor or OnUpdateVendor returned early to put
+            // focus on a field; otherwise it closes.
             Close();
         }
 
