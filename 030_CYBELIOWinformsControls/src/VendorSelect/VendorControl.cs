@@ -855,7 +855,9 @@ namespace CYBELIO.Winforms.Controls.VendorSelect
             // -1. The public properties keep their previous values here.
             if (inx < 0)
             {
+                c1txtVendor.TextChanged -= c1txtVendor_TextChanged;
                 c1txtVendor.Clear();
+                c1txtVendor.TextChanged += c1txtVendor_TextChanged;
                 LstVendors.SelectedIndex = inx;
 
                 return false;
