@@ -3017,11 +3017,11 @@ namespace CYBELIO.Trends.Data.BLL
             // Each column here takes the formula text of a Form 1 part's instruction total.
             // Regular Programs, Client Based, Carl Perkins, Industry Specific and Special Projects
             // map to parts 1 to 5 in that order.
-            sheet[10, 2].Formula = "SUM(" + f1P1InstTotal.Formula;
-            sheet[10, 3].Formula = "SUM(" + f1P2InstTotal.Formula;
-            sheet[10, 4].Formula = "SUM(" + f1P3InstTotal.Formula;
-            sheet[10, 5].Formula = "SUM(" + f1P4InstTotal.Formula;
-            sheet[10, 6].Formula = "SUM(" + f1P5InstTotal.Formula;
+            sheet[10, 2].Formula = "SUM(" + f1P1InstTotal.Formula + ")";
+            sheet[10, 3].Formula = "SUM(" + f1P2InstTotal.Formula + ")";
+            sheet[10, 4].Formula = "SUM(" + f1P3InstTotal.Formula + ")";
+            sheet[10, 5].Formula = "SUM(" + f1P4InstTotal.Formula + ")";
+            sheet[10, 6].Formula = "SUM(" + f1P5InstTotal.Formula + ")";
 
             // With no Form 2 Part 1 column coded 419, the cell gets a plain 0 rather than an empty
             // SUM.
@@ -3034,7 +3034,7 @@ namespace CYBELIO.Trends.Data.BLL
                 }
 
                 // TrimEnd(',') removes the comma left after the last formula in the list.
-                sheet[11, 2].Formula = "SUM(" + forsum.TrimEnd(',');
+                sheet[11, 2].Formula = "SUM(" + forsum.TrimEnd(',') + ")";
             }
             else
             {
@@ -3052,7 +3052,7 @@ namespace CYBELIO.Trends.Data.BLL
                     forsum = forsum + item.Formula + ",";
                 }
 
-                sheet[11, 4].Formula = "SUM(" + forsum.TrimEnd(',');
+                sheet[11, 4].Formula = "SUM(" + forsum.TrimEnd(',') + ")";
             }
             else
             {
@@ -3067,7 +3067,7 @@ namespace CYBELIO.Trends.Data.BLL
                     forsum = forsum + item.Formula + ",";
                 }
 
-                sheet[11, 5].Formula = "SUM(" + forsum.TrimEnd(',');
+                sheet[11, 5].Formula = "SUM(" + forsum.TrimEnd(',') + ")";
             }
             else
             {
@@ -3082,7 +3082,7 @@ namespace CYBELIO.Trends.Data.BLL
                     forsum = forsum + item.Formula + ",";
                 }
 
-                sheet[11, 6].Formula = "SUM(" + forsum.TrimEnd(',');
+                sheet[11, 6].Formula = "SUM(" + forsum.TrimEnd(',') + ")";
             }
             else
             {
@@ -3103,7 +3103,7 @@ namespace CYBELIO.Trends.Data.BLL
                     forsum = forsum + item.Formula + ",";
                 }
 
-                sheet[12, 2].Formula = "SUM(" + forsum.TrimEnd(',');
+                sheet[12, 2].Formula = "SUM(" + forsum.TrimEnd(',') + ")";
             }
             else
             {
@@ -3125,7 +3125,7 @@ namespace CYBELIO.Trends.Data.BLL
                     forsum = forsum + item.Formula + ",";
                 }
 
-                sheet[12, 4].Formula = "SUM(" + forsum.TrimEnd(',');
+                sheet[12, 4].Formula = "SUM(" + forsum.TrimEnd(',') + ")";
             }
             else
             {
@@ -3145,7 +3145,7 @@ namespace CYBELIO.Trends.Data.BLL
                     forsum = forsum + item.Formula + ",";
                 }
 
-                sheet[12, 5].Formula = "SUM(" + forsum.TrimEnd(',');
+                sheet[12, 5].Formula = "SUM(" + forsum.TrimEnd(',') + ")";
             }
             else
             {
@@ -3165,7 +3165,7 @@ namespace CYBELIO.Trends.Data.BLL
                     forsum = forsum + item.Formula + ",";
                 }
 
-                sheet[12, 6].Formula = "SUM(" + forsum.TrimEnd(',');
+                sheet[12, 6].Formula = "SUM(" + forsum.TrimEnd(',') + ")";
             }
             else
             {
