@@ -4,8 +4,10 @@ using System.Linq;
 using System.Threading.Tasks;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
+using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.TrendsGlobals;
 using Microsoft.VisualBasic;
+using Serilog;
 using Xunit;
 
 namespace Tests.Data
@@ -139,6 +141,14 @@ namespace Tests.Data
             {
                 Interaction.SaveSetting("Trends", "Settings", "ServerName", saved);
             }
+        }
+
+        [Fact]
+        public void DimensionWithoutDescriptionIsRefused()
+        {
+            var record = new DimensionModel { Dimension = 3, FiscalYear = 2025, Number = "419", Description = "", Source = "E", Type = "B" };
+            using var bll = new DimensionBLL(new LoggerConfiguration().CreateLogger(), new DataAccess(null), 2025);
+            Assert.True(bll.AddDimension(record) < 0);
         }
     }
 }

@@ -602,7 +602,7 @@ namespace CYBELIO.Trends.Data.BLL
                 return 0;
 
             if (record.Description.Length < 1)
-                return 0;
+                return -1;
 
             // Source is always stored as "E".
             if (record.Source != "E")
