@@ -123,6 +123,7 @@ namespace CYBELIO.Trends.Data.BLL
             }
             catch(Exception exGen) {
                 Logger.Error(exGen.Message);
+                throw;
             }
 
             for (int i = 1; i < 5; i++)
