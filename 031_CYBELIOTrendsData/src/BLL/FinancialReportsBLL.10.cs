@@ -31,7 +31,7 @@ namespace CYBELIO.Trends.Data.BLL
                                 (dmv2_descr + ', Fiscal Year ' + '" + ReportYear + @"') as infoLine
                                 FROM Checks
                                 left outer join purc_info p on p.APPO_encnum = checks.CHKS_po_num
-                                left outer join purc_detl pd on pd.APPO_autoinc_key = p.APPO_autoinc_key
+                                left outer join (select distinct APPO_autoinc_key, PODT_status from purc_detl) pd on pd.APPO_autoinc_key = p.APPO_autoinc_key
                                 left outer join dim2_vals d2 on d2.dmv2_number = CHKS_fund
                                 WHERE CHKS_po_num between " + POFrom + @" and " + POTo + @"
                                 AND PODT_status = 'O' AND CHKS_fund = 11 AND APPO_fisyr = " + ReportYear + @" 
@@ -257,7 +257,7 @@ namespace CYBELIO.Trends.Data.BLL
                             JOIN 
                                 dim2_vals ON budg_info.dmv2_number = dim2_vals.dmv2_number AND dmv2_year = budg_year AND dmv2_rev_exp = 'E'
 							JOIN 
-                                dim4_vals ON budg_info.dmv4_number = dim4_vals.dmv4_number AND dmv4_year = budg_year AND dmv2_rev_exp = 'E'
+                                dim4_vals ON budg_info.dmv4_number = dim4_vals.dmv4_number AND dmv4_year = budg_year AND dmv4_rev_exp = 'E'
                             WHERE 
                                 budg_year = " + ReportYear + @" and budg_info.dmv4_number <> '7777'
                                 " + CodeSelection + @"
