@@ -46,14 +46,14 @@ namespace CYBELIO.Trends.Data.BLL
                     AS dmv2_number,
                     " + rollSQL+ @"
                     FROM OCAS O
-                    LEFT OUTER JOIN dim3_vals d3 on O.DMV3_number = d3.dmv3_number
-                    LEFT OUTER JOIN dim4_vals d4 on O.DMV4_number = d4.dmv4_number
-                    LEFT OUTER JOIN dim5_vals d5 on O.DMV5_number = d5.dmv5_number
-                    LEFT OUTER JOIN dim6_vals d6 on O.DMV6_number = d6.dmv6_number
-                    LEFT OUTER JOIN dim7_vals d7 on O.dmv7_number = d7.DMV7_number
-                    LEFT OUTER JOIN dim8_vals d8 on O.dmv8_number = d8.DMV8_number
-                    LEFT OUTER JOIN dim9_vals d9 on O.dmv9_number = d9.DMV9_number
-                    WHERE " + siteSQL +@" d3.DMV3_year = FiscalYear AND d4.dmv4_year = FiscalYear AND d5.dmv5_year = FiscalYear AND d6.dmv6_year = FiscalYear AND d7.DMV7_year = FiscalYear AND d8.DMV8_year = FiscalYear AND d9.DMV9_year = FiscalYear  AND d3.DMV3_rev_exp = 'E' AND d4.DMV4_rev_exp = 'E' AND d5.DMV5_rev_exp = 'E' AND d6.DMV6_rev_exp = 'E' AND d7.DMV7_rev_exp = 'E' AND d8.DMV8_rev_exp = 'E' AND d9.DMV9_rev_exp = 'E'
+                    LEFT OUTER JOIN dim3_vals d3 on O.DMV3_number = d3.dmv3_number AND d3.DMV3_year = FiscalYear AND d3.DMV3_rev_exp = 'E'
+                    LEFT OUTER JOIN dim4_vals d4 on O.DMV4_number = d4.dmv4_number AND d4.dmv4_year = FiscalYear AND d4.DMV4_rev_exp = 'E'
+                    LEFT OUTER JOIN dim5_vals d5 on O.DMV5_number = d5.dmv5_number AND d5.dmv5_year = FiscalYear AND d5.DMV5_rev_exp = 'E'
+                    LEFT OUTER JOIN dim6_vals d6 on O.DMV6_number = d6.dmv6_number AND d6.dmv6_year = FiscalYear AND d6.DMV6_rev_exp = 'E'
+                    LEFT OUTER JOIN dim7_vals d7 on O.dmv7_number = d7.DMV7_number AND d7.DMV7_year = FiscalYear AND d7.DMV7_rev_exp = 'E'
+                    LEFT OUTER JOIN dim8_vals d8 on O.dmv8_number = d8.DMV8_number AND d8.DMV8_year = FiscalYear AND d8.DMV8_rev_exp = 'E'
+                    LEFT OUTER JOIN dim9_vals d9 on O.dmv9_number = d9.DMV9_number AND d9.DMV9_year = FiscalYear AND d9.DMV9_rev_exp = 'E'
+                    WHERE " + siteSQL +@" 1 = 1
                     GROUP BY 
                     O.Dmv1_number, O.dmv2_number, O.dmv3_number, O.dmv4_number, O.dmv5_number, O.dmv6_number, O.dmv7_number, O.dmv8_number, O.dmv9_number, dmv3_type, dmv4_type, dmv5_type, dmv6_type, dmv7_type, dmv8_type, dmv9_type, FiscalYear, O.Appropriated, O.Expended, O.Encumbered, O.Descr
                     )
@@ -61,7 +61,7 @@ namespace CYBELIO.Trends.Data.BLL
                     SELECT FiscalYear, appropriated AS Appropriated, encumbered AS Encumbered, expended AS Expended, Dmv1_number, dmv2_number, dmv3_number, dmv4_number, dmv5_number, dmv6_number, dmv7_number, dmv8_number, dmv9_number,
                     case
                     when ((o.dmv4_number between 2310 and 2313) or (o.dmv4_number between 2318 and 2330) or o.dmv4_number = '2316') then 'General Administration 2310-2313,2316,2318-2330'
-                    when ((o.dmv4_number between 2500 and 2517) or (o.dmv4_number between 2519 and 2586) or (o.dmv4_number between 2810 and 2849) or o.dmv4_number in('2340', '2900', '5300', '7400')) then 'General Support 2340,2500-2517,2519-2586,2810-2849,2900,5300,7400'
+                    when ((o.dmv4_number between 2500 and 2513) or (o.dmv4_number between 2515 and 2517) or (o.dmv4_number between 2519 and 2586) or (o.dmv4_number between 2810 and 2849) or o.dmv4_number in('2340', '2900', '5300', '7400')) then 'General Support 2340,2500-2517,2519-2586,2810-2849,2900,5300,7400'
                     when ((o.dmv4_number between 2700 and 2790)) then 'Transportation 2700-2790'
                     when ((o.dmv4_number between 2130 and 2139) or (o.dmv4_number between 2150 and 2159) or (o.dmv4_number between 3000 and 3190) or(o.dmv4_number between 3300 and 3390)) then 'Other Services 2130-2139,2150-2159,3000-3190,3300-3390'
                     when ((o.dmv4_number between 2600 and 2690)) then 'Operation of Plant 2600-2690'
@@ -233,7 +233,8 @@ namespace CYBELIO.Trends.Data.BLL
                     where  
                     ((o.dmv4_number between 2310 and 2313) or 
                     (o.dmv4_number between 2318 and 2330) or 
-                    (o.dmv4_number between 2500 and 2517) or 
+                    (o.dmv4_number between 2500 and 2513) or 
+                    (o.dmv4_number between 2515 and 2517) or 
                     (o.dmv4_number between 2519 and 2586) or 
                     (o.dmv4_number between 2810 and 2849) or 
                     (o.dmv4_number between 2700 and 2790) or 
@@ -350,7 +351,7 @@ namespace CYBELIO.Trends.Data.BLL
                     select sum(encumbered) amt, 
                     o.dmv1_number + o.dmv2_number + o.dmv3_number + o.dmv4_number + o.dmv5_number + o.dmv6_number + o.dmv7_number + o.dmv8_number + o.dmv9_number as dim1,
                     case
-                        when (o.DMV3_invalid_YN <> -1 and o.DMV5_invalid_YN <> -1 and o.dmv7_number <> -1) then 'Function Not Part of this Report'
+                        when (o.DMV3_invalid_YN <> -1 and o.DMV5_invalid_YN <> -1 and o.DMV7_invalid_YN <> -1) then 'Function Not Part of this Report'
                         when o.DMV3_invalid_YN = -1 then 'Invalid Project Code - ' + o.dmv3_number
                         when o.DMV5_invalid_YN = -1 then 'Invalid Object Code - ' + o.dmv5_number
                         when o.DMV7_invalid_YN = -1 then 'Invalid Object Code - ' + o.dmv7_number
