@@ -150,5 +150,22 @@ namespace Tests.Data
             using var bll = new DimensionBLL(new LoggerConfiguration().CreateLogger(), new DataAccess(null), 2025);
             Assert.True(bll.AddDimension(record) < 0);
         }
+
+        [Fact]
+        public void CondensedDescriptionKeepsTheReportYear()
+        {
+            // Description level 1 reads the project (dimension 3) names. The year 2025 must reach
+            // the SQL whole; only the dimension number of the lookup changes.
+            var filters = new FinancialReportsBLL.FinancialAnalysisReportFilters
+            {
+                ReportYear = "2025",
+                CondensedDescription = 1,
+                GroupBy = "a.DMV3_Number",
+                OrderBy = "DMV3_Number",
+            };
+            string sql = filters.CondensedMainSQL;
+            Assert.Contains("dim3_vals.dmv3_year = 2025 ", sql);
+            Assert.DoesNotContain("dmv3_year = 2023", sql);
+        }
     }
 }

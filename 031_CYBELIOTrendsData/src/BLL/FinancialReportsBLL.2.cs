@@ -162,7 +162,7 @@ namespace CYBELIO.Trends.Data.BLL
 					decimal unpaid = (decimal)row["UnpaidExp"];
 					decimal pending = (decimal)row["PendingPayments"];
 
-					string amount = unpaid.ToString("#.##").PadLeft(12, '0');
+					string amount = Math.Abs(unpaid).ToString("#.##").PadLeft(12, '0');
 					string pendingamount = pending.ToString("#.##").PadLeft(12, '0');
 					string fund = (string)row["fund"];
 					string todaysdate = DateTime.Now.ToString("yyyyMMdd");
@@ -255,7 +255,7 @@ namespace CYBELIO.Trends.Data.BLL
 			{
 				get
 				{
-					string condensedDescriptionSQL = $" (select DMV5_descr from DIM5_VALS where dim5_vals.dmv5_year = {ReportYear} and dim5_vals.dmv5_number = a.dmv5_number and dim5_vals.DMV5_rev_exp = 'E') as condDescr ";
+					string condensedDescriptionSQL = " (select DMV5_descr from DIM5_VALS where dim5_vals.dmv5_year = {0} and dim5_vals.dmv5_number = a.dmv5_number and dim5_vals.DMV5_rev_exp = 'E') as condDescr ";
 
 					switch (CondensedDescription)
 					{
@@ -288,7 +288,7 @@ namespace CYBELIO.Trends.Data.BLL
 							break;
 					}
 
-					return condensedDescriptionSQL;
+					return string.Format(condensedDescriptionSQL, ReportYear);
 				}
 			}
 
