@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 using System.Windows.Forms;
 
 using Serilog;
@@ -398,15 +399,15 @@ namespace CYBELIO.Trends.Data.BLL
                     {
                         if (NegativeOnly)
                         {
-                            return string.Format("and ((sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) >= {0} and (sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) <= {1})", PercentUnpaidFrom / 100, PercentUnpaidTo / 100);
+                            return string.Format(CultureInfo.InvariantCulture, "and ((sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) >= {0} and (sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) <= {1})", PercentUnpaidFrom / 100, PercentUnpaidTo / 100);
                         }
                         else if (ShowEverything)
                         {
-                            return string.Format("having ((sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) >= {0} and (sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) <= {1})", PercentUnpaidFrom / 100, PercentUnpaidTo / 100);
+                            return string.Format(CultureInfo.InvariantCulture, "having ((sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) >= {0} and (sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) <= {1})", PercentUnpaidFrom / 100, PercentUnpaidTo / 100);
                         }
                         else
                         {
-                            return string.Format("and ((sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) >= {0} and (sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) <= {1})", PercentUnpaidFrom / 100, PercentUnpaidTo / 100);
+                            return string.Format(CultureInfo.InvariantCulture, "and ((sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) >= {0} and (sum(encAmt) - sum(NetAmt)) / isnull(nullif(sum(encamt), 0), 1) <= {1})", PercentUnpaidFrom / 100, PercentUnpaidTo / 100);
                         }
                     }
 
