@@ -857,18 +857,18 @@ namespace CYBELIO.Trends.Data.BLL
                         CONVERT(varchar, O.FiscalYear) + settings.COUN_num + settings.SYSI_dist_letter + settings.SYSI_district +  O.dmv2_number + O.dmv3_number + O.dmv4_number + O.dmv5_number + O.dmv6_number + O.dmv7_number + O.dmv8_number + 
                         O.dmv9_number + 
                         CASE 
-                        WHEN SUM(appropriated) < 0 THEN '-' + REPLICATE('0',12-LEN(RTRIM(CONVERT(int, SUM(appropriated) * 100 * -1)))) + RTRIM(CONVERT(int, SUM(appropriated) * 100 * -1))
-                        ELSE ' ' + REPLICATE('0',12-LEN(RTRIM(CONVERT(int, SUM(appropriated) * 100)))) + RTRIM(CONVERT(int, SUM(appropriated) * 100))
+                        WHEN SUM(appropriated) < 0 THEN '-' + REPLICATE('0',12-LEN(RTRIM(CONVERT(bigint, SUM(appropriated) * 100 * -1)))) + RTRIM(CONVERT(bigint, SUM(appropriated) * 100 * -1))
+                        ELSE ' ' + REPLICATE('0',12-LEN(RTRIM(CONVERT(bigint, SUM(appropriated) * 100)))) + RTRIM(CONVERT(bigint, SUM(appropriated) * 100))
                         END
                         +
                         CASE
-                        WHEN (SUM(encumbered) - SUM(expended)) < 0 THEN '-' + REPLICATE('0',12-LEN(RTRIM(CONVERT(int, (SUM(Encumbered) - SUM(expended)) * 100 * -1)))) + RTRIM(CONVERT(int, (SUM(Encumbered) - SUM(expended)) * 100 * -1))
-                        ELSE ' ' + REPLICATE('0',12-LEN(RTRIM(CONVERT(int, (SUM(Encumbered) - SUM(expended)) * 100)))) + RTRIM(CONVERT(int, (SUM(Encumbered) - SUM(expended)) * 100))
+                        WHEN (SUM(encumbered) - SUM(expended)) < 0 THEN '-' + REPLICATE('0',12-LEN(RTRIM(CONVERT(bigint, (SUM(Encumbered) - SUM(expended)) * 100 * -1)))) + RTRIM(CONVERT(bigint, (SUM(Encumbered) - SUM(expended)) * 100 * -1))
+                        ELSE ' ' + REPLICATE('0',12-LEN(RTRIM(CONVERT(bigint, (SUM(Encumbered) - SUM(expended)) * 100)))) + RTRIM(CONVERT(bigint, (SUM(Encumbered) - SUM(expended)) * 100))
                         END
                         +
                         CASE
-                        WHEN SUM(expended) < 0 THEN '-' + REPLICATE('0',12-LEN(RTRIM(CONVERT(int, SUM(Expended) * 100 * -1)))) + RTRIM(CONVERT(int, SUM(Expended) * 100 * -1))
-                        ELSE  ' ' + REPLICATE('0',12-LEN(RTRIM(CONVERT(int, SUM(Expended) * 100)))) + RTRIM(CONVERT(int, SUM(Expended) * 100))
+                        WHEN SUM(expended) < 0 THEN '-' + REPLICATE('0',12-LEN(RTRIM(CONVERT(bigint, SUM(Expended) * 100 * -1)))) + RTRIM(CONVERT(bigint, SUM(Expended) * 100 * -1))
+                        ELSE  ' ' + REPLICATE('0',12-LEN(RTRIM(CONVERT(bigint, SUM(Expended) * 100)))) + RTRIM(CONVERT(bigint, SUM(Expended) * 100))
                         END as FormattedOCASFileLine
                         FROM RecordsetInvalidYN O
                         LEFT OUTER JOIN dim2_vals d2 on O.DMV2_number = d2.dmv2_number
