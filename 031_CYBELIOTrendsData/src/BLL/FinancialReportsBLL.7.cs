@@ -145,49 +145,49 @@ namespace CYBELIO.Trends.Data.BLL
                         FROM UpdatedRecordsetCodesRolled O
                         WHERE (o.dmv5_number between 100 and 299 or o.dmv5_number in(363, 364)) and o.dmv8_number in(108, 110, 325)
                         group by o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number
-                        having isnull(sum(expended), 0) + (isnull(sum(expended),0) - isnull(sum(encumbered), 0)) > 0
+                        having isnull(sum(expended), 0) + (isnull(sum(encumbered),0) - isnull(sum(expended), 0)) > 0
                         union all
                         select
                         'Director, Coordinator, Supervisor, or Administrator' as Name, o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number, (isnull(SUM(encumbered),0) - isnull(SUM(expended),0)) + isnull( sum(expended),0) as Total
                         FROM UpdatedRecordsetCodesRolled O
                         WHERE (o.dmv5_number between 100 and 299 or o.dmv5_number in(363, 364)) and o.dmv8_number in(101, 107, 109, 301, 303, 322, 332, 358, 513, 601, 612, 616) and o.dmv4_number <> 2313
                         group by o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number
-                        having isnull(sum(expended), 0) + (isnull(sum(expended),0) - isnull(sum(encumbered), 0)) > 0
+                        having isnull(sum(expended), 0) + (isnull(sum(encumbered),0) - isnull(sum(expended), 0)) > 0
                         union all
                         select
                         'Superintendent, Elem. Superintendent, and A. Superintendent' as Name, o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number, (isnull(SUM(encumbered),0) - isnull(SUM(expended),0)) + isnull( sum(expended),0) as Total
                         FROM UpdatedRecordsetCodesRolled O
                         WHERE (o.dmv5_number between 100 and 299 or o.dmv5_number in(310, 361, 362, 363, 364, 365, 368) or o.dmv5_number between 330 and 339) and o.dmv8_number in(106, 115)
                         group by o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number
-                        having isnull(sum(expended), 0) + (isnull(sum(expended),0) - isnull(sum(encumbered), 0)) > 0
+                        having isnull(sum(expended), 0) + (isnull(sum(encumbered),0) - isnull(sum(expended), 0)) > 0
                         union all
                         select
                         'Staff for the Superintendent' as Name, o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number, (isnull(SUM(encumbered),0) - isnull(SUM(expended),0)) + isnull( sum(expended),0) as Total
                         FROM UpdatedRecordsetCodesRolled O
                         WHERE o.dmv4_number = 2321 and (o.dmv5_number between 100 and 299 or o.dmv5_number in(310, 361, 362, 363, 364, 365, 368) or o.dmv5_number between 330 and 339) and o.dmv8_number in(615, 690)
                         group by o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number
-                        having isnull(sum(expended), 0) + (isnull(sum(expended),0) - isnull(sum(encumbered), 0)) > 0
+                        having isnull(sum(expended), 0) + (isnull(sum(encumbered),0) - isnull(sum(expended), 0)) > 0
                         union all
                         select
                         'Staff Relations and Negotiations Staff' as Name, o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number, (isnull(SUM(encumbered),0) - isnull(SUM(expended),0)) + isnull( sum(expended),0) as Total
                         FROM UpdatedRecordsetCodesRolled O
                         WHERE o.dmv4_number = 2316 and (o.dmv5_number between 100 and 299 or o.dmv5_number in(310, 361, 362, 363, 364, 365, 368) or o.dmv5_number between 330 and 339)
                         group by o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number
-                        having isnull(sum(expended), 0) + (isnull(sum(expended),0) - isnull(sum(encumbered), 0)) > 0
+                        having isnull(sum(expended), 0) + (isnull(sum(encumbered),0) - isnull(sum(expended), 0)) > 0
                         union all
                         select
                         'Secretary/Clerk of the Board of Education' as Name, o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number, (isnull(SUM(encumbered),0) - isnull(SUM(expended),0)) + isnull( sum(expended),0) as Total
                         FROM UpdatedRecordsetCodesRolled O
                         WHERE o.dmv4_number = 2312 and (o.dmv5_number between 100 and 299 or o.dmv5_number in(310, 361, 362, 363, 364, 365, 368) or o.dmv5_number between 330 and 339)
                         group by o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number
-                        having isnull(sum(expended), 0) + (isnull(sum(expended),0) - isnull(sum(encumbered), 0)) > 0
+                        having isnull(sum(expended), 0) + (isnull(sum(encumbered),0) - isnull(sum(expended), 0)) > 0
                         union all
                         select
                         'Staff for the Board of Education' as Name, o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number, (isnull(SUM(encumbered),0) - isnull(SUM(expended),0)) + isnull( sum(expended),0) as Total 
                         FROM UpdatedRecordsetCodesRolled O
                         WHERE o.dmv4_number in(2313, 2318, 2319) and (o.dmv5_number between 100 and 299 or o.dmv5_number in(310, 361, 362, 363, 364, 365, 368) or o.dmv5_number between 330 and 339)
                         group by o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number
-                        having isnull(sum(expended), 0) + (isnull(sum(expended),0) - isnull(sum(encumbered), 0)) > 0
+                        having isnull(sum(expended), 0) + (isnull(sum(encumbered),0) - isnull(sum(expended), 0)) > 0
                         order by name, o.dmv3_number, o.dmv4_number, o.dmv5_number, o.dmv8_number
 
 
@@ -405,14 +405,17 @@ namespace CYBELIO.Trends.Data.BLL
                             dmv1_number + '-' + dmv2_number + 
                             case
                                 when isnull(dmv3_number,'n') <> 'n' and Replace(dmv3_number, ' ', '') <> '' then   '-' + dmv3_number
+                                else ''
                             end
                             +
                             case
                                 when isnull(dmv4_number,'n') <> 'n' and Replace(dmv4_number, ' ', '') <> '' then   '-' + dmv4_number
+                                else ''
                             end
                             +
                             case
                                 when isnull(dmv5_number,'n') <> 'n' and Replace(dmv5_number, ' ', '') <> '' then   '-' + dmv5_number
+                                else ''
                             end
                             +
                             case
@@ -437,14 +440,17 @@ namespace CYBELIO.Trends.Data.BLL
                             'Year-Fund' + 
                             case
                                 when isnull(dmv3_number,'n') <> 'n' and Replace(dmv3_number, ' ', '') <> '' then   '-Proj'
+                                else ''
                             end
                             +
                             case
                                 when isnull(dmv4_number,'n') <> 'n' and Replace(dmv4_number, ' ', '') <> '' then   '-Func'
+                                else ''
                             end
                             +
                             case
                                 when isnull(dmv5_number,'n') <> 'n' and Replace(dmv5_number, ' ', '') <> '' then   '-Obj'
+                                else ''
                             end
                             +
                             case
