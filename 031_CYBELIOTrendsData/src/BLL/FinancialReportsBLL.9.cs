@@ -75,8 +75,7 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and ac.DMV2_number = a.DMV2_number
                                                          and g2.gltr_date
                                                          between '{5}' and '{6}'
-                                                   group by g2.gltr_fund,
-                                                            ac.dmv4_number,
+                                                   group by ac.dmv4_number,
                                                             ac.dmv2_number
                                                ),
                                                0
@@ -101,7 +100,6 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and c.CHKS_date
                                                          between '{8}' and '{9}'
                                                    group by g2.gltr_fisyr,
-                                                            g2.gltr_fund,
                                                             ac.dmv4_number,
                                                             ac.dmv2_number
                                                ),
@@ -240,8 +238,7 @@ namespace CYBELIO.Trends.Data.BLL
                                              and ac.DMV2_number = a.DMV2_number
                                              and g2.gltr_date
                                              between '{5}' and '{6}'
-                                       group by g2.gltr_fund,
-                                                ac.DMV3_number,
+                                       group by ac.DMV3_number,
                                                 ac.dmv2_number
                                    ),
                                    0
@@ -405,8 +402,7 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and ac.DMV2_number = a.DMV2_number
                                                          and g2.gltr_date
                                                          between '{5}' and '{6}'
-                                                   group by g2.gltr_fund,
-                                                            ac.dmv5_number,
+                                                   group by ac.dmv5_number,
                                                             ac.dmv2_number
                                                ),
                                                0
@@ -574,8 +570,7 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and ac.DMV2_number = a.DMV2_number
                                                          and g2.gltr_date
                                                          between '{5}' and '{6}'
-                                                   group by g2.gltr_fund,
-                                                            ac.dmv5_number,
+                                                   group by ac.dmv5_number,
                                                             ac.dmv4_number,
                                                             ac.dmv2_number
                                                ),
@@ -751,8 +746,7 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and ac.DMV2_number = a.DMV2_number
                                                          and g2.gltr_date
                                                          between '{5}' and '{6}'
-                                                   group by g2.gltr_fund,
-                                                            ac.dmv4_number,
+                                                   group by ac.dmv4_number,
                                                             ac.dmv3_number,
                                                             ac.dmv2_number
                                                ),
@@ -933,8 +927,7 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and ac.DMV2_number = a.DMV2_number
                                                          and g2.gltr_date
                                                          between '{5}' and '{6}'
-                                                   group by g2.gltr_fund,
-                                                            ac.dmv5_number,
+                                                   group by ac.dmv5_number,
                                                             ac.dmv3_number,
                                                             ac.dmv4_number,
                                                             ac.dmv2_number
