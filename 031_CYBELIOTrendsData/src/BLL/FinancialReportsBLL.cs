@@ -337,10 +337,12 @@ namespace CYBELIO.Trends.Data.BLL
                 try
                 {
                     DataTable wcMainTable = dal.WorkersCompMainRecordsetExpend(year, record.WorkersCompFilter);
+                    dbEncumb = false;
+                    dbType = "E";
 
                     // When no expenditure rows exist, encumbrance rows are used instead. This
-                    // switches to "N"-only output, and the flag is not reset for the filters that
-                    // follow.
+                    // switches to "N"-only output for this filter only; the flag is reset for each
+                    // filter.
                     if (wcMainTable.Rows.Count == 0)
                     {
                         wcMainTable = dal.WorkersCompMainRecordsetEncumb(year, record.WorkersCompFilter);
@@ -542,14 +544,14 @@ namespace CYBELIO.Trends.Data.BLL
                                 dlAmount = decimal.Parse(subTwoRow["wcbld_sal_amount"].ToString());
                             }
 
-                            // This replaces the bonus-zeroing result just above. In this loop only
-                            // special events (2330) and the 0000 exclusion check below leave the
-                            // amount at zero.
+                            // This keeps the bonus-zeroing result just above. In this loop only
+                            // bonuses (963), special events (2330) and the 0000 exclusion check
+                            // below leave the amount at zero.
                             if (subTwoRow["dmv4_number"].ToString() == "2330") //Special Events
                             {
                                 dlAmount = 0;
                             }
-                            else
+                            else if (subTwoRow["dmv8_number"].ToString() != "963")
                             {
                                 dlAmount = decimal.Parse(subTwoRow["wcbld_sal_amount"].ToString());
                             }
@@ -688,7 +690,7 @@ namespace CYBELIO.Trends.Data.BLL
                         {
                             // dlSalary ends up holding the last returned row's salamount, which
                             // serves as the total salary divisor.
-                            if (wcSpreadSalRow["salamount"].ToString() != null)
+                            if (!string.IsNullOrEmpty(wcSpreadSalRow["salamount"].ToString()))
                             {
                                 dlSalary = decimal.Parse(wcSpreadSalRow["salamount"].ToString());
                             }
@@ -700,10 +702,10 @@ namespace CYBELIO.Trends.Data.BLL
                         }
 
                         // A zero or negative total salary cannot be divided by, so spreading stops
-                        // here. break leaves the loop over funds for this filter.
+                        // here. continue skips to the next fund of this filter.
                         if (dlSalary <= 0)
                         {
-                            break; 
+                            continue; 
                         }
 
                         DataTable wcSpreadSubTable = dal.WorkersCompSubSpread(year, mainRow["gltr_fund"].ToString(), record.ProjectCode, record.WorkersCompFilter, dbType);
