@@ -93,8 +93,7 @@ namespace CYBELIO.Trends.Data.BLL
         /// <summary>
         /// Extracts every entry under the destination folder and overwrites existing files. A null
         /// or empty destination means the current directory. Any failure, including an entry
-        /// outside the folder, is only written to the console and swallowed, so the caller cannot
-        /// tell that extraction stopped part way.
+        /// outside the folder, is written to the console and then rethrown to the caller.
         /// </summary>
         public static void UnzipFile(string fileToUnzip, string destinationFilePath, string encryptedPassword)
         {
@@ -145,6 +144,7 @@ namespace CYBELIO.Trends.Data.BLL
             catch (Exception ex)
             {
                 Console.WriteLine("Error while unzipping: " + ex.Message);
+                throw;
             }
         }
 
@@ -758,7 +758,14 @@ namespace CYBELIO.Trends.Data.BLL
         {
             using (GeneralLookupsDAL dal = new GeneralLookupsDAL(Logger, DataAccess))
             {
-                await Task.Run(() => dal.BudgetRecalcSingleYear(year));
+                try
+                {
+                    await Task.Run(() => dal.BudgetRecalcSingleYear(year));
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(ex, "Budget recalculation failed for year {Year}", year);
+                }
             }
         }
 
