@@ -239,7 +239,7 @@ namespace CYBELIO.Trends.Data.BLL
 			model.PODT_AUTOINC_KEY = record.PODT_autoinc_key;
 			// A new item starts as pending ("P") and becomes active ("A") only when the system
 			// setting switch is 1.
-			if (ConfigSettings.ISYS_ACTIVE_SW == 1)
+			if (ConfigSettings?.ISYS_ACTIVE_SW == 1)
 			{
 				model.IVDT_STATUS = "A";
 			}
@@ -331,7 +331,7 @@ namespace CYBELIO.Trends.Data.BLL
 			// caller's status is kept.
 			if (model.IVDT_STATUS != "A")
 			{
-				if (ConfigSettings.ISYS_ACTIVE_SW == 1)
+				if (ConfigSettings?.ISYS_ACTIVE_SW == 1)
 				{
 					model.IVDT_STATUS = "A";
 				}
