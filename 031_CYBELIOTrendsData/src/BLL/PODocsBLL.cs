@@ -85,7 +85,8 @@ namespace CYBELIO.Trends.Data.BLL
             }
             catch (Exception e)
             {
-
+                Log.Error(e, "Failed to restore document {FileName}", model.FileName);
+                throw;
             }
             finally
             {
@@ -309,9 +310,9 @@ namespace CYBELIO.Trends.Data.BLL
 
                     using (var sftp = new SFTPClass(SFTPClass.LoginAs.SupportingDocs, SFTPClass.FTPDirectory.TrendsSupportingdocsPurchaseOrders, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
                     {
-                        // The upload call is not awaited, so the SFTP client can be disposed while
-                        // the transfer is still running.
-                        sftp.uploadFileSingleAsync(Model.PhysicalFilePath, Model.FileName, FiscalYear + "//" + DocumentNumber);
+                        // The upload is waited on, so the SFTP client is disposed only after the
+                        // transfer has finished.
+                        Task.Run(() => sftp.uploadFileSingleAsync(Model.PhysicalFilePath, Model.FileName, FiscalYear + "//" + DocumentNumber)).GetAwaiter().GetResult();
                     }
 
                 }
@@ -330,6 +331,8 @@ namespace CYBELIO.Trends.Data.BLL
             }
             catch (Exception e)
             {
+                this.Logger.Error(e, "Failed to add document {FilePath}", FilePath);
+                throw;
             }
         }
 
@@ -357,7 +360,7 @@ namespace CYBELIO.Trends.Data.BLL
             {
                 using (var sftp = new SFTPClass(SFTPClass.LoginAs.SupportingDocs, SFTPClass.FTPDirectory.TrendsSupportingdocsPurchaseOrders, GlobalVars.SysIdNum, GlobalVars.ADPCGUID, false))
                 {
-                    // The remote delete is not awaited either, and the database row is removed
+                    // The remote delete is not awaited, and the database row is removed
                     // right after whether or not the remote file was deleted.
                     sftp.deleteFileSingleAsync(model.FileName, FiscalYear + "//" + DocumentNumber);
                 }
