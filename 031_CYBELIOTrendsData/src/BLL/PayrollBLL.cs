@@ -900,6 +900,8 @@ public class PayrollBLL : IDisposable
         catch (Exception e)
         {
             Console.WriteLine(e.Message);
+            Logger.Error(e.Message);
+            throw;
         }
     }
 
@@ -1204,6 +1206,7 @@ public class PayrollBLL : IDisposable
                     catch (Exception)
                     {
                         trans.Rollback();
+                        throw;
                     }
                 }
             }
