@@ -157,7 +157,7 @@ namespace CYBELIO.Trends.Data.BLL
             issued = encumbrance.APPO_date;
 
             // The padded number is used for the range and duplicate checks. The model keeps its
-            // own APPO_encnum, and that is what the DAL stores.
+            // own APPO_encnum, and the DAL pads it the same way before storing it.
             string number = FormatEncumbranceNumber(encumbrance.APPO_encnum);
 
             if (encumbrance.ORIG_code != "AP")
@@ -586,18 +586,18 @@ namespace CYBELIO.Trends.Data.BLL
 
                 if (OnlyPOsWithDocs)
                 {
-                    // " and " is prefixed only when a single-type filter already exists. With both
+                    // " and " is prefixed only when a filter already exists. With both
                     // types shown, RowFilter is empty, so the clause stands alone. For example,
                     // ShowAP with OnlyPOsWithDocs gives "Type = 'AP' and docsexist = '1' ".
-                    dv.RowFilter += !(ShowPR & ShowAP || (!ShowPR) && (!ShowAP)) ? " and docsexist = '1' " : " docsexist = '1' ";
+                    dv.RowFilter += !String.IsNullOrEmpty(dv.RowFilter) ? " and docsexist = '1' " : " docsexist = '1' ";
                 }
 
                 if (HideBlankets)
                 {
                     // poty_id_num 2 is the type excluded when blankets are hidden. The same prefix
                     // rule applies, so this can follow the docs clause, e.g. " docsexist = '1'
-                    // poty_id_num <> '2' " when both types are shown.
-                    dv.RowFilter += !(ShowPR & ShowAP || (!ShowPR) && (!ShowAP)) ? " and poty_id_num <> '2' " : " poty_id_num <> '2' ";
+                    // and poty_id_num <> '2' " when both types are shown.
+                    dv.RowFilter += !String.IsNullOrEmpty(dv.RowFilter) ? " and poty_id_num <> '2' " : " poty_id_num <> '2' ";
                 }
 
                 // ToTable copies only the rows that pass the filter, so the caller gets a detached
@@ -806,7 +806,8 @@ namespace CYBELIO.Trends.Data.BLL
                         // Existing code-2 'N' entries for this line become code 7 before new
                         // entries are posted. This keeps them as an audit trail while the new pair
                         // below becomes the live encumbrance.
-                        UpdateGLSetEntriesToAudit(po.PODT_autoinc_key);
+                        if (!UpdateGLSetEntriesToAudit(po.PODT_autoinc_key))
+                            throw new InvalidOperationException("General ledger entries could not be set to audit.");
 
                         // Remove encumbrance
                         gl = new GeneralLedgerModel();
@@ -1059,7 +1060,8 @@ namespace CYBELIO.Trends.Data.BLL
                             // invoice total is part of the test but not of the posted amount.
                             if ((newNetAmount + invoiceTotal) != netAmount)
                             {
-                                UpdateGLSetEntriesToAudit(podtId);
+                                if (!UpdateGLSetEntriesToAudit(podtId))
+                                    throw new InvalidOperationException("General ledger entries could not be set to audit.");
 
                                 GeneralLedgerModel genlTrans2 = new GeneralLedgerModel();
                                 // Site and user come from process-wide globals, not from the
@@ -1171,7 +1173,8 @@ namespace CYBELIO.Trends.Data.BLL
 
                         // Must run before the new entries are posted; afterwards it would also
                         // move the new code-2 entry to code 7.
-                        UpdateGLSetEntriesToAudit(po.PODT_autoinc_key);
+                        if (!UpdateGLSetEntriesToAudit(po.PODT_autoinc_key))
+                            throw new InvalidOperationException("General ledger entries could not be set to audit.");
 
                         // Remove encumbrance
                         gl = new GeneralLedgerModel();
@@ -1648,7 +1651,7 @@ namespace CYBELIO.Trends.Data.BLL
                 // Checks - shouldn't be possible because data is passed from detail row
                 decimal difference = (item.PODT_totalp - actualInvoiceAmt);
 
-                if (item.PODT_totalp < (actualInvoiceAmt + difference))
+                if (item.PODT_totalp < actualInvoiceAmt)
                 {
                     Console.WriteLine("Problem");
                     throw new ArgumentException("Encumbrance cannot be less than the paid amount.");
@@ -1664,7 +1667,8 @@ namespace CYBELIO.Trends.Data.BLL
 
                         if (po.PODT_status == "D") continue; // don't mess with closed items
 
-                        UpdateGLSetEntriesToAudit(po.PODT_autoinc_key);
+                        if (!UpdateGLSetEntriesToAudit(po.PODT_autoinc_key))
+                            throw new InvalidOperationException("General ledger entries could not be set to audit.");
 
                         // Remove encumbrance
                         gl = new GeneralLedgerModel();
