@@ -265,10 +265,9 @@ namespace CYBELIO.Trends.Data.BLL
                 acctId = rq.RQDT_acct_key;
                 amount = rq.RQDT_totalp;
 
-                // Budget reversals here use the fixed year value 3033 instead of the requisition's
-                // APRQ_fisyr. Changing it changes which fiscal year's budget receives the negative
-                // amounts.
-                using (BudgetBLL budgetBLL = new BudgetBLL(Logger, this.DataAccess, 3033))
+                // Budget reversals here use the requisition's APRQ_fisyr, which decides which
+                // fiscal year's budget receives the negative amounts.
+                using (BudgetBLL budgetBLL = new BudgetBLL(Logger, this.DataAccess, rq.APRQ_fisyr))
                 {
                     // Each row's total is subtracted from its own account, so a requisition whose
                     // rows use several accounts reverses each one. For example, rows of 100.00 on
@@ -318,7 +317,7 @@ namespace CYBELIO.Trends.Data.BLL
                 acctId = rq.RQDT_acct_key;
                 amount = rq.RQDT_totalp;
 
-                using (BudgetBLL budgetBLL = new BudgetBLL(Logger, this.DataAccess, 3033))
+                using (BudgetBLL budgetBLL = new BudgetBLL(Logger, this.DataAccess, rq.APRQ_fisyr))
                 {
                     retCode = budgetBLL.AddRequisitionAmount(acctId, -amount, true);
                 }
@@ -384,7 +383,7 @@ namespace CYBELIO.Trends.Data.BLL
                 // call, and then the result is the delete's code.
                 if (detailId == detId && amount != 0.0m)
                 {
-                    using (BudgetBLL budgetBLL = new BudgetBLL(Logger, this.DataAccess, 3033))
+                    using (BudgetBLL budgetBLL = new BudgetBLL(Logger, this.DataAccess, rq.APRQ_fisyr))
                     {
                         retCode = budgetBLL.AddRequisitionAmount(acctId, -amount, true);
                     }
@@ -1306,10 +1305,10 @@ namespace CYBELIO.Trends.Data.BLL
             {
                 retCode = requisitionsDAL.UpdateRequisition(requisition, approvers, clearReviewer);
             }
-            // The new amount is posted only when the amount changed. If only the account changes
-            // (same 50.00), the old account gets -50.00 but the new account gets nothing. Keep
-            // both conditions in mind when editing.
-            if (amount != origAmount)
+            // The new amount is posted to the new account whenever the account or the amount
+            // changed. If only the account changes (same 50.00), the old account gets -50.00 and
+            // the new account gets 50.00.
+            if (acctId != origAccountId || amount != origAmount)
             {
                 using (BudgetBLL budgetBLL = new BudgetBLL(Logger, this.DataAccess, fiscalYr))
                 {
