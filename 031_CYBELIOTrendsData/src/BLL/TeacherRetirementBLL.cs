@@ -293,9 +293,13 @@ namespace CYBELIO.Trends.Data.BLL
                             {
                                 prop.SetValue(temp, string.IsNullOrEmpty((string)prop.GetValue(temp)) ? string.Empty : (string)prop.GetValue(temp));
                             }
-                            else if (prop.PropertyType == typeof(int) || prop.PropertyType == typeof(decimal))
+                            else if (prop.PropertyType == typeof(int))
                             {
                                 prop.SetValue(temp, (int)prop.GetValue(temp) == 0 ? 0 : (int)prop.GetValue(temp));
+                            }
+                            else if (prop.PropertyType == typeof(decimal))
+                            {
+                                prop.SetValue(temp, (decimal)prop.GetValue(temp) == 0 ? 0m : (decimal)prop.GetValue(temp));
                             }
                         }
                         #endregion
