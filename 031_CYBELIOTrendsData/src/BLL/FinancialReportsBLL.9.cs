@@ -263,7 +263,6 @@ namespace CYBELIO.Trends.Data.BLL
                                              and c.CHKS_date
                                              between '{8}' and '{9}'
                                        group by g2.gltr_fisyr,
-                                                g2.gltr_fund,
                                                 ac.DMV3_number,
                                                 ac.dmv2_number
                                    ),
@@ -427,7 +426,6 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and c.CHKS_date
                                                          between '{8}' and '{9}'
                                                    group by g2.gltr_fisyr,
-                                                            g2.gltr_fund,
                                                             ac.dmv5_number,
                                                             ac.dmv2_number
                                                ),
@@ -597,7 +595,6 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and c.CHKS_date
                                                          between '{8}' and '{9}'
                                                    group by g2.gltr_fisyr,
-                                                            g2.gltr_fund,
                                                             ac.dmv5_number,
                                                             ac.dmv4_number,
                                                             ac.dmv2_number
@@ -773,7 +770,6 @@ namespace CYBELIO.Trends.Data.BLL
                                                          and c.CHKS_date
                                                          between '{8}' and '{9}'
                                                    group by g2.gltr_fisyr,
-                                                            g2.gltr_fund,
                                                             ac.dmv4_number,
                                                             ac.dmv3_number,
                                                             ac.dmv2_number
