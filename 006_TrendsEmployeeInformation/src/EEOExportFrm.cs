@@ -228,6 +228,8 @@ namespace TrendsEmployeeInformation
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                logger.Error(ex, "EEO test export failed");
+                Interaction.MsgBox("The EEO test file could not be created: " + ex.Message, MsgBoxStyle.Critical, "EEO Export");
             }
             finally
             {
