@@ -273,7 +273,7 @@ public partial class CYBELIOImportScreen : Form
                 Com1Open.CheckFileExists = true;
                 Com1Open.CheckPathExists = true;
                 Com1Open.ShowReadOnly = false;
-                Com1Open.ShowDialog();
+                if (Com1Open.ShowDialog() != DialogResult.OK) return;
 
                 filePath = Com1Open.FileName;
             }
@@ -342,7 +342,7 @@ public partial class CYBELIOImportScreen : Form
                 Com1Open.CheckFileExists = true;
                 Com1Open.CheckPathExists = true;
                 Com1Open.ShowReadOnly = false;
-                Com1Open.ShowDialog();
+                if (Com1Open.ShowDialog() != DialogResult.OK) return;
 
                 filePath = Com1Open.FileName;
             }
@@ -921,7 +921,7 @@ public partial class CYBELIOImportScreen : Form
                 Com1Open.CheckFileExists = true;
                 Com1Open.CheckPathExists = true;
                 Com1Open.ShowReadOnly = false;
-                Com1Open.ShowDialog();
+                if (Com1Open.ShowDialog() != DialogResult.OK) return;
 
                 filePath = Com1Open.FileName;
             }
@@ -1076,7 +1076,7 @@ public partial class CYBELIOImportScreen : Form
                 Com1Open.CheckFileExists = true;
                 Com1Open.CheckPathExists = true;
                 Com1Open.ShowReadOnly = false;
-                Com1Open.ShowDialog();
+                if (Com1Open.ShowDialog() != DialogResult.OK) return;
 
                 filePath = Com1Open.FileName;
             }
