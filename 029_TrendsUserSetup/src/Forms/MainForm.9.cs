@@ -119,10 +119,9 @@ namespace TrendsUserSetup.Forms
 
         private void SetSecondaryLevel(int id)
         {
-            // Rows start at 1, past the header row, and the loop stops before the last row, so the
-            // final row is never matched. When no Id matches, the current row and scroll position
-            // stay as they were.
-            for (int r = 1; r < c1Tab4SecdLevel.Rows.Count - 1; r++)
+            // Rows start at 1, past the header row, and the loop runs through the last row. When
+            // no Id matches, the current row and scroll position stay as they were.
+            for (int r = 1; r < c1Tab4SecdLevel.Rows.Count; r++)
             {
                 int depart_key = Convert.ToInt32(c1Tab4SecdLevel[r, "Id"]);
 
