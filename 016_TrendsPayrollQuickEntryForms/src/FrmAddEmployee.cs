@@ -74,54 +74,103 @@ namespace TrendsPayrollQuickEntry.Forms
 
         private async void FillDimension3Async()
         {
-            using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+            try
             {
-                LstDimension3 = await Task.Run(() => bll.Fill(3).ToList()).ConfigureAwait(true);
+                using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3).ToList()).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
             }
         }
 
         private async void FillDimension4Async()
         {
-            using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+            try
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4).ToList()).ConfigureAwait(true);
+                using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4).ToList()).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
             }
         }
 
         private async void FillDimension5Async()
         {
-            using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+            try
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5).ToList()).ConfigureAwait(true);
+                using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5).ToList()).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
             }
         }
 
         private async void FillDimension6Async()
         {
-            using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+            try
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6).ToList()).ConfigureAwait(true);
+                using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6).ToList()).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
             }
         }
         private async void FillDimension7Async()
         {
-            using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+            try
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7).ToList()).ConfigureAwait(true);
+                using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7).ToList()).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
             }
         }
         private async void FillDimension8Async()
         {
-            using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+            try
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8).ToList()).ConfigureAwait(true);
+                using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8).ToList()).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
             }
         }
         private async void FillDimension9Async()
         {
-            using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+            try
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9).ToList()).ConfigureAwait(true);
+                using (var bll = new DimensionBLL(Logger, BusinessLogic.DataAccess, Year.PayrollYear))
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9).ToList()).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
             }
         }
 
