@@ -119,6 +119,28 @@ namespace Tests.Modules
             Assert.False(read.Result);
         }
 
+        [Fact]
+        public void ClearingTheReviewersUnticksEveryReviewerThatIsNotMandatory()
+        {
+            var form = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(form);
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Selection", typeof(bool));
+            table.Columns.Add("Locked", typeof(bool));
+            table.Columns.Add("APRV_MANDO_Rev", typeof(int));
+            table.Rows.Add(true, true, 0);
+            table.Rows.Add(true, true, 1);
+            var reviewers = new global::C1.Win.C1FlexGrid.C1FlexGrid { DataSource = table };
+            typeof(MainForm).GetField("GridReviewer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, reviewers);
+            typeof(MainForm).GetField("GridDetail", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new global::C1.Win.C1FlexGrid.C1FlexGrid());
+
+            ((System.Threading.Tasks.Task)typeof(MainForm).GetMethod("ClearReviewersAsync", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null)).Wait();
+
+            Assert.Equal(false, reviewers[1, "Selection"]);
+            Assert.Equal(false, reviewers[1, "Locked"]);
+            Assert.Equal(true, reviewers[2, "Selection"]);
+        }
+
         [Theory]
         [InlineData("12345678901234567890123456", "1-23-456-7890-123-456-7890-123-456")]
         [InlineData("1234567890", "")]

@@ -725,7 +725,7 @@ namespace TrendsRequisitions.Forms
         {
             GridReviewer.InvokeIfRequired(() =>
             {
-                for (var i = 0; i < GridReviewer.Rows.Count; i++)
+                for (var i = GridReviewer.Rows.Fixed; i < GridReviewer.Rows.Count; i++)
                 {
                     try
                     {
