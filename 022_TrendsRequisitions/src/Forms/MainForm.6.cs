@@ -205,7 +205,7 @@ namespace TrendsRequisitions.Forms
                 int.Parse(accountControl2.Dimension9)
             };
 
-            for (int i = 0; i < GridReviewer.Rows.Count; i++)
+            for (int i = GridReviewer.Rows.Fixed; i < GridReviewer.Rows.Count; i++)
             {
                 var approverId = (int)GridReviewer[i, "APRV_MANDO_Rev"];
                 var mandoType = (int)GridReviewer[i, "APRV_Mando_Type"];
