@@ -49,9 +49,9 @@ namespace TrendsRequisitions.Forms
             {
                 foreach (var approver in approvers)
                 {
-                    for (var i = 0; i < GridReviewer.Rows.Count; i++)
+                    for (var i = GridReviewer.Rows.Fixed; i < GridReviewer.Rows.Count; i++)
                     {
-                        // The cast to int expects every row, header rows included, to hold a boxed
+                        // The cast to int expects every data row to hold a boxed
                         // int in APRV_autoinc_key; a null or other type there throws.
                         if ((int)GridReviewer[i, "APRV_autoinc_key"] == approver.APRV_autoinc_key)
                         {
@@ -139,7 +139,7 @@ namespace TrendsRequisitions.Forms
         {
             await Task.Run(() =>
             {
-                for (var i = 0; i < GridReviewer.Rows.Count; i++)
+                for (var i = GridReviewer.Rows.Fixed; i < GridReviewer.Rows.Count; i++)
                 {
                     // Same int cast and first-match rule as in the approval update; only column 0,
                     // the check box, is changed.
