@@ -18,7 +18,7 @@ public partial class FrmEditRequest : Form
 {
     private void ClearReviewers()
     {
-        for (var r = 0; r < GridReviewer.Rows.Count; r++)
+        for (var r = GridReviewer.Rows.Fixed; r < GridReviewer.Rows.Count; r++)
         {
             GridReviewer[r, "Selection"] = false;
             // The back color follows the lock state, and rows with APRV_MANDO_Rev of 1 have their
@@ -209,7 +209,7 @@ public partial class FrmEditRequest : Form
         GridReviewer.Cols["Selection"].Visible = true;
         GridReviewer.Cols["Name"].Visible = true;
 
-        for (var r = 0; r < GridReviewer.Rows.Count; r++)
+        for (var r = GridReviewer.Rows.Fixed; r < GridReviewer.Rows.Count; r++)
         {
             // The cast requires APRV_MANDO_Rev to hold an int. Rows with the value 1 are drawn in
             // bold.
