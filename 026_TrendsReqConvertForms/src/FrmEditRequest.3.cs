@@ -151,7 +151,7 @@ namespace TrendsReqConvert.Forms
 			// row whose key matches.
 			foreach (ApproverQueueModel queueItem in queue)
 			{
-				for (int i = 0; i < GridReviewer.Rows.Count; i++)
+				for (int i = GridReviewer.Rows.Fixed; i < GridReviewer.Rows.Count; i++)
 				{
 					if ((int)GridReviewer[(int)i, "APRV_autoinc_key"] == queueItem.APRV_autoinc_key)
 					{
