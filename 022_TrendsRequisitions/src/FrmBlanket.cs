@@ -465,7 +465,7 @@ namespace TrendsRequisitions
             int i = 0;
             using (GeneralLookupsBLL blllist = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                cboFund.DataSource = blllist.GetFundList(DimensionType.Account, 2025);
+                cboFund.DataSource = blllist.GetFundList(DimensionType.Account, FiscalYearCurrent);
                 cboFund.DisplayMember = nameof(FundListModel.ToString);
                 cboFund.ValueMember = "Acid_Id_Number";
             }
