@@ -208,7 +208,7 @@ namespace TrendsRequisitions.Forms
 			{
 				// Only the fund matching Fund is added, shown as "(id) description". If none
 				// matches, the combo stays empty.
-				foreach (FundListModel q in bll.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Revenue, 2025))
+				foreach (FundListModel q in bll.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Revenue, FiscalYear))
 				{
 					if (q.ACID_id_number == Fund)
 					{
