@@ -557,7 +557,7 @@ namespace TrendsReqConvert.Forms
 			cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
 
 			cboProjects.DataSource = DataAccess.GetDataTable(sSQL);
-			cboProjects.DisplayMember = "Text";
+			cboProjects.DisplayMember = "DMV3_number";
 			cboProjects.ValueMember = "DMV3_number";
 			cboProjects.SelectedIndex = 0;
 
@@ -586,7 +586,7 @@ namespace TrendsReqConvert.Forms
 			cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
 
 			cboProjects.DataSource = DataAccess.GetDataTable(sSQL);
-			cboProjects.DisplayMember = "Text";
+			cboProjects.DisplayMember = "DMV3_number";
 			cboProjects.ValueMember = "DMV3_number";
 			cboProjects.SelectedIndex = 0;
 
@@ -614,7 +614,7 @@ namespace TrendsReqConvert.Forms
 			cboProjects.SelectedIndexChanged -= cboProject_SelectedIndexChanged;
 
 			cboProjects.DataSource = DataAccess.GetDataTable(sSQL);
-			cboProjects.DisplayMember = "Text";
+			cboProjects.DisplayMember = "DMV3_number";
 			cboProjects.ValueMember = "DMV3_number";
 			cboProjects.SelectedIndex = 0;
 
