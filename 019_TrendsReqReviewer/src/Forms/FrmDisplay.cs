@@ -492,6 +492,7 @@ public partial class FrmDisplay : Form
     /// </summary>
     private void FillRequisitions(int vendorId)
     {
+        bool updating = false;
         try
         {
             string query;
@@ -530,6 +531,7 @@ public partial class FrmDisplay : Form
             }
 
             GridRequisitions.BeginUpdate();
+            updating = true;
             GridRequisitions.RowColChange -= GridRequisitions_RowColChange;
             GridRequisitions.DataSource = DataAccess.GetDataTable(query);
 
@@ -559,6 +561,7 @@ public partial class FrmDisplay : Form
             GridRequisitions.Cols["APRQ_date"].Format = "MM-dd-yyyy";
 
             GridRequisitions.EndUpdate();
+            updating = false;
 
             GridRequisitions.Row = -1;
             GridRequisitions.RowColChange += GridRequisitions_RowColChange;
@@ -579,6 +582,13 @@ public partial class FrmDisplay : Form
         }
         catch (Exception ex)
         {
+            if (updating)
+            {
+                GridRequisitions.EndUpdate();
+            }
+            GridRequisitions.RowColChange -= GridRequisitions_RowColChange;
+            GridRequisitions.RowColChange += GridRequisitions_RowColChange;
+            Logger.Error(ex, "Requisition list could not be loaded.");
             Console.WriteLine(ex.Message);
         }
     }
