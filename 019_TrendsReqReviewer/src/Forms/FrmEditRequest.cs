@@ -768,13 +768,13 @@ namespace TrendsReqReviewer.Forms
             {
                 // Fund_Types
                 cboFund.DataSource =
-                    db.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Dim2, 2025);
+                    db.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Dim2, FiscalYear);
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "Acid_Id_Number";
             }
 
            
-            // The list is requested for 2025 and fund "11" is selected by default. When "11" is
+            // The list is requested for FiscalYear and fund "11" is selected by default. When "11" is
             // absent, the selection is -1 and Fund stays unset.
             cboFund.SelectedIndex = -1;
             foreach (FundListModel item in cboFund.Items)
