@@ -110,14 +110,14 @@ namespace TrendsInventory
         private void Frm_Disposed(object? sender, EventArgs e) => this.Dispose();
         /// <summary>
         /// Unlike Show, no Disposed handler is attached here, so closing the modal form does not
-        /// dispose the module, and a null name is not replaced.
+        /// dispose the module. As in Show, a null name is treated as "MainForm".
         /// </summary>
         private DialogResult ShowDialog(IWin32Window? owner = null, string startupForm = "MainForm")
         {
             this.logger.Here().Information("ShowDialog method called.");
             try
             {
-                var startForm = this.GetStartupForm(startupForm);
+                var startForm = this.GetStartupForm(startupForm ?? "MainForm");
                 if (owner is null)
                 {
                     return (startForm.ShowDialog());
