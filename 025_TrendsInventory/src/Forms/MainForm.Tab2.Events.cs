@@ -52,7 +52,7 @@ public partial class MainForm
                 }
                 index++;
             }
-            if (index == 0) cboTab2Bldg.SelectedIndex = index;
+            if (index == cboTab2Bldg.Items.Count && index > 0) cboTab2Bldg.SelectedIndex = 0;
         }
         catch (Exception ex)
         {
@@ -86,7 +86,7 @@ public partial class MainForm
                 }
                 index++;
             }
-            if (index == 0) cboTab2Equip.SelectedIndex = index;
+            if (index == cboTab2Equip.Items.Count && index > 0) cboTab2Equip.SelectedIndex = 0;
         }
         catch (Exception ex)
         {
@@ -121,7 +121,7 @@ public partial class MainForm
                 }
                 index++;
             }
-            if (index == 0) cboTab2Owner.SelectedIndex = index;
+            if (index == cboTab2Owner.Items.Count && index > 0) cboTab2Owner.SelectedIndex = 0;
         }
         catch (Exception ex)
         {
@@ -143,7 +143,7 @@ public partial class MainForm
                 }
                 index++;
             }
-            if (index == 0) cboTab2Pid.SelectedIndex = index;
+            if (index == cboTab2Pid.Items.Count && index > 0) cboTab2Pid.SelectedIndex = 0;
         }
         catch (Exception ex)
         {
@@ -165,7 +165,7 @@ public partial class MainForm
                 }
                 index++;
             }
-            if (index == 0) cboTab2Room.SelectedIndex = index;
+            if (index == cboTab2Room.Items.Count && index > 0) cboTab2Room.SelectedIndex = 0;
         }
         catch (Exception ex)
         {
@@ -187,7 +187,7 @@ public partial class MainForm
                 }
                 index++;
             }
-            if (index == 0) cboTab2Site.SelectedIndex = index;
+            if (index == cboTab2Site.Items.Count && index > 0) cboTab2Site.SelectedIndex = 0;
         }
         catch (Exception ex)
         {
@@ -214,7 +214,7 @@ public partial class MainForm
                 }
                 index++;
             }
-            if (index == 0) cboTab2Status.SelectedIndex = index;
+            if (index == cboTab2Status.Items.Count && index > 0) cboTab2Status.SelectedIndex = 0;
         }
         catch (Exception ex)
         {
