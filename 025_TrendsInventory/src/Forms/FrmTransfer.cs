@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Serilog;
 using C1.Win.C1FlexGrid;
@@ -1262,9 +1263,9 @@ namespace TrendsInventory.Forms
                         if (idKey > 0)
                         {
 
-                            // The DateTime is formatted with the current culture inside a quoted
-                            // literal, so the database must accept that culture's date format.
-                            stat = String.Format("Update [Inv_Detl] Set IVDT_deleted_date = '{0}',", newDate) +
+                            // The DateTime is formatted as ISO 8601 with the invariant culture, so
+                            // the text does not depend on the machine's regional settings.
+                            stat = String.Format("Update [Inv_Detl] Set IVDT_deleted_date = '{0}',", newDate.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)) +
                                 " IVDT_trans_date = Getdate()" +
                                 String.Format(" Where IVDT_autoinc_key = {0}", idKey);
                             DataAccess.ExecuteCommand(stat, null, 600);
@@ -1300,7 +1301,7 @@ namespace TrendsInventory.Forms
                         if (idKey > 0)
                         {
 
-                            stat = String.Format("Update [Inv_Detl] Set IVDT_purchased_date = '{0}',", newDate) +
+                            stat = String.Format("Update [Inv_Detl] Set IVDT_purchased_date = '{0}',", newDate.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)) +
                                 " IVDT_trans_date = Getdate()" +
                                 String.Format(" Where IVDT_autoinc_key = {0}", idKey);
                             DataAccess.ExecuteCommand(stat, null, 600);
@@ -1339,7 +1340,7 @@ namespace TrendsInventory.Forms
                         if (idKey > 0)
                         {
 
-                            stat = String.Format("Update [Inv_Detl] Set IVDT_rcvd_date = '{0}',", newDate) +
+                            stat = String.Format("Update [Inv_Detl] Set IVDT_rcvd_date = '{0}',", newDate.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)) +
                                 " IVDT_trans_date = Getdate() " +
                                 String.Format(" Where IVDT_autoinc_key = {0}", idKey);
                             DataAccess.ExecuteCommand(stat, null, 600);
