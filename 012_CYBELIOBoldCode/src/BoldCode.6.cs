@@ -185,6 +185,8 @@ public partial class BoldCode
     {
         var dim_count = 0;
         var succeeded = true;
+        lock (queries)
+            queries.Clear();
 
         //validate everything
         var dimensionLines = dimVerifyTXT_to_Class(pDimensionFilepath);
