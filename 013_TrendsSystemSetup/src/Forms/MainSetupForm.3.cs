@@ -347,8 +347,7 @@ namespace TrendsSystemSetup.Forms
 				Com1Open.CheckFileExists = true;
 				Com1Open.CheckPathExists = true;
 				Com1Open.ShowReadOnly = false;
-				Com1Open.ShowDialog();
-				sSourcePath = Com1Open.FileName;
+				sSourcePath = Com1Open.ShowDialog() == DialogResult.OK ? Com1Open.FileName : "";
 			}
 			
 			// An empty path means the picker was cancelled, and nothing is saved.
