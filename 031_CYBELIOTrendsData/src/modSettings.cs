@@ -530,7 +530,7 @@ namespace CYBELIO.Trends.Data
                         SSQL = "SELECT DCFG_DDEP_PATH AS Path FROM DiskOut_Config";
                         break;
                     case ExportFileType.LogFiles:
-                        s[0] = System.AppDomain.CurrentDomain.BaseDirectory + @"\";
+                        s[0] = System.AppDomain.CurrentDomain.BaseDirectory + @"\Logs\";
                         sPostDirLevel = "Logs";
                         break;
                     case ExportFileType.TeachersRetirement:
@@ -547,7 +547,7 @@ namespace CYBELIO.Trends.Data
                         sPostDirLevel = "CheckHist";
                         break;
                     case ExportFileType.CheckHist:
-                        s[0] = System.AppDomain.CurrentDomain.BaseDirectory + @"\";
+                        s[0] = System.AppDomain.CurrentDomain.BaseDirectory + @"\ChkHist\";
                         sPostDirLevel = "ChkHist";
                         break;
                     case ExportFileType.TreasuryUNP:
