@@ -72,8 +72,7 @@ namespace TrendsEmployeeInformation
 
         private int Show(IWin32Window owner = null, string startupForm = "MainForm")
         {
-            // A null form name is mapped to "MainForm" here; ShowDialog passes it through
-            // unchanged, so null there throws ArgumentException.
+            // A null form name is mapped to "MainForm" here, as in ShowDialog.
             if (startupForm is null)
                 startupForm = "MainForm";
             logger.Here().Information("Show method called.");
@@ -109,6 +108,8 @@ namespace TrendsEmployeeInformation
 
         private DialogResult ShowDialog(IWin32Window owner = null, string startupForm = "MainForm")
         {
+            if (startupForm is null)
+                startupForm = "MainForm";
             logger.Here().Information("ShowDialog method called.");
             try
             {
