@@ -91,6 +91,7 @@ namespace TrendsFinancialReports
 
         private DialogResult ShowDialog(IWin32Window owner = null, string startupForm = "MainForm")
         {
+            if (startupForm == null) startupForm = "MainForm";
             logger.Here().Information("ShowDialog method called.");
             try
             {
