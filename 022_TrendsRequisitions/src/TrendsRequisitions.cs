@@ -148,6 +148,11 @@ namespace TrendsRequisitions
         /// <returns>Returns a <see cref="DialogResult"/> defining how the dialog was closed</returns>
         private DialogResult ShowDialog(IWin32Window owner = null, string startupForm = "MainForm")
         {
+            if (startupForm == null)
+            {
+                startupForm = "MainForm";
+            }
+
             logger.Here().Information("ShowDialog method called.");
             try
             {
