@@ -70,8 +70,7 @@ namespace TrendsPayrollAuthorization
         private int Show(IWin32Window owner = null, string startupForm = "MainForm")
         {
             // A null name passed explicitly does not pick up the parameter default, so it is
-            // replaced here. ShowDialog has no such check, so null reaches GetStartupForm there
-            // and is rejected.
+            // replaced here, as in ShowDialog.
             if (startupForm == null) startupForm = "MainForm";
 
             this.logger.Here().Information("Show method called.");
@@ -110,6 +109,7 @@ namespace TrendsPayrollAuthorization
         /// </summary>
         private DialogResult ShowDialog(IWin32Window owner = null, string startupForm = "MainForm")
         {
+            if (startupForm == null) startupForm = "MainForm";
             this.logger.Here().Information("ShowDialog method called.");
             try
             {
