@@ -1245,8 +1245,16 @@ namespace TrendsRequisitions.Forms
                     // edit budget amount for selected source row
                     B.EditBudgetAmount(id: intSourceBudgetKey, amount: decSourceNewBudgetAmount);
 
-                    // edit budget amount for selected target row
-                    B.EditBudgetAmount(id: intTargetBudgetKey, amount: decTargetNewBudgetAmount);
+                    // edit budget amount for selected target row; if that fails, the source amount is written back
+                    try
+                    {
+                        B.EditBudgetAmount(id: intTargetBudgetKey, amount: decTargetNewBudgetAmount);
+                    }
+                    catch
+                    {
+                        B.EditBudgetAmount(id: intSourceBudgetKey, amount: decSourceBudgetAmount);
+                        throw;
+                    }
 
                     // update grids cells for source row
                     rowSource["Balance"] = string.Format("{0:C}", Convert.ToDecimal(rowSource["UnformattedBalance"]) - decTransferAmount);
