@@ -991,9 +991,17 @@ namespace TrendsReqConvert.Forms
 				{
 					// Both budget rows are written before any grid cell changes. A failure here
 					// jumps to the catch, so the grids keep showing the values from before the
-					// transfer.
+					// transfer; if the target write fails, the source amount is written back.
 					bll.EditBudgetAmount(sourceBudKey, totalSourceAmt);
-					bll.EditBudgetAmount(targetBudKey, totalTargetAmt);
+					try
+					{
+						bll.EditBudgetAmount(targetBudKey, totalTargetAmt);
+					}
+					catch
+					{
+						bll.EditBudgetAmount(sourceBudKey, sourceBudget);
+						throw;
+					}
 
 					// The formatted text is computed from the old unformatted balance before that
 					// balance is overwritten on the next line. Swapping the two lines would
