@@ -698,7 +698,15 @@ namespace TrendsBudget.forms
                 using (BudgetBLL budgets = new BudgetBLL(Logger, DataAccess, TransferYear))
                 {
                     budgets.EditBudgetAmount(FromID, newFromAmount);
-                    budgets.EditBudgetAmount(ToID, newToAmount);
+                    try
+                    {
+                        budgets.EditBudgetAmount(ToID, newToAmount);
+                    }
+                    catch
+                    {
+                        budgets.EditBudgetAmount(FromID, FromBudgetAmount);
+                        throw;
+                    }
                     // The formatted Balance is computed from the old UnformattedBalance before
                     // that value is overwritten on the next line. Swapping the two lines would
                     // subtract the amount twice on screen. The same order applies to the "to" row
