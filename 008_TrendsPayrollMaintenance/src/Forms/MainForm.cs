@@ -882,6 +882,7 @@ namespace TrendsPayrollMaintenance.Forms
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
+                MessageBox.Show("An issue occurred saving the adjustment, please try again. Error Message: " + ex.Message);
             }
         }
 
