@@ -529,7 +529,7 @@ namespace CYBELIO.Trends.Common
                 if (tableCheckVersion <= 1)
                 {
                     queries.Add(
-                        @"if not exists (SELECT * FROM dbo.sysobjects WHERE id = objectid(N'[dbo].[TRTMTJOBDetl]') 
+                        @"if not exists (SELECT * FROM dbo.sysobjects WHERE id = object_id(N'[dbo].[TRTMTJOBDetl]') 
           AND OBJECTPROPERTY(id, N'IsUserTable') = 1) 
           CREATE TABLE [dbo].[TRTMTJOBDetl] ( 
           [TRJDautoinckey] [int] identity(1,1), 
@@ -539,7 +539,7 @@ namespace CYBELIO.Trends.Common
           [TRJOBAutoinckey] [int] NOT NULL default 0, 
           [TRJDHistSw] [tinyint] NOT NULL default 0)");
                     queries.Add(
-                        @"if not exists (SELECT * from dbo.sysobjects WHERE id = objectid(N'[dbo].[TRTMTEYear]') 
+                        @"if not exists (SELECT * from dbo.sysobjects WHERE id = object_id(N'[dbo].[TRTMTEYear]') 
           AND OBJECTPROPERTY(id, N'IsUserTable') = 1) 
           CREATE TABLE [dbo].[TRTMTEYear]( 
           [TREYautoinckey] [int] identity(1,1), 
@@ -565,7 +565,7 @@ namespace CYBELIO.Trends.Common
           AND COLUMNNAME = 'TRHSTContorHour') ALTER TABLE [DBO].TRTMTHIST  
           ADD [TRHSTContorHour] [varchar] (1) NOT NULL default ''");
                     queries.Add(
-                        @"if not exists (SELECT * from dbo.sysobjects where id = objectid(N'[dbo].[TRTMTEYearEmpRecs]') and OBJECTPROPERTY(id, N'IsUserTable') = 1) 
+                        @"if not exists (SELECT * from dbo.sysobjects where id = object_id(N'[dbo].[TRTMTEYearEmpRecs]') and OBJECTPROPERTY(id, N'IsUserTable') = 1) 
          CREATE TABLE [dbo].[TRTMTEYearEmprecs] ( 
          [treyERautoinckey] [int] identity(1,1), 
          [treyERFisyr] [INT] NOT NULL default 0, 
