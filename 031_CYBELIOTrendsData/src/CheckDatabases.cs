@@ -72,16 +72,14 @@ public class CheckDatabases
 					foreach (DataRow dbRow in DataAccess.GetDataTable(sql, connectionString, ["@id", schoolId]).Rows)
 					{
 						var dbName = dbRow["name"].ToString();
-						// This connection string is built from the base string, not from the host
-						// string above, so the info check connects to the configured server rather
-						// than the host the database was found on.
-						var newConnectionString = DataAccess.ConnectionString.Replace(TrendsGlobals.GlobalVars.DBName, dbName);
+						// This connection string is built from the host string above, so the info
+						// check connects to the host the database was found on.
+						var newConnectionString = connectionString.Replace(TrendsGlobals.GlobalVars.DBName, dbName);
 						sql = "select sysi_id_num from sys_info where sysi_id_num = @id";
 						if (DataAccess.GetDataTable(sql, newConnectionString, ["@id", schoolId]).Rows.Count > 0)
 						{
-							// The record stores the configured server name, not the host the
-							// database was found on.
-							InsertDatabaseRecord(DBType.Archive, DBStatus.Online, dbName, TrendsGlobals.GlobalVars.ServerName);
+							// The record stores the host the database was found on.
+							InsertDatabaseRecord(DBType.Archive, DBStatus.Online, dbName, server);
 						}
 					}
 					// Same search for activity databases, with a different name pattern and info
@@ -209,9 +207,7 @@ public class CheckDatabases
 				var dbName = dbRow["dbname"].ToString();
 				var server = dbRow["dbhost"].ToString();
 				var connectionString = DataAccess.ConnectionString.Replace(TrendsGlobals.GlobalVars.ServerName, server).Replace(TrendsGlobals.GlobalVars.DBName, dbName);
-				// This query takes no parameter. It is also reused as the existence check below
-				// until sql is reassigned, so the check runs different SQL on the first user than
-				// on later ones.
+				// This query takes no parameter. The existence check below sets its own query.
 				sql = "select * from passwrds";
 				// The archive's passwrds rows are loaded once per database, so users added while
 				// this loop runs are not in this table.
@@ -222,6 +218,7 @@ public class CheckDatabases
 					// This key is replaced by the archive's own key whenever the employee is
 					// recreated below, because the identity values differ between databases.
 					int emplKey = int.Parse(row["empl_autoinc_key"].ToString());
+					sql = "select * from empl_recs where empl_autoinc_key = @key";
 					if(DataAccess.GetDataTable(sql,connectionString,["@key", row["empl_autoinc_key"].ToString()]).Rows.Count == 0)
 					{
 						sql = "select * from empl_recs where empl_autoinc_key = @key";
@@ -261,16 +258,16 @@ public class CheckDatabases
 							sql = "select * from passwrds where pass_name = @key";
 							var userOGRecord = DataAccess.GetDataTable(sql, connectionString, ["@key", row["pass_name"].ToString()]).Rows[0];
 							sql = "select * from passwrds where empl_autoinc_key = @key";
-							// The update reads the archive's own row by employee key, so the
-							// values written come from the archive, not from the main database.
-							var userRecord = DataAccess.GetDataTable(sql, connectionString, ["@key", emplKey.ToString()]).Rows[0];
+							// The update takes its values from the main database's row; only the
+							// pass key comes from the archive.
+							var userRecord = row;
 							// A failure here is logged and leaves foundUser false, so the add
 							// branch below runs for this user.
 							try
 							{
 								var usersModel = new Models.UsersModel()
 								{
-									Id = int.Parse(userRecord["pass_autoinc_key"].ToString()), EMPL_autoinc_key = emplKey,
+									Id = int.Parse(userOGRecord["pass_autoinc_key"].ToString()), EMPL_autoinc_key = emplKey,
 									Login = userRecord["pass_name"].ToString(),
 									Password = userRecord["pass_password"].ToString(), GroupId = int.Parse(userRecord["pass_grp_autoinc_key"].ToString()),
 									GroupAccountId = int.Parse(userRecord["pass_acct_grp_autoinc_key"].ToString()), PASS_All_Acct_Codes = int.Parse(userRecord["pass_all_acct_codes"].ToString()),
@@ -288,19 +285,18 @@ public class CheckDatabases
 									if (usersModel.GroupId > 0)
 									{
 										sql = "delete from Group_Menus where GRP_autoinc_key = @key";
-										// The key used for the group menus is the employee key,
-										// not the group id.
-										DataAccess.ExecuteCommand(sql, connectionString, ["@key", emplKey.ToString()]);
+										// The key used for the group menus is the group id.
+										DataAccess.ExecuteCommand(sql, connectionString, ["@key", usersModel.GroupId.ToString()]);
 										sql = "select * from group_menus where GRP_autoinc_key = @key";
 										// This read takes no connection string, so the menus come
 										// from the main database and are written into the archive.
-										var menu = DataAccess.GetDataTable(sql, ["@key", emplKey.ToString()]);
+										var menu = DataAccess.GetDataTable(sql, ["@key", usersModel.GroupId.ToString()]);
 										InsertDataIntoDestinationGroupMenus(connectionString, menu);
 									}
 									else
 									{
 										sql = "delete from Menu_Access where pass_autoinc_key = @key";
-										DataAccess.ExecuteCommand(sql, connectionString, ["@key", emplKey.ToString()]);
+										DataAccess.ExecuteCommand(sql, connectionString, ["@key", userOGRecord["pass_autoinc_key"].ToString()]);
 										sql = "select * from Menu_Access where pass_autoinc_key = @key";
 										var menu = DataAccess.GetDataTable(sql, ["@key", userRecord["pass_autoinc_key"].ToString()]);
 										InsertDataIntoDestinationUserMenus(connectionString, menu);
@@ -314,12 +310,12 @@ public class CheckDatabases
 							}
 						}
 					}
-					// A new user is added only when the archive already has a passwrds row for
+					// A new user is added only when the archive has no passwrds row for
 					// this employee key.
 					if (!foundUser)
 					{
 						sql = "select * from passwrds where empl_autoinc_key = @key";
-						if(DataAccess.GetDataTable(sql,connectionString,["@key",row["empl_autoinc_key"].ToString()]).Rows.Count > 0){
+						if(DataAccess.GetDataTable(sql,connectionString,["@key",row["empl_autoinc_key"].ToString()]).Rows.Count == 0){
 							Models.UsersModel usersModel = new()
 							{
 								SYSI_id_num = TrendsGlobals.GlobalVars.SysIdNum, EMPL_autoinc_key = emplKey,
