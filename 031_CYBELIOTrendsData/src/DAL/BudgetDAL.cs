@@ -1103,14 +1103,13 @@ namespace CYBELIO.Trends.Data.DAL
 
         public int AddPrimaryLevelCode(BudgetPrimaryLevelModel primaryCode)
         {
-            // Inserts nothing when the code already exists. Because the SELECT reads FROM
-            // PRIM_LEVL with TOP 1, it also inserts nothing when the table is empty, so the first
-            // code cannot be added through this method.
+            // Inserts nothing when the code already exists. The SELECT reads from a one-row
+            // derived table, so the first code can be added to an empty PRIM_LEVL table.
             var sqlInsert = @"INSERT INTO 
                                  PRIM_LEVL (PMLV_CODE, PMLV_DESCR) 
                           SELECT top 1  
                                  @code, @description
-                          FROM PRIM_LEVL
+                          FROM (SELECT 1 AS Constant) AS Dummy
                           WHERE NOT EXISTS (SELECT 1 
                                             FROM PRIM_LEVL 
                                             WHERE PMLV_CODE = @code);";
@@ -1141,13 +1140,13 @@ namespace CYBELIO.Trends.Data.DAL
 
         public int AddSecondaryLevelCode(BudgetSecondaryLevelModel secondaryCode)
         {
-            // Same guard as the primary codes: duplicates are skipped, and an empty SECD_Levl
-            // table yields no insert because the SELECT has no source row.
+            // Same guard as the primary codes: duplicates are skipped, and the one-row derived
+            // table lets the first code be added to an empty SECD_Levl table.
             var sqlInsert = @"INSERT INTO 
                                  SECD_Levl (SCLV_CODE, SCLV_DESCR) 
                           SELECT top 1  
                                  @code, @description
-                          FROM SECD_Levl
+                          FROM (SELECT 1 AS Constant) AS Dummy
                           WHERE NOT EXISTS (SELECT 1 
                                             FROM SECD_Levl 
                                             WHERE SCLV_CODE = @code);";
