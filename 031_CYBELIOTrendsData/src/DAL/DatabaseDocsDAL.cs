@@ -176,6 +176,7 @@ namespace CYBELIO.Trends.Data.DAL
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
 
