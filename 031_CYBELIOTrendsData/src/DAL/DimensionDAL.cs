@@ -1024,6 +1024,8 @@ namespace CYBELIO.Trends.Data.DAL
             FROM
                 [dbo].[DIM1_VALS]        
             WHERE
+                DMV1_year = @Year
+            AND 
                 DMV1_rev_exp = 'E'
                 {Filter}
             ORDER BY 
