@@ -424,6 +424,7 @@ namespace CYBELIO.Trends.Data.DAL
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
 
