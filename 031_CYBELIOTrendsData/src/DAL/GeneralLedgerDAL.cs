@@ -364,8 +364,9 @@ namespace CYBELIO.Trends.Data.DAL
 					return cn.QuerySingle<GeneralLedgerModel>(sql, new { Key });
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Logger.Error(ex, "Error loading general ledger entry {Key}", Key);
 				return null;
 			}
 		}
@@ -457,8 +458,9 @@ namespace CYBELIO.Trends.Data.DAL
 					});
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Logger.Error(ex, "Error loading general ledger entries for year {Year}, fund {Fund}, number {Number}", year, fund, number);
 				return null;
 			}
 		}
@@ -543,8 +545,9 @@ namespace CYBELIO.Trends.Data.DAL
 					});
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Logger.Error(ex, "Error loading general ledger entries for year {Year}, fund {Fund}, number {Number}", year, fund, number);
 				return null;
 			}
 		}
