@@ -245,8 +245,8 @@ namespace CYBELIO.Trends.Data.DAL
 				@BANK_contact,
 				@BANK_phone)";
                 // ExecuteCommand takes alternating name/value strings, so every value is sent as
-                // text. ToString on a null field throws, and the catch below only writes the
-                // message to the console.
+                // text. ToString on a null field throws, and the catch below writes the message
+                // to the console and passes the error on to the caller.
                 _dataAccess.ExecuteCommand(sql, new[]{
                     "@BANK_rteno",model.BANK_rteno.ToString(),
 						"@BANK_name",model.BANK_name.ToString(),
@@ -262,6 +262,7 @@ namespace CYBELIO.Trends.Data.DAL
             catch (System.Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -395,6 +396,7 @@ namespace CYBELIO.Trends.Data.DAL
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -527,8 +529,8 @@ namespace CYBELIO.Trends.Data.DAL
                 // to the earlier row.
                 sql = "select bnac_autoinc_key from bank_accts where BNAC_acctno = @acct and BANK_autoinc_key = @bankKey";
 
-                // Rows[0] throws when the lookup finds nothing. The catch below then swallows
-                // that, the account row stays inserted and no funds are linked to it.
+                // Rows[0] throws when the lookup finds nothing. The catch below passes that on
+                // to the caller, but the account row stays inserted and no funds are linked to it.
                 var result = _dataAccess.GetDataTable(sql, new[]
                     { "@acct" ,account.BNAC_acctno, "@bankKey",bank.BANK_autoinc_key.ToString()}).Rows[0];
 
@@ -545,6 +547,7 @@ namespace CYBELIO.Trends.Data.DAL
             catch (System.Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -657,7 +660,7 @@ namespace CYBELIO.Trends.Data.DAL
 							union all 
 							select 'November' as [MonthName], 11 as MonthNumber, 5 as FYOrder, convert(varchar,@fy -1) + '-11-01' as DateFrom,  format(dateadd(day,-1, convert(DateTime,convert(varchar,@fy -1) + '-12-01')), 'yyyy-MM-dd') as DateTo
 							union all 
-							select 'December' as [MonthName], 12 as MonthNumber, 6 as FYOrder, convert(varchar,@fy -1) + '-12-01' as DateFrom,  format(dateadd(day,-1, convert(DateTime,convert(varchar,@fy + 1) + '-01-01')), 'yyyy-MM-dd') as DateTo";
+							select 'December' as [MonthName], 12 as MonthNumber, 6 as FYOrder, convert(varchar,@fy -1) + '-12-01' as DateFrom,  format(dateadd(day,-1, convert(DateTime,convert(varchar,@fy) + '-01-01')), 'yyyy-MM-dd') as DateTo";
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
                 var result = cn.Query<MonthModel>(sql, new { FiscalYear = FY });
