@@ -2137,7 +2137,7 @@ namespace CYBELIO.Trends.Data.DAL
                     return "CYBELIO-00001";
                 }
 
-                newNumber = (int.Parse(maxString.Substring(5, 5)));
+                newNumber = (int.Parse(maxString.Substring(8, 5)));
                 newNumber++;
 
                 // D5 pads to at least five digits. For example, 42 becomes "CYBELIO-00042".
@@ -2220,7 +2220,7 @@ namespace CYBELIO.Trends.Data.DAL
                 connection.Open();
                 try
                 {
-                    results = connection.ExecuteScalar<int>(sql, new
+                    results = connection.Execute(sql, new
                     {
                         model.INBC_ERROR_CODE,
                         model.INBC_SCANDATETIME,
