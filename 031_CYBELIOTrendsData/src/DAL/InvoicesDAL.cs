@@ -121,11 +121,14 @@ namespace CYBELIO.Trends.Data.DAL
                 }
             }
 
-            // The budget is reduced by the paid amount even when the delete matched no row (status
-            // 'C' or 'V', or a key mismatch), so the caller should check the returned count; the
+            // The budget is reduced by the paid amount only when the delete removed a row (status
+            // 'C' or 'V', or a key mismatch, removes none); the
             // adjustment uses the fiscal year and account carried on the model, not values re-read
             // from the database.
-            _ = UpdateBudget(invoice.APPO_fisyr, invoice.INVC_acct_key, -invoice.INVC_amt_paid);
+            if (newKey > 0)
+            {
+                _ = UpdateBudget(invoice.APPO_fisyr, invoice.INVC_acct_key, -invoice.INVC_amt_paid);
+            }
             return newKey;
         }
 
@@ -295,8 +298,9 @@ namespace CYBELIO.Trends.Data.DAL
                     bll.AddWarrantAmount(accountId, amount);
                 }
             }
-            catch (Exception) 
+            catch (Exception ex) 
             { 
+                Logger.Error(ex, "Budget update failed for account {AccountId} in year {Year} with amount {Amount}", accountId, year, amount);
                 return false; 
             }
 
