@@ -64,7 +64,7 @@ namespace CYBELIO.Trends.Data.DAL
 						   and pycl_sp_name = 'g_fnc_FigTeacherRtmtFees'";
             using (var cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                return cn.QuerySingle<int>(sql);
+                return cn.QuerySingleOrDefault<int>(sql);
             }
         }
 
@@ -2050,7 +2050,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             DataAccess.ExecuteCommand(sql, new string[] { "@year", TRHighestYear.ToString() });
 
-            sql = @"update Trtmt_Pos_Types set trpos_func = 'R' where trpos_fisyr = @year";
+            sql = @"update Trtmt_Pos_Types set trpos_func = 'R' where trpos_fisyr = @year and isnull(trpos_func, '') not in ('N', 'XXXX')";
             DataAccess.ExecuteCommand(sql, new string[] { "@year", TRHighestYear.ToString() });
 
             //Set all position types to have the same total as last year on load. We do not need them to match duplicates so this is ok.
