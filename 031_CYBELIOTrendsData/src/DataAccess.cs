@@ -218,7 +218,7 @@ namespace CYBELIO.Trends.Data
                     command.ExecuteNonQuery();
                     return; // Success, exit the retry loop
                 }
-                catch (SqlException ex) when (ex.Number == -2 || ex.Number == 1205) // Timeout or deadlock
+                catch (SqlException ex) when (ex.Number == -2 || (ex.Number == 1205 && trans == null)) // Timeout, or deadlock outside a transaction
                 {
                     Console.WriteLine($"Retry {5 - retryCount}: {ex.Message}. Retrying after {initialDelay} milliseconds.");
 
@@ -811,7 +811,7 @@ namespace CYBELIO.Trends.Data
         public DataTable GetDataTableParamList(string preparedSQL, List<SqlParameter> sqlParameters = null, int TimeOutPeriod = 120)
         {
             // no Transaction here.
-            return GetDataTable(preparedSQL, sqlParameters, TimeOutPeriod);
+            return GetDataTable(preparedSQL, sqlParameters ?? new List<SqlParameter>(), TimeOutPeriod);
         }
 
         /// <summary>
