@@ -20,9 +20,9 @@ namespace CYBELIO.Trends.Data.Models
         }
         private string EMPL_FName { get; set; }
         /// <summary>
-        /// Throws if EMPL_MI is null; an empty initial leaves two spaces, e.g. "Ann  Lee".
+        /// A null or empty initial leaves two spaces, e.g. "Ann  Lee".
         /// </summary>
-        public string FullName { get { return EMPL_FName + " " + EMPL_MI.Trim() + " " + EMPL_LName; } }
+        public string FullName { get { return EMPL_FName + " " + (EMPL_MI ?? "").Trim() + " " + EMPL_LName; } }
         public string LastName
         {
             get { return EMPL_LName; }
@@ -37,9 +37,9 @@ namespace CYBELIO.Trends.Data.Models
         private string EMPL_MI { get; set; }
         public string EMPL_ssn { get; set; }
         /// <summary>
-        /// Sort-style name, e.g. "Lee, Ann K"; also throws when EMPL_MI is null.
+        /// Sort-style name, e.g. "Lee, Ann K"; a null EMPL_MI is treated as empty.
         /// </summary>
-        public string Name { get { return EMPL_LName + ", " + EMPL_FName + " " + EMPL_MI.Trim(); } }
+        public string Name { get { return EMPL_LName + ", " + EMPL_FName + " " + (EMPL_MI ?? "").Trim(); } }
         public string PEML_Password { get; set; }
         public string PEML_Module { get; set; }
         public string PEML_DisplayName { get; set; }
