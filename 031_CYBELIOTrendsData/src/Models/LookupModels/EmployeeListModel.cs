@@ -12,8 +12,8 @@ namespace CYBELIO.Trends.Data.Models.LookupModels
         public int VEND_id_num { get; set; }
         public override string ToString()
         {
-            // Throws if any name part is null, e.g. EMPL_mi unset.
-            return this.EMPL_lname.ToUpper() + ", " + this.EMPL_fname.ToUpper() + " " + this.EMPL_mi.ToUpper();
+            // Throws if the last or first name is null; EMPL_mi may be unset.
+            return this.EMPL_lname.ToUpper() + ", " + this.EMPL_fname.ToUpper() + " " + this.EMPL_mi?.ToUpper();
         }
     }
 }
