@@ -208,15 +208,15 @@ namespace CYBELIO.Trends.Data.Models
         /// <returns></returns>
         public override string ToString()
         {
-            // ToUpper is called directly on Paye_comment, so a payee whose comment was never set
-            // throws a NullReferenceException here instead of returning text. That matters because
+            // A payee whose comment was never set returns an empty string here rather than
+            // throwing. That matters because
             // anything that shows this object by its string form, such as a combobox listing
             // payees, calls this method. The result is the uppercased comment, not PAYE_descr,
             // even though PAYE_descr is documented as the master description for the combobox. For
             // example, a comment of "Dental Plan" is displayed as "DENTAL PLAN". Any code that
-            // binds a list of payees for display needs Paye_comment filled in on every item first,
-            // or the list will fail when it is drawn.
-            return Paye_comment.ToUpper();
+            // binds a list of payees for display shows an empty entry for an item whose
+            // Paye_comment is not filled in.
+            return Paye_comment?.ToUpper() ?? string.Empty;
         }
     }
 }
