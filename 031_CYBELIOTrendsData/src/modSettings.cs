@@ -1201,7 +1201,7 @@ namespace CYBELIO.Trends.Data
                     attribute.Value = sectionName;
                     settingNode.Attributes.SetNamedItem(attribute);
                     attribute = settingsDoc.CreateAttribute("settingName");
-                    attribute.Value = settingName;
+                    attribute.Value = modSettings.FixSettingName(settingName);
                     settingNode.Attributes.SetNamedItem(attribute);
                 }
 
