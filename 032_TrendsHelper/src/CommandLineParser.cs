@@ -108,6 +108,11 @@ namespace TrendsHelper
                         ShellReason = ShellReasonType.PreNote;
                         return ParsePrenoteCommandLineArgs(args);
                     }
+                case CommandLineParser.SECURITY_TOKEN_AP_PRENOTE:
+                    {
+                        ShellReason = ShellReasonType.PreNote;
+                        return ParsePrenoteCommandLineArgs(args);
+                    }
                 case CommandLineParser.SECURITY_TOKEN_LEAVE:
                     {
                         ShellReason = ShellReasonType.LeaveFileConversion;
