@@ -323,7 +323,7 @@ Do you wish to proceed?", "Trends",
 
             var counter = 0;
             Logger.Here().Information("Begin main check loop.");
-            foreach (AchCheck check in AchChecks.Where(c => c.Process))
+            foreach (AchCheck check in AchChecks.Where(c => c.Process && ValidateCheck(c, out _)))
             {
                 counter = counter + 1;
 
@@ -387,7 +387,7 @@ Do you wish to proceed?", "Trends",
                 // Set Props
                 entries.TransactionCode = GetTransactionCode(check);
                 // The first 8 digits form the receiving DFI id and the 9th is the check digit.
-                // Fewer than 9 characters makes Substring throw.
+                // Checks failing ValidateCheck are left out of the loop, so there are at least 9.
                 entries.ReceivingDfiIdentification = check.ReceivingDfiId.Substring(0, 8);
                 entries.CheckDigit = Convert.ToChar(check.ReceivingDfiId.Substring(8, 1));
                 entries.DfiAccountNumber = check.ReceiverAccountNumber;
@@ -409,7 +409,7 @@ Do you wish to proceed?", "Trends",
             {
                 Logger.Here().Information("Creating offset record.");
                 offsetEntries = new EntryDetail();
-                offsetEntries.TransactionCode = TransactionCode.CheckingDebit;
+                offsetEntries.TransactionCode = PrenoteMode ? (TransactionCode)((int)TransactionCode.CheckingDebit + 1) : TransactionCode.CheckingDebit;
                 offsetEntries.ReceivingDfiIdentification = offsetDetail.BANK_rteno.ToString().Substring(0, 8);
                 offsetEntries.CheckDigit = Convert.ToChar(offsetDetail.BANK_rteno.ToString().Substring(8, 1));
                 offsetEntries.DfiAccountNumber = offsetDetail.BNAC_acctno;
@@ -436,6 +436,18 @@ Do you wish to proceed?", "Trends",
                 batch.Entries.Add(offsetEntries);
             }
 
+            if (batch == null)
+            {
+                Enabled = true;
+                // Under -nogui no file is written and the run ends with exit code 1.
+                if (CommandLineParser.HideGui)
+                {
+                    Environment.ExitCode = 1;
+                    Application.Exit();
+                }
+                return;
+            }
+
             Logger.Here().Information("Adding batch to ACH File object.");
             // ADD BATCH TO FILE
             achFile.Batches.Add(batch);
@@ -447,7 +459,7 @@ Do you wish to proceed?", "Trends",
                 string _saveFileName = "";
                 string _saveFileDir = AchFileSavePath;
 
-                if (CommandLineParser.HideGui)
+                if (CommandLineParser.HideGui && CommandLineParser.OutputPath != "")
                 {
                     // In hidden mode the file name is the last backslash segment of OutputPath.
                     // That name is removed from the directory string to leave the folder.
@@ -512,6 +524,10 @@ Do you wish to proceed?", "Trends",
                     Application.Exit();
                     UpdateAchProcessedChecksPrintedSW(AchChecks);
                 }
+                else if (CommandLineParser.HideGui)
+                {
+                    Application.Exit();
+                }
             }
 
             Enabled = true;
@@ -571,7 +587,10 @@ Do you wish to proceed?", "Trends",
             // Resize Form Width again for Horizontal Scroll bar
             while (dgvChecks.Controls.OfType<HScrollBar>().First().Visible)
             {
+                var previousWidth = Width;
                 Width++;
+                if (Width == previousWidth)
+                    break;
             }
         }
 
