@@ -446,7 +446,7 @@ namespace TrendsHelper
                 }
                 else
                 {
-                    entryDetail.IndividualIdentificationNumber = "0" + DateTime.Now.ToString("yyMMdd").Substring(0, 5) + ("0000" + count.ToString()).Substring(0, 4);
+                    entryDetail.IndividualIdentificationNumber = "0" + DateTime.Now.ToString("yyMMdd").Substring(0, 5) + ("0000" + count.ToString()).Substring(count.ToString().Length);
                 }
 
                 // Every character other than letters, digits and hyphens becomes a space, and each
