@@ -748,8 +748,8 @@ namespace TrendsPayrollAuthorization.Classes
 
 	/// <summary>
 	/// Binds the same data as RenderReport but shows no window and sends no status, so it can be
-	/// used for printing without a preview. Errors are only logged, and the report is returned as
-	/// it stands, which may be partly bound.
+	/// used for printing without a preview. Errors are logged and then passed on to the caller, so
+	/// a partly bound report is never returned.
 	/// </summary>
 	public C1FlexReport RenderCheck()
 	{
@@ -812,9 +812,9 @@ namespace TrendsPayrollAuthorization.Classes
 	    catch (Exception ex)
 	    {
 		l_Logger.Here().Error(ex.Message);
+		throw;
 	    }
-	    // The report is returned even after an exception, so the caller must not assume it holds
-	    // data.
+	    // The report is returned only when every binding above succeeded.
 	    return report;
 
 	}
