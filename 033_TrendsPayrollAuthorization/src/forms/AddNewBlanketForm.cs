@@ -81,6 +81,7 @@ namespace TrendsPayrollAuthorization.Forms
                 txtInsurance.Click += TextBoxClickSelect;
                 dpBlanket.Value = DateTime.Now;
                 cboRet.SelectedIndex = 0;
+                cboFund_SelectedIndexChanged(cboFund, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -144,9 +145,8 @@ namespace TrendsPayrollAuthorization.Forms
                     cboFund.DisplayMember = "ToString";
                     cboFund.ValueMember = "Acid_Id_Number";
                 }
-                // The handler is not raised again here. Load calls FillEncumberances itself for
-                // the first fund, but SetFund and the optional query only run once the user
-                // changes the fund.
+                // The handler is not raised again here. Load raises it itself for the first fund
+                // once the account control has been set up.
                 cboFund.SelectedIndexChanged += cboFund_SelectedIndexChanged;
             }
             catch (Exception ex)
@@ -470,18 +470,18 @@ namespace TrendsPayrollAuthorization.Forms
             try
             {
                 // PO numbers below 70000, and text that is not a number, reset the selection to
-                // the first available PO. That needs the list to hold at least one row.
+                // the first available PO. With an empty list the selection is cleared instead.
                 if (Int32.Parse(cboPO.Text) < 70000)
                 {
                     MessageBox.Show("An invalid PO number was entered, please try again.");
-                    cboPO.SelectedIndex = 0;
+                    cboPO.SelectedIndex = cboPO.Items.Count > 0 ? 0 : -1;
                 }
 
             }
             catch (Exception)
             {
                 MessageBox.Show("An invalid PO number was entered, please try again.");
-                cboPO.SelectedIndex = 0;
+                cboPO.SelectedIndex = cboPO.Items.Count > 0 ? 0 : -1;
             }
         }
 
@@ -506,10 +506,10 @@ namespace TrendsPayrollAuthorization.Forms
         {
             try
             {
-                // ValidateSelected runs on every click, including "Save Blanket". Because of the
-                // && it must pass before the preview is built, but its result does not gate the
-                // save branch below.
-                if (ValidateSelected() && btnAdd.Text == "Next")
+                // ValidateSelected runs on every click, including "Save Blanket". It must pass
+                // before the preview is built and before the save branch below runs.
+                if (!ValidateSelected()) { return; }
+                if (btnAdd.Text == "Next")
                 {
                     try
                     {
