@@ -66,8 +66,8 @@ namespace TrendsPayrollAuthorization.Forms
         {
             try
             {
-                // Decimal.Parse throws on empty or non-numeric text; the empty catch below then
-                // drops the save with no message. The box holds at most 5 characters, so accepted
+                // Decimal.Parse throws on empty or non-numeric text; the catch below then logs it
+                // and tells the user nothing was saved. The box holds at most 5 characters, so accepted
                 // values run 70000 to 99999.
                 if (Decimal.Parse(txtBeginningPO.Text) >= 70000)
                 {
@@ -84,8 +84,10 @@ namespace TrendsPayrollAuthorization.Forms
                     FillStartingPayrollPOField();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Here().Error(ex.Message);
+                MessageBox.Show("The starting PO number could not be saved. Please enter a whole number equal to or above 70000.", "Payroll Authorization");
                 
             }            
         }
@@ -258,7 +260,7 @@ namespace TrendsPayrollAuthorization.Forms
                 btnCreate.Enabled = false;
 
                 // TopRow is -1 when nothing is selected; the click then does nothing and the
-                // button stays disabled.
+                // button is enabled again.
                 int ncurrentrow = flxPONumber.Selection.TopRow;
 
                 if (ncurrentrow > -1)
@@ -287,6 +289,10 @@ namespace TrendsPayrollAuthorization.Forms
                     }
 
                     SelectEncumbranceCallBack();
+                }
+                else
+                {
+                    btnCreate.Enabled = true;
                 }
             }
             catch (Exception ex)
