@@ -357,8 +357,10 @@ namespace TrendsPayrollAuthorization.Forms
                 }
                 return;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Here().Error(ex.Message);
+                MessageBox.Show("An issue occurred closing blankets, some blankets may still be open, please try again. Error Message: " + ex.Message, "Close Payroll Blankets");
                 return;
             }
             finally
@@ -373,9 +375,9 @@ namespace TrendsPayrollAuthorization.Forms
             {
                 btnRecalcBenefits.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
-                // The gross amount and charge code come from the row at flxEdit.TopRow. That is
-                // the first row scrolled into view, not necessarily the selected row.
-                Row topRow = flxEdit.Rows[flxEdit.TopRow];
+                // The gross amount and charge code come from the first data row of flxEdit,
+                // whatever row is scrolled into view.
+                Row topRow = flxEdit.Rows[flxEdit.Rows.Fixed];
                 DataTable tbl = new DataTable();
                 Decimal grossAmount = Decimal.Parse(topRow[2].ToString());
                 // Dashes are removed from the charge code before it is passed to the preview
