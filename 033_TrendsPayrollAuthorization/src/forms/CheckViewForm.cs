@@ -92,7 +92,7 @@ public partial class CheckViewForm : Form
     /// Contains no await, so it runs synchronously; RenderCheck exceptions reach the caller's
     /// try/catch.
     /// </summary>
-    private async void LoadReport(CheckViewReport rep)
+    private void LoadReport(CheckViewReport rep)
     {
         flxView.DocumentSource = rep.RenderCheck();
     }
