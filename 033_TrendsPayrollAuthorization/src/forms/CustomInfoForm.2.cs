@@ -677,7 +677,7 @@ namespace TrendsPayrollAuthorization.Forms
                         ReportName = "Employee Encumbrance Expenditure Detailed Expense",
                         FiscalYear = FY,
                         QueryString = report2String,
-                        GridHeader= "|Employee|Pay Group|Line Type|PO|Obj Description|Encumbered|Expended|Check|Direct Deposit|Register|Check Date|Year|Fund|Proj|Func|Obj|Pgm|Subj|Job|Site|Employee ID|Gender|Race|Age|Years Since Hire|Retirement|Sub Flag|Certified|Years Service|Contract Months|Frac-Day|State Credit|2019 W4 Marital|2019 W4 Dependents|Full Time Flag|Pay Dist.|Selection Group|Federal W4 Type|New Fed Step 2C(Y/N)|New Fed Step 3 Total|New Fed Step 4 Total|OK W4 Type|New OK Marital|New OK Dependents|Fed Tax Exempt|State Tax Exempt|Employee ID"
+                        GridHeader= "|Employee|Pay Group|Line Type|PO|Obj Description|Encumbered|Expended|Check|Direct Deposit|Register|Check Date|Year|Fund|Proj|Func|Obj|Pgm|Subj|Job|Site|Employee ID|Gender|Race|Age|Years Since Hire|Retirement|Sub Flag|Certified|Years Service|Contract Months|Frac-Day|State Credit|Full Time Flag|Pay Dist.|Selection Group|2019 W4 Marital|2019 W4 Dependents|Federal W4 Type|New Fed Step 2C(Y/N)|New Fed Step 3 Total|New Fed Step 4 Total|OK W4 Type|New OK Marital|New OK Dependents|Fed Tax Exempt|State Tax Exempt|Employee ID"
                     };
                     // Added second, so it appears below the condensed report.
                     configs.Add(report2);
