@@ -256,10 +256,11 @@ namespace TrendsPayrollAuthorization.Forms
                     // The same fetch feeds every report choice. Reports differ only in which
                     // columns are removed before binding.
                     var results = MyPay.GetPayrollPaidHR(fiscalYear);
-                    // With no records, the method returns before the grid is touched, so the
-                    // previous data and layout stay on screen.
+                    // With no records, the grid is cleared and the method returns, so no earlier
+                    // data stays on screen.
                     if (results.RECORDCOUNT == 0)
                     {
+                        flxCustom.DataSource = null;
                         return;
                     }
                     if (_CurrentReport == "Payroll_Reports")
@@ -411,9 +412,8 @@ namespace TrendsPayrollAuthorization.Forms
             _gridTotalsForegroundColor = Gen.ValidateColor(sharedParams.GridTotalsForegroundColor, "Black"); ;
             _GridDetailRowHeight = 20;
 
-            // The styling runs on a thread-pool task, so it can finish after the caller has
-            // already bound data.
-            Task.Run(() =>
+            // The styling runs on the UI thread and finishes before the caller binds data.
+            this.Invoke((Action)(() =>
             {
                 SwinUtil.PerformAction(this, SwinUtil.PerfAct.Enable);
 
@@ -449,7 +449,7 @@ namespace TrendsPayrollAuthorization.Forms
                 _grid.Rows.DefaultSize = Convert.ToInt32(udGridText.Value);
                 flxSearch.Refresh();
                 SwinUtil.PerformAction(this, SwinUtil.PerfAct.Enable);
-            });
+            }));
         } // END.. LayoutGrid
 
         /// <summary>
@@ -457,7 +457,7 @@ namespace TrendsPayrollAuthorization.Forms
         /// </summary>
         private void LayoutTotals()
         {
-            Task.Run(() =>
+            this.Invoke((Action)(() =>
             {
                 SwinUtil.PerformAction(this, SwinUtil.PerfAct.Enable);
 
@@ -540,7 +540,7 @@ namespace TrendsPayrollAuthorization.Forms
                 // text-size box.
                 _grid.Rows.DefaultSize = (_grid.Rows.Count == 0) ? 1 : Convert.ToInt32(udGridText.Value);
                 SwinUtil.PerformAction(this, SwinUtil.PerfAct.Enable);
-            });
+            }));
         } // END.. LayoutTotals
 
         /// <summary>
@@ -1488,22 +1488,21 @@ namespace TrendsPayrollAuthorization.Forms
                         {
                             sumValue += Gen.ValidateInt(dr[name].ToString(), 0);
                             sumValue = Math.Round(sumValue, 0);
-                            // Min and Max are overwritten on every row, so they end as the value
-                            // in the table's last row.
-                            Min = Gen.ValidateInt(dr[name].ToString(), 0);
-                            Max = Gen.ValidateInt(dr[name].ToString(), 0);
+                            // Min and Max start from the first row and then keep the smallest
+                            // and largest values seen.
+                            Min = Count == 0 ? Gen.ValidateInt(dr[name].ToString(), 0) : Math.Min(Min, Gen.ValidateInt(dr[name].ToString(), 0));
+                            Max = Count == 0 ? Gen.ValidateInt(dr[name].ToString(), 0) : Math.Max(Max, Gen.ValidateInt(dr[name].ToString(), 0));
                         }
                         else
                         {
                             sumValue += Gen.ValidateDecimal(dr[name].ToString(), 0);
                             sumValue = Math.Round(sumValue, 2);
-                            Min = Gen.ValidateDecimal(dr[name].ToString(), 0);
-                            Max = Gen.ValidateDecimal(dr[name].ToString(), 0);
+                            Min = Count == 0 ? Gen.ValidateDecimal(dr[name].ToString(), 0) : Math.Min(Min, Gen.ValidateDecimal(dr[name].ToString(), 0));
+                            Max = Count == 0 ? Gen.ValidateDecimal(dr[name].ToString(), 0) : Math.Max(Max, Gen.ValidateDecimal(dr[name].ToString(), 0));
                         }
-                        // The average divides the running sum by the selection's end row and
-                        // rounds up. For example, a sum of 250.5 with RowSel 4 gives 62.625, shown
-                        // as 63. A RowSel of 0 gives infinity for a double.
-                        Avg = Math.Ceiling((sumValue / flxCustom.RowSel));
+                        // The average divides the running sum by the number of rows counted so
+                        // far, including this one.
+                        Avg = sumValue / (Count + 1);
                         Count += 1;
                     }
                     // Count is formatted with two decimals, so 12 rows shows as "12.00".
