@@ -134,8 +134,8 @@ namespace TrendsPayrollAuthorization.Forms
 				// The range runs July to June, ending in the chosen fiscal year: FY 2024 gives
 				// 07/01/2023 to 06/30/2024. int.Parse throws if the fiscal year text is not a
 				// number, and the catch below reports it.
-				this.dtpFromTab0.Value = DateTime.Parse(string.Format("07/01/{0}", int.Parse(this.cboFY.Text)-1));
-				this.dtpToTab0.Value = DateTime.Parse(string.Format("06/30/{0}", int.Parse(this.cboFY.Text)));
+				this.dtpFromTab0.Value = new DateTime(int.Parse(this.cboFY.Text)-1, 7, 1);
+				this.dtpToTab0.Value = new DateTime(int.Parse(this.cboFY.Text), 6, 30);
 				this.cboFileTypes.SelectedIndex = 0;
 				// Marking the wheel event handled stops scrolling over the combo from silently
 				// changing the selected fiscal year or report.
