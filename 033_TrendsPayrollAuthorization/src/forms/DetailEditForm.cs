@@ -196,11 +196,10 @@ namespace TrendsPayrollAuthorization.Forms
                 foreach (PayrollDetailEditModel detailEditRecord in this.DetailEditRecords)
                 {
                     bool flag = false;
-                    // flag ends up holding only the result for the last entry, so a GridType can
-                    // be added again if it is not the last one in the list. Types with GridOrder 3
-                    // or less belong on the deductions page.
+                    // flag is set when the GridType is already in the list, so each type is added
+                    // once. Types with GridOrder 3 or less belong on the deductions page.
                     foreach (string str in stringList1)
-                        flag = str == detailEditRecord.GridType;
+                        flag = flag || str == detailEditRecord.GridType;
                     if (!flag && detailEditRecord.GridOrder <= 3)
                         stringList1.Add(detailEditRecord.GridType);
                 }
@@ -430,7 +429,7 @@ namespace TrendsPayrollAuthorization.Forms
                 {
                     bool flag = false;
                     foreach (string str in stringList1)
-                        flag = str == detailEditRecord.GridType;
+                        flag = flag || str == detailEditRecord.GridType;
                     if (!flag)
                         stringList1.Add(detailEditRecord.GridType);
                 }
@@ -636,11 +635,10 @@ namespace TrendsPayrollAuthorization.Forms
                                     detailEditRecord.Monthly = d;
                                     detailEditRecord.empyMonthlyAmount = decimal.Parse(((object)this.Flex.GetData(row.Index, 2)).ToString());
                                 }
-                                // Column 3 holds 0 or 1 at build time, and bool.Parse accepts only
-                                // "True" or "False". If the cell still holds "0" or "1", this
-                                // throws, the catch below logs it, and the rest of the copy-back
-                                // loop is skipped.
-                                detailEditRecord.AddTempAdjustAtSave = bool.Parse(((object)this.Flex.GetData(row.Index, 3)).ToString());
+                                // Column 3 holds 0 or 1 at build time; "1" or "True" marks a
+                                // pending adjustment.
+                                string adjustText = ((object)this.Flex.GetData(row.Index, 3)).ToString();
+                                detailEditRecord.AddTempAdjustAtSave = adjustText == "1" || string.Equals(adjustText, "True", StringComparison.OrdinalIgnoreCase);
                             }
                         }
                     }
@@ -925,9 +923,8 @@ namespace TrendsPayrollAuthorization.Forms
         {
             try
             {
-                // The Adjust cell cannot be edited when the build step painted it black. Note that
-                // e.Col is compared to the literal 2 and not to 2 + offset.
-                if (e.Col == 2 && this.FlexSave.GetCellRange(e.Row, 2 + this.SaveGridPayPeriodOffset, e.Row, 2 + this.SaveGridPayPeriodOffset).StyleNew.BackColor == System.Drawing.Color.Black)
+                // The Adjust cell cannot be edited when the build step painted it black.
+                if (e.Col == 2 + this.SaveGridPayPeriodOffset && this.FlexSave.GetCellRange(e.Row, 2 + this.SaveGridPayPeriodOffset, e.Row, 2 + this.SaveGridPayPeriodOffset).StyleNew.BackColor == System.Drawing.Color.Black)
                     e.Cancel = true;
                 try
                 {
@@ -1040,19 +1037,19 @@ namespace TrendsPayrollAuthorization.Forms
                     }
                 }
                 // Column 6 = "1" marks PCMP rows. Non-PCMP rows may not go negative. A negative
-                // value is put back to the record's Monthly when column 13, the amount at build
-                // time, still equals Monthly.
+                // value is put back to the record's per-period amount when column 13, the amount
+                // at build time, still equals it.
                 if (decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2]).ToString()) < 0M && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 6]).ToString() != "1")
                 {
                     foreach (PayrollDetailEditModel detailEditRecord in this._DetailEditRecords)
                     {
-                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.Monthly))
-                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.Monthly.ToString("#,##0.00");
+                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.empyMonthlyAmount))
+                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
                     }
                     int num = (int)MessageBox.Show("You cannot save a negative value here, consider doing temporary adjustments instead. The value has been set back to before the change.", "Detail Edit");
                 }
                 // PCMP pre-tax (order 2) rows may not be negative, and PCMP post-tax (order 3)
-                // rows may not be positive. A value that breaks the rule is reverted the same way.
+                // rows may not be positive. A value that breaks the rule is reverted to Monthly.
                 if (decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2]).ToString()) < 0M && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 6]).ToString() == "1" && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 12)).ToString() == "2")
                 {
                     foreach (PayrollDetailEditModel detailEditRecord in this._DetailEditRecords)
@@ -1103,8 +1100,8 @@ namespace TrendsPayrollAuthorization.Forms
                 int topRow = this.FlexSave.Selection.TopRow;
                 // Clicking a row toggles rounding only when there are non-monthly pay periods,
                 // because only then does column 1 exist as the Round column. Each click moves the
-                // row and every record with the same vendor by 0.01, so clicking twice returns to
-                // the starting value.
+                // row and its matching record by 0.01, so clicking twice returns to the starting
+                // value.
                 if (this.SaveGridPayPeriodOffset != 1)
                     return;
                 foreach (C1.Win.C1FlexGrid.Row row in this.FlexSave.Rows)
@@ -1115,7 +1112,7 @@ namespace TrendsPayrollAuthorization.Forms
                         {
                             foreach (PayrollDetailEditModel detailEditRecord in this.DetailEditRecords)
                             {
-                                if (detailEditRecord.Vendor == ((object)this.FlexSave[row.Index, 0]).ToString())
+                                if (detailEditRecord.Vendor == ((object)this.FlexSave[row.Index, 0]).ToString() && detailEditRecord.GridType == ((object)this.FlexSave[row.Index, 11 + this.SaveGridPayPeriodOffset]).ToString() && detailEditRecord.Description == ((object)this.FlexSave[row.Index, 14 + this.SaveGridPayPeriodOffset]).ToString())
                                 {
                                     this.FlexSave[row.Index, 1] = (object)"Low";
                                     // These fixed indexes are the offset-1 layout: column 2 is
@@ -1124,6 +1121,7 @@ namespace TrendsPayrollAuthorization.Forms
                                     this.FlexSave[row.Index, 2] = (object)(decimal.Parse(((object)this.FlexSave[row.Index, 2]).ToString()) - decimal.Parse("0.01"));
                                     this.FlexSave[row.Index, 4] = (object)(decimal.Parse(((object)this.FlexSave[row.Index, 4]).ToString()) - decimal.Parse("0.01"));
                                     detailEditRecord.Monthly = detailEditRecord.Monthly - decimal.Parse("0.01");
+                                    break;
                                 }
                             }
                         }
@@ -1131,12 +1129,13 @@ namespace TrendsPayrollAuthorization.Forms
                         {
                             foreach (PayrollDetailEditModel detailEditRecord in this.DetailEditRecords)
                             {
-                                if (detailEditRecord.Vendor == ((object)this.FlexSave[row.Index, 0]).ToString())
+                                if (detailEditRecord.Vendor == ((object)this.FlexSave[row.Index, 0]).ToString() && detailEditRecord.GridType == ((object)this.FlexSave[row.Index, 11 + this.SaveGridPayPeriodOffset]).ToString() && detailEditRecord.Description == ((object)this.FlexSave[row.Index, 14 + this.SaveGridPayPeriodOffset]).ToString())
                                 {
                                     this.FlexSave[row.Index, 1] = (object)"High";
                                     this.FlexSave[row.Index, 2] = (object)(decimal.Parse(((object)this.FlexSave[row.Index, 2]).ToString()) + decimal.Parse("0.01"));
                                     this.FlexSave[row.Index, 4] = (object)(decimal.Parse(((object)this.FlexSave[row.Index, 4]).ToString()) + decimal.Parse("0.01"));
                                     detailEditRecord.Monthly = detailEditRecord.Monthly + decimal.Parse("0.01");
+                                    break;
                                 }
                             }
                         }
