@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
@@ -175,11 +176,10 @@ namespace TrendsPayrollAuthorization.Forms
                         ((RowCol)Flex.Rows[rj]).Style = Flex.Styles["SourceNode"];
                         foreach (var code in friendlycodes)
                         {
-                            // Substring match: a code key is built as FriendlyEnc + FriendlyCode +
-                            // PayrollDesc, so a description that is contained in another
-                            // description's key also pulls that code under this node. Codes can
-                            // therefore appear under more than one top-level node.
-                            if (code.Contains(enc))
+                            // A code key is built as FriendlyEnc + FriendlyCode + PayrollDesc; a
+                            // code is listed under this node only when an entry with this
+                            // description produced that key.
+                            if (rtnDetailView.Any(p => p.PayrollDesc == enc && p.FriendlyEnc + p.FriendlyCode + p.PayrollDesc == code))
                             {
                                 var ri = Flex.Rows.Count;
                                 Flex.Rows.Add();
@@ -195,11 +195,8 @@ namespace TrendsPayrollAuthorization.Forms
                                 ((RowCol)Flex.Rows[rd]).Style = Flex.Styles["Header"];
                                 foreach (var pay in rtnDetailView)
                                 {
-                                    // Both checks are substring tests on the combined key, not
-                                    // equality, so a FriendlyCode or FriendlyEnc that is a
-                                    // substring of another entry's key will also match. Empty
-                                    // strings always match.
-                                    if (code.Contains(pay.FriendlyCode) && pay.FriendlyType == "Income" && code.Contains(pay.FriendlyEnc))
+                                    // The entry's combined key must equal this code's key.
+                                    if (pay.FriendlyEnc + pay.FriendlyCode + pay.PayrollDesc == code && pay.FriendlyType == "Income")
                                     {
                                         int r = Flex.Rows.Count;
                                         Flex.Rows.Add();
@@ -224,7 +221,7 @@ namespace TrendsPayrollAuthorization.Forms
                                 ((RowCol)Flex.Rows[re]).Style = Flex.Styles["Header"];
                                 foreach (var pay in rtnDetailView)
                                 {
-                                    if (code.Contains(pay.FriendlyCode) && pay.FriendlyType == "Expenses" && code.Contains(pay.FriendlyEnc))
+                                    if (pay.FriendlyEnc + pay.FriendlyCode + pay.PayrollDesc == code && pay.FriendlyType == "Expenses")
                                     {
                                         int r = Flex.Rows.Count;
                                         Flex.Rows.Add();
@@ -244,7 +241,7 @@ namespace TrendsPayrollAuthorization.Forms
                                 ((RowCol)Flex.Rows[rw]).Style = Flex.Styles["Header"];
                                 foreach (var pay in rtnDetailView)
                                 {
-                                    if (code.Contains(pay.FriendlyCode) && pay.FriendlyType == "Deductions" && code.Contains(pay.FriendlyEnc))
+                                    if (pay.FriendlyEnc + pay.FriendlyCode + pay.PayrollDesc == code && pay.FriendlyType == "Deductions")
                                     {
                                         int r = Flex.Rows.Count;
                                         Flex.Rows.Add();
@@ -363,14 +360,15 @@ namespace TrendsPayrollAuthorization.Forms
                 }
 
                 // The export loop wrote a timestamp onto the level 0 captions and expanded every
-                // node. Rebuilding restores the plain captions and the collapsed state. This also
-                // runs after a failed export, since the catch is reached only if an earlier step
-                // threw.
+                // node. Rebuilding restores the plain captions and the collapsed state. After a
+                // failed export the catch rebuilds the grid as well.
                 FillFlexGrid();
             }
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
+                MessageBox.Show("An issue occurred exporting detail view information, please try again. Error Message: " + ex.Message);
+                FillFlexGrid();
             }
         }
 
