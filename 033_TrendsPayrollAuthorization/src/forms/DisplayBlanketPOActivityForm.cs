@@ -475,7 +475,14 @@ namespace TrendsPayrollAuthorization.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension2 = await Task.Run(() => bll.Fill(2).ToList());
+                try
+                {
+                    LstDimension2 = await Task.Run(() => bll.Fill(2).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
