@@ -442,7 +442,7 @@ namespace TrendsPayrollAuthorization.Forms
       try
       {
         // Validate essential form data before proceeding
-        if (PONumber <= 0 || FiscalYear <= 0 || Fund <= 0 || Employee == null)
+        if (PONumber <= 0 || FiscalYear <= 0 || Fund <= 0)
         {
           Logger.Here().Error("Missing or invalid essential information for printing.");
           MessageBox.Show("Required information for printing is missing or invalid. Please check the Purchase Order details.",
