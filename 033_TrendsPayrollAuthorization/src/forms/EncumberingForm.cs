@@ -72,6 +72,7 @@ public partial class EncumberingForm : Form
     private List<DimensionModel> LstDimension9 { get; set; } = null;
     private List<int> _payrollAuthKeys = new List<int>();
     private bool ErrorOccurred = false;
+    private bool CloseAfterCancel;
     private Stopwatch sw = new Stopwatch();
     private readonly object _syncLock = new object();
 
@@ -687,6 +688,7 @@ public partial class EncumberingForm : Form
         btnReverseSelection.Enabled = false;
         btnSelectAll.Enabled = false;
         btnOptions.Enabled = false;
+        cboTypes.Enabled = false;
         sw.Start();
         bgTimer.RunWorkerAsync();
         Application.DoEvents();
@@ -727,8 +729,8 @@ public partial class EncumberingForm : Form
     }
 
     /// <summary>
-    /// CancelAsync only sets CancellationPending. The work in progress keeps running until DoWork
-    /// checks the flag before the report.
+    /// CancelAsync only sets CancellationPending. The work in progress keeps running until the
+    /// workers next check the flag.
     /// </summary>
     private void btnCancel_Click(object sender, EventArgs e)
     {
@@ -761,6 +763,11 @@ public partial class EncumberingForm : Form
             }));
             AppendLabel(lblAction, "Starting Recalc");
             DoTasksPriorToEncumberMultiThreaded(flxEmployee.Rows, Value);
+            if (bgEncumber.CancellationPending)
+            {
+                e.Cancel = true;
+                return;
+            }
             AppendLabel(lblAction, "Retrieving Records");
             DoCalcs(EmployeeKeys, EmployeePratKeyPair, Year.PayrollYear);
             if (ErrorOccurred)
@@ -785,7 +792,12 @@ public partial class EncumberingForm : Form
                     EncumberRS.Merge(dt);
                 }
             }
-            // Cancelling skips only the report. Recalculation and closing that already ran are not
+            if (bgEncumber.CancellationPending)
+            {
+                e.Cancel = true;
+                return;
+            }
+            // A late cancel skips only the report. Recalculation and closing that already ran are not
             // undone here.
             if (!bgEncumber.CancellationPending)
             {
@@ -866,7 +878,7 @@ public partial class EncumberingForm : Form
         {
             try
             {
-                if (ErrorOccurred) return;
+                if (ErrorOccurred || bgEncumber.CancellationPending) return;
                 // Picks out the PRAT keys whose owning employee belongs to this chunk.
                 // EmployeePratKeyPair is keyed by PRAT key with the employee key as its value, so
                 // the match is made on the value.
@@ -965,8 +977,8 @@ public partial class EncumberingForm : Form
                 foreach (var row in rowIndexes)
                 {
                     // Stops this chunk as soon as any task, in this wave or an earlier one, has
-                    // failed.
-                    if (ErrorOccurred) return;
+                    // failed, or the run is cancelled.
+                    if (ErrorOccurred || bgEncumber.CancellationPending) return;
                     var thisRow = flxEmployee.Rows[row];
                     var employee = (PayrollEmployeeModel)thisRow[2];
                     AppendLabel(lblAction, $"Processing: {employee}");
@@ -1076,6 +1088,31 @@ public partial class EncumberingForm : Form
     {
         Cursor.Current = Cursors.Default;
         sw.Stop();
+        if (e.Error != null)
+        {
+            Logger.Here().Error(e.Error.Message);
+            MessageBox.Show("An issue occurred encumbering selected employee(s). Error Message: " + e.Error.Message);
+        }
+
+        if (CloseAfterCancel)
+        {
+            Close();
+            return;
+        }
+
+        if (e.Error != null || e.Cancelled || ErrorOccurred)
+        {
+            btnCancel.Visible = false;
+            btnExit.Enabled = true;
+            flxEmployee.Enabled = true;
+            btnReverseSelection.Enabled = true;
+            btnSelectAll.Enabled = true;
+            btnOptions.Enabled = true;
+            cboTypes.Enabled = true;
+            SetSSFields();
+            return;
+        }
+
         RaiseEncumbered();
     }
 
@@ -1083,7 +1120,8 @@ public partial class EncumberingForm : Form
 
     private void EncumberingForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        // Closing while a run is active asks the user first. Answering "No" keeps the form open.
+        // Closing while a run is active asks the user first. Answering "No" keeps the form open;
+        // answering "Yes" closes it once the workers have stopped.
         if (bgEncumber.IsBusy)
         {
             if (MessageBox.Show(
@@ -1091,6 +1129,8 @@ public partial class EncumberingForm : Form
                     "Encumber", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 bgEncumber.CancelAsync();
+                CloseAfterCancel = true;
+                e.Cancel = true;
                 Cursor.Current = Cursors.Default;
                 sw.Stop();
             }
