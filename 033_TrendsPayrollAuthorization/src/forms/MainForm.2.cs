@@ -282,8 +282,10 @@ namespace TrendsPayrollAuthorization.forms
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Here().Error(ex.Message);
+                MessageBox.Show("An issue occurred loading pay lines. Error Message: " + ex.Message);
                 NoEmployeesToSelect(false);
                 SetControlsReadOnly(true);
 
