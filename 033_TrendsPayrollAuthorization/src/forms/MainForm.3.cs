@@ -565,8 +565,8 @@ namespace TrendsPayrollAuthorization.forms
         }
 
         /// <summary>
-        /// Covers the two fiscal years before FiscalYear. For example, with FiscalYear 2025, year2
-        /// is 2024 and year1 is 2023. It builds the spreadsheet from both data sets, then renders a
+        /// Covers FiscalYear and the year before it. For example, with FiscalYear 2025, year2
+        /// is 2025 and year1 is 2024. It builds the spreadsheet from both data sets, then renders a
         /// report for year2.
         /// </summary>
         private void mnuTRSAuditReport_Click(object sender, EventArgs e)
@@ -576,7 +576,7 @@ namespace TrendsPayrollAuthorization.forms
                 DataTable dt = new DataTable();
                 DataTable dt2 = new DataTable();
 
-                int year2 = FiscalYear - 1; //current fiscal year
+                int year2 = FiscalYear; //current fiscal year
                 int year1 = year2 - 1; //previous fiscal year
 
                 using (var bll = new PayrollBLL(Logger, DataAccess))
@@ -667,7 +667,7 @@ namespace TrendsPayrollAuthorization.forms
         }
 
         /// <summary>
-        /// Does the same work as the TRS audit menu item above, with the same year arithmetic.
+        /// Does the same work as the TRS audit menu item above, for the two fiscal years before FiscalYear.
         /// </summary>
         private void mnuTRSAuditReportLastTwoFY_Click(object sender, EventArgs e)
         {
