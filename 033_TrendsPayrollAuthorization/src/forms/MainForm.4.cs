@@ -580,16 +580,16 @@ namespace TrendsPayrollAuthorization.forms
                 // below reads only what this save produced, so it must run after this call.
                 DoSavePayrollLines(group, year, Employee);
                 var dt = new DataTable();
-                // For each queued PO, every grid row holding that PO is closed once per queued
-                // line with the same PO number. That line's Dim2 is parsed as an int and passed
+                // For each queued PO, every grid row holding that PO is closed once, using the
+                // queued line with the same PayrollAuthKey. That line's Dim2 is parsed as an int and passed
                 // in, so a Dim2 that is not an integer throws and lands in the catch.
-                foreach (var PO in ClosePOs)
+                foreach (var PO in ClosePOs.Distinct())
                 {
                     foreach (Row row in flxEmployee.Rows)
                     {
                         foreach (var pline in QuestionPayrollLineSave.Where(x => x.Key.PONumber.ToString() == PO))
                         {
-                            if (row["PO"].ToString() == PO)
+                            if (row["PO"].ToString() == PO && pline.Key.PayrollAuthKey.ToString() == row["PayrollAuthKey"].ToString())
                             {
                                 // When the "disable proof list" option is checked, the PO is
                                 // closed with no report. Otherwise the close returns a table, and
