@@ -124,13 +124,14 @@ namespace TrendsPayrollAuthorization.forms
             // Changes made outside edit mode, such as when a record is loaded, are ignored.
             if (!EditMode) return;
 
-            int currentRow = 0;
+            int currentRow = flxEmployee.Selection.TopRow;
             PayrollGroupModel selectedGroup = (PayrollGroupModel)cboGroup.SelectedItem;
             PayrollEmployeeModel selectedEmployee = SelectedEmployee;
             PayrollYearListModel selectedYear = (PayrollYearListModel)cboFY.SelectedItem;
 
             if (selectedEmployee == null || selectedGroup == null || selectedYear == null) return;
 
+            if (currentRow < flxEmployee.Rows.Fixed) return;
             Row row = flxEmployee.Rows[currentRow];
             if (row == null || row["EncumberedFlag"] == null) return;
 
