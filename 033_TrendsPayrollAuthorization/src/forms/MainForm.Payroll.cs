@@ -92,7 +92,6 @@ namespace TrendsPayrollAuthorization.forms
                 {
                     Action save = () => DoSaveLine(keyValuePairs.Key);
                     tasks.Add(save);
-                    DoSaveLine(keyValuePairs.Key);
                 }
                 tasksSplit = SplitIntoChunks(tasks, 1);
                 for (var count = 0; count <= tasksSplit.Count - 1; count++)
@@ -220,6 +219,8 @@ namespace TrendsPayrollAuthorization.forms
                 {
                     Console.WriteLine(e.Message);
                     Logger.Error(e.Message);
+                    // Rethrown so the save reports the failure instead of looking successful.
+                    throw;
                 }
             }
         }
