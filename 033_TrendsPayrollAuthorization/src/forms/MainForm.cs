@@ -293,10 +293,10 @@ namespace TrendsPayrollAuthorization.forms
 					if (employee is not null && selectedGroup is not null && FY is not null)
 					{
 						using PayrollBLL payrollBLL = new PayrollBLL(Logger, DataAccess);
-						// Writes the refreshed record back into the grid cell, but the value
-						// returned is the one read before the refresh. Callers see the refreshed
-						// data only on the next read of this property.
-						r[1] = payrollBLL.RefreshPayrollEmployeeInfo(employee, FY.PayrollYear, selectedGroup.PayrollKey);
+						// Writes the refreshed record back into the grid cell, and the refreshed
+						// record is the value returned.
+						employee = payrollBLL.RefreshPayrollEmployeeInfo(employee, FY.PayrollYear, selectedGroup.PayrollKey);
+						r[1] = employee;
 					}
 
 					return employee;
