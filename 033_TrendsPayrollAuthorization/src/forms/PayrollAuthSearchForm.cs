@@ -32,6 +32,8 @@ namespace TrendsPayrollAuthorization.Forms
 
             CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.ThemeChanged +=
                 new CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.ThemeChangedEventHandler(setTheme);
+            this.Disposed += (s, e) => CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.ThemeChanged -=
+                new CYBELIO.Trends.Data.TrendsGlobals.GlobalVars.ThemeChangedEventHandler(setTheme);
             setTheme();
 
             // The whole text is preselected so the first keystroke replaces it.
