@@ -543,8 +543,8 @@ namespace TrendsPayrollAuthorization.Forms
             public string SendEmail(EmailContent email)
             {
                 // An address that fails validation returns a message and sends nothing. Otherwise
-                // the result is always an empty string, and the transmit outcome is left in
-                // ExceptionMessage.
+                // the result is an empty string on success, or a failure message when transmit
+                // fails, with the reason also left in ExceptionMessage.
                 if (!ValidateAddress(email.RecipientAddress))
                     return $"Email validation message: {email.RecipientAddress}";
                 MailServer.SenderAddress = "Notifications@reports.example";
@@ -552,7 +552,8 @@ namespace TrendsPayrollAuthorization.Forms
                 MailServer.SmtpHost = "email-smtp.us-east-2.amazonaws.com";
                 MailServer.SenderLogin = "YOUR_SMTP_LOGIN";
                 MailServer.SenderPass = "YOUR_SMTP_PASSWORD";
-                Transmit(email);
+                if (!Transmit(email))
+                    return $"Email could not be sent: {ExceptionMessage}";
                 return "";
             }
             public bool ValidateAddress(string address)
@@ -675,10 +676,14 @@ namespace TrendsPayrollAuthorization.Forms
                 // first.
                 var Attach = new Attachment(export1.FileName);
                 emailContent.Attachment = Attach;
-                emailSender.SendEmail(emailContent);
+                var sendResult = emailSender.SendEmail(emailContent);
                 // Closes the attachment's stream after sending so the exported file is no longer
                 // held open.
                 Attach.ContentStream.Close();
+                if (sendResult != "")
+                {
+                    MessageBox.Show(sendResult);
+                }
 
 
             }
