@@ -1017,11 +1017,15 @@ namespace TalmeLia
             clsTrendsSettings.SaveSettingDB("Trends", "Settings", "SQLDMO", "Done");
             clsTrendsSettings.SaveSettingDB("Trends", "Settings", "ScreenColors", "True");
             clsTrendsSettings.SaveSettingDB("Trends", "Settings", "TrendsUpdate", "False");
-            // Relies on RefreshCatalogInfo having filled CurrentCatalogInfo. It stays null if info
-            // fetching is disabled or the selection never changed.
-            clsTrendsSettings.SaveSettingDB("Trends", "Settings", "School_ID", CurrentCatalogInfo.InstitutionNumber);
-            clsTrendsSettings.SaveSettingDB("Trends", "Settings", "g_lng_SysIdNum", CurrentCatalogInfo.InstitutionNumber);
-            clsTrendsSettings.SaveSettingDB("Trends", "Settings", "g_str_SysIdName", CurrentCatalogInfo.InstitutionName);
+            // Saved only when RefreshCatalogInfo has filled CurrentCatalogInfo. It stays null if info
+            // fetching is disabled or the selection never changed, and is cleared when a lookup
+            // fails.
+            if (CurrentCatalogInfo != null)
+            {
+                clsTrendsSettings.SaveSettingDB("Trends", "Settings", "School_ID", CurrentCatalogInfo.InstitutionNumber);
+                clsTrendsSettings.SaveSettingDB("Trends", "Settings", "g_lng_SysIdNum", CurrentCatalogInfo.InstitutionNumber);
+                clsTrendsSettings.SaveSettingDB("Trends", "Settings", "g_str_SysIdName", CurrentCatalogInfo.InstitutionName);
+            }
 
             // Nulling a list leaves it out of the saved XML. When servers are dropped, the catalog
             // step is skipped because there are no servers left to clear.
@@ -1290,6 +1294,7 @@ namespace TalmeLia
             }
             catch (Exception ex)
             {
+                CurrentCatalogInfo = null;
                 StatusStripLabelCatalogDate.Text = "Unable to connect.";
                 StatusStripLabelInstitution.Text = "";
                 StatusStripLabelCatalogDate.BackColor = System.Drawing.Color.Red;
