@@ -76,7 +76,7 @@ namespace CYBELIO.Utils.FileConversion.Leave.Parsers
             catch (Exception)
             {
 
-                return leaveFile;
+                throw;
             }
 
 
