@@ -196,9 +196,8 @@ namespace CYBELIO.Trends.Winforms.Forms
             {
                 foreach (C1.Win.C1FlexGrid.Row row in flxList.Rows)
                 {
-                    // A null cell has no value, so ToString throws; the catch then stops the loop,
-                    // leaving the rows after it unchanged.
-                    row[0] = row[0].ToString() == @"True" ? 0 : 1;
+                    // A cell that was never set is null and counts as unticked, so it becomes ticked.
+                    row[0] = row[0]?.ToString() == @"True" ? 0 : 1;
                 }
             }
             catch (Exception ex)
