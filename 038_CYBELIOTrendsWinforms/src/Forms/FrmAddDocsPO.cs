@@ -1556,6 +1556,7 @@ namespace CYBELIO.Trends.Winforms.Forms
             ShowAP = mnuAP.Checked;
             ShowBlankets = mnuBlankets.Checked;
             FormatGrid();
+            BoldPORowsWithExistingDocs();
         }
         #endregion Click Events
 
@@ -1615,13 +1616,19 @@ namespace CYBELIO.Trends.Winforms.Forms
         private void cboFund_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!Loading)
+            {
                 FormatGrid();
+                BoldPORowsWithExistingDocs();
+            }
         }
 
         private void cboFisyr_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!Loading)
+            {
                 FormatGrid();
+                BoldPORowsWithExistingDocs();
+            }
         }
 
         private void ComboBox_KeyUp(object sender, KeyEventArgs e)
