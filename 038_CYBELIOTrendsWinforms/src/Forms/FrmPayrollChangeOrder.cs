@@ -303,10 +303,10 @@ public partial class FrmPayrollChangeOrder : Form
                     continue;
                 }
 
-                // A row with no new account, or with a negative new amount, goes back to its
-                // original state: new 0.00, and current equal to static.
+                // A row with no new account, or with a new amount that is negative or not a
+                // number, goes back to its original state: new 0.00, and current equal to static.
                 if (r["NewAccountFormatted"] == null || r["NewAccountFormatted"].ToString() == "" ||
-                    decimal.Parse(r["NewAmount"].ToString()) < 0)
+                    !decimal.TryParse(r["NewAmount"].ToString(), out var enteredAmount) || enteredAmount < 0)
                 {
                     r["NewAmount"] = "0.00";
                     r["CurrentAmount"] = r["StaticCurrentAmount"];
@@ -471,12 +471,12 @@ public partial class FrmPayrollChangeOrder : Form
             {
                 theRow["NewAccountFormatted"] = accountControl1.AccountCodeFormatted;
 
-                // Auto-fill moves the whole remaining current amount to the new account. If the
-                // current amount is already 0.00, because it was moved earlier, the new amount is
-                // taken from the static original instead.
+                // Auto-fill moves the whole original amount to the new account, including any part
+                // already staged on the row. If the current amount is already 0.00, because it was
+                // moved earlier, the new amount is also taken from the static original.
                 if (chkAutoFill.Checked && decimal.Parse(theRow["CurrentAmount"].ToString()) != 0)
                 {
-                    theRow["NewAmount"] = theRow["CurrentAmount"];
+                    theRow["NewAmount"] = theRow["StaticCurrentAmount"];
                     theRow["CurrentAmount"] = "0.00";
                 }
                 else if (chkAutoFill.Checked && decimal.Parse(theRow["CurrentAmount"].ToString()) == 0)
@@ -809,7 +809,7 @@ public partial class FrmPayrollChangeOrder : Form
                             // MakeChange.
                             if (chkAutoFill.Checked && decimal.Parse(r1["CurrentAmount"].ToString()) != 0)
                             {
-                                r1["NewAmount"] = r1["CurrentAmount"];
+                                r1["NewAmount"] = r1["StaticCurrentAmount"];
                                 r1["CurrentAmount"] = "0.00";
                             }
                             else if (chkAutoFill.Checked && decimal.Parse(r1["CurrentAmount"].ToString()) == 0)
