@@ -422,7 +422,7 @@ public class PrintDocs : IDisposable
             // The report here is a fresh copy made with CopyDefinitionFrom, not one of the print
             // form's report fields, so disposing it leaves the form's reports usable. It is
             // disposed even when the export fails.
-            document.Dispose();
+            document?.Dispose();
         }
     }
     /// <summary>
@@ -649,7 +649,7 @@ public class PrintDocs : IDisposable
         {
             // As in the check listing export, the document is a private copy, so it is disposed
             // whether or not the export succeeds.
-            document.Dispose();
+            document?.Dispose();
         }
     }
     /// <summary>
