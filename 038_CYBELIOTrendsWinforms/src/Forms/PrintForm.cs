@@ -110,7 +110,6 @@ namespace CYBELIO.Trends.Winforms.Forms
             // Each Insert at index 2 pushes the earlier insertions to the right. As a result the
             // last button inserted, Email Report, ends up leftmost of this block.
             c1FlexViewer1.RibbonGroups.Tools.RibbonGroup.Items.Insert(2, excelExportButton);
-            c1FlexViewer1.RibbonGroups.Tools.RibbonGroup.Items.Insert(2, excelExportButton);
             c1FlexViewer1.RibbonGroups.Tools.RibbonGroup.Items.Insert(2, pdfExportButton);
             c1FlexViewer1.RibbonGroups.Tools.RibbonGroup.Items.Insert(2, csvExportButton);
             c1FlexViewer1.RibbonGroups.Tools.RibbonGroup.Items.Insert(2, ERDExportButton);
@@ -445,9 +444,13 @@ namespace CYBELIO.Trends.Winforms.Forms
                 baseContent.RecipientAddress = emailTo;
                 baseContent.Attachment = attachment;
 
-                email.SendEmail(baseContent);
+                string sendResult = email.SendEmail(baseContent);
 
                 attachment.ContentStream.Close();
+                if (sendResult != "")
+                {
+                    MessageBox.Show(sendResult);
+                }
 
             }
             catch (Exception ex)
@@ -513,9 +516,8 @@ namespace CYBELIO.Trends.Winforms.Forms
 
 
             /// <summary>
-            /// Returns an empty string once Transmit has been called, whether or not the send
-            /// succeeded. A non-empty result means the recipient failed validation and nothing was
-            /// sent.
+            /// Returns an empty string when Transmit succeeded. A non-empty result means the
+            /// recipient failed validation or the send failed.
             /// </summary>
             public string SendEmail(EmailContent email)
             {
@@ -530,7 +532,10 @@ namespace CYBELIO.Trends.Winforms.Forms
                 MailServer.SenderLogin = "<SMTP_USERNAME>";
                 MailServer.SenderPass = "<SMTP_PASSWORD>";
 
-                Transmit(email);
+                if (!Transmit(email))
+                {
+                    return string.Format("Email failed to send: {0}", ExceptionMessage);
+                }
                 return "";
             }
 
