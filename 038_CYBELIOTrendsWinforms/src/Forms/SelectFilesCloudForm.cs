@@ -35,6 +35,7 @@ namespace CYBELIO.Trends.Winforms.Forms
         public string ImportFileName;
         private string path;
         private string FileMask;
+        private bool errorShowing;
 
         private void btnRefresh_Click(object eventSender, EventArgs eventArgs)
         {
@@ -43,8 +44,8 @@ namespace CYBELIO.Trends.Winforms.Forms
 
         private void RefreshList()
         {
-            // Any lists every file in the folder and ignores FileMask.
-            if (FileType == (int)ImportFileType.Any)
+            // Any, and every FileType the load handler treats as Any, lists every file in the folder and ignores FileMask.
+            if (FileType == (int)ImportFileType.Any || FileMask == ".*")
             {
                 RefreshListNoFileMask();
                 return;
@@ -97,8 +98,11 @@ namespace CYBELIO.Trends.Winforms.Forms
             catch (Exception ex)
             {
                 // The timer calls this every second, so an error that keeps happening, such as an
-                // unreachable folder, raises a new message box on each tick.
-                MessageBox.Show(ex.Message);
+                // unreachable folder, raises a new message box on the first tick after one is closed.
+                if (errorShowing)
+                    return;
+                errorShowing = true;
+                try { MessageBox.Show(ex.Message); } finally { errorShowing = false; }
             }
         }
 
@@ -164,7 +168,10 @@ namespace CYBELIO.Trends.Winforms.Forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message);
+                if (errorShowing)
+                    return;
+                errorShowing = true;
+                try { MessageBox.Show(ex.Message); } finally { errorShowing = false; }
             }
         }
 
