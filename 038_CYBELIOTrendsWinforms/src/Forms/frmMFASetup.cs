@@ -122,6 +122,7 @@ namespace CYBELIO.Trends.Winforms.Forms
                         break;
                     case 1:
                         tabsMFA.SelectedTab = tpPhoneAuth;
+                        TextVerificationCode = "";
                         // btnTurnOffPhone_Click compares against the button texts set here, so
                         // they must stay exactly in step with that handler.
                         if (User.PASS_MFA_Active == 1)
