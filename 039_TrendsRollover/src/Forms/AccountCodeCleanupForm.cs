@@ -105,7 +105,7 @@ namespace TrendsRollover.Forms
             cboFund.SelectedIndexChanged -= cboFund_SelectedIndexChanged;
             using (var bll = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                cboFund.DataSource = bll.GetFundList(DimensionType.Fund, 2025);
+                cboFund.DataSource = bll.GetFundList(DimensionType.Fund, Year);
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "Acid_Id_Number";
             }
@@ -211,7 +211,7 @@ namespace TrendsRollover.Forms
                 // Counts and colours run after EndUpdate, so they act on the rebuilt columns.
                 flxPO.EndUpdate(); UpdateGridSelectFigures(); ColorBudgetedDimsColumns(); ResumeLayout(); Cursor = Cursors.Default; 
             } 
-            catch (Exception e) { ResumeLayout(); Cursor = Cursors.Default; MessageBox.Show(e.Message); }
+            catch (Exception e) { flxPO.EndUpdate(); ResumeLayout(); Cursor = Cursors.Default; MessageBox.Show(e.Message); }
         }
         private void FormatImportGrid()
         {
@@ -521,6 +521,7 @@ namespace TrendsRollover.Forms
                 catch (Exception)
                 {
                     Cursor.Current = Cursors.Default;
+                    throw;
                 }
                 // Reloads the grid so removed accounts disappear and the counts refresh.
                 GetAPEncumbrances();
