@@ -912,7 +912,7 @@ namespace TrendsRollover.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 20F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1156, 660);
+            this.ClientSize = new System.Drawing.Size(1451, 660);
             this.Controls.Add(this.lblPRInfo);
             this.Controls.Add(this.btnPayrollRoll);
             this.Controls.Add(this.btnReqCodesRoll);
