@@ -119,8 +119,8 @@ namespace TrendsRollover.Forms
                     flxPO.Row = 1;
                 }
 
-                // EndUpdate must come before the counts are taken, and the error path below does
-                // not call it.
+                // EndUpdate must come before the counts are taken, and the error path below also
+                // calls it.
                 flxPO.EndUpdate();
 
                 UpdateGridSelectFigures();
@@ -129,6 +129,7 @@ namespace TrendsRollover.Forms
             }
             catch (Exception exc)
             {
+                flxPO.EndUpdate();
                 ResumeLayout();
                 Cursor = Cursors.Default;
                 MessageBox.Show(exc.Message);//Display error message if selection could not be made
@@ -419,7 +420,7 @@ namespace TrendsRollover.Forms
                 try
                 {
                     // Each vendor is updated by its own command; a failure stops the loop, but
-                    // rows already updated stay archived and the finish message still shows.
+                    // rows already updated stay archived and the error is reported instead.
                     foreach (Row row in flxPO.Rows)
                     {
                         if (row.Index != 0)
@@ -438,6 +439,7 @@ namespace TrendsRollover.Forms
                 catch (Exception)
                 {
                     Cursor.Current = Cursors.Default;
+                    throw;
                 }
 
                 // Reloading drops the archived vendors, because the query excludes vend_archived =
