@@ -287,8 +287,8 @@ namespace TrendsPurchaseOrdersAP.Forms
 
         private void GridTemp_RowColChange(object sender, EventArgs e)
         {
-            // Row 1 and the total row do not change the account shown.
-            if ((GridTemp.Row <= 1) || (GridTemp.Row == GridTemp.Rows.Count - 1)) { return; }
+            // The header row and the total row do not change the account shown.
+            if ((GridTemp.Row < 1) || (GridTemp.Row == GridTemp.Rows.Count - 1)) { return; }
 
             var tempRow = GridTemp.Row;
             var accountKey = (int)GridTemp[tempRow, 9];
@@ -469,7 +469,7 @@ namespace TrendsPurchaseOrdersAP.Forms
             {
                 using (GeneralLookupsBLL lookupBLL = new GeneralLookupsBLL(Logger, DataAccess))
                 {
-                    cboFund.DataSource = lookupBLL.GetFundList(DimensionType.Fund, 2025);
+                    cboFund.DataSource = lookupBLL.GetFundList(DimensionType.Fund, FiscalYear);
                     cboFund.DisplayMember = "ToString";
                     cboFund.ValueMember = "Acid_Id_Number";
                 }
