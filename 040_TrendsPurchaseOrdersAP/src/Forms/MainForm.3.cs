@@ -166,6 +166,7 @@ namespace TrendsPurchaseOrdersAP.Forms
             // The detail state is cleared and the fields unlocked first so a header click, a null
             // key or a failed read never leaves the previous line's values showing.
             DocumentState.ClearDetail();
+            DocumentState.InvoiceId = 0;
             LockDetail(false, false, false, false, false, false);
 
             if (GridDetail.Row < 1) { return; }

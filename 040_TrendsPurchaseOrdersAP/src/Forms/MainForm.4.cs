@@ -303,12 +303,12 @@ namespace TrendsPurchaseOrdersAP.Forms
         {
             if (MainForm.DocumentState.Crud != MainForm.State.Deleted && MainForm.DocumentState.InvoiceId > 0)
             {
-                account = false;
-                quantity = false;
-                unitP = false;
-                amountP = false;
-                remarks = false;
-                inventory = false;
+                account = true;
+                quantity = true;
+                unitP = true;
+                amountP = true;
+                remarks = true;
+                inventory = true;
             }
 
             if (AccessLevel < 6)
@@ -696,8 +696,8 @@ namespace TrendsPurchaseOrdersAP.Forms
                 index += 1;
             }
 
-            if (index == 0)
-                cboBillTo.SelectedIndex = index;
+            if (index == 0 || index == cboBillTo.Items.Count)
+                cboBillTo.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -731,8 +731,8 @@ namespace TrendsPurchaseOrdersAP.Forms
                 index += 1;
             }
 
-            if (index == 0)
-                cboPOTypes.SelectedIndex = index;
+            if (index == 0 || index == cboPOTypes.Items.Count)
+                cboPOTypes.SelectedIndex = 0;
         }
 
         private void SetHdrShipping(int id)

@@ -282,6 +282,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                     SetContextViewMenu(false, false, false, false, false, false, false);
                     SetFormSize(true);
                     SetDetailInventory("N");
+                    DocumentState.InvoiceId = 0;
                     LockDetail(false, false, false, false, false, false);
                     txtQuantity.Value = 0;
                     txtUnitP.Value = 0.00M;
