@@ -395,8 +395,8 @@ namespace TrendsPurchaseOrdersAP.Forms
 
         /// <summary>
         /// Saves changes to the existing detail line DocumentState.DetailId. An order that already
-        /// has an invoice id only gets its header type and description updated, and 1 is returned
-        /// without running any of the validations.
+        /// has an invoice id only gets its header type and description updated, without running
+        /// any of the validations, and 1 is returned when that update succeeds.
         /// </summary>
         private int OnSaveEdit()
         {
@@ -409,6 +409,11 @@ namespace TrendsPurchaseOrdersAP.Forms
             if (DocumentState.InvoiceId > 0)
             {
                 OnSaveEditLocked();
+                if (lockedSaveError != null)
+                {
+                    MessageBox.Show(lockedSaveError.Message);
+                    return 0;
+                }
                 return 1;
             }
 
@@ -506,13 +511,16 @@ namespace TrendsPurchaseOrdersAP.Forms
             }
         }
 
+        private Exception lockedSaveError;
+
         /// <summary>
         /// Restricted update for an order that has an invoice: only the type and general
         /// description are written. Single quotes are doubled before the description is placed in
-        /// the SQL text, and errors only go to the console, so the user gets no failure message.
+        /// the SQL text, and errors go to the console and are kept in lockedSaveError for the caller.
         /// </summary>
         private void OnSaveEditLocked()
         {
+            lockedSaveError = null;
             try
             {
                 var updateStatement = string.Format(@"Update PURC_INFO SET
@@ -530,6 +538,7 @@ namespace TrendsPurchaseOrdersAP.Forms
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                lockedSaveError = ex;
             }
         }
 
