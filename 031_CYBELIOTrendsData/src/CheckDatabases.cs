@@ -88,11 +88,11 @@ public class CheckDatabases
 					foreach (DataRow dbRow in DataAccess.GetDataTable(sql, connectionString, ["@id", schoolId]).Rows)
 					{
 						var dbName = dbRow["name"].ToString();
-						var newConnectionString = DataAccess.ConnectionString.Replace(TrendsGlobals.GlobalVars.DBName, dbName);
+						var newConnectionString = connectionString.Replace(TrendsGlobals.GlobalVars.DBName, dbName);
 						sql = "select schi_id_num from school_info where schi_id_num = @id";
 						if (DataAccess.GetDataTable(sql, newConnectionString, ["@id", schoolId]).Rows.Count > 0)
 						{
-							InsertDatabaseRecord(DBType.Activity, DBStatus.Online, dbName, TrendsGlobals.GlobalVars.ServerName);
+							InsertDatabaseRecord(DBType.Activity, DBStatus.Online, dbName, server);
 						}
 					}
 					// Same search for treasury databases, with a different name pattern and info
@@ -101,11 +101,11 @@ public class CheckDatabases
 					foreach (DataRow dbRow in DataAccess.GetDataTable(sql, connectionString, ["@id", schoolId]).Rows)
 					{
 						var dbName = dbRow["name"].ToString();
-						var newConnectionString = DataAccess.ConnectionString.Replace(TrendsGlobals.GlobalVars.DBName, dbName);
+						var newConnectionString = connectionString.Replace(TrendsGlobals.GlobalVars.DBName, dbName);
 						sql = "select si_num from schinfo where si_num = @id";
 						if (DataAccess.GetDataTable(sql, newConnectionString, ["@id", schoolId]).Rows.Count > 0)
 						{
-							InsertDatabaseRecord(DBType.Treasury, DBStatus.Online, dbName, TrendsGlobals.GlobalVars.ServerName);
+							InsertDatabaseRecord(DBType.Treasury, DBStatus.Online, dbName, server);
 						}
 					}
 				}
@@ -350,17 +350,17 @@ public class CheckDatabases
 								if (usersModel.GroupId > 0)
 								{
 									sql = "delete from Group_Menus where GRP_autoinc_key = @key";
-									DataAccess.ExecuteCommand(sql, connectionString, ["@key",emplKey.ToString()]);
+									DataAccess.ExecuteCommand(sql, connectionString, ["@key",usersModel.GroupId.ToString()]);
 									sql = "select * from group_menus where GRP_autoinc_key = @key";
-									var menu = DataAccess.GetDataTable(sql, ["@key", emplKey.ToString()]);
+									var menu = DataAccess.GetDataTable(sql, ["@key", usersModel.GroupId.ToString()]);
 									InsertDataIntoDestinationGroupMenus(connectionString, menu);
 								}
 								else
 								{
 									sql = "delete from Menu_Access where pass_autoinc_key = @key";
-									DataAccess.ExecuteCommand(sql, connectionString, ["@key", emplKey.ToString()]);
+									DataAccess.ExecuteCommand(sql, connectionString, ["@key", userRecord["pass_autoinc_key"].ToString()]);
 									sql = "select * from Menu_Access where pass_autoinc_key = @key";
-									var menu = DataAccess.GetDataTable(sql, ["@key", userRecord["pass_autoinc_key"].ToString()]);
+									var menu = DataAccess.GetDataTable(sql, ["@key", row["pass_autoinc_key"].ToString()]);
 									InsertDataIntoDestinationUserMenus(connectionString, menu);
 								}
 							}
