@@ -456,7 +456,7 @@ namespace CYBELIO.Trends.Data
                         return; // Exit loop and method upon success
                     }
                 }
-                catch (SqlException ex) when (ex.Number == -2 || ex.Number == 1205 || ex.Number == 4060) // Handle transient SQL errors
+                catch (SqlException ex) when (ex.Number == -2 || (ex.Number == 1205 && trans == null) || ex.Number == 4060) // Handle transient SQL errors
                 {
                     // Log the retry attempt
                     Console.WriteLine($"SQL Error {ex.Number}: {ex.Message}. Retrying {retryCount + 1}/{maxRetryCount}.");
@@ -506,7 +506,7 @@ namespace CYBELIO.Trends.Data
                             cmd.CommandTimeout = timeout;
 
                             // Add the Parameter List
-                            foreach (SqlParameter sqlParam in sqlParameters)
+                            foreach (SqlParameter sqlParam in sqlParameters ?? new List<SqlParameter>())
                                 cmd.Parameters.Add(sqlParam);
 
                             // Execute the command
@@ -766,8 +766,8 @@ namespace CYBELIO.Trends.Data
         public DataSet GetDataSet(string preparedSQL, List<SqlParameter> sqlParameterList = null)
         {
             var objDS = new DataSet();
-            // Any failure, including a null list, returns null instead of throwing. The command
-            // timeout is fixed at 30 s regardless of callers.
+            // Any failure returns null instead of throwing; a null list runs the query with no
+            // parameters. The command timeout is fixed at 30 s regardless of callers.
             try
             {
                 using (SqlConnection connection = new SqlConnection(ConnectionString))
@@ -783,7 +783,7 @@ namespace CYBELIO.Trends.Data
                         command.CommandTimeout = 30;
                         command.CommandText = preparedSQL;
                         // Add the Parameter List
-                        foreach (SqlParameter sqlParam in sqlParameterList)
+                        foreach (SqlParameter sqlParam in sqlParameterList ?? new List<SqlParameter>())
                             command.Parameters.Add(sqlParam);
 
                         // Execute the SELECT SQL statement
