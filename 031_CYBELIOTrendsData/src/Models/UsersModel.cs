@@ -48,9 +48,9 @@ namespace CYBELIO.Trends.Data.Models
         }
         private string EMPL_FName { get; set; }
         /// <summary>
-        /// Throws if MiddleInitial is null; an empty one gives a double space between the names.
+        /// A null or empty MiddleInitial gives a double space between the names.
         /// </summary>
-        public string FullName { get { return FirstName + " " + MiddleInitial.Trim() + " " + LastName; } }
+        public string FullName { get { return FirstName + " " + (MiddleInitial ?? "").Trim() + " " + LastName; } }
         public string LastName
         {
             get { return EMPL_LName; }
@@ -82,6 +82,6 @@ namespace CYBELIO.Trends.Data.Models
         /// Same "Last, First MI" shape as EmployeeEmailModel.Name, with the same null rule for
         /// EMPL_MI.
         /// </summary>
-        public string Name { get { return EMPL_LName + ", " + EMPL_FName + " " + EMPL_MI.Trim(); } }
+        public string Name { get { return EMPL_LName + ", " + EMPL_FName + " " + (EMPL_MI ?? "").Trim(); } }
     }
 }
