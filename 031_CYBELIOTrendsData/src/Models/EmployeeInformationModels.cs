@@ -628,12 +628,12 @@ namespace CYBELIO.Trends.Data.Models
 
             /// <summary>
             /// Produces "LAST, FIRST MI" in upper case. For example, "Doe", "Jane", "q" gives "DOE,
-            /// JANE Q". A null last name, first name or middle initial throws, and an empty middle
-            /// initial leaves a trailing space.
+            /// JANE Q". A null last name or first name throws, and a null or empty middle initial
+            /// leaves a trailing space.
             /// </summary>
             public override string ToString()
             {
-                return EMPL_lname.ToUpper() + ", " + EMPL_fname.ToUpper() + " " + EMPL_mi.ToUpper();
+                return EMPL_lname.ToUpper() + ", " + EMPL_fname.ToUpper() + " " + EMPL_mi?.ToUpper();
             }
         }
 
