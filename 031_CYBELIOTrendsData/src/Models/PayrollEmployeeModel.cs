@@ -41,11 +41,11 @@ namespace CYBELIO.Trends.Data.Models
         }
 
         /// <summary>
-        /// Throws if any name part is null; e.g. "SMITH, JOHN A".
+        /// Throws if the last or first name is null; e.g. "SMITH, JOHN A".
         /// </summary>
         public override string ToString()
         {
-            return this.LastName.ToUpper() + ", " + this.FirstName.ToUpper() + " " + this.MiddleInitial.ToUpper();
+            return this.LastName.ToUpper() + ", " + this.FirstName.ToUpper() + " " + this.MiddleInitial?.ToUpper();
         }
 
 
