@@ -167,5 +167,21 @@ namespace Tests.Data
             Assert.Contains("dim3_vals.dmv3_year = 2025 ", sql);
             Assert.DoesNotContain("dmv3_year = 2023", sql);
         }
+
+        [Fact]
+        public void EmployeeWithoutAMiddleInitialIsNamed()
+        {
+            var email = new EmployeeEmailModel { FirstName = "Ann", LastName = "Lee" };
+            Assert.Equal("Ann  Lee", email.FullName);
+            Assert.Equal("Lee, Ann ", email.Name);
+            var listed = new CYBELIO.Trends.Data.Models.LookupModels.EmployeeListModel { EMPL_lname = "Lee", EMPL_fname = "Ann" };
+            Assert.Equal("LEE, ANN ", listed.ToString());
+        }
+
+        [Fact]
+        public void PayeeWithoutACommentIsShownEmpty()
+        {
+            Assert.Equal("", new PayrollPayeeModel { PAYE_descr = "Dental Plan" }.ToString());
+        }
     }
 }
