@@ -219,8 +219,8 @@ namespace TrendsHelper
 
         /// <summary>
         /// Builds a zero-amount pre-note ACH file for the checked employees and moves it to the
-        /// export folder. The form is disabled while the file is built and is always closed at the
-        /// end, even when saving fails.
+        /// export folder. The form is disabled while the file is built and is closed at the end,
+        /// even when saving fails; with no pre-note to write it is enabled again instead.
         /// </summary>
         private void CreatePrenoteFile()
         {
@@ -483,6 +483,12 @@ namespace TrendsHelper
 
                 offsetEntryDetail.Amount = 0;
                 batch.Entries.Add(offsetEntryDetail);
+            }
+
+            if (batch == null)
+            {
+                this.Enabled = true;
+                return;
             }
 
             Logger.Here().Information($"Adding batch to ACH File object.");
