@@ -87,7 +87,7 @@ namespace Tests.Helper
             Assert.Equal("PR PRENOTE", lines[1].Substring(53, 10));
             Assert.Equal("623021000021123456789        0000000000", lines[2].Substring(0, 39));
             Assert.Equal("633061000052000044           0000000000", lines[3].Substring(0, 39));
-            Assert.Equal("627111000025998877           0000000000", lines[4].Substring(0, 39));
+            Assert.Equal("628111000025998877           0000000000", lines[4].Substring(0, 39));
             Assert.Equal("000000000000000000000000", lines[6].Substring(31, 24));
         }
 
