@@ -92,6 +92,40 @@ namespace Tests.Helper
         }
 
         [Fact]
+        public void NoGuiRunWithoutOutputPathWritesToTheAchFolder()
+        {
+            CommandLineParser.Run(new[] { "-s:PR_TOKEN_PLACEHOLDER", "-t:PR", "-cr:55", "-nogui" }, logger);
+
+            using (var form = new frmMain(new BusinessLogic(logger, null)))
+            {
+                SetPrivate(form, "SchoolNum", 12m);
+                SetPrivate(form, "AchFileSavePath", folder);
+                SetPrivate(form, "AchChecks", new List<AchCheck> { Check(1001, "021000021", "123456789", "C", 1234.56m, "O'Neil, Ann") });
+                var create = typeof(frmMain).GetMethod("CreateAchButton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                Record.Exception(() => create.Invoke(form, new object[] { form, EventArgs.Empty }));
+            }
+            using (var drain = new Form { ShowInTaskbar = false })
+            using (var closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (sender, e) => drain.Close();
+                closer.Start();
+                drain.ShowDialog();
+            }
+
+            // The name is made as for a run with the form shown: PRD, a timestamp, the school as extension.
+            Assert.Single(Directory.GetFiles(folder, "PRD*.012"));
+        }
+
+        [Fact]
+        public void ApPrenoteRunIsAccepted()
+        {
+            CommandLineParser.Run(new[] { "-s:AP_PRENOTE_TOKEN_PLACEHOLDER", "-t:AP" }, logger);
+
+            Assert.Equal(CommandLineParser.ShellReasonType.PreNote, CommandLineParser.ShellReason);
+            Assert.Equal(CommandLineParser.CheckRegisterType.AP, CommandLineParser.RegisterType);
+        }
+
+        [Fact]
         public void NoGuiRunWhoseJobFailsEndsWithExitCodeOne()
         {
             // The setting points the connection at a closed port of this machine, so frmMain's Load fails.
