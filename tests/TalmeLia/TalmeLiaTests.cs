@@ -78,7 +78,6 @@ namespace Tests.TalmeLia
             using (var form = OnsiteMainForm())
             {
                 Set(form, "DbcXmlSettings", settings);
-                Set(form, "CurrentCatalogInfo", new CatalogInfo { InstitutionNumber = "4711", InstitutionName = "Test District" });
                 form.CreateControl();
                 Call(form, "UpdateServerCombo");
                 var cboServer = (ComboBox)Get(form, "cboServer");
@@ -86,6 +85,8 @@ namespace Tests.TalmeLia
                 cboServer.SelectedIndex = serverIndex;
                 cboCatalog.DataSource = settings.Servers[serverIndex].Catalogs;
                 cboCatalog.SelectedItem = catalog;
+                // What the lookup of the chosen catalog gives on a SQL Server.
+                Set(form, "CurrentCatalogInfo", new CatalogInfo { InstitutionNumber = "4711", InstitutionName = "Test District" });
 
                 Call(form, "SaveSettings");
             }
@@ -111,6 +112,30 @@ namespace Tests.TalmeLia
             Assert.Equal("trnds2023", Interaction.GetSetting("Trends", "Settings", "WorkingDB", "TrendsSQL"));
             Assert.Equal("4711", Interaction.GetSetting("Trends", "Settings", "g_lng_SysIdNum", "0"));
             Assert.Equal("Test District", Interaction.GetSetting("Trends", "Settings", "g_str_SysIdName", ""));
+        }
+
+        [Fact]
+        public void OkAfterAFailedCatalogLookupLeavesTheInstitutionAsItWas()
+        {
+            Interaction.SaveSetting("Trends", "Settings", "g_lng_SysIdNum", "12");
+            var settings = ThreeServers();
+            using (var form = OnsiteMainForm())
+            {
+                Set(form, "DbcXmlSettings", settings);
+                form.CreateControl();
+                Call(form, "UpdateServerCombo");
+                ((ComboBox)Get(form, "cboServer")).SelectedIndex = 1;
+                var cboCatalog = (ComboBox)Get(form, "cboCatalog");
+                cboCatalog.DataSource = settings.Servers[1].Catalogs;
+                // The institution read for the catalog chosen before; the lookup of the next one
+                // fails, as there is no SQL Server here.
+                Set(form, "CurrentCatalogInfo", new CatalogInfo { InstitutionNumber = "4711", InstitutionName = "Test District" });
+                cboCatalog.SelectedItem = "trnds2023";
+
+                Call(form, "SaveSettings");
+            }
+
+            Assert.Equal("12", Interaction.GetSetting("Trends", "Settings", "g_lng_SysIdNum", "0"));
         }
 
         [Fact]
