@@ -339,8 +339,8 @@ namespace TrendsPayrollAuthorization.Forms
         private async void cboFY_SelectedIndexChanged(object sender, EventArgs e)
         {
             await LoadReportConfigurationsAsync();
-            dtpFromTab0.Value = DateTime.Parse($"07/01/{int.Parse(cboFY.Text) - 1}");
-            dtpToTab0.Value = DateTime.Parse($"06/30/{int.Parse(cboFY.Text)}");
+            dtpFromTab0.Value = new DateTime(int.Parse(cboFY.Text) - 1, 7, 1);
+            dtpToTab0.Value = new DateTime(int.Parse(cboFY.Text), 6, 30);
             // Unchecking the box disables the custom date range, so the fiscal year bounds apply.
             cbDateSelection.Checked = false;
         }
