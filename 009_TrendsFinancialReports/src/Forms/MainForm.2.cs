@@ -100,25 +100,25 @@ namespace TrendsFinancialReports.Forms
 			dpReportDateTab3.Value = System.DateTime.Now;
 			dtpFromTab6.Value = DateTime.Now.AddMonths(-1);
 			dtpToTab6.Value = System.DateTime.Now;
-			dtpFromChngOrderTab6.Value = (DateTime.Now.AddMonths(-1)).ToString("MM-dd-yyyy 00:00");
+			dtpFromChngOrderTab6.Value = DateTime.Today.AddMonths(-1);
 			dtpToChngOrderTab6.Value = System.DateTime.Now;
 			// A fiscal year runs from July 1 of the prior calendar year to June 30 of the named
 			// year. Example: FY 2025 gives 07/01/2024 to 06/30/2025. This throws if cboFY.Text is
 			// not a number.
-			dpFromTab11.Value = DateTime.Parse(string.Format("07/01/{0}", int.Parse(cboFY.Text)-1));
-			dpToTab11.Value = DateTime.Parse(string.Format("06/30/{0}", int.Parse(cboFY.Text) ));
+			dpFromTab11.Value = new DateTime(int.Parse(cboFY.Text)-1, 7, 1);
+			dpToTab11.Value = new DateTime(int.Parse(cboFY.Text), 6, 30);
 
 			// The times make the default range run from just after midnight a month ago to the end
 			// of today, so today's records fall inside it.
-			dtpTab7From.Value = DateTime.Parse(DateTime.Parse( ( (DateTime.Now.AddMonths(-1)).ToString() ) ).ToString("MM-dd-yyyy 00:00:00.001"));
-			dtpTab7To.Value = DateTime.Parse(DateTime.Parse( ( (DateTime.Now.ToString()) )).ToString("MM-dd-yyyy 23:59:59.499"));
+			dtpTab7From.Value = DateTime.Today.AddMonths(-1).AddMilliseconds(1);
+			dtpTab7To.Value = DateTime.Today.Add(new TimeSpan(0, 23, 59, 59, 499));
 
-			dtpFromTab1.Value = DateTime.Parse(DateTime.Parse( ( (DateTime.Now.AddMonths(-1)).ToString() ) ).ToString("MM-dd-yyyy 00:00:00.001"));
-			dtpToTab1.Value = DateTime.Parse(DateTime.Parse( ( (DateTime.Now.ToString()) )).ToString("MM-dd-yyyy 23:59:59.499"));
-			dtpFromTab0.Value = DateTime.Parse(DateTime.Parse( ( (DateTime.Now.AddMonths(-1)).ToString() ) ).ToString("MM-dd-yyyy 00:00:00.001"));
-			dtpToTab0.Value = DateTime.Parse(DateTime.Parse( ( (DateTime.Now.ToString()) )).ToString("MM-dd-yyyy 23:59:59.499"));
-			dtpFromTab9.Value = DateTime.Parse(DateTime.Parse( ( (DateTime.Now.AddMonths(-1)).ToString() ) ).ToString("MM-dd-yyyy 00:00:00.001"));
-			dtpToTab9.Value = DateTime.Parse(DateTime.Parse( ( (DateTime.Now.ToString()) )).ToString("MM-dd-yyyy 23:59:59.499"));
+			dtpFromTab1.Value = DateTime.Today.AddMonths(-1).AddMilliseconds(1);
+			dtpToTab1.Value = DateTime.Today.Add(new TimeSpan(0, 23, 59, 59, 499));
+			dtpFromTab0.Value = DateTime.Today.AddMonths(-1).AddMilliseconds(1);
+			dtpToTab0.Value = DateTime.Today.Add(new TimeSpan(0, 23, 59, 59, 499));
+			dtpFromTab9.Value = DateTime.Today.AddMonths(-1).AddMilliseconds(1);
+			dtpToTab9.Value = DateTime.Today.Add(new TimeSpan(0, 23, 59, 59, 499));
 			dpFromReqRep.Value = DateTime.Now.AddMonths(-1);
 			dpToReqRep.Value = System.DateTime.Now;
 		}
