@@ -59,7 +59,7 @@ namespace Trends_Export
                 // The fiscal-year combo holds the year the period ends, so the default range
                 // starts July 1 of the prior year. Example: cboFisyr "2024" gives 07/01/2024 minus
                 // one year, 07/01/2023. This relies on SetInitial having filled cboFisyr first.
-                DatePicker1.Value = Conversions.ToDate("07/01/" + cboFisyr.Text).AddYears(-1);
+                DatePicker1.Value = new DateTime(int.Parse(cboFisyr.Text), 7, 1).AddYears(-1);
                 // The end date is one year after the start, less one day, so the range covers the
                 // whole fiscal year. Example: 07/01/2023 gives 06/30/2024.
                 DatePicker2.Value = Conversions.ToDate(DatePicker1.Value).AddYears(1).AddDays(-1);
