@@ -35,8 +35,8 @@ namespace TrendsPayrollAuthorization.Forms
         /// Only a default. The constructor always overwrites both bounds from the fiscal year it is
         /// given.
         /// </summary>
-        private DateTime EncumberingFrom = DateTime.Parse($"7/1/{DateTime.Now.Year}");
-        private DateTime EncumberingTo = DateTime.Parse($"6/30/{DateTime.Now.Year}");
+        private DateTime EncumberingFrom = new DateTime(DateTime.Now.Year, 7, 1);
+        private DateTime EncumberingTo = new DateTime(DateTime.Now.Year, 6, 30);
 
 
         public PrintFormEncumber(IBusinessLogic businessLogic, DataTable EncumberRS, bool ClosePOs, int FiscalYear, ref Label actionLabel)
@@ -63,8 +63,8 @@ namespace TrendsPayrollAuthorization.Forms
             // Replaces the field defaults with the fiscal-year window. FY 2024 gives Jul 1 2023
             // through Jun 30 2024. Both the encumber clamp and the default PO date read these
             // bounds.
-            EncumberingFrom = DateTime.Parse($"7/1/{FY - 1}");
-            EncumberingTo = DateTime.Parse($"6/30/{FY}");
+            EncumberingFrom = new DateTime(FY - 1, 7, 1);
+            EncumberingTo = new DateTime(FY, 6, 30);
             SetupCustomButtons();
             // Keeps the preview above the calling screen while the user picks a date and confirms.
             TopMost = true;
