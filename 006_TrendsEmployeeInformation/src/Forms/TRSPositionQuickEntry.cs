@@ -186,12 +186,12 @@ public partial class TRSPositionQuickEntry : Form
     /// </summary>
     private DateTime BeginningFiscalYear
     {
-        get { return DateTime.Parse($"7/1/{HighestYear - 1}"); }
+        get { return new DateTime(HighestYear - 1, 7, 1); }
     }
 
     private DateTime EndingFiscalYear
     {
-        get { return DateTime.Parse($"6/30/{HighestYear}"); }
+        get { return new DateTime(HighestYear, 6, 30); }
     }
 
     private IBusinessLogic BusinessLogic { get; }
