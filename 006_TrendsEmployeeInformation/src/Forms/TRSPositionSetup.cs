@@ -313,12 +313,12 @@ namespace TrendsEmployeeInformation.Forms
         /// The fiscal year runs July 1 of the previous year to June 30 of HighestYear, so
         /// HighestYear 2022 gives 7/1/2021 through 6/30/2022.
         /// </summary>
-        private DateTime BeginningFiscalYear => DateTime.Parse($"7/1/{HighestYear - 1}");
+        private DateTime BeginningFiscalYear => new DateTime(HighestYear - 1, 7, 1);
         /// <summary>
-        /// Both bounds are parsed in month/day/year order, which depends on the current culture
-        /// accepting that format.
+        /// Both bounds are built from year, month and day, so the current culture plays no
+        /// part.
         /// </summary>
-        private DateTime EndingFiscalYear => DateTime.Parse($"6/30/{HighestYear}");
+        private DateTime EndingFiscalYear => new DateTime(HighestYear, 6, 30);
         /// <summary>
         /// Returns a SQL fragment appended to the employee query; only the first checked menu item
         /// applies, in the order tested below.
