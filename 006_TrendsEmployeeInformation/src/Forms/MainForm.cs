@@ -51,12 +51,12 @@ namespace TrendsEmployeeInformation.Forms
         /// year; for 2024 that is 5/1/2024 to 7/16/2024. A form left open past New Year keeps the
         /// old year's dates.
         /// </summary>
-        private DateTime TerminationWarningFrom = DateTime.Parse($"5/1/{ DateTime.Now.Year }");
+        private DateTime TerminationWarningFrom = new DateTime(DateTime.Now.Year, 5, 1);
         /// <summary>
         /// Upper end of the window that starts on the line above; both dates use the year read at
         /// construction.
         /// </summary>
-        private DateTime TerminationWarningTo = DateTime.Parse($"7/16/{ DateTime.Now.Year }");
+        private DateTime TerminationWarningTo = new DateTime(DateTime.Now.Year, 7, 16);
 
         /// <summary>
         /// Maps the certified menu to 1 (certified only), 0 (non-certified only) or 2 (all). The
