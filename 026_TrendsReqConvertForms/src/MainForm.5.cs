@@ -59,9 +59,7 @@ namespace TrendsReqConvert.Forms
                 // selecting 2025 gives July 1, 2024. The value is parsed from the combo box on
                 // every read, so it fails when nothing is selected.
                 int year = (int.Parse(cboFisyr.SelectedValue.ToString()) - 1);
-                // DateTime.Parse uses the current culture, so "7/1/year" is read as month/day only
-                // where that is the culture's order.
-                return DateTime.Parse($"7/1/{year}");
+                return new DateTime(year, 7, 1);
             }
         }
         
