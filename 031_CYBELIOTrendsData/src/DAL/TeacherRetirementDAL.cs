@@ -571,7 +571,7 @@ namespace CYBELIO.Trends.Data.DAL
                     sSql = String.Format(@"INSERT Trtmt_Pos_Types(TRPOS_FisYr, TRPOS_CODE, TRPOS_Descr, TRPOS_JobClass, TRPOS_NUM_PayPeriods,
 							 TRPOS_HRS_PW, TRPOS_Class, TRPOS_ContractDays, TRPOS_FirstDay, TRPOS_LastDay, TRPOS_Object)
 							 Values({0},'000','Less than 20 Hours','___',12,
-							 0,'N',-1,'{1:yyyy-MM-dd}','{2:yyyy-MM-dd}', '___')", curFisyr, DateTime.Parse(String.Format("07/01/{0}", curFisyr - 1)), DateTime.Parse(string.Format("06/30/{0}", curFisyr)));
+							 0,'N',-1,'{1:yyyy-MM-dd}','{2:yyyy-MM-dd}', '___')", curFisyr, new DateTime(curFisyr - 1, 7, 1), new DateTime(curFisyr, 6, 30));
                     DataAccess.ExecuteCommand(sSql);
                 }
 
@@ -602,7 +602,7 @@ namespace CYBELIO.Trends.Data.DAL
                         sSql = string.Format(@"INSERT Trtmt_Pos_Types(TRPOS_FisYr, TRPOS_CODE, TRPOS_Descr, TRPOS_JobClass, TRPOS_NUM_PayPeriods,
 							 TRPOS_HRS_PW,TRPOS_Object, TRPOS_Class, TRPOS_ContractDays, TRPOS_FirstDay, TRPOS_LastDay, TRPOS_FUNC)
 							 Values({0},@code,@descr,@jobClass,{1},
-							 {2},'11_','C',{3},'{4:yyyy-MM-dd}','{5:yyyy-MM-dd}', 'N')", curFisyr, payPer, hrWeek, contDays, DateTime.Parse(String.Format("07/01/{0}", curFisyr - 1)), DateTime.Parse(String.Format("06/30/{0}", curFisyr)));
+							 {2},'11_','C',{3},'{4:yyyy-MM-dd}','{5:yyyy-MM-dd}', 'N')", curFisyr, payPer, hrWeek, contDays, new DateTime(curFisyr - 1, 7, 1), new DateTime(curFisyr, 6, 30));
                         DataAccess.ExecuteCommand(sSql, new string[] { "@code", shtDescr.Replace(",", " "), "@descr", dr["Dmv8_descr"].ToString().Replace(",", " "), "@jobClass", dr["dmv8_number"].ToString() });
                     }
                 }
@@ -621,7 +621,7 @@ namespace CYBELIO.Trends.Data.DAL
                     sSql = string.Format(@"INSERT Trtmt_Pos_Types(TRPOS_FisYr, TRPOS_CODE, TRPOS_Descr, TRPOS_JobClass, TRPOS_NUM_PayPeriods,
 							 TRPOS_HRS_PW,TRPOS_Object, TRPOS_Class, TRPOS_ContractDays, TRPOS_FirstDay, TRPOS_LastDay, TRPOS_FUNC)
 							 Values({0},@code,@descr,@jobClass,{1},
-							 8,@object,'N',0,'{2:yyyy-MM-dd}','{3:yyyy-MM-dd}', 'N')", curFisyr, payPer, DateTime.Parse(String.Format("07/01/{0}", curFisyr - 1)), DateTime.Parse(String.Format("06/30/{0}", curFisyr)));
+							 8,@object,'N',0,'{2:yyyy-MM-dd}','{3:yyyy-MM-dd}', 'N')", curFisyr, payPer, new DateTime(curFisyr - 1, 7, 1), new DateTime(curFisyr, 6, 30));
                     DataAccess.ExecuteCommand(sSql, new string[] { "@code", shtDescr.Replace(",", " "), "@descr", dr["Dmv8_descr"].ToString().Replace(",", " "), "@jobClass", dr["dmv8_number"].ToString(), "@object", dr["dmv5_number"].ToString() });
                 }
             }
@@ -1176,7 +1176,7 @@ namespace CYBELIO.Trends.Data.DAL
 								WHERE treyer_empl_autoinc_key = @EmployeeKey
 									  and treyer_fisyr = @Year";
 
-                    DataAccess.ExecuteCommand(sql, new string[] { "@Year", Year.ToString(), "@fedCompensation", dr["fedsalary"].ToString(), "@Compensation", dr["msalary"].ToString(), "@StartDefault", (DateTime.Parse(string.Format("7/1/{0}", Year - 1))).ToShortDateString(), "@EndDefault", (DateTime.Parse(string.Format("6/30/{0}", Year))).ToShortDateString(), "@EmployeeKey", dr["empl_autoinc_key"].ToString() });
+                    DataAccess.ExecuteCommand(sql, new string[] { "@Year", Year.ToString(), "@fedCompensation", dr["fedsalary"].ToString(), "@Compensation", dr["msalary"].ToString(), "@StartDefault", (new DateTime(Year - 1, 7, 1)).ToShortDateString(), "@EndDefault", (new DateTime(Year, 6, 30)).ToShortDateString(), "@EmployeeKey", dr["empl_autoinc_key"].ToString() });
                 }
             }
             catch (Exception e)
