@@ -405,6 +405,7 @@ namespace TrendsPayrollAuthorization.Forms
                 catch (Exception)
                 {
                     Cursor.Current = Cursors.Default;
+                    throw;
                 }
 
                 MessageBox.Show("All purchase orders have been closed.", "Payroll Authorization");
