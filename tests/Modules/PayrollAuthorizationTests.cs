@@ -1,8 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
+using CYBELIO.Trends.Data.Models;
+using CYBELIO.Trends.Data.Models.LookupModels;
 using Microsoft.VisualBasic;
 using Serilog;
 using TrendsPayrollAuthorization.Forms;
@@ -104,6 +110,114 @@ namespace Tests.Modules
             Assert.Equal("7", CareerTechEncumbranceReportForm.StringToIntList("7-7"));
             Assert.Throws<ArgumentOutOfRangeException>(() => CareerTechEncumbranceReportForm.StringToIntList("125-121"));
             Assert.Throws<FormatException>(() => CareerTechEncumbranceReportForm.StringToIntList("110,"));
+        }
+
+        /// <summary>
+        /// The check view: when the check's data can't be read (here the server can't be reached),
+        /// the form tells the user and shows no check, rather than showing a partly bound one.
+        /// </summary>
+        [Fact]
+        public void CheckViewReportsAFailedLoadAndShowsNoCheck()
+        {
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            var texts = new List<string>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add((string)text?.GetValue(box) ?? box.Text);
+                    box.Close();
+                }
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                using (var form = new CheckViewForm(new BusinessLogic(Log.Logger, dataAccess), new SystemInfoModel(),
+                    new PayrollEmployeeModel { EmployeeKey = 1 }, new PayrollGroupModel { PayrollKey = 1 }, new PayrollYearListModel { PayrollYear = 2024 }, 0, false))
+                {
+                    answer.Start();
+                    form.Show();
+                    Application.DoEvents();
+                    answer.Stop();
+                    Assert.Contains(texts, t => t.StartsWith("An issue occurred loading the check view screen"));
+                    Assert.Null(((global::C1.Win.FlexViewer.C1FlexViewerPane)form.Controls.Find("flxView", true).Single()).DocumentSource);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+        }
+
+        /// <summary>
+        /// The new blanket form: a PO number below 70000 left in the PO box is refused with a
+        /// message, also when the fund has no free PO numbers to fall back on.
+        /// </summary>
+        [Fact]
+        public void NewBlanketRefusesAShortPONumberWhenTheFundHasNoFreeNumbers()
+        {
+            var texts = new List<string>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add((string)text?.GetValue(box) ?? box.Text);
+                    box.Close();
+                }
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                using (var form = new AddNewBlanketForm(new BusinessLogic(Log.Logger, dataAccess), new PayrollYearListModel { PayrollYear = 2024 }, new SystemInfoModel()))
+                {
+                    answer.Start();
+                    form.Show();
+                    texts.Clear();
+                    var po = (ComboBox)form.Controls.Find("cboPO", true).Single();
+                    Assert.Equal(0, po.Items.Count);
+                    po.Text = "123";
+                    typeof(AddNewBlanketForm).GetMethod("cboPO_Leave", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { po, EventArgs.Empty });
+                    answer.Stop();
+                    Assert.Equal(new[] { "An invalid PO number was entered, please try again." }, texts);
+                    Assert.Equal(-1, po.SelectedIndex);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The encumbering preview opens on a machine whose dates put the day before the month: its
+        /// window runs from July 1 to June 30 of the fiscal year whatever the culture.
+        /// </summary>
+        [Fact]
+        public void EncumberingPreviewOpensUnderDayBeforeMonthCulture()
+        {
+            var saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                var label = new Label();
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                using (var form = new PrintFormEncumber(new BusinessLogic(Log.Logger, dataAccess), new DataTable(), false, 2024, ref label))
+                {
+                    Assert.Equal(new DateTime(2023, 7, 1), typeof(PrintFormEncumber).GetField("EncumberingFrom", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    Assert.Equal(new DateTime(2024, 6, 30), typeof(PrintFormEncumber).GetField("EncumberingTo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
         }
     }
 }
