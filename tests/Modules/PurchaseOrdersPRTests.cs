@@ -19,6 +19,8 @@ namespace Tests.Modules
     /// MainForm opens, its account control and its Load each report the unreachable server in a
     /// message, and closing it tells the host. The multiple-PO print refuses a range that is not
     /// payroll purchase orders (70000 and up, from not above to) before anything is printed.
+    /// The change orders it opens (038's FrmPayrollChangeOrder) put back a line whose new amount
+    /// is not a number, and auto-fill moves a line's whole original amount to the new account.
     /// </summary>
     public class PurchaseOrdersPRTests
     {
@@ -107,6 +109,73 @@ namespace Tests.Modules
                 Assert.StartsWith(message, answer.Texts[0]);
                 Assert.True(print.Enabled);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "PrintForm");
+            }
+        }
+
+        /// <summary>A change-order form with one line: 1000.00 on its account, the rest as given.</summary>
+        static CYBELIO.Trends.Winforms.Forms.FrmPayrollChangeOrder ChangeOrder(DataAccess dataAccess, string newAccount, string current, string newAmount)
+        {
+            var form = new CYBELIO.Trends.Winforms.Forms.FrmPayrollChangeOrder(new BusinessLogic(Log.Logger, dataAccess), new SystemInfoModel(), 70001, 2025, 11, false);
+            var grid = ChangeOrderField<global::C1.Win.C1FlexGrid.C1FlexGrid>(form, "flxChangeOrder");
+            // The form is not loaded, so its grid is unstyled; the selection highlight is left out.
+            grid.RowColChange -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "flxChangeOrder_RowColChange");
+            grid.DataSource = new List<CYBELIO.Trends.Data.Models.PayrollPOChangeOrdersModel>
+            {
+                new CYBELIO.Trends.Data.Models.PayrollPOChangeOrdersModel
+                {
+                    CurrentAccountFormatted = "5-11-000-1000-100-000-1000-000-000",
+                    NewAccountFormatted = newAccount,
+                    StaticCurrentAmount = "1000.00",
+                    CurrentAmount = current,
+                    NewAmount = newAmount
+                }
+            };
+            grid.Select(1, 8);
+            return form;
+        }
+
+        static T ChangeOrderField<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        [Fact]
+        public void ChangeOrderNewAmountThatIsNotANumberPutsTheLineBack()
+        {
+            using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+            using (var form = ChangeOrder(dataAccess, "5-11-000-1000-100-000-2000-000-000", "1000.00", "abc"))
+            {
+                form.GetType().GetMethod("flxChangeOrder_AfterEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, new global::C1.Win.C1FlexGrid.RowColEventArgs(1, 8) });
+
+                var grid = ChangeOrderField<global::C1.Win.C1FlexGrid.C1FlexGrid>(form, "flxChangeOrder");
+                Assert.Equal("0.00", grid[1, "NewAmount"]);
+                Assert.Equal("1000.00", grid[1, "CurrentAmount"]);
+            }
+        }
+
+        [Fact]
+        public void ChangeOrderAutoFillToAnotherAccountMovesTheWholeLineIncludingAnEarlierSplit()
+        {
+            string saved = Interaction.GetSetting("Trends", "Settings", "NewPayPurcOrderAutoFillAmt", "0");
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                using (var form = ChangeOrder(dataAccess, "5-11-000-1000-100-000-2000-000-000", "750.00", "250.00"))
+                {
+                    ChangeOrderField<CheckBox>(form, "chkAutoFill").Checked = true;
+                    var account = ChangeOrderField<CYBELIO.Winforms.Controls.AccountCode.AccountControl>(form, "accountControl1");
+                    account.GetType().GetField("p_AccountCode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(account, "51100010001000003000000000");
+
+                    form.GetType().GetMethod("MakeChange", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                    var grid = ChangeOrderField<global::C1.Win.C1FlexGrid.C1FlexGrid>(form, "flxChangeOrder");
+                    Assert.Equal("5-11-000-1000-100-000-3000-000-000", grid[1, "NewAccountFormatted"]);
+                    Assert.Equal("1000.00", grid[1, "NewAmount"]);
+                    Assert.Equal("0.00", grid[1, "CurrentAmount"]);
+                }
+            }
+            finally
+            {
+                Interaction.SaveSetting("Trends", "Settings", "NewPayPurcOrderAutoFillAmt", saved);
             }
         }
     }
