@@ -245,6 +245,7 @@ namespace TrendsRollover.Forms
             }
             catch (Exception ex)
             {
+                this.flxPO.EndUpdate();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -590,10 +591,11 @@ namespace TrendsRollover.Forms
                     Cursor.Current = Cursors.Default;
                     btnClose.Enabled = true;
                     lblCloseMessage.Visible = false;
+                    throw;
                 }
 
 
-                // The grid reloads and the filter resets whether or not the loop finished. Orders
+                // The grid reloads and the filter resets once the loop has finished. Orders
                 // that are now closed drop off the list unless they still have an open balance.
                 GetAPEncumbrances();
                 btnResetFilter.PerformClick();
