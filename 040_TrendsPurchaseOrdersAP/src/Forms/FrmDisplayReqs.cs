@@ -373,9 +373,7 @@ namespace TrendsPurchaseOrdersAP.Forms
 
             using (var funds = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                // The list is requested for a fixed year of 2025, not for the selected fiscal
-                // year.
-                cboFund.DataSource = funds.GetFundList(DimensionType.TransSiId, 2025);
+                cboFund.DataSource = funds.GetFundList(DimensionType.TransSiId, FiscalYear);
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "Acid_Id_Number";
             }
