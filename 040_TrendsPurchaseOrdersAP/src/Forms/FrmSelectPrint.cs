@@ -285,9 +285,8 @@ namespace TrendsPurchaseOrdersAP.Forms
             cboFund.SelectedIndexChanged -= cboFund_SelectedIndexChanged;
             using (var datalist = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                // The fund list is requested for the Invoice dimension with a fixed year of 2025,
-                // not the selected fiscal year.
-                cboFund.DataSource = datalist.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Invoice, 2025);
+                // The fund list is requested for the Invoice dimension and the selected fiscal year.
+                cboFund.DataSource = datalist.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Invoice, FiscalYear);
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "Acid_Id_Number";
             }
