@@ -548,7 +548,7 @@ namespace TrendsPurchaseOrdersAP.Forms
         {
             using(GeneralLookupsBLL fundBLL = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                IEnumerable<FundListModel> prop = fundBLL.GetFundList(0, 2025);
+                IEnumerable<FundListModel> prop = fundBLL.GetFundList(0, FiscalYear);
                 foreach(FundListModel item in prop)
                 {
                     if(item.ACID_id_number == Fund)
