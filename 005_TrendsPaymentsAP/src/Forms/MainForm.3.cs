@@ -116,7 +116,7 @@ namespace TrendsPaymentsAP.Forms
             {
                 using (GeneralLookupsBLL db = new GeneralLookupsBLL(Logger, DataAccess))
                 {
-                    cboFund.DataSource = db.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Values, 2025);
+                    cboFund.DataSource = db.GetFundList(CYBELIO.Trends.Data.Enums.DimensionType.Values, FiscalYear);
                     cboFund.DisplayMember = "ToString";
                     cboFund.ValueMember = "Acid_Id_Number";
                 };
