@@ -457,7 +457,7 @@ namespace TrendsPaymentsAP.Forms
 			this.cboFund.SelectedIndexChanged -= this.cboFund_SelectedIndexChanged;
 			using (var bl = new GeneralLookupsBLL(this.Logger, this.DataAccess))
 			{
-				this.cboFund.DataSource = bl.GetFundList(DimensionType.OrganizationalUnits, 2025);
+				this.cboFund.DataSource = bl.GetFundList(DimensionType.OrganizationalUnits, this.FiscalYear);
 				this.cboFund.DisplayMember = "ToString";
 				this.cboFund.ValueMember = "Acid_Id_Number";
 			}
@@ -491,7 +491,7 @@ namespace TrendsPaymentsAP.Forms
 			{
 				// This combo has no SelectedIndexChanged handler. PrintReport reads its
 				// SelectedValue directly.
-				this.cboFundSel.DataSource = bl.GetFundList(DimensionType.OrganizationalUnits, 2025);
+				this.cboFundSel.DataSource = bl.GetFundList(DimensionType.OrganizationalUnits, this.FiscalYear);
 				this.cboFundSel.DisplayMember = "Acid_Id_Number";
 				this.cboFundSel.ValueMember = "Acid_Id_Number";
 			}
