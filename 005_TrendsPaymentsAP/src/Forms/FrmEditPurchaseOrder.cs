@@ -1179,7 +1179,7 @@ namespace TrendsPaymentsAP.Forms
 
             using (var data = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                cboFund.DataSource = data.GetFundList(DimensionType.None, 2025);
+                cboFund.DataSource = data.GetFundList(DimensionType.None, FiscalYear);
                 cboFund.DisplayMember = "ToString";
                 cboFund.ValueMember = "Acid_Id_Number";
             }
