@@ -1537,7 +1537,7 @@ namespace TrendsReqReviewer.Forms
                 n = n + 1;
             }
 
-            if (n == 0) { cboPOTypes.SelectedIndex = n; }
+            if (n == 0 || n == cboPOTypes.Items.Count) { cboPOTypes.SelectedIndex = 0; }
         }
 
         private void SetHdrShipping(int id)
