@@ -793,9 +793,9 @@ public partial class FrmEditRequest : Form
         }
 
         // id 0 index -1 happens sometimes inexplicably, so they should just equal each other, IF the row = 0
-        if (i == 0)
+        if (i == 0 || i == cboPOTypes.Items.Count)
         {
-            cboPOTypes.SelectedIndex = i;
+            cboPOTypes.SelectedIndex = 0;
         }
     }
 
