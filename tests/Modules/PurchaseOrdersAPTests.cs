@@ -136,5 +136,52 @@ namespace Tests.Modules
                 Assert.Equal(messages, answer.Count);
             }
         }
+
+        [Fact]
+        public void ANewBlankOrderFallsBackToTheFirstOrderType()
+        {
+            using (var form = Designed<MainForm>())
+            {
+                var types = Field<ComboBox>(form, "cboPOTypes");
+                types.Items.Add(new CYBELIO.Trends.Data.BLL.PurchaseOrderTypes { Id = 1, Code = "1", Name = "Regular" });
+                types.Items.Add(new CYBELIO.Trends.Data.BLL.PurchaseOrderTypes { Id = 2, Code = "2", Name = "Blanket" });
+                types.SelectedIndex = 1;
+
+                form.GetType().GetMethod("SetHdrPOType", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 0 });
+
+                Assert.Equal(0, types.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void AnInvoicedLineIsLockedAndALineAddedAfterItIsOpen()
+        {
+            var state = typeof(MainForm).GetNestedType("DocumentState", BindingFlags.NonPublic);
+            var crud = state.GetField("Crud");
+            var invoiceId = state.GetProperty("InvoiceId");
+            try
+            {
+                using (var form = Designed<MainForm>())
+                {
+                    form.GetType().GetProperty("AccessLevel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 6);
+                    var txtQuantity = Field<TextBox>(form, "txtQuantity");
+                    crud.SetValue(null, MainForm.State.Edit);
+                    invoiceId.SetValue(null, 5);
+
+                    form.GetType().GetMethod("LockDetail", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { true, true, true, true, true, true });
+                    Assert.True(txtQuantity.ReadOnly);
+
+                    crud.SetValue(null, MainForm.State.Add);
+                    Call(form, "SetView");
+                    Assert.False(txtQuantity.ReadOnly);
+                }
+            }
+            finally
+            {
+                crud.SetValue(null, MainForm.State.New);
+                invoiceId.SetValue(null, 0);
+            }
+        }
     }
 }
