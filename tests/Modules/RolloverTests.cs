@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -8,6 +10,7 @@ using System.Windows.Forms;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
 using Microsoft.VisualBasic;
+using C1.Win.C1FlexGrid;
 using Serilog;
 using TrendsRollover;
 using TrendsRollover.Forms;
@@ -137,6 +140,85 @@ namespace Tests.Modules
             {
                 Thread.CurrentThread.CurrentCulture = saved;
             }
+        }
+
+        /// <summary>
+        /// Makes a wizard against a server that can't be reached, runs the step on it and returns
+        /// the captions of the message boxes it showed, each answered by closing it.
+        /// </summary>
+        static List<string> WithNoServer(Type wizard, Action<Form> step)
+        {
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            var captions = new List<string>();
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    captions.Add(box.Text);
+                    box.Close();
+                }
+            };
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                using (var form = (Form)Activator.CreateInstance(wizard, new BusinessLogic(Log.Logger, dataAccess), 2024))
+                {
+                    answer.Start();
+                    step(form);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+            return captions;
+        }
+
+        static void Invoke(Form form, string method, params object[] args) =>
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+
+        static C1FlexGrid Grid(Form form) =>
+            (C1FlexGrid)form.GetType().GetField("flxPO", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        [Theory]
+        [InlineData(typeof(AccountCodeCleanupForm))]
+        [InlineData(typeof(VendorCleanupForm))]
+        [InlineData(typeof(CloseAPPurchaseOrdersForm))]
+        public void AWizardWhoseListCannotBeLoadedStillRedrawsItsGrid(Type wizard)
+        {
+            var captions = WithNoServer(wizard, form =>
+            {
+                var load = wizard.GetMethod("GetAPEncumbrances", BindingFlags.NonPublic | BindingFlags.Instance);
+                load.Invoke(form, load.GetParameters().Length == 0 ? null : new object[] { false });
+                Assert.True(Grid(form).Redraw);
+            });
+            Assert.NotEmpty(captions);
+        }
+
+        [Theory]
+        [InlineData(typeof(AccountCodeCleanupForm), "actr_autoinc_key", "Cleanup Account Codes")]
+        [InlineData(typeof(VendorCleanupForm), "vend_id_num", "Cleanup Vendors")]
+        [InlineData(typeof(CloseAPPurchaseOrdersForm), "appo_autoinc_key", "Close AP Purchase Orders")]
+        public void AWizardThatCannotApplyTheTickedRowsSaysSoInsteadOfReportingThemDone(Type wizard, string key, string title)
+        {
+            var captions = WithNoServer(wizard, form =>
+            {
+                var rows = new DataTable();
+                rows.Columns.Add("pick", typeof(bool));
+                rows.Columns.Add(key);
+                rows.Rows.Add(true, "7");
+                var grid = Grid(form);
+                grid.DataSource = rows;
+                grid.SetCellCheck(1, 0, CheckEnum.Checked);
+                Invoke(form, "btnClose_Click", null, EventArgs.Empty);
+            });
+            // The question, then the failure, and no word that the rows were done.
+            Assert.Equal(2, captions.Count);
+            Assert.Equal(title, captions[0]);
+            Assert.NotEqual(title, captions[1]);
         }
     }
 }
