@@ -310,7 +310,7 @@ namespace TrendsPayrollAuthorization.Forms
                     bool flag = false;
                     // Fringe page: only GridTypes with GridOrder 4 or higher.
                     foreach (string str in stringList1)
-                        flag = str == detailEditRecord.GridType;
+                        flag = flag || str == detailEditRecord.GridType;
                     if (!flag && detailEditRecord.GridOrder >= 4)
                         stringList1.Add(detailEditRecord.GridType);
                 }
