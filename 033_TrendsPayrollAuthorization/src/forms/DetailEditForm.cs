@@ -1049,13 +1049,13 @@ namespace TrendsPayrollAuthorization.Forms
                     int num = (int)MessageBox.Show("You cannot save a negative value here, consider doing temporary adjustments instead. The value has been set back to before the change.", "Detail Edit");
                 }
                 // PCMP pre-tax (order 2) rows may not be negative, and PCMP post-tax (order 3)
-                // rows may not be positive. A value that breaks the rule is reverted to Monthly.
+                // rows may not be positive. A value that breaks the rule is reverted the same way.
                 if (decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2]).ToString()) < 0M && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 6]).ToString() == "1" && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 12)).ToString() == "2")
                 {
                     foreach (PayrollDetailEditModel detailEditRecord in this._DetailEditRecords)
                     {
-                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.Monthly))
-                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.Monthly.ToString("#,##0.00");
+                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.empyMonthlyAmount))
+                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
                     }
                     int num = (int)MessageBox.Show("You cannot save a negative value on PCMP Pre-Tax vendor, the negative amount belongs on the Post-Tax Vendor.", "Detail Edit");
                 }
@@ -1063,8 +1063,8 @@ namespace TrendsPayrollAuthorization.Forms
                 {
                     foreach (PayrollDetailEditModel detailEditRecord in this._DetailEditRecords)
                     {
-                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.Monthly))
-                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.Monthly.ToString("#,##0.00");
+                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.empyMonthlyAmount))
+                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
                     }
                     int num = (int)MessageBox.Show("You cannot save a positive value on PCMP Post-Tax vendor, the positive amount belongs on the Pre-Tax Vendor.", "Detail Edit");
                 }
