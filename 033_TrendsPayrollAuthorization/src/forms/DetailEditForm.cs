@@ -874,6 +874,7 @@ namespace TrendsPayrollAuthorization.Forms
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
+                int num = (int)MessageBox.Show(string.Format("An issue occurred exporting detail edit information, please try again. Error Message: {0}", (object)ex.Message));
             }
         }
 
