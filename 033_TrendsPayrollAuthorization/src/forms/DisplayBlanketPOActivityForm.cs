@@ -490,7 +490,14 @@ namespace TrendsPayrollAuthorization.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                try
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -498,7 +505,14 @@ namespace TrendsPayrollAuthorization.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                try
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -506,7 +520,14 @@ namespace TrendsPayrollAuthorization.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                try
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -514,7 +535,14 @@ namespace TrendsPayrollAuthorization.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                try
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -522,7 +550,14 @@ namespace TrendsPayrollAuthorization.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                try
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -530,7 +565,14 @@ namespace TrendsPayrollAuthorization.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8).ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -538,7 +580,14 @@ namespace TrendsPayrollAuthorization.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9).ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
