@@ -1259,18 +1259,25 @@ public partial class EncumberingForm : Form
     }
 
     /// <summary>
-    /// async void: an exception here is not caught by the caller. The assignment runs back on the
-    /// UI thread once the query finishes.
+    /// async void: the caller cannot catch an exception here, so a failed load is logged here. The
+    /// assignment runs back on the UI thread once the query finishes.
     /// </summary>
     private async void FillDimension2Async()
     {
         using (var bll = new DimensionBLL(Logger, DataAccess, Year.PayrollYear))
         {
-            LstDimension2 = await Task.Run(() =>
+            try
             {
-                // Perform the database query asynchronously
-                return bll.Fill(2).ToList();
-            });
+                LstDimension2 = await Task.Run(() =>
+                {
+                    // Perform the database query asynchronously
+                    return bll.Fill(2).ToList();
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+            }
         }
     }
 
@@ -1278,11 +1285,18 @@ public partial class EncumberingForm : Form
     {
         using (var bll = new DimensionBLL(Logger, DataAccess, Year.PayrollYear))
         {
-            LstDimension3 = await Task.Run(() =>
+            try
             {
-                // Perform the database query asynchronously
-                return bll.Fill(3).ToList();
-            });
+                LstDimension3 = await Task.Run(() =>
+                {
+                    // Perform the database query asynchronously
+                    return bll.Fill(3).ToList();
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+            }
         }
     }
 
@@ -1290,11 +1304,18 @@ public partial class EncumberingForm : Form
     {
         using (var bll = new DimensionBLL(Logger, DataAccess, Year.PayrollYear))
         {
-            LstDimension4 = await Task.Run(() =>
+            try
             {
-                // Perform the database query asynchronously
-                return bll.Fill(4).ToList();
-            });
+                LstDimension4 = await Task.Run(() =>
+                {
+                    // Perform the database query asynchronously
+                    return bll.Fill(4).ToList();
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+            }
         }
     }
 
@@ -1302,11 +1323,18 @@ public partial class EncumberingForm : Form
     {
         using (var bll = new DimensionBLL(Logger, DataAccess, Year.PayrollYear))
         {
-            LstDimension5 = await Task.Run(() =>
+            try
             {
-                // Perform the database query asynchronously
-                return bll.Fill(5).ToList();
-            });
+                LstDimension5 = await Task.Run(() =>
+                {
+                    // Perform the database query asynchronously
+                    return bll.Fill(5).ToList();
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+            }
         }
     }
 
@@ -1314,11 +1342,18 @@ public partial class EncumberingForm : Form
     {
         using (var bll = new DimensionBLL(Logger, DataAccess, Year.PayrollYear))
         {
-            LstDimension6 = await Task.Run(() =>
+            try
             {
-                // Perform the database query asynchronously
-                return bll.Fill(6).ToList();
-            });
+                LstDimension6 = await Task.Run(() =>
+                {
+                    // Perform the database query asynchronously
+                    return bll.Fill(6).ToList();
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+            }
         }
     }
 
@@ -1326,11 +1361,18 @@ public partial class EncumberingForm : Form
     {
         using (var bll = new DimensionBLL(Logger, DataAccess, Year.PayrollYear))
         {
-            LstDimension7 = await Task.Run(() =>
+            try
             {
-                // Perform the database query asynchronously
-                return bll.Fill(7).ToList();
-            });
+                LstDimension7 = await Task.Run(() =>
+                {
+                    // Perform the database query asynchronously
+                    return bll.Fill(7).ToList();
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+            }
         }
     }
 
@@ -1338,11 +1380,18 @@ public partial class EncumberingForm : Form
     {
         using (var bll = new DimensionBLL(Logger, DataAccess, Year.PayrollYear))
         {
-            LstDimension8 = await Task.Run(() =>
+            try
             {
-                // Perform the database query asynchronously
-                return bll.Fill(8).ToList();
-            });
+                LstDimension8 = await Task.Run(() =>
+                {
+                    // Perform the database query asynchronously
+                    return bll.Fill(8).ToList();
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+            }
         }
     }
 
@@ -1350,11 +1399,18 @@ public partial class EncumberingForm : Form
     {
         using (var bll = new DimensionBLL(Logger, DataAccess, Year.PayrollYear))
         {
-            LstDimension9 = await Task.Run(() =>
+            try
             {
-                // Perform the database query asynchronously
-                return bll.Fill(9).ToList();
-            });
+                LstDimension9 = await Task.Run(() =>
+                {
+                    // Perform the database query asynchronously
+                    return bll.Fill(9).ToList();
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Here().Error(ex.Message);
+            }
         }
     }
 
