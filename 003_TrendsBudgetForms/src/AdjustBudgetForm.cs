@@ -1163,56 +1163,112 @@ namespace TrendsBudget.forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, TransferYear))
             {
-                LstDimension2 = await Task.Run(() => bll.Fill(2).ToList());
+                try
+                {
+                    LstDimension2 = await Task.Run(() => bll.Fill(2).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         private async void FillDimension3Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, TransferYear))
             {
-                LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                try
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         private async void FillDimension4Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, TransferYear))
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                try
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         private async void FillDimension5Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, TransferYear))
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                try
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         private async void FillDimension6Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, TransferYear))
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                try
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         private async void FillDimension7Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, TransferYear))
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                try
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         private async void FillDimension8Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, TransferYear))
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8).ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         private async void FillDimension9Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, TransferYear))
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9).ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         private string AddToolTip(int dimension, string number)
