@@ -1242,10 +1242,17 @@ namespace TrendsBudget.forms
             // finishes.
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                this.LstDimension2 = await Task.Run(() =>
+                try
                 {
-                    return bll.Fill(2).ToList();
-                });
+                    this.LstDimension2 = await Task.Run(() =>
+                    {
+                        return bll.Fill(2).ToList();
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1253,10 +1260,17 @@ namespace TrendsBudget.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                this.LstDimension3 = await Task.Run(() =>
+                try
                 {
-                    return bll.Fill(3).ToList();
-                });
+                    this.LstDimension3 = await Task.Run(() =>
+                    {
+                        return bll.Fill(3).ToList();
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1264,10 +1278,17 @@ namespace TrendsBudget.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                this.LstDimension4 = await Task.Run(() =>
+                try
                 {
-                    return bll.Fill(4).ToList();
-                });
+                    this.LstDimension4 = await Task.Run(() =>
+                    {
+                        return bll.Fill(4).ToList();
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1275,10 +1296,17 @@ namespace TrendsBudget.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                this.LstDimension5 = await Task.Run(() =>
+                try
                 {
-                    return bll.Fill(5).ToList();
-                });
+                    this.LstDimension5 = await Task.Run(() =>
+                    {
+                        return bll.Fill(5).ToList();
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1286,10 +1314,17 @@ namespace TrendsBudget.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                this.LstDimension6 = await Task.Run(() =>
+                try
                 {
-                    return bll.Fill(6).ToList();
-                });
+                    this.LstDimension6 = await Task.Run(() =>
+                    {
+                        return bll.Fill(6).ToList();
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1297,10 +1332,17 @@ namespace TrendsBudget.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                this.LstDimension7 = await Task.Run(() =>
+                try
                 {
-                    return bll.Fill(7).ToList();
-                });
+                    this.LstDimension7 = await Task.Run(() =>
+                    {
+                        return bll.Fill(7).ToList();
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1308,10 +1350,17 @@ namespace TrendsBudget.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                this.LstDimension8 = await Task.Run(() =>
+                try
                 {
-                    return bll.Fill(8).ToList();
-                });
+                    this.LstDimension8 = await Task.Run(() =>
+                    {
+                        return bll.Fill(8).ToList();
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1319,10 +1368,17 @@ namespace TrendsBudget.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                this.LstDimension9 = await Task.Run(() =>
+                try
                 {
-                    return bll.Fill(9).ToList();
-                });
+                    this.LstDimension9 = await Task.Run(() =>
+                    {
+                        return bll.Fill(9).ToList();
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
