@@ -246,7 +246,7 @@ namespace TrendsPaymentsAP.Forms
         {
             // Each call is async void and is not awaited, so all eight loads run at once and in no
             // fixed order. Each LstDimension list stays at its prior value until its own load
-            // finishes, and exceptions from these loads are not caught here.
+            // finishes; a load that fails is logged in the load itself.
             FillDimension2Async();
             FillDimension3Async();
             FillDimension4Async();
@@ -264,7 +264,14 @@ namespace TrendsPaymentsAP.Forms
             // completed on the thread pool. The list is then assigned back on the UI context.
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension2 = await Task.Run(() => bll.Fill(2, "").ToList());
+                try
+                {
+                    LstDimension2 = await Task.Run(() => bll.Fill(2, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -272,7 +279,14 @@ namespace TrendsPaymentsAP.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension3 = await Task.Run(() => bll.Fill(3, "").ToList());
+                try
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -280,7 +294,14 @@ namespace TrendsPaymentsAP.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4, "").ToList());
+                try
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -288,7 +309,14 @@ namespace TrendsPaymentsAP.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5, "").ToList());
+                try
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -296,7 +324,14 @@ namespace TrendsPaymentsAP.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6, "").ToList());
+                try
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -304,7 +339,14 @@ namespace TrendsPaymentsAP.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7, "").ToList());
+                try
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -312,7 +354,14 @@ namespace TrendsPaymentsAP.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -320,7 +369,14 @@ namespace TrendsPaymentsAP.Forms
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
