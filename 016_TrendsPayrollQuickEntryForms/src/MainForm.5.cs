@@ -785,7 +785,14 @@ namespace TrendsPayrollQuickEntry.Forms
                 // has finished.
                 using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
                 {
-                    LstDimension2 = await Task.Run(() => bll.Fill(2).ToList());
+                    try
+                    {
+                        LstDimension2 = await Task.Run(() => bll.Fill(2).ToList());
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Here().Error(ex.Message);
+                    }
                 }
             }
         }
@@ -796,7 +803,14 @@ namespace TrendsPayrollQuickEntry.Forms
             {
                 using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
                 {
-                    LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                    try
+                    {
+                        LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Here().Error(ex.Message);
+                    }
                 }
             }           
         }
@@ -807,7 +821,14 @@ namespace TrendsPayrollQuickEntry.Forms
             {
                 using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
                 {
-                    LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                    try
+                    {
+                        LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Here().Error(ex.Message);
+                    }
                 }
             }
         }
@@ -818,7 +839,14 @@ namespace TrendsPayrollQuickEntry.Forms
             {
                 using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
                 {
-                    LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                    try
+                    {
+                        LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Here().Error(ex.Message);
+                    }
                 }
             }
         }
@@ -829,7 +857,14 @@ namespace TrendsPayrollQuickEntry.Forms
             {
                 using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
                 {
-                    LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                    try
+                    {
+                        LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Here().Error(ex.Message);
+                    }
                 }
             }
         }
@@ -840,7 +875,14 @@ namespace TrendsPayrollQuickEntry.Forms
             {
                 using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
                 {
-                    LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                    try
+                    {
+                        LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Here().Error(ex.Message);
+                    }
                 }
             }
         }
