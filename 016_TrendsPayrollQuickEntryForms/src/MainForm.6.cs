@@ -27,7 +27,14 @@ namespace TrendsPayrollQuickEntry.Forms
             {
                 using var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text));
                 // The fill runs off the UI thread. The list is assigned back after the await.
-                LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
 
             }
         }
@@ -36,7 +43,14 @@ namespace TrendsPayrollQuickEntry.Forms
             if (!(Loading))
             {
                 using var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text));
-                LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
 
             }
         }
