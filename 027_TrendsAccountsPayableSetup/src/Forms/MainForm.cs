@@ -846,7 +846,14 @@ namespace TrendsAccountsPayableSetup.Forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                LstDimension2 = await Task.Run(() => bll.Fill(2, "").ToList());
+                try
+                {
+                    LstDimension2 = await Task.Run(() => bll.Fill(2, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -854,7 +861,14 @@ namespace TrendsAccountsPayableSetup.Forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                LstDimension3 = await Task.Run(() => bll.Fill(3, "").ToList());
+                try
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -862,7 +876,14 @@ namespace TrendsAccountsPayableSetup.Forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4, "").ToList());
+                try
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -870,7 +891,14 @@ namespace TrendsAccountsPayableSetup.Forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5, "").ToList());
+                try
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -878,7 +906,14 @@ namespace TrendsAccountsPayableSetup.Forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6, "").ToList());
+                try
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -886,7 +921,14 @@ namespace TrendsAccountsPayableSetup.Forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7, "").ToList());
+                try
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -894,7 +936,14 @@ namespace TrendsAccountsPayableSetup.Forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -902,7 +951,14 @@ namespace TrendsAccountsPayableSetup.Forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, int.Parse(cboFY.Text)))
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
