@@ -549,7 +549,15 @@ namespace CYBELIO.Winforms.Controls.AccountCode
             {
                 // The query runs off the UI thread. The assignment resumes on the UI thread after
                 // the await.
-                LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                try
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                    return;
+                }
             }
             foreach (var d in LstDimension3)
             {
@@ -563,7 +571,14 @@ namespace CYBELIO.Winforms.Controls.AccountCode
         {
             using (DimensionBLL bll = new(Logger, DataAccess, FiscalYear))
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                try
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
@@ -571,7 +586,14 @@ namespace CYBELIO.Winforms.Controls.AccountCode
         {
             using (DimensionBLL bll = new(Logger, DataAccess, FiscalYear))
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                try
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
@@ -579,7 +601,14 @@ namespace CYBELIO.Winforms.Controls.AccountCode
         {
             using (DimensionBLL bll = new(Logger, DataAccess, FiscalYear))
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                try
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
@@ -587,7 +616,14 @@ namespace CYBELIO.Winforms.Controls.AccountCode
         {
             using (DimensionBLL bll = new(Logger, DataAccess, FiscalYear))
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                try
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
@@ -595,7 +631,14 @@ namespace CYBELIO.Winforms.Controls.AccountCode
         {
             using (DimensionBLL bll = new(Logger, DataAccess, FiscalYear))
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8).ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
@@ -603,7 +646,14 @@ namespace CYBELIO.Winforms.Controls.AccountCode
         {
             using (DimensionBLL bll = new(Logger, DataAccess, FiscalYear))
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9).ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
         #endregion
