@@ -431,56 +431,112 @@ namespace CYBELIO.Winforms.Controls
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension2 = await Task.Run(() => bll.Fill(2, "").ToList());
+                try
+                {
+                    LstDimension2 = await Task.Run(() => bll.Fill(2, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
         private async void FillDimension3Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension3 = await Task.Run(() => bll.Fill(3, "").ToList());
+                try
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
         private async void FillDimension4Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4, "").ToList());
+                try
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
         private async void FillDimension5Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5, "").ToList());
+                try
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
         private async void FillDimension6Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6, "").ToList());
+                try
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
         private async void FillDimension7Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7, "").ToList());
+                try
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
         private async void FillDimension8Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
         private async void FillDimension9Async()
         {
             using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
