@@ -830,7 +830,14 @@ namespace TrendsPayrollAuthorization.forms
             // finished.
             using (var bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension2 = await Task.Run(() => bll.Fill(2, "").ToList());
+                try
+                {
+                    LstDimension2 = await Task.Run(() => bll.Fill(2, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -838,7 +845,14 @@ namespace TrendsPayrollAuthorization.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension3 = await Task.Run(() => bll.Fill(3, "").ToList());
+                try
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -846,7 +860,14 @@ namespace TrendsPayrollAuthorization.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4, "").ToList());
+                try
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -854,7 +875,14 @@ namespace TrendsPayrollAuthorization.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5, "").ToList());
+                try
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -862,7 +890,14 @@ namespace TrendsPayrollAuthorization.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6, "").ToList());
+                try
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -870,7 +905,14 @@ namespace TrendsPayrollAuthorization.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7, "").ToList());
+                try
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -878,7 +920,14 @@ namespace TrendsPayrollAuthorization.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -886,7 +935,14 @@ namespace TrendsPayrollAuthorization.forms
         {
             using (var bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9, "").ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
         #endregion
