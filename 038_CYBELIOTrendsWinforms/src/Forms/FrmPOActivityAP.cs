@@ -983,7 +983,14 @@ namespace CYBELIO.Trends.Winforms.Forms
             {
                 // After the await, the list is assigned back on the UI thread. The business object
                 // is disposed only after the load completes.
-                LstDimension2 = await Task.Run(() => bll.Fill(2).ToList());
+                try
+                {
+                    LstDimension2 = await Task.Run(() => bll.Fill(2).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -991,7 +998,14 @@ namespace CYBELIO.Trends.Winforms.Forms
         {
             using (var bll = new Data.BLL.DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                try
+                {
+                    LstDimension3 = await Task.Run(() => bll.Fill(3).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -999,7 +1013,14 @@ namespace CYBELIO.Trends.Winforms.Forms
         {
             using (var bll = new Data.BLL.DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                try
+                {
+                    LstDimension4 = await Task.Run(() => bll.Fill(4).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1007,7 +1028,14 @@ namespace CYBELIO.Trends.Winforms.Forms
         {
             using (var bll = new Data.BLL.DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                try
+                {
+                    LstDimension5 = await Task.Run(() => bll.Fill(5).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1015,7 +1043,14 @@ namespace CYBELIO.Trends.Winforms.Forms
         {
             using (var bll = new Data.BLL.DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                try
+                {
+                    LstDimension6 = await Task.Run(() => bll.Fill(6).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1023,7 +1058,14 @@ namespace CYBELIO.Trends.Winforms.Forms
         {
             using (var bll = new Data.BLL.DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                try
+                {
+                    LstDimension7 = await Task.Run(() => bll.Fill(7).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1031,7 +1073,14 @@ namespace CYBELIO.Trends.Winforms.Forms
         {
             using (var bll = new Data.BLL.DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension8 = await Task.Run(() => bll.Fill(8).ToList());
+                try
+                {
+                    LstDimension8 = await Task.Run(() => bll.Fill(8).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
@@ -1039,7 +1088,14 @@ namespace CYBELIO.Trends.Winforms.Forms
         {
             using (var bll = new Data.BLL.DimensionBLL(Logger, DataAccess, FiscalYear))
             {
-                LstDimension9 = await Task.Run(() => bll.Fill(9).ToList());
+                try
+                {
+                    LstDimension9 = await Task.Run(() => bll.Fill(9).ToList());
+                }
+                catch (Exception ex)
+                {
+                    Logger.Here().Error(ex.Message);
+                }
             }
         }
 
