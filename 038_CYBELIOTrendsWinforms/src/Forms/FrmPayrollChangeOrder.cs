@@ -1756,10 +1756,17 @@ public partial class FrmPayrollChangeOrder : Form
 
         // The database query runs off the UI thread. The property is assigned back on the UI
         // thread after the await.
-        LstDimension2 = await Task.Run(() =>
+        try
         {
-            return dimBLL.Fill(2, "").ToList();
-        });
+            LstDimension2 = await Task.Run(() =>
+            {
+                return dimBLL.Fill(2, "").ToList();
+            });
+        }
+        catch (Exception ex)
+        {
+            Logger.Here().Error(ex.Message);
+        }
     }
 
     /// <summary>
@@ -1769,10 +1776,17 @@ public partial class FrmPayrollChangeOrder : Form
     {
         using DimensionBLL dimBLL = new(Logger, DataAccess, FiscalYear);
 
-        LstDimension3 = await Task.Run(() =>
+        try
         {
-            return dimBLL.Fill(3, "").ToList();
-        });
+            LstDimension3 = await Task.Run(() =>
+            {
+                return dimBLL.Fill(3, "").ToList();
+            });
+        }
+        catch (Exception ex)
+        {
+            Logger.Here().Error(ex.Message);
+        }
     }
 
     /// <summary>
@@ -1782,10 +1796,17 @@ public partial class FrmPayrollChangeOrder : Form
     {
         using DimensionBLL dimBLL = new(Logger, DataAccess, FiscalYear);
 
-        LstDimension4 = await Task.Run(() =>
+        try
         {
-           return dimBLL.Fill(4, "").ToList();
-        });
+            LstDimension4 = await Task.Run(() =>
+            {
+               return dimBLL.Fill(4, "").ToList();
+            });
+        }
+        catch (Exception ex)
+        {
+            Logger.Here().Error(ex.Message);
+        }
     }
 
     /// <summary>
@@ -1794,10 +1815,17 @@ public partial class FrmPayrollChangeOrder : Form
     private async void FillDimension5Async()
     {
         using DimensionBLL dimBLL = new(Logger, DataAccess, FiscalYear);
-        LstDimension5 = await Task.Run(() =>
+        try
         {
-            return dimBLL.Fill(5, "").ToList();
-        });
+            LstDimension5 = await Task.Run(() =>
+            {
+                return dimBLL.Fill(5, "").ToList();
+            });
+        }
+        catch (Exception ex)
+        {
+            Logger.Here().Error(ex.Message);
+        }
     }
 
     /// <summary>
@@ -1807,10 +1835,17 @@ public partial class FrmPayrollChangeOrder : Form
     {
         using DimensionBLL dimBLL = new(Logger, DataAccess, FiscalYear);
 
-        LstDimension6 = await Task.Run(() =>
+        try
         {
-            return dimBLL.Fill(6, "").ToList();
-        });
+            LstDimension6 = await Task.Run(() =>
+            {
+                return dimBLL.Fill(6, "").ToList();
+            });
+        }
+        catch (Exception ex)
+        {
+            Logger.Here().Error(ex.Message);
+        }
     }
 
     /// <summary>
@@ -1820,10 +1855,17 @@ public partial class FrmPayrollChangeOrder : Form
     {
         using DimensionBLL dimBLL = new(Logger, DataAccess, FiscalYear);
 
-        LstDimension7 = await Task.Run(() =>
+        try
         {
-            return dimBLL.Fill(7, "").ToList();
-        });
+            LstDimension7 = await Task.Run(() =>
+            {
+                return dimBLL.Fill(7, "").ToList();
+            });
+        }
+        catch (Exception ex)
+        {
+            Logger.Here().Error(ex.Message);
+        }
     }
 
     /// <summary>
@@ -1833,10 +1875,17 @@ public partial class FrmPayrollChangeOrder : Form
     {
         using DimensionBLL dimBLL = new(Logger, DataAccess, FiscalYear);
 
-        LstDimension8 = await Task.Run(() =>
+        try
         {
-            return dimBLL.Fill(8, "").ToList();
-        });
+            LstDimension8 = await Task.Run(() =>
+            {
+                return dimBLL.Fill(8, "").ToList();
+            });
+        }
+        catch (Exception ex)
+        {
+            Logger.Here().Error(ex.Message);
+        }
     }
 
     /// <summary>
@@ -1845,10 +1894,17 @@ public partial class FrmPayrollChangeOrder : Form
     private async void FillDimension9Async()
     {
         using DimensionBLL dimBLL = new(Logger, DataAccess, FiscalYear);
-        LstDimension9 = await Task.Run(() =>
+        try
         {
-            return dimBLL.Fill(9, "").ToList();
-        });
+            LstDimension9 = await Task.Run(() =>
+            {
+                return dimBLL.Fill(9, "").ToList();
+            });
+        }
+        catch (Exception ex)
+        {
+            Logger.Here().Error(ex.Message);
+        }
     }
 
     #endregion
