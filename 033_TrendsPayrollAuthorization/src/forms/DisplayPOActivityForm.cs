@@ -642,7 +642,14 @@ namespace TrendsPayrollAuthorization.Forms
       // execution leaves the block after the await.
       using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
       {
-        LstDimension2 = await Task.Run(() => { return bll.Fill(2, "").ToList(); });
+        try
+        {
+          LstDimension2 = await Task.Run(() => { return bll.Fill(2, "").ToList(); });
+        }
+        catch (Exception ex)
+        {
+          Logger.Here().Error(ex.Message);
+        }
       }
     }
 
@@ -650,7 +657,14 @@ namespace TrendsPayrollAuthorization.Forms
     {
       using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
       {
-        LstDimension3 = await Task.Run(() => { return bll.Fill(3, "").ToList(); });
+        try
+        {
+          LstDimension3 = await Task.Run(() => { return bll.Fill(3, "").ToList(); });
+        }
+        catch (Exception ex)
+        {
+          Logger.Here().Error(ex.Message);
+        }
       }
     }
 
@@ -658,7 +672,14 @@ namespace TrendsPayrollAuthorization.Forms
     {
       using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
       {
-        LstDimension4 = await Task.Run(() => { return bll.Fill(4, "").ToList(); });
+        try
+        {
+          LstDimension4 = await Task.Run(() => { return bll.Fill(4, "").ToList(); });
+        }
+        catch (Exception ex)
+        {
+          Logger.Here().Error(ex.Message);
+        }
       }
     }
 
@@ -666,7 +687,14 @@ namespace TrendsPayrollAuthorization.Forms
     {
       using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
       {
-        LstDimension5 = await Task.Run(() => { return bll.Fill(5, "").ToList(); });
+        try
+        {
+          LstDimension5 = await Task.Run(() => { return bll.Fill(5, "").ToList(); });
+        }
+        catch (Exception ex)
+        {
+          Logger.Here().Error(ex.Message);
+        }
       }
     }
 
@@ -674,7 +702,14 @@ namespace TrendsPayrollAuthorization.Forms
     {
       using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
       {
-        LstDimension6 = await Task.Run(() => { return bll.Fill(6, "").ToList(); });
+        try
+        {
+          LstDimension6 = await Task.Run(() => { return bll.Fill(6, "").ToList(); });
+        }
+        catch (Exception ex)
+        {
+          Logger.Here().Error(ex.Message);
+        }
       }
     }
 
@@ -682,7 +717,14 @@ namespace TrendsPayrollAuthorization.Forms
     {
       using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
       {
-        LstDimension7 = await Task.Run(() => { return bll.Fill(7, "").ToList(); });
+        try
+        {
+          LstDimension7 = await Task.Run(() => { return bll.Fill(7, "").ToList(); });
+        }
+        catch (Exception ex)
+        {
+          Logger.Here().Error(ex.Message);
+        }
       }
     }
 
@@ -690,7 +732,14 @@ namespace TrendsPayrollAuthorization.Forms
     {
       using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
       {
-        LstDimension8 = await Task.Run(() => { return bll.Fill(8, "").ToList(); });
+        try
+        {
+          LstDimension8 = await Task.Run(() => { return bll.Fill(8, "").ToList(); });
+        }
+        catch (Exception ex)
+        {
+          Logger.Here().Error(ex.Message);
+        }
       }
     }
 
@@ -698,7 +747,14 @@ namespace TrendsPayrollAuthorization.Forms
     {
       using (DimensionBLL bll = new DimensionBLL(Logger, DataAccess, FiscalYear))
       {
-        LstDimension9 = await Task.Run(() => { return bll.Fill(9, "").ToList(); });
+        try
+        {
+          LstDimension9 = await Task.Run(() => { return bll.Fill(9, "").ToList(); });
+        }
+        catch (Exception ex)
+        {
+          Logger.Here().Error(ex.Message);
+        }
       }
     }
 
