@@ -219,5 +219,97 @@ namespace Tests.Modules
                 System.Threading.Thread.CurrentThread.CurrentCulture = saved;
             }
         }
+
+        /// <summary>
+        /// Leaving a detail edit page copies every edited amount back into its record, and the
+        /// Adjust flag (column 3, built as 0 or 1) marks the lines that carry an adjustment.
+        /// </summary>
+        [Fact]
+        public void DetailEditCopiesEveryEditBackIntoTheRecords()
+        {
+            var records = new List<PayrollDetailEditModel>
+            {
+                new PayrollDetailEditModel { Vendor = "STATE", Description = "State Tax", GridType = "TAX", Monthly = 10M, empyMonthlyAmount = 10M },
+                new PayrollDetailEditModel { Vendor = "FED", Description = "Federal Tax", GridType = "TAX", Monthly = 20M, empyMonthlyAmount = 20M, empyTempAdjAmount = 5M },
+            };
+            using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+            using (var form = DetailEdit(dataAccess, records, "M"))
+            {
+                // The deductions page as SetDeductionGrid lays it out: the FED amount is edited.
+                var grid = DetailEditGrid(form, new object[] { "STATE", "State Tax", "10.00", 0 }, new object[] { "FED", "Federal Tax", "25.00", 1 });
+                DetailEditCall(form, "SaveCurrentChanges");
+                Assert.Equal(25M, records[1].empyMonthlyAmount);
+                Assert.Equal(25M, records[1].Monthly);
+                Assert.False(records[0].AddTempAdjustAtSave);
+                Assert.True(records[1].AddTempAdjustAtSave);
+            }
+        }
+
+        /// <summary>
+        /// A negative amount on a line that is not PCMP is put back to the line's per-period amount,
+        /// also on a semi-monthly group once a page change has set Monthly to half of it.
+        /// </summary>
+        [Fact]
+        public void DetailEditPutsANegativeAmountBackToThePerPeriodAmount()
+        {
+            var records = new List<PayrollDetailEditModel>
+            {
+                new PayrollDetailEditModel { Vendor = "LIFE", Description = "Life", GridType = "BENEFIT", Monthly = 50M, empyMonthlyAmount = 100M },
+            };
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    box.Close();
+            };
+            using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+            using (var form = DetailEdit(dataAccess, records, "S"))
+            {
+                var grid = DetailEditGrid(form, new object[] { "LIFE", "Life", "-5.00", 0 });
+                answer.Start();
+                typeof(DetailEditForm).GetMethod("Flex_AfterEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new global::C1.Win.C1FlexGrid.RowColEventArgs(1, 2) });
+                answer.Stop();
+                Assert.Equal("100.00", grid[1, 2].ToString());
+            }
+            answer.Dispose();
+        }
+
+        /// <summary>
+        /// Fills the form's Flex grid with one row per record, in the columns SetDeductionGrid
+        /// writes: vendor, description, amount, Adjust flag, and the hidden copies (PCMP flag 0,
+        /// the record's grid type and order, the amount at build time, the fringe flags 0).
+        /// </summary>
+        private static global::C1.Win.C1FlexGrid.C1FlexGrid DetailEditGrid(DetailEditForm form, params object[][] lines)
+        {
+            var grid = (global::C1.Win.C1FlexGrid.C1FlexGrid)form.Controls.Find("Flex", true).Single();
+            grid.Rows.Count = 1;
+            grid.Cols.Count = 16;
+            var records = (List<PayrollDetailEditModel>)typeof(DetailEditForm).GetField("_DetailEditRecords", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                grid.Rows.Add();
+                for (int c = 0; c < 4; c++)
+                    grid[i + 1, c] = lines[i][c];
+                grid[i + 1, 6] = 0;
+                grid[i + 1, 11] = records[i].GridType;
+                grid[i + 1, 12] = records[i].GridOrder;
+                grid[i + 1, 13] = records[i].empyMonthlyAmount;
+                grid[i + 1, 14] = 0;
+                grid[i + 1, 15] = 0;
+            }
+            return grid;
+        }
+
+        private static DetailEditForm DetailEdit(DataAccess dataAccess, List<PayrollDetailEditModel> records, string occurance)
+        {
+            var form = new DetailEditForm(new BusinessLogic(Log.Logger, dataAccess), new PayrollEmployeeModel(), new PayrollYearListModel(),
+                new PayrollGroupModel { OccuranceCode = occurance }, new PayrollLineModel());
+            typeof(DetailEditForm).GetField("_DetailEditRecords", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, records);
+            return form;
+        }
+
+        private static void DetailEditCall(DetailEditForm form, string method) =>
+            typeof(DetailEditForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
     }
 }
