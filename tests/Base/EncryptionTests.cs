@@ -35,7 +35,11 @@ namespace Tests.Base
 
             Assert.NotEqual(cipher, TrendsEncryption.Encrypt("JBSWY3DPEHPK3PXP", "site-guid-1"));
             Assert.Equal("JBSWY3DPEHPK3PXP", TrendsEncryption.Decrypt(cipher, "site-guid-1"));
-            Assert.Throws<CryptographicException>(() => TrendsEncryption.Decrypt(cipher, "site-guid-2"));
+            // A wrong key fails the padding check, except by chance (about 1 in 256) when it doesn't.
+            string recovered;
+            try { recovered = TrendsEncryption.Decrypt(cipher, "site-guid-2"); }
+            catch (CryptographicException) { recovered = null; }
+            Assert.NotEqual("JBSWY3DPEHPK3PXP", recovered);
         }
     }
 }
