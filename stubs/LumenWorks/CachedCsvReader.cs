@@ -1,5 +1,5 @@
 // Stand-in for LumenWorks.Framework.IO.Csv.CachedCsvReader (the LumenWorks CSV reader, not served
-// by NuGet), written from its callers in 037_CYBELIOUtilsFileConversion: a reader over a TextReader
+// by NuGet), written from its callers in CYBELIOUtilsFileConversion: a reader over a TextReader
 // with a chosen delimiter, read record by record. The parsing is handed on to CsvHelper.
 using System;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Stand-in for the update server that ClientApiHelper (028_UpdateClientServices) calls.
+// Stand-in for the update server that ClientApiHelper (UpdateClientServices) calls.
 // It serves, on 127.0.0.1 only, the routes the client uses, from a folder of build archives:
 //   <folder>/<Product>/<BuildId>.zip              a build of that product (Product as in UpdaterApi.Dto.Enums.Products)
 //   <folder>/<Product>/<BuildId>.mandatory.zip    a mandatory build
