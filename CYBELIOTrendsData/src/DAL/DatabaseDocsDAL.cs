@@ -122,13 +122,13 @@ namespace CYBELIO.Trends.Data.DAL
 
                     
 
-                    return (DocumentModel) null;
+                    return null;
                 }
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
-                return (DocumentModel)null;
+                return null;
             }
         }
        
@@ -375,7 +375,7 @@ namespace CYBELIO.Trends.Data.DAL
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
-                return (DocumentModel)null;
+                return null;
             }
         }
 
