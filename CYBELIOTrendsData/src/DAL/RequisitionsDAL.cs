@@ -346,8 +346,8 @@ public class RequisitionsDAL : IDisposable
     public int InsertRequisition(RequisitionModel requisition, List<ApproverQueueModel> approvers)
     {
         int id;
-        int lttmp;
-        int ettmp = 0;
+        int itemId;
+        int approverCount = 0;
 
         var sql = @"INSERT INTO [Req_Info] (
 				SYSI_id_num,
@@ -423,10 +423,10 @@ public class RequisitionsDAL : IDisposable
             {
                 // The item is linked to the freshly generated key, not to requisition.Id, which
                 // has no value yet for a new requisition.
-                lttmp = InsertRequisitionItemTrx(requisition, id, conn, trx);
-                if (lttmp > 0)
+                itemId = InsertRequisitionItemTrx(requisition, id, conn, trx);
+                if (itemId > 0)
                 {
-                    ettmp = InsertApproversTrx(approvers, id, trx);
+                    approverCount = InsertApproversTrx(approvers, id, trx);
                 }
             }
         }
