@@ -531,10 +531,10 @@ namespace CYBELIO.Trends.Data.DAL
                     // Codes are refreshed by the stored procedure before any copying. It runs on
                     // the rollover's own connection and transaction, so its work rolls back with
                     // the rest. The timeout is 180 seconds.
-                    string jargon = @"EXEC [sp_RefreshPRCodesPriorToRollover_1.0.0] @selFYFrom = @OldYear,
+                    string refreshCodesSql = @"EXEC [sp_RefreshPRCodesPriorToRollover_1.0.0] @selFYFrom = @OldYear,
                                    @selFYTo = @NewYear,
                                    @response = ''";
-                    DataAccess.ExecuteCommand(jargon, jCon, jTrans, new string[] { "@OldYear", (model.FiscalYear - 1).ToString(), "@NewYear", model.FiscalYear.ToString() }, 180);
+                    DataAccess.ExecuteCommand(refreshCodesSql, jCon, jTrans, new string[] { "@OldYear", (model.FiscalYear - 1).ToString(), "@NewYear", model.FiscalYear.ToString() }, 180);
                     // Duplicate salary or adjust lines in the old year are cleaned before
                     // authorizations are copied. Otherwise the duplicates would be carried into
                     // the new year.
