@@ -294,8 +294,7 @@ namespace CYBELIO.Trends.Data.DAL
             {
                 // buffered: true reads all rows before the connection is disposed, so the returned
                 // sequence can be enumerated after this method returns.
-                var data = cn.Query<BudgetAuditModel>(sqlSelect, new { Year = FiscalYear }, buffered: true);
-                return data;
+                return cn.Query<BudgetAuditModel>(sqlSelect, new { Year = FiscalYear }, buffered: true);
             }
         }
 
@@ -340,8 +339,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<BudgetModel>(select, new { Year = year }, buffered: true);
-                return data;
+                return cn.Query<BudgetModel>(select, new { Year = year }, buffered: true);
             }
         }
 
@@ -388,8 +386,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<BudgetModel>(select, new { Year = year, Fund = fund }, buffered: true);
-                return data;
+                return cn.Query<BudgetModel>(select, new { Year = year, Fund = fund }, buffered: true);
             }
         }
 
@@ -444,8 +441,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<BudgetModel>(select, new { Year = year, Fund = fund, GroupId = groupId }, buffered: true);
-                return data;
+                return cn.Query<BudgetModel>(select, new { Year = year, Fund = fund, GroupId = groupId }, buffered: true);
             }
         }
 
@@ -500,8 +496,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<BudgetModel>(select, new { Year = year, Fund = fund, PassId = passId }, buffered: true);
-                return data;
+                return cn.Query<BudgetModel>(select, new { Year = year, Fund = fund, PassId = passId }, buffered: true);
             }
         }
 
@@ -524,8 +519,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<string>(select, new { Year = FiscalYear, Fund = fund }, buffered: true);
-                return data;
+                return cn.Query<string>(select, new { Year = FiscalYear, Fund = fund }, buffered: true);
             }
         }
 
@@ -579,8 +573,7 @@ namespace CYBELIO.Trends.Data.DAL
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
                 // Returns null when the id does not belong to the current fiscal year.
-                var data = cn.QueryFirstOrDefault<BudgetModel>(select, new { Year = FiscalYear, BUDG_autoinc_key = budgetId });
-                return data;
+                return cn.QueryFirstOrDefault<BudgetModel>(select, new { Year = FiscalYear, BUDG_autoinc_key = budgetId });
             }
         }
 
@@ -630,8 +623,7 @@ namespace CYBELIO.Trends.Data.DAL
                 BUDG_autoinc_key = @BUDG_autoinc_key
             ORDER BY BUDG_id_num";
 
-            var data = cn.QueryFirstOrDefault<BudgetModel>(select, new { Year = FiscalYear, BUDG_autoinc_key = budgetId }, transaction: trans);
-            return data;
+            return cn.QueryFirstOrDefault<BudgetModel>(select, new { Year = FiscalYear, BUDG_autoinc_key = budgetId }, transaction: trans);
         }
 
         /// <summary>
@@ -747,8 +739,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(this.DataAccess.ConnectionString))
             {
-                var data = cn.QuerySingle<BudgetBalances>(sql, new { Year = FiscalYear, Shared = sharedValue });
-                return data;
+                return cn.QuerySingle<BudgetBalances>(sql, new { Year = FiscalYear, Shared = sharedValue });
             }
         }
 
@@ -772,8 +763,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(this.DataAccess.ConnectionString))
             {
-                var data = await cn.QuerySingleAsync<BudgetBalances>(sql, new { Year = FiscalYear, Shared = sharedValue });
-                return data;
+                return await cn.QuerySingleAsync<BudgetBalances>(sql, new { Year = FiscalYear, Shared = sharedValue });
             }
         }
 
@@ -814,8 +804,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(this.DataAccess.ConnectionString))
             {
-                var data = await cn.QuerySingleAsync<BudgetBalances>(sql, new { Year = FiscalYear, GroupId= groupId, Shared = sharedValue });
-                return data;
+                return await cn.QuerySingleAsync<BudgetBalances>(sql, new { Year = FiscalYear, GroupId= groupId, Shared = sharedValue });
             }
         }
 
@@ -858,8 +847,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(this.DataAccess.ConnectionString))
             {
-                var data = cn.QuerySingle<BudgetBalances>(sql, new { Year = FiscalYear, GroupId= groupId, Shared = sharedValue });
-                return data;
+                return cn.QuerySingle<BudgetBalances>(sql, new { Year = FiscalYear, GroupId= groupId, Shared = sharedValue });
             }
         }
 
@@ -900,8 +888,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(this.DataAccess.ConnectionString))
             {
-                var data = cn.QuerySingle<BudgetBalances>(sql, new { Year = FiscalYear, PassId = passId, Shared = sharedValue });
-                return data;
+                return cn.QuerySingle<BudgetBalances>(sql, new { Year = FiscalYear, PassId = passId, Shared = sharedValue });
             }
         }
 
@@ -939,8 +926,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(this.DataAccess.ConnectionString))
             {
-                var data = await cn.QuerySingleAsync<BudgetBalances>(sql, new { Year = FiscalYear, PassId = passId, Shared = sharedValue });
-                return data;
+                return await cn.QuerySingleAsync<BudgetBalances>(sql, new { Year = FiscalYear, PassId = passId, Shared = sharedValue });
             }
 
         }
@@ -1004,8 +990,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<BudgetPrimaryLevelModel>(sqlSelect, new { Year = FiscalYear }, buffered: true);
-                return data;
+                return cn.Query<BudgetPrimaryLevelModel>(sqlSelect, new { Year = FiscalYear }, buffered: true);
             }
         }
 
@@ -1022,8 +1007,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<BudgetPrimaryLevelModel>(sqlSelect, buffered: true);
-                return data;
+                return cn.Query<BudgetPrimaryLevelModel>(sqlSelect, buffered: true);
             }
         }
 
@@ -1042,8 +1026,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<BudgetSecondaryLevelModel>(sqlSelect, new { Year = FiscalYear }, buffered: true);
-                return data;
+                return cn.Query<BudgetSecondaryLevelModel>(sqlSelect, new { Year = FiscalYear }, buffered: true);
             }
         }
 
@@ -1060,8 +1043,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (SqlConnection cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var data = cn.Query<BudgetSecondaryLevelModel>(sqlSelect, buffered: true);
-                return data;
+                return cn.Query<BudgetSecondaryLevelModel>(sqlSelect, buffered: true);
             }
         }
 
