@@ -33,15 +33,13 @@ namespace CYBELIO.Trends.Data.DAL
                            and gltr_acct_key = actr_autoinc_key and dmv5_number = @Object
                            group by gltr_fisyr, gltr_fund, gltr_encnum";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Descr", objectDescr, "@Object", objectNum });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Descr", objectDescr, "@Object", objectNum });
         }
 
         public DataTable GetBoldXReferences(string year)
         {
             const string query = "SELECT * FROM Bold_Xref WHERE BXRef_fisyr = @Year";
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public DataTable GetTarget219Objects(string year)
@@ -51,8 +49,7 @@ namespace CYBELIO.Trends.Data.DAL
                            WHERE dmv5_year = @Year AND dmv5_rev_exp = 'E'
                            AND dmv5_number BETWEEN '212' AND '218'
                            ORDER BY dmv5_number";
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public DataTable GetTarget229Objects(string year)
@@ -62,8 +59,7 @@ namespace CYBELIO.Trends.Data.DAL
                            WHERE dmv5_year = @Year AND dmv5_rev_exp = 'E'
                            AND dmv5_number BETWEEN '222' AND '228'
                            ORDER BY dmv5_number";
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public DataTable GetXRefPayrollRecords(string year)
@@ -77,8 +73,7 @@ namespace CYBELIO.Trends.Data.DAL
                           AND gltr_fisyr = @Year
                           AND (dmv5_number = '219' or dmv5_number = '229'or dmv5_number = '210' or dmv5_number = '220')
                           ORDER BY dmv5_number, gltr_descr";
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public void Insert_Or_UpdateXRefRecords(string year, string dmv5_in, string dmv5_out, string src_descr, string tar_descr)
@@ -171,8 +166,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             Console.WriteLine(query);
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project });
 
         }
 
@@ -190,8 +184,7 @@ namespace CYBELIO.Trends.Data.DAL
                             GROUP BY gltr_fisyr, dmv1_number, dmv2_number, dmv3_number, dmv4_number,
                             dmv6_number, dmv7_number, dmv8_number, dmv9_number";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project });
 
         }
 
@@ -208,8 +201,7 @@ namespace CYBELIO.Trends.Data.DAL
                             AND gltr_fund = @Fund " + JobFilter + @" GROUP BY gltr_fisyr, dmv1_number, dmv2_number, dmv3_number, 
                             dmv4_number, dmv6_number, dmv7_number, dmv8_number, dmv9_number";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project });
 
         }
 
@@ -219,8 +211,7 @@ namespace CYBELIO.Trends.Data.DAL
                             WHERE dmv2_number = @Fund " + projectFilter + @" AND WCBLD_Type = @Type 
                             AND WCBLD_Fisyr = @Year";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Type", spreadType });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Type", spreadType });
 
         }
 
@@ -230,8 +221,7 @@ namespace CYBELIO.Trends.Data.DAL
                             AND dmv2_number = @Fund " + projectFilter + @" AND WCBLD_Type = @Type
                             ORDER BY WCBLD_SalAmount";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Type", type });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Type", type });
         }
 
         public void InsertIntoWorkersCompTable(string fisyear, string wcompKey, string year, string fund, string project, string function, string objectCode,
@@ -284,8 +274,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var result = cn.QuerySingle<string>(command, new { Year = year, project });
-                return result;
+                return cn.QuerySingle<string>(command, new { Year = year, project });
             }
         }
 
@@ -330,8 +319,7 @@ namespace CYBELIO.Trends.Data.DAL
                            from fedr_vendnameslookup where 
                            year = @Year";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public DataTable GetTableFEDR_Bals(string year, string fund, string project)
@@ -342,8 +330,7 @@ namespace CYBELIO.Trends.Data.DAL
                            Fedb_dim3 = @Project
                            Order by FEDB_beg_date";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project });
         }
 
         public DataTable GetTableFEDR_BalsByYear(string year)
@@ -361,8 +348,7 @@ namespace CYBELIO.Trends.Data.DAL
                     Fedb_dim1 = @year 
                     Order by fedb_dim2, fedb_dim3, FEDB_beg_date";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public DataTable GetTableFEDR_Bals(string year, string fund, string project, string begDate, string endDate)
@@ -375,8 +361,7 @@ namespace CYBELIO.Trends.Data.DAL
                            @BegDate <= Fedb_end_date
                            Order by FEDB_beg_date";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project, "@BegDate", begDate, "@EndDate", endDate });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project, "@BegDate", begDate, "@EndDate", endDate });
         }
 
         public DataTable GetTableFEDR_Bals(string year, string fund, string project, string begDate)
@@ -388,8 +373,7 @@ namespace CYBELIO.Trends.Data.DAL
                            Fedb_beg_date >= @BegDate
                            Order by FEDB_beg_date";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project, "@BegDate", begDate });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year, "@Fund", fund, "@Project", project, "@BegDate", begDate });
         }
 
         public void InsertEntryFEDR_Bals(string year, string fund, string project, string beginDate, string endDate, string begBal, string endBal,
@@ -486,8 +470,7 @@ namespace CYBELIO.Trends.Data.DAL
             {
                 try
                 {
-                    var appropriated = cn.QuerySingle<decimal>(query, new { year, fund, project, Program });
-                    return appropriated;
+                    return cn.QuerySingle<decimal>(query, new { year, fund, project, Program });
                 }
                 catch
                 {
@@ -508,8 +491,7 @@ namespace CYBELIO.Trends.Data.DAL
 
                 using (var cn = new SqlConnection(DataAccess.ConnectionString))
                 {
-                    var expend = cn.QuerySingle<decimal>(query, new { year, fund, project, begDate, endDate });
-                    return expend;
+                    return cn.QuerySingle<decimal>(query, new { year, fund, project, begDate, endDate });
                 }
             }
             catch
@@ -541,8 +523,7 @@ namespace CYBELIO.Trends.Data.DAL
                             select fund, sum(encumAmount) - sum(expenseAmount) as UnpaidExp, (select isnull(sum(invoiceTotal),0)
                             from fn_BudgetSyncData() b where b.fy = @Year and (select dmv2_number from budg_info where BUDG_autoinc_key = b.BudgetKey) = fund) as PendingPayments from apExport group by fund";
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public DataTable GetPrimaryBudgetLevels(string year, bool filterNotUsed)
@@ -564,8 +545,7 @@ namespace CYBELIO.Trends.Data.DAL
                            SELECT PMLV_CODE, PMLV_DESCR, (PMLV_CODE + ' - ' + PMLV_DESCR) as display from Prim_Levl order by PMLV_Code, PMLV_Descr";
             }
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public DataTable GetSecondaryBudgetLevels(string year, bool filterNotUsed)
@@ -587,8 +567,7 @@ namespace CYBELIO.Trends.Data.DAL
                            SELECT SCLV_Code, SCLV_Descr, (SCLV_Code + ' - ' + SCLV_Descr) as display from SECD_Levl order by SCLV_Code, SCLV_Descr";
             }
 
-            var result = DataAccess.GetDataTable(query, new[] { "@Year", year });
-            return result;
+            return DataAccess.GetDataTable(query, new[] { "@Year", year });
         }
 
         public IEnumerable<FundListModel> GetFundsListandAllOption(DimensionType dimensionType)
@@ -610,8 +589,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var result = cn.Query<FundListModel>(query, new { dimType = dimTypeVal });
-                return result;
+                return cn.Query<FundListModel>(query, new { dimType = dimTypeVal });
             }
         }
 
@@ -718,8 +696,7 @@ namespace CYBELIO.Trends.Data.DAL
                             order by Sort, Sites";
             using (var cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(query, new { year });
-                return result;
+                return cn.Query<string>(query, new { year });
             }
         }
 
@@ -730,8 +707,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(DataAccess.ConnectionString))
             {
-                var result = cn.QuerySingle<string>(query, new { year });
-                return result;
+                return cn.QuerySingle<string>(query, new { year });
             }
         }
 
