@@ -120,8 +120,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var results = cn.QueryFirstOrDefault<APInfoModel>(sql);
-                return results;
+                return cn.QueryFirstOrDefault<APInfoModel>(sql);
             }
         }
 
@@ -149,8 +148,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var results = await cn.QueryFirstOrDefaultAsync<APInfoModel>(sql);
-                return results;
+                return await cn.QueryFirstOrDefaultAsync<APInfoModel>(sql);
             }
         }
 
@@ -159,8 +157,7 @@ namespace CYBELIO.Trends.Data.DAL
             string sql = @"select stab_code, stab_name, stab_fips from STATE_ABREV";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var results = cn.Query<STATE_ABREV_Model>(sql);
-                return results;
+                return cn.Query<STATE_ABREV_Model>(sql);
             }
         }
 
@@ -170,8 +167,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var results = cn.Query<EmployeeListModel>(sql);
-                return results;
+                return cn.Query<EmployeeListModel>(sql);
             }
         }
 
@@ -190,8 +186,7 @@ namespace CYBELIO.Trends.Data.DAL
 						   ORDER BY EMPL_lname";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var results = cn.Query<EmployeeListModel>(sql, new { year = Year });
-                return results;
+                return cn.Query<EmployeeListModel>(sql, new { year = Year });
             }
         }
 
@@ -212,8 +207,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var results = cn.Query<VendorListModel>(sql);
-                return results;
+                return cn.Query<VendorListModel>(sql);
             }
         }
 
@@ -663,8 +657,7 @@ namespace CYBELIO.Trends.Data.DAL
 							select 'December' as [MonthName], 12 as MonthNumber, 6 as FYOrder, convert(varchar,@fy -1) + '-12-01' as DateFrom,  format(dateadd(day,-1, convert(DateTime,convert(varchar,@fy) + '-01-01')), 'yyyy-MM-dd') as DateTo";
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<MonthModel>(sql, new { FiscalYear = FY });
-                return result;
+                return cn.Query<MonthModel>(sql, new { FiscalYear = FY });
             }
         }
         /// <summary>
@@ -702,8 +695,7 @@ namespace CYBELIO.Trends.Data.DAL
 							select 'December' as [MonthName], 12 as MonthNumber, 6 as FYOrder, convert(varchar,@fy) + '-12-01' as DateFrom,  format(dateadd(day,-1, convert(DateTime,convert(varchar,@fy + 1 ) + '-01-01')), 'yyyy-MM-dd') as DateTo";
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<MonthModel>(sql, new { CalendarYear = Cal });
-                return result;
+                return cn.Query<MonthModel>(sql, new { CalendarYear = Cal });
             }
         }
 
@@ -734,8 +726,7 @@ namespace CYBELIO.Trends.Data.DAL
             }
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<FundListModel>(sql, new { DimType = val });
-                return result;
+                return cn.Query<FundListModel>(sql, new { DimType = val });
             }
         }
 
@@ -756,8 +747,7 @@ namespace CYBELIO.Trends.Data.DAL
 			ORDER BY ACID_id_number";
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<FundListModel>(sql, new { year = Year });
-                return result;
+                return cn.Query<FundListModel>(sql, new { year = Year });
             }
         }
 
@@ -781,8 +771,7 @@ namespace CYBELIO.Trends.Data.DAL
 			ORDER BY ACID_id_number";
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<FundListModel>(sql, new { GroupId = groupId });
-                return result;
+                return cn.Query<FundListModel>(sql, new { GroupId = groupId });
             }
         }
 
@@ -806,8 +795,7 @@ namespace CYBELIO.Trends.Data.DAL
 			ORDER BY ACID_id_number";
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<FundListModel>(sql, new { PassId = passId });
-                return result;
+                return cn.Query<FundListModel>(sql, new { PassId = passId });
             }
         }
 
@@ -823,8 +811,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<RequisitionsUser>(sql, new { Year = Year });
-                return result;
+                return cn.Query<RequisitionsUser>(sql, new { Year = Year });
             }
 
         }
@@ -843,8 +830,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<RequisitionsUser>(sql, new { Year = Year });
-                return result;
+                return cn.Query<RequisitionsUser>(sql, new { Year = Year });
             }
         }
 
@@ -863,8 +849,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.Query<RequisitionsUser>(sql, new { Year = Year });
-                return result;
+                return cn.Query<RequisitionsUser>(sql, new { Year = Year });
             }
         }
 
@@ -887,8 +872,7 @@ namespace CYBELIO.Trends.Data.DAL
 			ORDER BY ACID_id_number desc";
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var result = cn.QuerySingle<string>(sql, new { Year = year });
-                return result;
+                return cn.QuerySingle<string>(sql, new { Year = year });
             }
         }
 
@@ -899,8 +883,7 @@ namespace CYBELIO.Trends.Data.DAL
             string sql = "select isnull((select Vend_email_addr from vend_info where vend_id_num = @ID), '')";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.QuerySingle<string>(sql, new { ID = VendID });
-                return result;
+                return cn.QuerySingle<string>(sql, new { ID = VendID });
             }
         }
 
@@ -912,8 +895,7 @@ namespace CYBELIO.Trends.Data.DAL
             string sql = "select isnull((select Vend_email_addr from vend_info where vend_id_num = purc_info.VEND_id_num), '') from purc_info where APPO_fisyr = @FY and appo_fund = @fund and appo_encnum = @PO";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.QuerySingle<string>(sql, new { FY = Year, fund = Fund, PO = POnum });
-                return result;
+                return cn.QuerySingle<string>(sql, new { FY = Year, fund = Fund, PO = POnum });
             }
         }
 
@@ -923,8 +905,7 @@ namespace CYBELIO.Trends.Data.DAL
             string sql = "select count(*) from ATSC_KEYS where ACTR_autoinc_key in (select ACTR_autoinc_key from acct_trans where actr_year = @Year)";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.QuerySingle<int>(sql, new { Year = year });
-                return result;
+                return cn.QuerySingle<int>(sql, new { Year = year });
             }
         }
 
@@ -938,8 +919,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year });
-                return result;
+                return cn.Query<string>(sql, new { Year = year });
             }
         }
 
@@ -953,8 +933,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year });
-                return result;
+                return cn.Query<string>(sql, new { Year = year });
             }
         }
 
@@ -968,8 +947,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year });
-                return result;
+                return cn.Query<string>(sql, new { Year = year });
             }
         }
 
@@ -993,8 +971,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year });
-                return result;
+                return cn.Query<string>(sql, new { Year = year });
             }
         }
 
@@ -1008,8 +985,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year });
-                return result;
+                return cn.Query<string>(sql, new { Year = year });
             }
         }
 
@@ -1023,8 +999,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year });
-                return result;
+                return cn.Query<string>(sql, new { Year = year });
             }
         }
 
@@ -1038,8 +1013,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year });
-                return result;
+                return cn.Query<string>(sql, new { Year = year });
             }
         }
 
@@ -1051,8 +1025,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var results = await cn.QueryAsync<YearListModel>(sql);
-                return results;
+                return await cn.QueryAsync<YearListModel>(sql);
             }
         }
 
@@ -1066,8 +1039,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var results = cn.Query<YearListModel>(sql);
-                return results;
+                return cn.Query<YearListModel>(sql);
             }
         }
 
@@ -1093,8 +1065,7 @@ namespace CYBELIO.Trends.Data.DAL
 						   FROM SYS_INFO";
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var results = cn.Query<SystemInfoModel>(sql);
-                return results;
+                return cn.Query<SystemInfoModel>(sql);
             }
         }
 
@@ -1173,8 +1144,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var results = await cn.QueryAsync<SystemInfoModel>(sql);
-                return results;
+                return await cn.QueryAsync<SystemInfoModel>(sql);
             }
         }
 
@@ -1196,8 +1166,7 @@ namespace CYBELIO.Trends.Data.DAL
 
             using (var cn = new SqlConnection(this._dataAccess.ConnectionString))
             {
-                var results = cn.Query<ACCTDims>(sql, new { Year = year });
-                return results;
+                return cn.Query<ACCTDims>(sql, new { Year = year });
             }
         }
 
@@ -1240,8 +1209,7 @@ namespace CYBELIO.Trends.Data.DAL
             string sql = "select Max(convert(integer, appo_encnum)) from purc_info where appo_fisyr = @Year and appo_fund = @Fund and orig_code = 'AP'";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.QuerySingle<string>(sql, new { Year = year, Fund = fund });
-                return result;
+                return cn.QuerySingle<string>(sql, new { Year = year, Fund = fund });
             }
         }
 
@@ -1250,8 +1218,7 @@ namespace CYBELIO.Trends.Data.DAL
             string sql = "select Min(convert(integer, appo_encnum)) from purc_info where appo_fisyr = @Year and appo_fund = @Fund and orig_code = 'AP'";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.QuerySingle<string>(sql, new { Year = year, Fund = fund });
-                return result;
+                return cn.QuerySingle<string>(sql, new { Year = year, Fund = fund });
             }
         }
 
@@ -1261,8 +1228,7 @@ namespace CYBELIO.Trends.Data.DAL
 							and vend_archived <> 1 order by VEND_name";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql);
-                return result;
+                return cn.Query<string>(sql);
             }
         }
 
@@ -1275,8 +1241,7 @@ namespace CYBELIO.Trends.Data.DAL
 							order by convert(integer,appo_encnum)";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year, Fund = fund });
-                return result;
+                return cn.Query<string>(sql, new { Year = year, Fund = fund });
             }
         }
 
@@ -1291,8 +1256,7 @@ namespace CYBELIO.Trends.Data.DAL
 							order by [order]";
             using (var cn = new SqlConnection(_dataAccess.ConnectionString))
             {
-                var result = cn.Query<string>(sql, new { Year = year, Fund = fund, enc = PO });
-                return result;
+                return cn.Query<string>(sql, new { Year = year, Fund = fund, enc = PO });
             }
         }
 
@@ -1427,8 +1391,7 @@ namespace CYBELIO.Trends.Data.DAL
                 {
                     // Dapper's Query buffers by default, so the rows are read before the
                     // connection closes. A failure returns null instead of an empty list.
-                    var results = cn.Query<SmtpModel>(sql);
-                    return results;
+                    return cn.Query<SmtpModel>(sql);
                 }
             }
             catch (Exception)
