@@ -347,8 +347,7 @@ namespace CYBELIO.Trends.Data.BLL
             {
                 throw new ArgumentOutOfRangeException(nameof(month), "Month must be between 1 and 12.");
             }
-            DateTime beginDate = new DateTime(fiscalYear, month, 1);
-            return beginDate;
+            return new DateTime(fiscalYear, month, 1);
         }
 
         /// <summary>
@@ -863,8 +862,7 @@ namespace CYBELIO.Trends.Data.BLL
             }
 
             using GeneralLookupsDAL dal = new GeneralLookupsDAL(Logger, DataAccess);
-            var result = dal.UpdateSmtp(record);
-            return result;
+            return dal.UpdateSmtp(record);
         }
 
 

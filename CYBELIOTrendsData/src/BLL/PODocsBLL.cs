@@ -344,8 +344,7 @@ namespace CYBELIO.Trends.Data.BLL
         {
             using (DatabaseDocsDAL DDDAL = new DatabaseDocsDAL(this.Logger, this.DataAccess))
             {
-                var results = DDDAL.InsertDocumentModelPhysicalPath(model);
-                return results;
+                return DDDAL.InsertDocumentModelPhysicalPath(model);
             }
         }
 

@@ -68,8 +68,7 @@ namespace CYBELIO.Trends.Data.Models
             get
             {
                 // Currency format follows the current culture.
-                string source = string.Format("{0:C}", Amount_Moved);
-                return source;
+                return string.Format("{0:C}", Amount_Moved);
             }
         }
 
