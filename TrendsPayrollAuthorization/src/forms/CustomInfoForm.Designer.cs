@@ -1,8 +1,8 @@
 namespace TrendsPayrollAuthorization.Forms
 {
-    // The form's layout, moved here from CustomInfoForm.6.cs, which stays out of the build (its
+    // The form's layout, moved here from CustomInfoForm.OtherVersion.cs, which stays out of the build (its
     // other members are written against another code base). The fields are declared in
-    // CustomInfoForm.cs, Dispose in CustomInfoForm.5.cs.
+    // CustomInfoForm.cs, Dispose in CustomInfoForm.Colors.cs.
     partial class CustomInfoForm
     {
         #region Windows Form Designer generated code
