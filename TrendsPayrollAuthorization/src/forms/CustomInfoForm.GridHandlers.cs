@@ -529,9 +529,9 @@ namespace TrendsPayrollAuthorization.Forms
         /// </summary>
         private Color DarkenColor(Color color, float correctionFactor)
         {
-            float red = (float)color.R;
-            float green = (float)color.G;
-            float blue = (float)color.B;
+            float red = color.R;
+            float green = color.G;
+            float blue = color.B;
 
             if (correctionFactor < 0)
             {

@@ -134,7 +134,7 @@ namespace TrendsPayrollAuthorization.Forms
                 this.txtTempFica.KeyPress += new KeyPressEventHandler(this.Decimal_KeyPress);
                 this.txtTempMed.KeyPress += new KeyPressEventHandler(this.Decimal_KeyPress);
                 this.GetTempAdjAmounts();
-                this.Text = this.Text + string.Format(" for {0} on payroll group - {1}", (object)this.Employee, (object)this.PayrollGroup.PayrollDescription);
+                this.Text = this.Text + string.Format(" for {0} on payroll group - {1}", this.Employee, this.PayrollGroup.PayrollDescription);
                 this.lblCode.Text = this.Line.AccountCode;
                 this.lblFY.Text = this.Year.PayrollYear.ToString();
                 this.lblPO.Text = this.Line.PONumber.ToString();
@@ -144,7 +144,7 @@ namespace TrendsPayrollAuthorization.Forms
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
-                int num = (int)MessageBox.Show(string.Format("An issue occurred loading this screen, please try again. Error Message: {0}", (object)ex.Message));
+                int num = (int)MessageBox.Show(string.Format("An issue occurred loading this screen, please try again. Error Message: {0}", ex.Message));
             }
         }
 
@@ -218,27 +218,27 @@ namespace TrendsPayrollAuthorization.Forms
                         {
                             int index2 = this.Flex.Rows.Count;
                             this.Flex.Rows.Add();
-                            this.Flex[index2, 0] = (object)detailEditRecord.Vendor;
-                            this.Flex[index2, 1] = (object)detailEditRecord.Description;
-                            this.Flex[index2, 2] = (object)detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
+                            this.Flex[index2, 0] = detailEditRecord.Vendor;
+                            this.Flex[index2, 1] = detailEditRecord.Description;
+                            this.Flex[index2, 2] = detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
                             // Column 3 is 1 when an adjustment exists or is pending, and 0
                             // otherwise. Columns 4 to 15 are hidden copies that the save and rule
                             // checks read.
-                            this.Flex[index2, 3] = (object)((detailEditRecord.empyTempAdjAmount == 0M) && !detailEditRecord.AddTempAdjustAtSave ? 0 : 1);
-                            this.Flex[index2, 4] = (object)detailEditRecord.Paye_autoinc_key;
-                            this.Flex[index2, 5] = (object)detailEditRecord.paye_archive_type;
-                            this.Flex[index2, 6] = (object)detailEditRecord.vend_pcmp_flag;
-                            this.Flex[index2, 7] = (object)detailEditRecord.empyMonthlyAmount;
-                            this.Flex[index2, 8] = (object)detailEditRecord.empyTempAdjAmount;
-                            this.Flex[index2, 9] = (object)detailEditRecord.empyPrevMonthlyAmount;
-                            this.Flex[index2, 10] = (object)detailEditRecord.empyPrevEmpyAmount;
-                            this.Flex[index2, 11] = (object)detailEditRecord.GridType;
-                            this.Flex[index2, 12] = (object)detailEditRecord.GridOrder;
-                            this.Flex[index2, 13] = (object)detailEditRecord.empyMonthlyAmount;
-                            this.Flex[index2, 14] = (object)detailEditRecord.IsTrueFringeLine;
-                            this.Flex[index2, 15] = (object)detailEditRecord.IsFlexFringeLine;
+                            this.Flex[index2, 3] = (detailEditRecord.empyTempAdjAmount == 0M) && !detailEditRecord.AddTempAdjustAtSave ? 0 : 1;
+                            this.Flex[index2, 4] = detailEditRecord.Paye_autoinc_key;
+                            this.Flex[index2, 5] = detailEditRecord.paye_archive_type;
+                            this.Flex[index2, 6] = detailEditRecord.vend_pcmp_flag;
+                            this.Flex[index2, 7] = detailEditRecord.empyMonthlyAmount;
+                            this.Flex[index2, 8] = detailEditRecord.empyTempAdjAmount;
+                            this.Flex[index2, 9] = detailEditRecord.empyPrevMonthlyAmount;
+                            this.Flex[index2, 10] = detailEditRecord.empyPrevEmpyAmount;
+                            this.Flex[index2, 11] = detailEditRecord.GridType;
+                            this.Flex[index2, 12] = detailEditRecord.GridOrder;
+                            this.Flex[index2, 13] = detailEditRecord.empyMonthlyAmount;
+                            this.Flex[index2, 14] = detailEditRecord.IsTrueFringeLine;
+                            this.Flex[index2, 15] = detailEditRecord.IsFlexFringeLine;
                             this.Flex.Rows[index2].Node.Level = 0;
-                            this.Flex.Rows[index2].Style = (C1.Win.C1FlexGrid.CellStyle)this.Flex.Styles.Normal;
+                            this.Flex.Rows[index2].Style = this.Flex.Styles.Normal;
                             // A heading stays expanded only if a child has a positive Monthly or
                             // an adjustment. Otherwise it is collapsed after the build.
                             if ((detailEditRecord.Monthly > 0M) || detailEditRecord.AddTempAdjustAtSave || (detailEditRecord.empyTempAdjAmount != 0M))
@@ -263,7 +263,7 @@ namespace TrendsPayrollAuthorization.Forms
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
-                int num = (int)MessageBox.Show(string.Format("An issue occurred loading deduction grid, please try again. Error Message: {0}", (object)ex.Message));
+                int num = (int)MessageBox.Show(string.Format("An issue occurred loading deduction grid, please try again. Error Message: {0}", ex.Message));
             }
         }
 
@@ -329,24 +329,24 @@ namespace TrendsPayrollAuthorization.Forms
                         {
                             int index2 = this.Flex.Rows.Count;
                             this.Flex.Rows.Add();
-                            this.Flex[index2, 0] = (object)detailEditRecord.Vendor;
-                            this.Flex[index2, 1] = (object)detailEditRecord.Description;
-                            this.Flex[index2, 2] = (object)detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
-                            this.Flex[index2, 3] = (object)((detailEditRecord.empyTempAdjAmount == 0M) && !detailEditRecord.AddTempAdjustAtSave ? 0 : 1);
-                            this.Flex[index2, 4] = (object)detailEditRecord.Paye_autoinc_key;
-                            this.Flex[index2, 5] = (object)detailEditRecord.paye_archive_type;
-                            this.Flex[index2, 6] = (object)detailEditRecord.vend_pcmp_flag;
-                            this.Flex[index2, 7] = (object)detailEditRecord.empyMonthlyAmount;
-                            this.Flex[index2, 8] = (object)detailEditRecord.empyTempAdjAmount;
-                            this.Flex[index2, 9] = (object)detailEditRecord.empyPrevMonthlyAmount;
-                            this.Flex[index2, 10] = (object)detailEditRecord.empyPrevEmpyAmount;
-                            this.Flex[index2, 11] = (object)detailEditRecord.GridType;
-                            this.Flex[index2, 12] = (object)detailEditRecord.GridOrder;
-                            this.Flex[index2, 13] = (object)detailEditRecord.empyMonthlyAmount;
-                            this.Flex[index2, 14] = (object)detailEditRecord.IsTrueFringeLine;
-                            this.Flex[index2, 15] = (object)detailEditRecord.IsFlexFringeLine;
+                            this.Flex[index2, 0] = detailEditRecord.Vendor;
+                            this.Flex[index2, 1] = detailEditRecord.Description;
+                            this.Flex[index2, 2] = detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
+                            this.Flex[index2, 3] = (detailEditRecord.empyTempAdjAmount == 0M) && !detailEditRecord.AddTempAdjustAtSave ? 0 : 1;
+                            this.Flex[index2, 4] = detailEditRecord.Paye_autoinc_key;
+                            this.Flex[index2, 5] = detailEditRecord.paye_archive_type;
+                            this.Flex[index2, 6] = detailEditRecord.vend_pcmp_flag;
+                            this.Flex[index2, 7] = detailEditRecord.empyMonthlyAmount;
+                            this.Flex[index2, 8] = detailEditRecord.empyTempAdjAmount;
+                            this.Flex[index2, 9] = detailEditRecord.empyPrevMonthlyAmount;
+                            this.Flex[index2, 10] = detailEditRecord.empyPrevEmpyAmount;
+                            this.Flex[index2, 11] = detailEditRecord.GridType;
+                            this.Flex[index2, 12] = detailEditRecord.GridOrder;
+                            this.Flex[index2, 13] = detailEditRecord.empyMonthlyAmount;
+                            this.Flex[index2, 14] = detailEditRecord.IsTrueFringeLine;
+                            this.Flex[index2, 15] = detailEditRecord.IsFlexFringeLine;
                             this.Flex.Rows[index2].Node.Level = 0;
-                            this.Flex.Rows[index2].Style = (C1.Win.C1FlexGrid.CellStyle)this.Flex.Styles.Normal;
+                            this.Flex.Rows[index2].Style = this.Flex.Styles.Normal;
                             if ((detailEditRecord.Monthly > 0M) || detailEditRecord.AddTempAdjustAtSave || (detailEditRecord.empyTempAdjAmount != 0M))
                                 flag = true;
                         }
@@ -369,7 +369,7 @@ namespace TrendsPayrollAuthorization.Forms
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
-                int num = (int)MessageBox.Show(string.Format("An issue occurred loading Fringe grid, please try again. Error Message: {0}", (object)ex.Message));
+                int num = (int)MessageBox.Show(string.Format("An issue occurred loading Fringe grid, please try again. Error Message: {0}", ex.Message));
             }
         }
 
@@ -419,11 +419,11 @@ namespace TrendsPayrollAuthorization.Forms
                 this.FlexSave.Cols[2 + SaveGridPayPeriodOffset].AllowEditing = true;
                 this.FlexSave.Cols[3 + SaveGridPayPeriodOffset].AllowEditing = false;
                 this.FlexSave.Cols[4 + SaveGridPayPeriodOffset].AllowEditing = false;
-                this.FlexSave[0, 0] = (object)"Vendor Name";
-                this.FlexSave[0, 1] = (object)"Round";
-                this.FlexSave[0, 1 + SaveGridPayPeriodOffset] = (object)"Current";
-                this.FlexSave[0, 2 + SaveGridPayPeriodOffset] = (object)"Adjust";
-                this.FlexSave[0, 3 + SaveGridPayPeriodOffset] = (object)"Total";
+                this.FlexSave[0, 0] = "Vendor Name";
+                this.FlexSave[0, 1] = "Round";
+                this.FlexSave[0, 1 + SaveGridPayPeriodOffset] = "Current";
+                this.FlexSave[0, 2 + SaveGridPayPeriodOffset] = "Adjust";
+                this.FlexSave[0, 3 + SaveGridPayPeriodOffset] = "Total";
                 List<string> stringList1 = new List<string>();
                 foreach (PayrollDetailEditModel detailEditRecord in this.DetailEditRecords)
                 {
@@ -449,7 +449,7 @@ namespace TrendsPayrollAuthorization.Forms
                     {
                         int index1 = this.FlexSave.Rows.Count;
                         this.FlexSave.Rows.Add();
-                        this.FlexSave[index1, 0] = (object)type;
+                        this.FlexSave[index1, 0] = type;
                         this.FlexSave.Rows[index1].IsNode = true;
                         this.FlexSave.Rows[index1].Node.Level = 0;
                         this.FlexSave.Rows[index1].Style = (C1.Win.C1FlexGrid.CellStyle)this.FlexSave.Styles["SourceNodeChild"];
@@ -459,24 +459,24 @@ namespace TrendsPayrollAuthorization.Forms
                             {
                                 int index2 = this.FlexSave.Rows.Count;
                                 this.FlexSave.Rows.Add();
-                                this.FlexSave[index2, 0] = (object)detailEditRecord.Vendor;
-                                this.FlexSave[index2, 1 + SaveGridPayPeriodOffset] = (object)detailEditRecord.Monthly.ToString("#,##0.00");
-                                this.FlexSave[index2, 3 + SaveGridPayPeriodOffset] = (object)(detailEditRecord.Monthly + detailEditRecord.empyTempAdjAmount).ToString("#,##0.00");
-                                this.FlexSave[index2, 4 + SaveGridPayPeriodOffset] = (object)detailEditRecord.Paye_autoinc_key;
-                                this.FlexSave[index2, 5 + SaveGridPayPeriodOffset] = (object)detailEditRecord.paye_archive_type;
-                                this.FlexSave[index2, 6 + SaveGridPayPeriodOffset] = (object)detailEditRecord.vend_pcmp_flag;
-                                this.FlexSave[index2, 7 + SaveGridPayPeriodOffset] = (object)detailEditRecord.empyMonthlyAmount;
-                                this.FlexSave[index2, 8 + SaveGridPayPeriodOffset] = (object)detailEditRecord.empyTempAdjAmount;
-                                this.FlexSave[index2, 9 + SaveGridPayPeriodOffset] = (object)detailEditRecord.empyPrevMonthlyAmount;
-                                this.FlexSave[index2, 10 + SaveGridPayPeriodOffset] = (object)detailEditRecord.empyPrevEmpyAmount;
-                                this.FlexSave[index2, 11 + SaveGridPayPeriodOffset] = (object)detailEditRecord.GridType;
-                                this.FlexSave[index2, 12 + SaveGridPayPeriodOffset] = (object)detailEditRecord.GridOrder;
-                                this.FlexSave[index2, 13 + SaveGridPayPeriodOffset] = (object)detailEditRecord.Monthly;
-                                this.FlexSave[index2, 14 + SaveGridPayPeriodOffset] = (object)detailEditRecord.Description;
-                                this.FlexSave[index2, 15 + SaveGridPayPeriodOffset] = (object)detailEditRecord.IsTrueFringeLine;
-                                this.FlexSave[index2, 16 + SaveGridPayPeriodOffset] = (object)detailEditRecord.IsFlexFringeLine;
+                                this.FlexSave[index2, 0] = detailEditRecord.Vendor;
+                                this.FlexSave[index2, 1 + SaveGridPayPeriodOffset] = detailEditRecord.Monthly.ToString("#,##0.00");
+                                this.FlexSave[index2, 3 + SaveGridPayPeriodOffset] = (detailEditRecord.Monthly + detailEditRecord.empyTempAdjAmount).ToString("#,##0.00");
+                                this.FlexSave[index2, 4 + SaveGridPayPeriodOffset] = detailEditRecord.Paye_autoinc_key;
+                                this.FlexSave[index2, 5 + SaveGridPayPeriodOffset] = detailEditRecord.paye_archive_type;
+                                this.FlexSave[index2, 6 + SaveGridPayPeriodOffset] = detailEditRecord.vend_pcmp_flag;
+                                this.FlexSave[index2, 7 + SaveGridPayPeriodOffset] = detailEditRecord.empyMonthlyAmount;
+                                this.FlexSave[index2, 8 + SaveGridPayPeriodOffset] = detailEditRecord.empyTempAdjAmount;
+                                this.FlexSave[index2, 9 + SaveGridPayPeriodOffset] = detailEditRecord.empyPrevMonthlyAmount;
+                                this.FlexSave[index2, 10 + SaveGridPayPeriodOffset] = detailEditRecord.empyPrevEmpyAmount;
+                                this.FlexSave[index2, 11 + SaveGridPayPeriodOffset] = detailEditRecord.GridType;
+                                this.FlexSave[index2, 12 + SaveGridPayPeriodOffset] = detailEditRecord.GridOrder;
+                                this.FlexSave[index2, 13 + SaveGridPayPeriodOffset] = detailEditRecord.Monthly;
+                                this.FlexSave[index2, 14 + SaveGridPayPeriodOffset] = detailEditRecord.Description;
+                                this.FlexSave[index2, 15 + SaveGridPayPeriodOffset] = detailEditRecord.IsTrueFringeLine;
+                                this.FlexSave[index2, 16 + SaveGridPayPeriodOffset] = detailEditRecord.IsFlexFringeLine;
                                 this.FlexSave.Rows[index2].Node.Level = 0;
-                                this.FlexSave.Rows[index2].Style = (C1.Win.C1FlexGrid.CellStyle)this.FlexSave.Styles.Normal;
+                                this.FlexSave.Rows[index2].Style = this.FlexSave.Styles.Normal;
                                 flag1 = true;
                                 // SaveGrid column 1 is rounding: the stored per-period amount
                                 // minus Monthly times PayFactor, rounded to cents. Example:
@@ -487,7 +487,7 @@ namespace TrendsPayrollAuthorization.Forms
                                 decimal num1 = detailEditRecord.empyMonthlyAmount - Math.Round(decimal.Parse((double.Parse(detailEditRecord.Monthly.ToString()) * this.PayrollGroup.PayFactor).ToString()), 2);
                                 if (this.PayrollGroup.PayPeriods != 12 && num1 != 0M)
                                 {
-                                    this.FlexSave[index2, 1] = (object)(num1 < 0M ? "High" : "Low");
+                                    this.FlexSave[index2, 1] = num1 < 0M ? "High" : "Low";
                                     this.FlexSave.GetCellRange(index2, 1, index2, 1).StyleNew.BackColor = System.Drawing.Color.LightGreen;
                                 }
                                 else if (this.PayrollGroup.PayPeriods != 12 && num1 == 0M)
@@ -498,7 +498,7 @@ namespace TrendsPayrollAuthorization.Forms
                                 // FlexSave_BeforeEdit checks that color to block editing.
                                 if ((detailEditRecord.empyTempAdjAmount != 0M) || detailEditRecord.AddTempAdjustAtSave)
                                 {
-                                    this.FlexSave[index2, 2 + SaveGridPayPeriodOffset] = (object)detailEditRecord.empyTempAdjAmount.ToString("#,##0.00");
+                                    this.FlexSave[index2, 2 + SaveGridPayPeriodOffset] = detailEditRecord.empyTempAdjAmount.ToString("#,##0.00");
                                     this.FlexSave.GetCellRange(index2, 2 + SaveGridPayPeriodOffset, index2, 2 + SaveGridPayPeriodOffset).StyleNew.BackColor = System.Drawing.Color.LightGreen;
                                 }
                                 else
@@ -517,7 +517,7 @@ namespace TrendsPayrollAuthorization.Forms
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
-                int num = (int)MessageBox.Show(string.Format("An issue occurred loading save grid please try again. Error Message: {0}", (object)ex.Message));
+                int num = (int)MessageBox.Show(string.Format("An issue occurred loading save grid please try again. Error Message: {0}", ex.Message));
             }
         }
 
@@ -567,7 +567,7 @@ namespace TrendsPayrollAuthorization.Forms
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
-                int num = (int)MessageBox.Show(string.Format("An issue occurred saving detail edit information, please try again. Error Message: {0}", (object)ex.Message));
+                int num = (int)MessageBox.Show(string.Format("An issue occurred saving detail edit information, please try again. Error Message: {0}", ex.Message));
             }
         }
 
@@ -585,10 +585,10 @@ namespace TrendsPayrollAuthorization.Forms
                         // order 2 are the pre-tax side and rows with order 3 are the post-tax
                         // side. The two totals must sum to zero, for example 25.00 pre-tax against
                         // -25.00 post-tax.
-                        if (((object)Flex.GetData(row.Index, 6)).ToString() == "1" && ((object)Flex.GetData(row.Index, 12)).ToString() == "2")
-                            num1 += decimal.Parse(((object)this.Flex[row.Index, 2]).ToString());
-                        if (((object)Flex.GetData(row.Index, 6)).ToString() == "1" && ((object)Flex.GetData(row.Index, 12)).ToString() == "3")
-                            num2 += decimal.Parse(((object)this.Flex[row.Index, 2]).ToString());
+                        if (Flex.GetData(row.Index, 6).ToString() == "1" && Flex.GetData(row.Index, 12).ToString() == "2")
+                            num1 += decimal.Parse(this.Flex[row.Index, 2].ToString());
+                        if (Flex.GetData(row.Index, 6).ToString() == "1" && Flex.GetData(row.Index, 12).ToString() == "3")
+                            num2 += decimal.Parse(this.Flex[row.Index, 2].ToString());
                     }
                 }
                 // The sum is compared as a double against 0.0. A result of 1 lets paging continue.
@@ -619,9 +619,9 @@ namespace TrendsPayrollAuthorization.Forms
                     {
                         foreach (PayrollDetailEditModel detailEditRecord in this._DetailEditRecords)
                         {
-                            if (((object)this.Flex.GetData(row.Index, 11)).ToString() == detailEditRecord.GridType && ((object)this.Flex.GetData(row.Index, 0)).ToString() == detailEditRecord.Vendor && ((object)this.Flex.GetData(row.Index, 1)).ToString() == detailEditRecord.Description)
+                            if (this.Flex.GetData(row.Index, 11).ToString() == detailEditRecord.GridType && this.Flex.GetData(row.Index, 0).ToString() == detailEditRecord.Vendor && this.Flex.GetData(row.Index, 1).ToString() == detailEditRecord.Description)
                             {
-                                decimal num = decimal.Parse(((object)this.Flex.GetData(row.Index, 2)).ToString());
+                                decimal num = decimal.Parse(this.Flex.GetData(row.Index, 2).ToString());
                                 // Monthly is the edited per-period amount divided by PayFactor and
                                 // rounded to two places. Example: 50.00 with PayFactor 0.5 gives
                                 // Monthly 100.00.
@@ -633,11 +633,11 @@ namespace TrendsPayrollAuthorization.Forms
                                 if ((detailEditRecord.empyMonthlyAmount != num) || PayrollGroup.PayFactor == 1.0)
                                 {
                                     detailEditRecord.Monthly = d;
-                                    detailEditRecord.empyMonthlyAmount = decimal.Parse(((object)this.Flex.GetData(row.Index, 2)).ToString());
+                                    detailEditRecord.empyMonthlyAmount = decimal.Parse(this.Flex.GetData(row.Index, 2).ToString());
                                 }
                                 // Column 3 holds 0 or 1 at build time; "1" or "True" marks a
                                 // pending adjustment.
-                                string adjustText = ((object)this.Flex.GetData(row.Index, 3)).ToString();
+                                string adjustText = this.Flex.GetData(row.Index, 3).ToString();
                                 detailEditRecord.AddTempAdjustAtSave = adjustText == "1" || string.Equals(adjustText, "True", StringComparison.OrdinalIgnoreCase);
                             }
                         }
@@ -653,10 +653,10 @@ namespace TrendsPayrollAuthorization.Forms
                             // description (hidden column 14+offset) and the current Monthly value.
                             // If Monthly changed after the grid was built, the row no longer
                             // matches and its adjustment is not copied back.
-                            if (((object)this.FlexSave.GetData(row.Index, 11 + SaveGridPayPeriodOffset)).ToString() == detailEditRecord.GridType && ((object)this.FlexSave.GetData(row.Index, 0)).ToString() == detailEditRecord.Vendor && ((object)this.FlexSave.GetData(row.Index, 14 + SaveGridPayPeriodOffset)).ToString() == detailEditRecord.Description && (decimal.Parse(((object)this.FlexSave.GetData(row.Index, 1 + SaveGridPayPeriodOffset)).ToString()) == detailEditRecord.Monthly && this.FlexSave.GetData(row.Index, 2 + SaveGridPayPeriodOffset) != null))
+                            if (this.FlexSave.GetData(row.Index, 11 + SaveGridPayPeriodOffset).ToString() == detailEditRecord.GridType && this.FlexSave.GetData(row.Index, 0).ToString() == detailEditRecord.Vendor && this.FlexSave.GetData(row.Index, 14 + SaveGridPayPeriodOffset).ToString() == detailEditRecord.Description && (decimal.Parse(this.FlexSave.GetData(row.Index, 1 + SaveGridPayPeriodOffset).ToString()) == detailEditRecord.Monthly && this.FlexSave.GetData(row.Index, 2 + SaveGridPayPeriodOffset) != null))
                             {
-                                detailEditRecord.Monthly = decimal.Parse(((object)this.FlexSave.GetData(row.Index, 1 + SaveGridPayPeriodOffset)).ToString());
-                                detailEditRecord.empyTempAdjAmount = decimal.Parse(((object)this.FlexSave.GetData(row.Index, 2 + SaveGridPayPeriodOffset)).ToString());
+                                detailEditRecord.Monthly = decimal.Parse(this.FlexSave.GetData(row.Index, 1 + SaveGridPayPeriodOffset).ToString());
+                                detailEditRecord.empyTempAdjAmount = decimal.Parse(this.FlexSave.GetData(row.Index, 2 + SaveGridPayPeriodOffset).ToString());
                             }
                         }
                     }
@@ -759,11 +759,11 @@ namespace TrendsPayrollAuthorization.Forms
             try
             {
                 (sender as TextBox).Text = (sender as TextBox).Text == "" ? "0" : (sender as TextBox).Text;
-                (sender as TextBox).Text = string.Format("{0}", (object)decimal.Parse((sender as TextBox).Text).ToString("#,##0.00"));
+                (sender as TextBox).Text = string.Format("{0}", decimal.Parse((sender as TextBox).Text).ToString("#,##0.00"));
             }
             catch (Exception ex)
             {
-                (sender as TextBox).Text = string.Format("{0}", (object)Convert.ToDecimal("0").ToString("#,##0.00"));
+                (sender as TextBox).Text = string.Format("{0}", Convert.ToDecimal("0").ToString("#,##0.00"));
             }
         }
 
@@ -772,11 +772,11 @@ namespace TrendsPayrollAuthorization.Forms
             try
             {
                 (sender as TextBox).Text = (sender as TextBox).Text == "" ? "0" : (sender as TextBox).Text;
-                (sender as TextBox).Text = string.Format("{0:N}", (object)decimal.Parse((sender as TextBox).Text, NumberStyles.Currency));
+                (sender as TextBox).Text = string.Format("{0:N}", decimal.Parse((sender as TextBox).Text, NumberStyles.Currency));
             }
             catch (Exception ex)
             {
-                (sender as TextBox).Text = string.Format("{0:N}", (object)Convert.ToDecimal("0"));
+                (sender as TextBox).Text = string.Format("{0:N}", Convert.ToDecimal("0"));
             }
         }
 
@@ -824,7 +824,7 @@ namespace TrendsPayrollAuthorization.Forms
             if (modSettings.IsOnCloud)
             {
                 // Commas in the employee text are replaced with spaces in the file name.
-                string fileName = string.Format("Detail Edit Export FY{0} {1}.pdf", (object)this.Year.PayrollYear, (object)this.Employee.ToString().Replace(",", " "));
+                string fileName = string.Format("Detail Edit Export FY{0} {1}.pdf", this.Year.PayrollYear, this.Employee.ToString().Replace(",", " "));
                 C1.Win.C1FlexGrid.PrintParameters printParameters = this.FlexSave.PrintParameters;
                 PrintDocument printDocument = printParameters.PrintDocument;
                 printDocument.PrinterSettings.PrinterName = "Microsoft Print to PDF";
@@ -839,10 +839,10 @@ namespace TrendsPayrollAuthorization.Forms
                 printPreviewDialog.Text = "Detail Edit";
                 printPreviewDialog.StartPosition = FormStartPosition.CenterParent;
                 printPreviewDialog.WindowState = FormWindowState.Maximized;
-                this.FlexSave.PrintGrid(string.Format("Detail Edit Export FY{0} {1}", (object)this.Year.PayrollYear, (object)this.Employee.ToString()), PrintGridFlags.FitToPageWidth, string.Format("Detail Edit Export FY{0} {1}", (object)this.Year.PayrollYear, (object)this.Employee.ToString()), string.Format("{0:MM/dd/yyyy h:mm:ss tt}", (object)DateTime.Now));
+                this.FlexSave.PrintGrid(string.Format("Detail Edit Export FY{0} {1}", this.Year.PayrollYear, this.Employee.ToString()), PrintGridFlags.FitToPageWidth, string.Format("Detail Edit Export FY{0} {1}", this.Year.PayrollYear, this.Employee.ToString()), string.Format("{0:MM/dd/yyyy h:mm:ss tt}", DateTime.Now));
             }
             else
-                this.FlexSave.PrintGrid(string.Format("Detail Edit Export FY{0} {1}", (object)this.Year.PayrollYear, (object)this.Employee.ToString()), PrintGridFlags.FitToPageWidth | PrintGridFlags.ShowPreviewDialog, string.Format("Detail Edit Export FY{0} {1}", (object)this.Year.PayrollYear, (object)this.Employee.ToString()), string.Format("{0:MM/dd/yyyy h:mm:ss tt}", (object)DateTime.Now));
+                this.FlexSave.PrintGrid(string.Format("Detail Edit Export FY{0} {1}", this.Year.PayrollYear, this.Employee.ToString()), PrintGridFlags.FitToPageWidth | PrintGridFlags.ShowPreviewDialog, string.Format("Detail Edit Export FY{0} {1}", this.Year.PayrollYear, this.Employee.ToString()), string.Format("{0:MM/dd/yyyy h:mm:ss tt}", DateTime.Now));
             this.SetSaveGrid();
         }
 
@@ -850,7 +850,7 @@ namespace TrendsPayrollAuthorization.Forms
         {
             try
             {
-                string str1 = string.Format("Detail Edit Export FY{0} {1}.xlsx", (object)this.Year.PayrollYear, (object)this.Employee.ToString().Replace(",", " "));
+                string str1 = string.Format("Detail Edit Export FY{0} {1}.xlsx", this.Year.PayrollYear, this.Employee.ToString().Replace(",", " "));
                 string path1 = Path.Combine(modSettings.GetDocsFolder(modSettings.ExportFileType.Excel, modSettings.ValidationOptions.AcceptBlank, modSettings.InvalidPathOptions.Return).DocPath, str1);
                 foreach (C1.Win.C1FlexGrid.Row row in this.FlexSave.Rows)
                 {
@@ -874,7 +874,7 @@ namespace TrendsPayrollAuthorization.Forms
             catch (Exception ex)
             {
                 Logger.Here().Error(ex.Message);
-                int num = (int)MessageBox.Show(string.Format("An issue occurred exporting detail edit information, please try again. Error Message: {0}", (object)ex.Message));
+                int num = (int)MessageBox.Show(string.Format("An issue occurred exporting detail edit information, please try again. Error Message: {0}", ex.Message));
             }
         }
 
@@ -911,7 +911,7 @@ namespace TrendsPayrollAuthorization.Forms
         {
             try
             {
-                if (((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).Rows[e.Row].IsNode)
+                if (Flex.Rows[e.Row].IsNode)
                     e.Cancel = true;
             }
             catch (Exception ex)
@@ -956,19 +956,19 @@ namespace TrendsPayrollAuthorization.Forms
                 {
                     // Blank Adjust cells are filled with 0.00 before the Total recalculation and
                     // the cap check below parse them.
-                    if (!row.IsNode && row.Index != 0 && (this.FlexSave[row.Index, 2 + this.SaveGridPayPeriodOffset] == null || ((object)this.FlexSave[row.Index, 2 + this.SaveGridPayPeriodOffset]).ToString() == ""))
-                        this.FlexSave[row.Index, 2 + this.SaveGridPayPeriodOffset] = (object)"0.00";
+                    if (!row.IsNode && row.Index != 0 && (this.FlexSave[row.Index, 2 + this.SaveGridPayPeriodOffset] == null || this.FlexSave[row.Index, 2 + this.SaveGridPayPeriodOffset].ToString() == ""))
+                        this.FlexSave[row.Index, 2 + this.SaveGridPayPeriodOffset] = "0.00";
                 }
-                if (e.Col == 2 + this.SaveGridPayPeriodOffset && !this.ValidateDecimal(((object)this.FlexSave.GetData(e.Row, e.Col)).ToString()))
+                if (e.Col == 2 + this.SaveGridPayPeriodOffset && !this.ValidateDecimal(this.FlexSave.GetData(e.Row, e.Col).ToString()))
                 {
-                    this.FlexSave[e.Row, e.Col] = (object)"0.00";
+                    this.FlexSave[e.Row, e.Col] = "0.00";
                     int num = (int)MessageBox.Show("That value was invalid either due to length or characters please provide another value.", "Detail Edit");
                 }
                 if (e.Col == 2 + this.SaveGridPayPeriodOffset)
-                    this.FlexSave[e.Row, 3 + this.SaveGridPayPeriodOffset] = (object)(decimal.Parse(((object)this.FlexSave[e.Row, 1 + this.SaveGridPayPeriodOffset]).ToString()) + decimal.Parse(((object)this.FlexSave[e.Row, 2 + this.SaveGridPayPeriodOffset]).ToString())).ToString("#,##0.00");
+                    this.FlexSave[e.Row, 3 + this.SaveGridPayPeriodOffset] = (decimal.Parse(this.FlexSave[e.Row, 1 + this.SaveGridPayPeriodOffset].ToString()) + decimal.Parse(this.FlexSave[e.Row, 2 + this.SaveGridPayPeriodOffset].ToString())).ToString("#,##0.00");
                 foreach (C1.Win.C1FlexGrid.Row row in this.FlexSave.Rows)
                 {
-                    if (!row.IsNode && row.Index != 0 && ((object)this.FlexSave.GetData(row.Index, 15 + this.SaveGridPayPeriodOffset)).ToString() == "1")
+                    if (!row.IsNode && row.Index != 0 && this.FlexSave.GetData(row.Index, 15 + this.SaveGridPayPeriodOffset).ToString() == "1")
                     {
                         foreach (C1.Win.C1FlexGrid.Row row1 in this.FlexSave.Rows)
                         {
@@ -976,10 +976,10 @@ namespace TrendsPayrollAuthorization.Forms
                             // carry a larger adjustment than any true-fringe row (15+offset). A
                             // flex row above the cap is reset to 0.00 and its total is
                             // recalculated.
-                            if (!row1.IsNode && row1.Index != 0 && (((object)this.FlexSave.GetData(row1.Index, 16 + this.SaveGridPayPeriodOffset)).ToString() == "1" && decimal.Parse(((object)this.FlexSave[row.Index, 2 + this.SaveGridPayPeriodOffset]).ToString()) < decimal.Parse(((object)this.FlexSave[row1.Index, 2 + this.SaveGridPayPeriodOffset]).ToString())))
+                            if (!row1.IsNode && row1.Index != 0 && (this.FlexSave.GetData(row1.Index, 16 + this.SaveGridPayPeriodOffset).ToString() == "1" && decimal.Parse(this.FlexSave[row.Index, 2 + this.SaveGridPayPeriodOffset].ToString()) < decimal.Parse(this.FlexSave[row1.Index, 2 + this.SaveGridPayPeriodOffset].ToString())))
                             {
-                                this.FlexSave[row1.Index, 2 + this.SaveGridPayPeriodOffset] = (object)"0.00";
-                                this.FlexSave[row1.Index, 3 + this.SaveGridPayPeriodOffset] = (object)(decimal.Parse(((object)this.FlexSave[row1.Index, 1 + this.SaveGridPayPeriodOffset]).ToString()) + decimal.Parse(((object)this.FlexSave[row1.Index, 2 + this.SaveGridPayPeriodOffset]).ToString())).ToString("#,##0.00");
+                                this.FlexSave[row1.Index, 2 + this.SaveGridPayPeriodOffset] = "0.00";
+                                this.FlexSave[row1.Index, 3 + this.SaveGridPayPeriodOffset] = (decimal.Parse(this.FlexSave[row1.Index, 1 + this.SaveGridPayPeriodOffset].ToString()) + decimal.Parse(this.FlexSave[row1.Index, 2 + this.SaveGridPayPeriodOffset].ToString())).ToString("#,##0.00");
                                 int num = (int)MessageBox.Show("Flex Fringe Cannot Exceed the Flex Fringe Benefit Vendor Amount.", "Detail Edit");
                             }
                         }
@@ -994,10 +994,10 @@ namespace TrendsPayrollAuthorization.Forms
 
         private void Flex_DoubleClick(object sender, EventArgs e)
         {
-            int topRow = ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).Selection.TopRow;
-            if (topRow <= -1 || !((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).Rows[topRow].IsNode)
+            int topRow = Flex.Selection.TopRow;
+            if (topRow <= -1 || !Flex.Rows[topRow].IsNode)
                 return;
-            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).Rows[topRow].Node.Collapsed = !((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).Rows[topRow].Node.Collapsed;
+            Flex.Rows[topRow].Node.Collapsed = !Flex.Rows[topRow].Node.Collapsed;
         }
 
         private void FlexSave_DoubleClick(object sender, EventArgs e)
@@ -1021,67 +1021,67 @@ namespace TrendsPayrollAuthorization.Forms
             {
                 if (this._DetailEditRecords == null)
                     return;
-                if (e.Col == 2 && !this.ValidateDecimal(((object)this.Flex.GetData(e.Row, e.Col)).ToString()))
+                if (e.Col == 2 && !this.ValidateDecimal(this.Flex.GetData(e.Row, e.Col).ToString()))
                 {
-                    ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, e.Col] = (object)"0.00";
+                    Flex[e.Row, e.Col] = "0.00";
                     int num = (int)MessageBox.Show("That value was invalid either due to length or characters please provide another value.", "Detail Edit");
                 }
-                foreach (C1.Win.C1FlexGrid.Row row in ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).Rows)
+                foreach (C1.Win.C1FlexGrid.Row row in Flex.Rows)
                 {
                     if (!row.IsNode && row.Index != 0)
                     {
                         // Empty cells become 0.00, and every amount is reformatted with thousands
                         // separators. The later decimal.Parse calls rely on this normalization.
-                        if (((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row.Index, 2] == null || ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row.Index, 2]).ToString() == "")
-                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row.Index, 2] = (object)"0.00";
-                        ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row.Index, 2] = (object)decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row.Index, 2]).ToString()).ToString("#,##0.00");
+                        if (Flex[row.Index, 2] == null || Flex[row.Index, 2].ToString() == "")
+                            Flex[row.Index, 2] = "0.00";
+                        Flex[row.Index, 2] = decimal.Parse(Flex[row.Index, 2].ToString()).ToString("#,##0.00");
                     }
                 }
                 // Column 6 = "1" marks PCMP rows. Non-PCMP rows may not go negative. A negative
                 // value is put back to the record's per-period amount when column 13, the amount
                 // at build time, still equals it.
-                if (decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2]).ToString()) < 0M && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 6]).ToString() != "1")
+                if (decimal.Parse(Flex[e.Row, 2].ToString()) < 0M && Flex[e.Row, 6].ToString() != "1")
                 {
                     foreach (PayrollDetailEditModel detailEditRecord in this._DetailEditRecords)
                     {
-                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.empyMonthlyAmount))
-                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
+                        if (Flex.GetData(e.Row, 11).ToString() == detailEditRecord.GridType && Flex.GetData(e.Row, 0).ToString() == detailEditRecord.Vendor && (Flex.GetData(e.Row, 1).ToString() == detailEditRecord.Description && decimal.Parse(Flex.GetData(e.Row, 13).ToString()) == detailEditRecord.empyMonthlyAmount))
+                            Flex[e.Row, 2] = detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
                     }
                     int num = (int)MessageBox.Show("You cannot save a negative value here, consider doing temporary adjustments instead. The value has been set back to before the change.", "Detail Edit");
                 }
                 // PCMP pre-tax (order 2) rows may not be negative, and PCMP post-tax (order 3)
                 // rows may not be positive. A value that breaks the rule is reverted the same way.
-                if (decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2]).ToString()) < 0M && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 6]).ToString() == "1" && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 12)).ToString() == "2")
+                if (decimal.Parse(Flex[e.Row, 2].ToString()) < 0M && Flex[e.Row, 6].ToString() == "1" && Flex.GetData(e.Row, 12).ToString() == "2")
                 {
                     foreach (PayrollDetailEditModel detailEditRecord in this._DetailEditRecords)
                     {
-                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.empyMonthlyAmount))
-                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
+                        if (Flex.GetData(e.Row, 11).ToString() == detailEditRecord.GridType && Flex.GetData(e.Row, 0).ToString() == detailEditRecord.Vendor && (Flex.GetData(e.Row, 1).ToString() == detailEditRecord.Description && decimal.Parse(Flex.GetData(e.Row, 13).ToString()) == detailEditRecord.empyMonthlyAmount))
+                            Flex[e.Row, 2] = detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
                     }
                     int num = (int)MessageBox.Show("You cannot save a negative value on PCMP Pre-Tax vendor, the negative amount belongs on the Post-Tax Vendor.", "Detail Edit");
                 }
-                if (decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2]).ToString()) > 0M && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 6]).ToString() == "1" && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 12)).ToString() == "3")
+                if (decimal.Parse(Flex[e.Row, 2].ToString()) > 0M && Flex[e.Row, 6].ToString() == "1" && Flex.GetData(e.Row, 12).ToString() == "3")
                 {
                     foreach (PayrollDetailEditModel detailEditRecord in this._DetailEditRecords)
                     {
-                        if (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 11)).ToString() == detailEditRecord.GridType && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 0)).ToString() == detailEditRecord.Vendor && (((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 1)).ToString() == detailEditRecord.Description && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(e.Row, 13)).ToString()) == detailEditRecord.empyMonthlyAmount))
-                            ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[e.Row, 2] = (object)detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
+                        if (Flex.GetData(e.Row, 11).ToString() == detailEditRecord.GridType && Flex.GetData(e.Row, 0).ToString() == detailEditRecord.Vendor && (Flex.GetData(e.Row, 1).ToString() == detailEditRecord.Description && decimal.Parse(Flex.GetData(e.Row, 13).ToString()) == detailEditRecord.empyMonthlyAmount))
+                            Flex[e.Row, 2] = detailEditRecord.empyMonthlyAmount.ToString("#,##0.00");
                     }
                     int num = (int)MessageBox.Show("You cannot save a positive value on PCMP Post-Tax vendor, the positive amount belongs on the Pre-Tax Vendor.", "Detail Edit");
                 }
-                foreach (C1.Win.C1FlexGrid.Row row in ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).Rows)
+                foreach (C1.Win.C1FlexGrid.Row row in Flex.Rows)
                 {
-                    if (!row.IsNode && row.Index != 0 && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(row.Index, 14)).ToString() == "1")
+                    if (!row.IsNode && row.Index != 0 && Flex.GetData(row.Index, 14).ToString() == "1")
                     {
-                        foreach (C1.Win.C1FlexGrid.Row row1 in ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).Rows)
+                        foreach (C1.Win.C1FlexGrid.Row row1 in Flex.Rows)
                         {
                             // Deduction and fringe grid cap: a flex-fringe row (column 15) is
                             // lowered to the amount of any true-fringe row (column 14) that is
                             // smaller. The comparison is made against every true-fringe row, so
                             // the smallest of them ends up as the cap.
-                            if (!row1.IsNode && ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(row1.Index, 15) != null && ((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex).GetData(row1.Index, 15)).ToString() == "1" && decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row.Index, 2]).ToString()) < decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row1.Index, 2]).ToString()))
+                            if (!row1.IsNode && Flex.GetData(row1.Index, 15) != null && Flex.GetData(row1.Index, 15).ToString() == "1" && decimal.Parse(Flex[row.Index, 2].ToString()) < decimal.Parse(Flex[row1.Index, 2].ToString()))
                             {
-                                ((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row1.Index, 2] = (object)decimal.Parse(((object)((C1.Win.C1FlexGrid.C1FlexGridBase)Flex)[row.Index, 2]).ToString()).ToString("#,##0.00");
+                                Flex[row1.Index, 2] = decimal.Parse(Flex[row.Index, 2].ToString()).ToString("#,##0.00");
                                 int num = (int)MessageBox.Show("Flex Fringe Cannot Exceed the Flex Fringe Benefit Vendor Amount.", "Detail Edit");
                             }
                         }
@@ -1109,32 +1109,32 @@ namespace TrendsPayrollAuthorization.Forms
                 {
                     if (!row.IsNode && row.Index != 0 && this.FlexSave[row.Index, 1] != null && row.Index == topRow)
                     {
-                        if (((object)this.FlexSave[row.Index, 1]).ToString() == "High")
+                        if (this.FlexSave[row.Index, 1].ToString() == "High")
                         {
                             foreach (PayrollDetailEditModel detailEditRecord in this.DetailEditRecords)
                             {
-                                if (detailEditRecord.Vendor == ((object)this.FlexSave[row.Index, 0]).ToString() && detailEditRecord.GridType == ((object)this.FlexSave[row.Index, 11 + this.SaveGridPayPeriodOffset]).ToString() && detailEditRecord.Description == ((object)this.FlexSave[row.Index, 14 + this.SaveGridPayPeriodOffset]).ToString())
+                                if (detailEditRecord.Vendor == this.FlexSave[row.Index, 0].ToString() && detailEditRecord.GridType == this.FlexSave[row.Index, 11 + this.SaveGridPayPeriodOffset].ToString() && detailEditRecord.Description == this.FlexSave[row.Index, 14 + this.SaveGridPayPeriodOffset].ToString())
                                 {
-                                    this.FlexSave[row.Index, 1] = (object)"Low";
+                                    this.FlexSave[row.Index, 1] = "Low";
                                     // These fixed indexes are the offset-1 layout: column 2 is
                                     // Current and column 4 is Total. The cells receive decimal
                                     // values instead of formatted strings.
-                                    this.FlexSave[row.Index, 2] = (object)(decimal.Parse(((object)this.FlexSave[row.Index, 2]).ToString()) - decimal.Parse("0.01"));
-                                    this.FlexSave[row.Index, 4] = (object)(decimal.Parse(((object)this.FlexSave[row.Index, 4]).ToString()) - decimal.Parse("0.01"));
+                                    this.FlexSave[row.Index, 2] = decimal.Parse(this.FlexSave[row.Index, 2].ToString()) - decimal.Parse("0.01");
+                                    this.FlexSave[row.Index, 4] = decimal.Parse(this.FlexSave[row.Index, 4].ToString()) - decimal.Parse("0.01");
                                     detailEditRecord.Monthly = detailEditRecord.Monthly - decimal.Parse("0.01");
                                     break;
                                 }
                             }
                         }
-                        else if (((object)this.FlexSave[row.Index, 1]).ToString() == "Low")
+                        else if (this.FlexSave[row.Index, 1].ToString() == "Low")
                         {
                             foreach (PayrollDetailEditModel detailEditRecord in this.DetailEditRecords)
                             {
-                                if (detailEditRecord.Vendor == ((object)this.FlexSave[row.Index, 0]).ToString() && detailEditRecord.GridType == ((object)this.FlexSave[row.Index, 11 + this.SaveGridPayPeriodOffset]).ToString() && detailEditRecord.Description == ((object)this.FlexSave[row.Index, 14 + this.SaveGridPayPeriodOffset]).ToString())
+                                if (detailEditRecord.Vendor == this.FlexSave[row.Index, 0].ToString() && detailEditRecord.GridType == this.FlexSave[row.Index, 11 + this.SaveGridPayPeriodOffset].ToString() && detailEditRecord.Description == this.FlexSave[row.Index, 14 + this.SaveGridPayPeriodOffset].ToString())
                                 {
-                                    this.FlexSave[row.Index, 1] = (object)"High";
-                                    this.FlexSave[row.Index, 2] = (object)(decimal.Parse(((object)this.FlexSave[row.Index, 2]).ToString()) + decimal.Parse("0.01"));
-                                    this.FlexSave[row.Index, 4] = (object)(decimal.Parse(((object)this.FlexSave[row.Index, 4]).ToString()) + decimal.Parse("0.01"));
+                                    this.FlexSave[row.Index, 1] = "High";
+                                    this.FlexSave[row.Index, 2] = decimal.Parse(this.FlexSave[row.Index, 2].ToString()) + decimal.Parse("0.01");
+                                    this.FlexSave[row.Index, 4] = decimal.Parse(this.FlexSave[row.Index, 4].ToString()) + decimal.Parse("0.01");
                                     detailEditRecord.Monthly = detailEditRecord.Monthly + decimal.Parse("0.01");
                                     break;
                                 }

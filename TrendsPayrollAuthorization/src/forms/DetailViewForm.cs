@@ -173,7 +173,7 @@ namespace TrendsPayrollAuthorization.Forms
                         Flex[rj, 0] = enc;
                         Flex.Rows[rj].IsNode = true;
                         Flex.Rows[rj].Node.Level = 0;
-                        ((RowCol)Flex.Rows[rj]).Style = Flex.Styles["SourceNode"];
+                        Flex.Rows[rj].Style = Flex.Styles["SourceNode"];
                         foreach (var code in friendlycodes)
                         {
                             // A code key is built as FriendlyEnc + FriendlyCode + PayrollDesc; a
@@ -185,14 +185,14 @@ namespace TrendsPayrollAuthorization.Forms
                                 Flex.Rows.Add();
                                 Flex.Rows[ri].IsNode = true;
                                 Flex.Rows[ri].Node.Level = 1;
-                                ((RowCol)Flex.Rows[ri]).Style = Flex.Styles["SourceNodeChild"];
+                                Flex.Rows[ri].Style = Flex.Styles["SourceNodeChild"];
 
                                 var rd = Flex.Rows.Count;
                                 Flex.Rows.Add();
                                 Flex[rd, 0] = "Income";
                                 Flex.Rows[rd].IsNode = true;
                                 Flex.Rows[rd].Node.Level = 2;
-                                ((RowCol)Flex.Rows[rd]).Style = Flex.Styles["Header"];
+                                Flex.Rows[rd].Style = Flex.Styles["Header"];
                                 foreach (var pay in rtnDetailView)
                                 {
                                     // The entry's combined key must equal this code's key.
@@ -205,7 +205,7 @@ namespace TrendsPayrollAuthorization.Forms
                                         Flex[r, 1] = pay.Vend_name;
                                         Flex[r, 2] = pay.paye_comment;
                                         Flex.Rows[r].Node.Level = 2;
-                                        ((RowCol)Flex.Rows[r]).Style = Flex.Styles.Normal;
+                                        Flex.Rows[r].Style = Flex.Styles.Normal;
                                         // The level 1 row has no text until the first matching
                                         // Income entry fills it in. When a code has only Expenses
                                         // or Deductions entries, this row stays blank.
@@ -218,7 +218,7 @@ namespace TrendsPayrollAuthorization.Forms
                                 Flex[re, 0] = "Expenses";
                                 Flex.Rows[re].IsNode = true;
                                 Flex.Rows[re].Node.Level = 2;
-                                ((RowCol)Flex.Rows[re]).Style = Flex.Styles["Header"];
+                                Flex.Rows[re].Style = Flex.Styles["Header"];
                                 foreach (var pay in rtnDetailView)
                                 {
                                     if (pay.FriendlyEnc + pay.FriendlyCode + pay.PayrollDesc == code && pay.FriendlyType == "Expenses")
@@ -230,7 +230,7 @@ namespace TrendsPayrollAuthorization.Forms
                                         Flex[r, 1] = pay.Vend_name;
                                         Flex[r, 2] = pay.paye_comment;
                                         Flex.Rows[r].Node.Level = 2;
-                                        ((RowCol)Flex.Rows[r]).Style = Flex.Styles.Normal;
+                                        Flex.Rows[r].Style = Flex.Styles.Normal;
                                     }
                                 }
                                 var rw = Flex.Rows.Count;
@@ -238,7 +238,7 @@ namespace TrendsPayrollAuthorization.Forms
                                 Flex[rw, 0] = "Deductions";
                                 Flex.Rows[rw].IsNode = true;
                                 Flex.Rows[rw].Node.Level = 2;
-                                ((RowCol)Flex.Rows[rw]).Style = Flex.Styles["Header"];
+                                Flex.Rows[rw].Style = Flex.Styles["Header"];
                                 foreach (var pay in rtnDetailView)
                                 {
                                     if (pay.FriendlyEnc + pay.FriendlyCode + pay.PayrollDesc == code && pay.FriendlyType == "Deductions")
@@ -250,7 +250,7 @@ namespace TrendsPayrollAuthorization.Forms
                                         Flex[r, 1] = pay.Vend_name;
                                         Flex[r, 2] = pay.paye_comment;
                                         Flex.Rows[r].Node.Level = 2;
-                                        ((RowCol)Flex.Rows[r]).Style = Flex.Styles.Normal;
+                                        Flex.Rows[r].Style = Flex.Styles.Normal;
                                     }
                                 }
                                 // Each code row starts collapsed, so only the description and code
