@@ -1,3 +1,4 @@
+using CYBELIO.Trends.Common.Enumerations;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using CYBELIO.Trends.Data.Models.LookupModels;
@@ -661,7 +662,7 @@ namespace TrendsPayrollMaintenance.Forms
             // types" is checked again, so one option is always on.
             if (!showAllCertTypesmenuItem.Checked && !showCertifiedOnlyMenuItem.Checked && !ShowAllNonCertMenuItem.Checked)
             {
-                LoadEmployees(ArchivedFilter, 2, SortFilter);
+                LoadEmployees(ArchivedFilter, (int)CertifiedMemberStatus.All, SortFilter);
                 showAllCertTypesmenuItem.Checked = true;
             }
         }
@@ -691,7 +692,7 @@ namespace TrendsPayrollMaintenance.Forms
             if (!showAllUnarchivedEmployeesToolStripMenuItem.Checked && !showArchivedEmployeesOnlyToolStripMenuItem.Checked && !showAllEmployeesToolStripMenuItem.Checked)
             {
                 showAllUnarchivedEmployeesToolStripMenuItem.Checked = true;
-                LoadEmployees(0, CertifiedFilter, SortFilter);
+                LoadEmployees((int)Archived.NotArchived, CertifiedFilter, SortFilter);
             }
         }
 
@@ -955,7 +956,7 @@ namespace TrendsPayrollMaintenance.Forms
         {
             if (showAllUnarchivedEmployeesToolStripMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(0, CertifiedFilter, SortFilter);
+                LoadEmployees((int)Archived.NotArchived, CertifiedFilter, SortFilter);
                 showArchivedEmployeesOnlyToolStripMenuItem.CheckState = CheckState.Unchecked;
                 showAllEmployeesToolStripMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -966,7 +967,7 @@ namespace TrendsPayrollMaintenance.Forms
         {
             if (showAllEmployeesToolStripMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(2, CertifiedFilter, SortFilter);
+                LoadEmployees((int)Archived.All, CertifiedFilter, SortFilter);
                 showArchivedEmployeesOnlyToolStripMenuItem.CheckState = CheckState.Unchecked;
                 showAllUnarchivedEmployeesToolStripMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -977,7 +978,7 @@ namespace TrendsPayrollMaintenance.Forms
         {
             if (showArchivedEmployeesOnlyToolStripMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(1, CertifiedFilter, SortFilter);
+                LoadEmployees((int)Archived.Archived, CertifiedFilter, SortFilter);
                 showAllUnarchivedEmployeesToolStripMenuItem.CheckState = CheckState.Unchecked;
                 showAllEmployeesToolStripMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -991,7 +992,7 @@ namespace TrendsPayrollMaintenance.Forms
         {
             if (showAllCertTypesmenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(ArchivedFilter, 2, SortFilter);
+                LoadEmployees(ArchivedFilter, (int)CertifiedMemberStatus.All, SortFilter);
                 showCertifiedOnlyMenuItem.CheckState = CheckState.Unchecked;
                 ShowAllNonCertMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -1002,7 +1003,7 @@ namespace TrendsPayrollMaintenance.Forms
         {
             if (showCertifiedOnlyMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(ArchivedFilter, 1, SortFilter);
+                LoadEmployees(ArchivedFilter, (int)CertifiedMemberStatus.OnlyCertified, SortFilter);
                 showAllCertTypesmenuItem.CheckState = CheckState.Unchecked;
                 ShowAllNonCertMenuItem.CheckState = CheckState.Unchecked;
             }
@@ -1013,7 +1014,7 @@ namespace TrendsPayrollMaintenance.Forms
         {
             if (ShowAllNonCertMenuItem.CheckState == CheckState.Checked)
             {
-                LoadEmployees(ArchivedFilter, 0, SortFilter);
+                LoadEmployees(ArchivedFilter, (int)CertifiedMemberStatus.OnlyNonCertified, SortFilter);
                 showCertifiedOnlyMenuItem.CheckState = CheckState.Unchecked;
                 showAllCertTypesmenuItem.CheckState = CheckState.Unchecked;
             }
