@@ -407,7 +407,7 @@ namespace TrendsInventory.Forms
                 model.IVDT_SOFTWARE_TRIAL = "N";
                 model.IVDT_SOFTWARE_UPGRADE = "N";
                 model.IVDT_IPADDRESS = this.txtTab2SoftIp.Text;
-                model.IVDT_MAINT_SW = (bool)this.chkTab2Maint.Checked ? "1" : "0";
+                model.IVDT_MAINT_SW = this.chkTab2Maint.Checked ? "1" : "0";
                 model.IVDT_MAINT_FROM = Convert.ToDateTime(this.dtpTab2MaintStart.Value);
                 model.IVDT_MAINT_TO = Convert.ToDateTime(this.dtpTab2MaintEnd.Value);
                 model.IVDT_MAINT_VENDORNAME = Tab2MaintenanceVendor;
@@ -575,7 +575,7 @@ namespace TrendsInventory.Forms
                 model.IVDT_SOFTWARE_TRIAL = "N";
                 model.IVDT_SOFTWARE_UPGRADE = "N";
                 model.IVDT_IPADDRESS = this.txtTab2SoftIp.Text;
-                model.IVDT_MAINT_SW = (bool)this.chkTab2Maint.Checked ? "1" : "0";
+                model.IVDT_MAINT_SW = this.chkTab2Maint.Checked ? "1" : "0";
                 model.IVDT_MAINT_FROM = Convert.ToDateTime(this.dtpTab2MaintStart.Value);
                 model.IVDT_MAINT_TO = Convert.ToDateTime(this.dtpTab2MaintEnd.Value);
                 model.IVDT_MAINT_VENDORNAME = Tab2MaintenanceVendor;
