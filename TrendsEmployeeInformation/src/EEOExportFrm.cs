@@ -42,10 +42,7 @@ namespace TrendsEmployeeInformation
         {
             get
             {
-                var argOptions1 = modSettings.ExportFileType.GraphData;
-                var argOptions2 = modSettings.ValidationOptions.EnsurePathExists;
-                var argOptions3 = modSettings.InvalidPathOptions.UserDefaultPath;
-                return modSettings.GetDocsFolder(argOptions1, argOptions2, argOptions3).DocPath;
+                return modSettings.GetDocsFolder(modSettings.ExportFileType.GraphData, modSettings.ValidationOptions.EnsurePathExists, modSettings.InvalidPathOptions.UserDefaultPath).DocPath;
             }
         }
 
@@ -53,10 +50,7 @@ namespace TrendsEmployeeInformation
         {
             get
             {
-                var argOptions1 = modSettings.ExportFileType.OutBound;
-                var argOptions2 = modSettings.ValidationOptions.EnsurePathExists;
-                var argOptions3 = modSettings.InvalidPathOptions.UserDefaultPath;
-                return modSettings.GetDocsFolder(argOptions1, argOptions2, argOptions3).DocPath;
+                return modSettings.GetDocsFolder(modSettings.ExportFileType.OutBound, modSettings.ValidationOptions.EnsurePathExists, modSettings.InvalidPathOptions.UserDefaultPath).DocPath;
             }
         }
 
@@ -66,8 +60,7 @@ namespace TrendsEmployeeInformation
             {
                 // The system id is zero-padded to three digits, so id 7 for year 2023 gives
                 // "EEO5_Export_007_2023.csv".
-                var argstr = "EEO5_Export_" + GlobalVars.SysIdNum.ToString().PadLeft(3, Conversions.ToChar("0")) + "_" + cboFY.Text + ".csv";
-                return argstr;
+                return "EEO5_Export_" + GlobalVars.SysIdNum.ToString().PadLeft(3, Conversions.ToChar("0")) + "_" + cboFY.Text + ".csv";
             }
         }
 
