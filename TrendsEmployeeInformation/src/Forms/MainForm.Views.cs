@@ -1,5 +1,6 @@
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Common;
+using CYBELIO.Trends.Common.Enumerations;
 using CYBELIO.Trends.Data;
 using CYBELIO.Trends.Data.BLL;
 using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
@@ -363,7 +364,7 @@ namespace TrendsEmployeeInformation.Forms
         {
             if (!showAllCertTypesmenuItem.Checked && !showCertifiedOnlyMenuItem.Checked && !ShowAllNonCertMenuItem.Checked)
             {
-                LoadEmployees(ArchivedFilter, 2, SortFilter);
+                LoadEmployees(ArchivedFilter, (int)CertifiedMemberStatus.All, SortFilter);
                 showAllCertTypesmenuItem.Checked = true;
             }
         }
@@ -390,7 +391,7 @@ namespace TrendsEmployeeInformation.Forms
                 && !showAllEmployeesToolStripMenuItem.Checked)
             {
                 showAllUnarchivedEmployeesToolStripMenuItem.Checked = true;
-                LoadEmployees(0, CertifiedFilter, SortFilter);
+                LoadEmployees((int)Archived.NotArchived, CertifiedFilter, SortFilter);
             }
         }
 

@@ -1,5 +1,6 @@
 using CYBELIO.Trends.Business;
 using CYBELIO.Trends.Common;
+using CYBELIO.Trends.Common.Enumerations;
 using CYBELIO.Trends.Data.BLL;
 using CYBELIO.Trends.Data.Models;
 using static CYBELIO.Trends.Data.Models.EmployeeInformationModels;
@@ -69,18 +70,18 @@ namespace TrendsEmployeeInformation.Forms
             {
                 if (showCertifiedOnlyMenuItem.CheckState == CheckState.Checked)
                 {
-                    return 1;
+                    return (int)CertifiedMemberStatus.OnlyCertified;
                 }
                 else if (ShowAllNonCertMenuItem.CheckState == CheckState.Checked)
                 {
-                    return 0;
+                    return (int)CertifiedMemberStatus.OnlyNonCertified;
                 }
                 else if (showAllCertTypesmenuItem.CheckState == CheckState.Checked)
                 {
-                    return 2;
+                    return (int)CertifiedMemberStatus.All;
                 }
 
-                return 2;
+                return (int)CertifiedMemberStatus.All;
             }
         }
 
@@ -94,19 +95,19 @@ namespace TrendsEmployeeInformation.Forms
             {
                 if (showAllUnarchivedEmployeesToolStripMenuItem.CheckState == CheckState.Checked)
                 {
-                    return 0;
+                    return (int)Archived.NotArchived;
                 }
                 else if (showArchivedEmployeesOnlyToolStripMenuItem.CheckState == CheckState.Checked)
                 {
-                    return 1;
+                    return (int)Archived.Archived;
                 }
                 else if (showAllEmployeesToolStripMenuItem.CheckState == CheckState.Checked)
                 {
-                    return 2;
+                    return (int)Archived.All;
                 }
                 else
                 {
-                    return 0;
+                    return (int)Archived.NotArchived;
                 }
             }
         }
