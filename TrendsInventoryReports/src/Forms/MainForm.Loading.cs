@@ -514,38 +514,38 @@ public partial class MainForm : Form {
         // tab-specific setup to their own handlers. Any other ReportId, including -1 from
         // LockForm, leaves every option unchecked and each option's Enabled state unchanged.
         switch(ReportId) {
-            case 0:  // location report
+            case (int)ReportType.Date:  // date report
                 chkRptCostRange.Enabled = true;
                 chkRptDateRange.Enabled = false;
                 return;
-            case 1:  // barcode report
+            case (int)ReportType.Cost:  // cost report
                 chkRptCostRange.Enabled = false;
                 chkRptDateRange.Enabled = true;
                 return;
-            case 2:  // description report
+            case (int)ReportType.Description:  // description report
                 chkRptCostRange.Enabled = true;
                 chkRptDateRange.Enabled = true;
                 txtTabDescrSearch.Focus();
                 return;
-            case 3:  // location report user options
+            case (int)ReportType.Location:  // location report user options
                 HandleTabLocation();
                 return;
-            case 4:  // encumbrance report user options
+            case (int)ReportType.Encumbrance:  // encumbrance report user options
                 HandleTabEncumbrance();
                 return;
-            case 5:  // pid/pgm report user options
+            case (int)ReportType.PID:  // pid/pgm report user options
                 HandleTabPid();
                 return;
-            case 6:  // equipment users options
+            case (int)ReportType.Equipment:  // equipment users options
                 HandleTabEquipment();
                 return;
-            case 7:  // barcode report user options
+            case (int)ReportType.Barcode:  // barcode report user options
                 HandleTabBar();
                 return;
-            case 8:   // depreciation report user options
+            case (int)ReportType.Depreciation:   // depreciation report user options
                 HandleTabDepreciation();
                 return;
-            case 9:  // OCAS function summary report user options
+            case (int)ReportType.OCASFunctionSummary:  // OCAS function summary report user options
                 HandleTabOCASFuncSummary();
                 return;
         }

@@ -575,35 +575,35 @@ namespace TrendsInventoryReports.Forms {
       // selected.
       this.lblReportName.Text = this.lbReports.SelectedItem.ToString();
       switch (selectedIndex) {
-        case 0:
+        case (int)ReportType.Date:
           this.lblReportName.Text = "Date Range Reporting";
           break;
-        case 1:
+        case (int)ReportType.Cost:
           this.lblReportName.Text = "Cost Range Reporting";
           break;
-        case 2:
+        case (int)ReportType.Description:
           this.lblReportName.Text = "Description Reporting";
           break;
-        case 3:
+        case (int)ReportType.Location:
           this.lblReportName.Text = "Location:  Room, Building, Or Site";
           break;
-        case 4:
+        case (int)ReportType.Encumbrance:
           this.lblReportName.Text = "Encumbrances and Checks";
           break;
-        case 5:
+        case (int)ReportType.PID:
           // "&&" shows as a single "&" because a Label treats one "&" as a mnemonic prefix.
           this.lblReportName.Text = "Pid && Program Reporting";
           break;
-        case 6:
+        case (int)ReportType.Equipment:
           this.lblReportName.Text = "Equipment Reporting";
           break;
-        case 7:
+        case (int)ReportType.Barcode:
           this.lblReportName.Text = "Barcode Reporting";
           break;
-        case 8:
+        case (int)ReportType.Depreciation:
           this.lblReportName.Text = "Depreciation Reporting";
           break;
-        case 9:
+        case (int)ReportType.OCASFunctionSummary:
           this.lblReportName.Text = "OCAS Function Summary";
           break;
         default:
