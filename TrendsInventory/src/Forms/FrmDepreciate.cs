@@ -441,7 +441,7 @@ namespace TrendsInventory.Forms
 			{
 				int Row = GridInventory.Row;
 				// Fetch item elements
-				var Byte = (int)GridInventory[Row, "Id"];
+				var Id = (int)GridInventory[Row, "Id"];
 				var SerialNumber = (string)GridInventory[Row, "Number"];
 			}
 			catch (Exception)
@@ -470,9 +470,9 @@ namespace TrendsInventory.Forms
 				bool Passed = false;
 				int Maximum = -1;
 
-				using (var Control = new InventoryBLL(Logger, DataAccess))
+				using (var BLL = new InventoryBLL(Logger, DataAccess))
 				{
-					foreach (var Item in Control.FillConditions())
+					foreach (var Item in BLL.FillConditions())
 					{
 						Maximum = Item.DPCO_order;
 					}
@@ -482,41 +482,41 @@ namespace TrendsInventory.Forms
 				// Starts after the highest stored order, so only the missing ones of the five
 				// defaults are added. For example, if stored orders end at 2, only POOR and
 				// SALVAGE are inserted.
-				for (int By = Maximum; By < 5; By++)
+				for (int Order = Maximum; Order < 5; Order++)
 				{
-					switch (By)
+					switch (Order)
 					{
 						case 0:
 							Model = new DepreciationConditionModel();
-							Model.DPCO_order = By;
+							Model.DPCO_order = Order;
 							Model.DPCO_type = "NEW";
 							Passed = true;
 							break;
 
 						case 1:
 							Model = new DepreciationConditionModel();
-							Model.DPCO_order = By;
+							Model.DPCO_order = Order;
 							Model.DPCO_type = "GOOD";
 							Passed = true;
 							break;
 
 						case 2:
 							Model = new DepreciationConditionModel();
-							Model.DPCO_order = By;
+							Model.DPCO_order = Order;
 							Model.DPCO_type = "FAIR";
 							Passed = true;
 							break;
 
 						case 3:
 							Model = new DepreciationConditionModel();
-							Model.DPCO_order = By;
+							Model.DPCO_order = Order;
 							Model.DPCO_type = "POOR";
 							Passed = true;
 							break;
 
 						case 4:
 							Model = new DepreciationConditionModel();
-							Model.DPCO_order = By;
+							Model.DPCO_order = Order;
 							Model.DPCO_type = "SALVAGE";
 							Passed = true;
 							break;
@@ -524,9 +524,9 @@ namespace TrendsInventory.Forms
 
 					if (Passed)
 					{
-						using (var Control = new InventoryBLL(Logger, DataAccess))
+						using (var BLL = new InventoryBLL(Logger, DataAccess))
 						{
-							Control.AddCondition(Model);
+							BLL.AddCondition(Model);
 						}
 					}
 
@@ -551,23 +551,23 @@ namespace TrendsInventory.Forms
 		{
 			try
 			{
-				int By = 0;
+				int Index = 0;
 				foreach (DepreciationLocation Item in cboLocation.Items)
 				{
 					if (location == Item.Description)
 					{
-						cboLocation.SelectedIndex = By;
+						cboLocation.SelectedIndex = Index;
 						break;
 					}
 
-					By += 1;
+					Index += 1;
 				}
 
-				// By stays 0 only when the first entry matched or the list is empty. In the
+				// Index stays 0 only when the first entry matched or the list is empty. In the
 				// matching case, index 0 is simply selected again.
-				if (By == 0)
+				if (Index == 0)
 				{
-					cboLocation.SelectedIndex = By;
+					cboLocation.SelectedIndex = Index;
 				}
 
 			}
@@ -582,21 +582,21 @@ namespace TrendsInventory.Forms
 		{
 			try
 			{
-				var Button = GridInventory.Styles.Add("Center", GridInventory.Styles.Fixed);
-				Button.TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
+				var CenterStyle = GridInventory.Styles.Add("Center", GridInventory.Styles.Fixed);
+				CenterStyle.TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
 
-				var Label = GridInventory.Styles.Add("Left", GridInventory.Styles.Fixed);
-				Label.TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
-				Label.WordWrap = true;
+				var LeftStyle = GridInventory.Styles.Add("Left", GridInventory.Styles.Fixed);
+				LeftStyle.TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
+				LeftStyle.WordWrap = true;
 
 				GridInventory.Styles.Normal.WordWrap = true;
 				GridInventory.Cols.Fixed = 0;
 
 				// Every bound column is hidden first, and then only Number, Cost and Description
 				// are shown. Id stays hidden but is still read by SelectNewItem.
-				for (int By = 0; By < GridInventory.Cols.Count; By++)
+				for (int Index = 0; Index < GridInventory.Cols.Count; Index++)
 				{
-					GridInventory.Cols[By].Visible = false;
+					GridInventory.Cols[Index].Visible = false;
 				}
 
 				// The widths are fractions of the grid width. For example, with a 541-pixel grid,
@@ -610,7 +610,7 @@ namespace TrendsInventory.Forms
 				GridInventory.Cols["Cost"].Visible = true;
 				GridInventory.Cols["Description"].Visible = true;
 
-				GridInventory.SetCellStyle(0, "Cost", Button);
+				GridInventory.SetCellStyle(0, "Cost", CenterStyle);
 				GridInventory.SetData(0, "Number", "Item Number");
 				GridInventory.SetData(0, "Cost", "Item Cost");
 				GridInventory.SetData(0, "Description", "Description");
@@ -631,9 +631,9 @@ namespace TrendsInventory.Forms
 			{
 				IEnumerable<InventoryAssetsModel> Assets;
 
-				using (var Control = new InventoryBLL(Logger, DataAccess))
+				using (var BLL = new InventoryBLL(Logger, DataAccess))
 				{
-					Assets = Control.FillInventoryAssets();
+					Assets = BLL.FillInventoryAssets();
 				}
 
 				// The "NONE" entry with Id 0 is always first. ValidateInventory rejects an AssetId
@@ -671,9 +671,9 @@ namespace TrendsInventory.Forms
 			{
 				IEnumerable<DepreciationConditionModel> Conditions;
 
-				using (var Control = new InventoryBLL(Logger, DataAccess))
+				using (var BLL = new InventoryBLL(Logger, DataAccess))
 				{
-					Conditions = Control.FillConditions();
+					Conditions = BLL.FillConditions();
 				}
 
 				cboConditions.DataSource = Conditions;
@@ -711,11 +711,11 @@ namespace TrendsInventory.Forms
 		}
 		private void FillSystemSettings()
 		{
-			using (var Control = new GeneralLookupsBLL(Logger, DataAccess))
+			using (var BLL = new GeneralLookupsBLL(Logger, DataAccess))
 			{
 				// Only the last returned settings row is kept. int.Parse throws if SYSI_fisyr is
 				// not numeric, and this method does not catch it, so the constructor fails.
-				foreach (SystemInfoModel Item in Control.GetSystemSettings())
+				foreach (SystemInfoModel Item in BLL.GetSystemSettings())
 				{
 					this.SystemId = Item.SYSI_ID_num;
 					this.SystemName = Item.SYSI_name;
@@ -729,21 +729,21 @@ namespace TrendsInventory.Forms
 		{
 			try
 			{
-				var Asset = new List<YearsOfService>();
+				var Items = new List<YearsOfService>();
 
 				// Offers 0 to 50 years, with the Id used both as the display text and the value.
 				// Zero is selectable but fails the Years check in both validators.
-				for (int By = 0; By <= 50; By++)
+				for (int Index = 0; Index <= 50; Index++)
 				{
 					var Item = new YearsOfService()
 					{
-						Id = By,
+						Id = Index,
 					};
 
-					Asset.Add(Item);
+					Items.Add(Item);
 				}
 
-				cboYears.DataSource = Asset;
+				cboYears.DataSource = Items;
 				cboYears.DisplayMember = "Id";
 				cboYears.ValueMember = "Id";
 
@@ -823,21 +823,21 @@ namespace TrendsInventory.Forms
 			{
 				DataTable Source = null;
 
-				using (var Control = new InventoryBLL(Logger, DataAccess))
+				using (var BLL = new InventoryBLL(Logger, DataAccess))
 				{
 					// The threshold test is inclusive in both branches. When checked, the lookup
 					// lists items with a schedule id, whatever their status. Otherwise it lists
 					// active items, with or without a schedule.
 					if (chkFilterDepreciable.Checked)
 					{
-						Source = Control.FillInventoryItems()
+						Source = BLL.FillInventoryItems()
 										.Where(x => x.IVDT_UNITP >= this.GASBThreshold)
 										.Where(x => x.IVDT_DEP_YRS > 0)
 										.Select(x => new { x.Id, Number = x.IVDT_INV_NUM, Cost = x.IVDT_UNITP, Description = x.IVDT_DESCR }).ToDataTable();
 					}
 					else
 					{
-						Source = Control.FillInventoryItems()
+						Source = BLL.FillInventoryItems()
 										.Where(x => x.IVDT_UNITP >= this.GASBThreshold)
 										.Where(x => x.IVDT_STATUS == "A")
 										.Select(x => new { x.Id, Number = x.IVDT_INV_NUM, Cost = x.IVDT_UNITP, Description = x.IVDT_DESCR }).ToDataTable();
