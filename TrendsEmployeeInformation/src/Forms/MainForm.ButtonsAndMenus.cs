@@ -154,9 +154,9 @@ namespace TrendsEmployeeInformation.Forms
 
                 if (MessageBox.Show($"Are you sure you want to Un-Archive {SelectedEmp}?", "Un-Archive Employee", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    using(var DataAccess = new EmployeeInformationBLL(Logger, this.DataAccess))
+                    using(var bll = new EmployeeInformationBLL(Logger, this.DataAccess))
                     {
-                        var unarchiveResult = DataAccess.UnArchiveEmployee(SelectedEmp);
+                        var unarchiveResult = bll.UnArchiveEmployee(SelectedEmp);
 
                         // 0 means the data layer rolled back. 2 means the employee was restored
                         // but still has direct deposit data worth checking. Any other value is
@@ -187,19 +187,19 @@ namespace TrendsEmployeeInformation.Forms
                 var SelectedEmp = SelectedEmployee;
                 var Results = new EmployeeDeleteModel();
                 //Lets check using the model first, so if someone tried to play our right click, it won't allow deleting of employees.
-                using (var DataAccess = new EmployeeInformationBLL(Logger, this.DataAccess))
+                using (var bll = new EmployeeInformationBLL(Logger, this.DataAccess))
                 {
                      // The eligibility check runs before the confirmation prompt, so the user is
                      // never asked to confirm a delete that would be refused.
-                     Results = DataAccess.CheckIfWeCanDeleteEmployee(SelectedEmp.EMPL_autoinc_key);
+                     Results = bll.CheckIfWeCanDeleteEmployee(SelectedEmp.EMPL_autoinc_key);
                 }
                 if (Results.DoNotAllowDeletion == false)
                 {
                     if (MessageBox.Show($"Are you sure you want to delete {SelectedEmp}?", "Delete Employee", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        using (var DataAccess = new EmployeeInformationBLL(Logger, this.DataAccess))
+                        using (var bll = new EmployeeInformationBLL(Logger, this.DataAccess))
                         {
-                            var result = DataAccess.DeleteEmployee(SelectedEmp);
+                            var result = bll.DeleteEmployee(SelectedEmp);
 
                             // 0 means rolled back. Only 1 reloads the list; any other result
                             // leaves the grid as it was.
@@ -656,17 +656,17 @@ namespace TrendsEmployeeInformation.Forms
             if (chkAddSecondBank.Checked)
                 if (MessageBox.Show($"Are you sure you want to delete Secondary Bank Information For {SelectedEmployee} ?", "Clear Bank Info", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    using(var DataAccess = new EmployeeInformationBLL(Logger, this.DataAccess))
+                    using(var bll = new EmployeeInformationBLL(Logger, this.DataAccess))
                     {
-                        DataAccess.RemoveDDInfo(true, SelectedEmployee.EMPL_autoinc_key);
+                        bll.RemoveDDInfo(true, SelectedEmployee.EMPL_autoinc_key);
                     }
                     Updated = true;
                 }
             if (MessageBox.Show($"Are you sure you want to delete direct deposit Information For {SelectedEmployee} ?", "Clear Bank Info", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                using (var DataAccess = new EmployeeInformationBLL(Logger, this.DataAccess))
+                using (var bll = new EmployeeInformationBLL(Logger, this.DataAccess))
                 {
-                    DataAccess.RemoveDDInfo(false, SelectedEmployee.EMPL_autoinc_key);
+                    bll.RemoveDDInfo(false, SelectedEmployee.EMPL_autoinc_key);
                 }
                 Updated = true;
             }
