@@ -910,7 +910,7 @@ namespace TrendsInventory.Forms
 
                 // Check the values.
                 string type = txtTab3AssetType.Text.Trim();
-                string fixeI = chkTab3AssetFixed.Checked ? "Y" : "N";
+                string fixedYn = chkTab3AssetFixed.Checked ? "Y" : "N";
                 // The years box must hold a whole number; empty or other text throws and is
                 // reported by the catch.
                 int years = int.Parse(txtTab3AssetYrs.Text);
@@ -930,7 +930,7 @@ namespace TrendsInventory.Forms
                     return false;
                 }
 
-                id = OnAddAssetType(type, fixeI, years);
+                id = OnAddAssetType(type, fixedYn, years);
 
                 // A key below 1 means the add did not happen.
                 if (id < 1)
