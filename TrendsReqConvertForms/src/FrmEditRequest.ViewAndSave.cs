@@ -153,9 +153,9 @@ namespace TrendsReqConvert.Forms
 			{
 				for (int i = GridReviewer.Rows.Fixed; i < GridReviewer.Rows.Count; i++)
 				{
-					if ((int)GridReviewer[(int)i, "APRV_autoinc_key"] == queueItem.APRV_autoinc_key)
+					if ((int)GridReviewer[i, "APRV_autoinc_key"] == queueItem.APRV_autoinc_key)
 					{
-						GridReviewer[(int)i, "Approval"] = queueItem.Approval;
+						GridReviewer[i, "Approval"] = queueItem.Approval;
 						switch (queueItem.Approval)
 						{
 							// An approval of -1 leaves the row's colours unchanged.
@@ -174,13 +174,13 @@ namespace TrendsReqConvert.Forms
 								break;
 						}
 
-						GridReviewer[(int)i, "Selection"] = true;
+						GridReviewer[i, "Selection"] = true;
 						// A mandatory reviewer keeps its own lock from the queue. Every other
 						// reviewer follows the document's lock state.
 						if (queueItem.APRV_MANDO_Rev == 1)
-							GridReviewer[(int)i, "Locked"] = queueItem.Locked;
+							GridReviewer[i, "Locked"] = queueItem.Locked;
 						else
-							GridReviewer[(int)i, "Locked"] = DocumentState.Locked;
+							GridReviewer[i, "Locked"] = DocumentState.Locked;
 
 						break;
 					}

@@ -1289,7 +1289,7 @@ namespace TrendsRequisitions.Forms
                     A.Moved_In = 1;
                     A.Frm_Actr_Autoinc_Key = intSourceBudgetKey;
                     A.To_Actr_Autoinc_Key = intTargetBudgetKey;
-                    A.Pass_Autoinc_key = (int)TrendsGlobals.GlobalVars.UserID;
+                    A.Pass_Autoinc_key = TrendsGlobals.GlobalVars.UserID;
                     // The amount is stored as a magnitude. The direction comes from the from and
                     // to keys.
                     A.Amount_Moved = Math.Abs(decTransferAmount);

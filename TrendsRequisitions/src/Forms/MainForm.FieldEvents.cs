@@ -143,7 +143,7 @@ public partial class MainForm : Form
             // A box that already has text opens to about two and a half single-line heights; an
             // empty one stays single-line until left.
             txtRemarks.Height = (txtRemarks.Text.Length > 0
-                ? (int)(txtNumber.Height * (double)2.45)
+                ? (int)(txtNumber.Height * 2.45)
                 : txtNumber.Height);
         }));
 
