@@ -27,7 +27,7 @@ namespace TrendsReqConvert.Forms {
         private string DocumentStatus {
             get {
                 string key = ((KeyValuePair<string, string>)cboStatus.SelectedItem).Key;
-                string __ = ((KeyValuePair<string, string>)cboStatus.SelectedItem).Value;
+                string desc = ((KeyValuePair<string, string>)cboStatus.SelectedItem).Value;
                 return key;
             }
         }
@@ -50,7 +50,7 @@ namespace TrendsReqConvert.Forms {
         private string InventoryYN {
             get {
                 string key = ((KeyValuePair<string, string>)cboInventory.SelectedItem).Key;
-                string __ = ((KeyValuePair<string, string>)cboInventory.SelectedItem).Value;
+                string desc = ((KeyValuePair<string, string>)cboInventory.SelectedItem).Value;
                 return key;
             }
         }
