@@ -92,11 +92,11 @@ namespace TrendsReqConvert.Forms
         /// <summary>The detail grid's shown columns, by their place in the bound requisition lines.</summary>
         private enum GenericCols
         {
-            PartNo = 21,
-            Quantity = 22,
-            UnitPrice = 23,
+            Quantity = 21,
+            UnitPrice = 22,
+            TotalPrice = 23,
             Description = 25,
-            Amount = 27,
+            Inventory = 27,
         }
     }
 }

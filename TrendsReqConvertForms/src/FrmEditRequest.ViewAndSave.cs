@@ -96,39 +96,39 @@ namespace TrendsReqConvert.Forms
 				GridDetail.Cols[i].Visible = false;
 			}
 
-			GridDetail.Cols[(int)GenericCols.PartNo].Visible = true;
 			GridDetail.Cols[(int)GenericCols.Quantity].Visible = true;
 			GridDetail.Cols[(int)GenericCols.UnitPrice].Visible = true;
+			GridDetail.Cols[(int)GenericCols.TotalPrice].Visible = true;
 			GridDetail.Cols[(int)GenericCols.Description].Visible = true;
-			GridDetail.Cols[(int)GenericCols.Amount].Visible = true;
+			GridDetail.Cols[(int)GenericCols.Inventory].Visible = true;
 
 			// The width fractions add up to 0.96 of the grid width, which leaves a small margin.
 			// At a grid width of 1000, the columns get 83, 119, 129, 571 and 58.
-			GridDetail.Cols[(int)GenericCols.PartNo].Width = (int)(GridDetail.Width * .083);
-			GridDetail.Cols[(int)GenericCols.Quantity].Width = (int)(GridDetail.Width * .119);
-			GridDetail.Cols[(int)GenericCols.UnitPrice].Width = (int)(GridDetail.Width * .129);
+			GridDetail.Cols[(int)GenericCols.Quantity].Width = (int)(GridDetail.Width * .083);
+			GridDetail.Cols[(int)GenericCols.UnitPrice].Width = (int)(GridDetail.Width * .119);
+			GridDetail.Cols[(int)GenericCols.TotalPrice].Width = (int)(GridDetail.Width * .129);
 			GridDetail.Cols[(int)GenericCols.Description].Width = (int)(GridDetail.Width * .571);
-			GridDetail.Cols[(int)GenericCols.Amount].Width = (int)(GridDetail.Width * .058);
+			GridDetail.Cols[(int)GenericCols.Inventory].Width = (int)(GridDetail.Width * .058);
 
-			GridDetail.SetCellStyle(0, (int)GenericCols.PartNo, styleFixed);
 			GridDetail.SetCellStyle(0, (int)GenericCols.Quantity, styleFixed);
 			GridDetail.SetCellStyle(0, (int)GenericCols.UnitPrice, styleFixed);
+			GridDetail.SetCellStyle(0, (int)GenericCols.TotalPrice, styleFixed);
 			GridDetail.SetCellStyle(0, (int)GenericCols.Description, cellStyleText);
-			GridDetail.SetCellStyle(0, (int)GenericCols.Amount, styleFixed);
+			GridDetail.SetCellStyle(0, (int)GenericCols.Inventory, styleFixed);
 
-			GridDetail.SetData(0, (int)GenericCols.PartNo, "Qty", false);
-			GridDetail.SetData(0, (int)GenericCols.Quantity, "Cost", false);
-			GridDetail.SetData(0, (int)GenericCols.UnitPrice, "Total", false);
+			GridDetail.SetData(0, (int)GenericCols.Quantity, "Qty", false);
+			GridDetail.SetData(0, (int)GenericCols.UnitPrice, "Cost", false);
+			GridDetail.SetData(0, (int)GenericCols.TotalPrice, "Total", false);
 			GridDetail.SetData(0, (int)GenericCols.Description, "Remarks", false);
-			GridDetail.SetData(0, (int)GenericCols.Amount, "Inv", false);
+			GridDetail.SetData(0, (int)GenericCols.Inventory, "Inv", false);
 
-			GridDetail.Cols[(int)GenericCols.Quantity].TextAlign = TextAlignEnum.RightCenter;
 			GridDetail.Cols[(int)GenericCols.UnitPrice].TextAlign = TextAlignEnum.RightCenter;
-			GridDetail.Cols[(int)GenericCols.UnitPrice].Format = "C";
-			GridDetail.Cols[(int)GenericCols.Quantity].Format = "###0.00";
-			GridDetail.Cols[(int)GenericCols.Amount].TextAlign = TextAlignEnum.CenterCenter;
+			GridDetail.Cols[(int)GenericCols.TotalPrice].TextAlign = TextAlignEnum.RightCenter;
+			GridDetail.Cols[(int)GenericCols.TotalPrice].Format = "C";
+			GridDetail.Cols[(int)GenericCols.UnitPrice].Format = "###0.00";
+			GridDetail.Cols[(int)GenericCols.Inventory].TextAlign = TextAlignEnum.CenterCenter;
 			GridDetail.Cols[(int)GenericCols.Description].TextAlign = TextAlignEnum.LeftCenter;
-			GridDetail.Cols[(int)GenericCols.PartNo].TextAlign = TextAlignEnum.CenterCenter;
+			GridDetail.Cols[(int)GenericCols.Quantity].TextAlign = TextAlignEnum.CenterCenter;
 
 			// The rows are sized after the styles and header text are set, so wrapped header text
 			// is measured.
