@@ -918,11 +918,11 @@ namespace TrendsReqConvert.Forms
                 // 0.96 of the grid width; for a 1000 px grid the widths are 83, 119, 129, 571 and
                 // 58. Any failure, such as a grid with fewer columns, is swallowed and the widths
                 // are left as they were.
-                GridDetail.Cols[21].Width = (int)(GridDetail.Width * 0.083);
-                GridDetail.Cols[22].Width = (int)(GridDetail.Width * 0.119);
-                GridDetail.Cols[23].Width = (int)(GridDetail.Width * 0.129);
-                GridDetail.Cols[25].Width = (int)(GridDetail.Width * 0.571);
-                GridDetail.Cols[27].Width = (int)(GridDetail.Width * 0.058);
+                GridDetail.Cols[(int)GenericCols.Quantity].Width = (int)(GridDetail.Width * 0.083);
+                GridDetail.Cols[(int)GenericCols.UnitPrice].Width = (int)(GridDetail.Width * 0.119);
+                GridDetail.Cols[(int)GenericCols.TotalPrice].Width = (int)(GridDetail.Width * 0.129);
+                GridDetail.Cols[(int)GenericCols.Description].Width = (int)(GridDetail.Width * 0.571);
+                GridDetail.Cols[(int)GenericCols.Inventory].Width = (int)(GridDetail.Width * 0.058);
 
                 GridDetail.EndUpdate();
             }
