@@ -6,7 +6,7 @@ namespace TrendsPurchaseOrdersAP.Forms
         /// Builds the window: the header panel (buttons, year, fund, number, issued, type, vendor,
         /// description and the line being entered), the detail grids and the budget fields of the
         /// expanded view, the two status strips and the context menus. The fields are declared in
-        /// MainForm.cs; Dispose is in MainForm.7.cs.
+        /// MainForm.cs; Dispose is in MainForm.Entry.cs.
         /// </summary>
         private void InitializeComponent()
         {
