@@ -1,10 +1,6 @@
 using ComboItem = System.Collections.Generic.KeyValuePair<string, string>;
 using static System.Windows.Forms.DialogResult;
 
-using MCB = System.Windows.Forms.MessageBoxButtons;
-using MCI = System.Windows.Forms.MessageBoxIcon;
-using MCBD = System.Windows.Forms.MessageBoxDefaultButton;
-
 using System;
 using System.Globalization;
 using System.Linq;
@@ -38,7 +34,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                 if (poNumberInt > 69999)
                 {
                     _ = MessageBox.Show("Payroll purchase orders are not allowed in this module.", MsgBoxTitle,
-                                        MCB.OK, MCI.Exclamation);
+                                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     MainForm.DocumentState.Crud = MainForm.State.New;
                     SetView();
                     return;
@@ -154,14 +150,14 @@ namespace TrendsPurchaseOrdersAP.Forms
             {
                 Logger.Error($"Invalid purchase order number: {poNumber}.", fex);
                 _ = MessageBox.Show("The entered purchase order number is invalid. Please try again.", MsgBoxTitle,
-                                    MCB.OK, MCI.Error);
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             catch (Exception ex)
             {
                 Logger.Error("An error occurred while retrieving the purchase order.", ex);
                 _ = MessageBox.Show("An unexpected error occurred while processing the purchase order. Please try again.",
-                                    MsgBoxTitle, MCB.OK, MCI.Error);
+                                    MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -425,7 +421,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                                                    "Would You Like To Continue Saving This Encumbrance?\r\n\r\n" +
                                                     "Tip: You May Turn This Message Off In System System\r\n" +
                                                     "[Allow Prompt If Negative Budget Allowed].", "Negative Budget Warning",
-                                                    MCB.YesNo, MCI.Exclamation, MCBD.Button2) == Yes);
+                                                    MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == Yes);
                     else
                         return true;
                 }
@@ -435,7 +431,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                     MessageBox.Show($"Your Overall Budget Balance Will Be {projectedBudget} After This" +
                                      $" Encumbrance Is Saved.\r\n\r\n" +
                                       "A Negative Budget Is Not Allowed!", "Negative Budget Warning",
-                                      MCB.OK, MCI.Exclamation);
+                                      MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
             }
@@ -456,7 +452,7 @@ namespace TrendsPurchaseOrdersAP.Forms
             if (AccessLevel < 6)
             {
                 _ = MessageBox.Show("Access is denied. You are in read-only mode", MsgBoxTitle,
-                                    MCB.OK, MCI.Exclamation);
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return true;
             }
 
@@ -480,7 +476,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                 return;
 
             MessageBox.Show($"Additional Quotes May Be Required For This Item.", "Additional Quotes",
-                            MCB.OK, MCI.Information);
+                            MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -509,7 +505,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                                     $"\r\n\r\nWould You Like To Save Changes?";
 
                 if (MessageBox.Show(msgText, MsgBoxTitle,
-                    MCB.YesNo, MCI.Exclamation, MCBD.Button2) == DialogResult.Yes)
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     return true;
             }
 
@@ -520,7 +516,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                                     $"\r\n\r\nWould You Like To Save Changes?";
 
                 if (MessageBox.Show(msgText, MsgBoxTitle,
-                    MCB.YesNo, MCI.Exclamation, MCBD.Button2) == DialogResult.Yes)
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     return true;
             }
             return false;
