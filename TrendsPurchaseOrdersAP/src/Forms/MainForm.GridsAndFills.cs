@@ -19,7 +19,6 @@ using CYBELIO.Winforms;
 using CYBELIO.Trends.Data.Enums;
 using System.ComponentModel;
 using CYBELIO.Trends.Winforms;
-using Zstate = TrendsPurchaseOrdersAP.Forms.MainForm.State;
 using System.Drawing.Printing;
 using FrmPayment = TrendsPaymentsAP.Forms.MainForm;
 
@@ -214,7 +213,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                 }
 
                 // Every line of a deleted order is locked, regardless of its invoice.
-                if (DocumentState.Crud == Zstate.Deleted)
+                if (DocumentState.Crud == State.Deleted)
                 {
                     LockDetail(true, true, true, true, true, true);
                 }
@@ -814,7 +813,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                 }
 
                 DocumentState.Locked = true;
-                DocumentState.Crud = Zstate.Deleted;
+                DocumentState.Crud = State.Deleted;
 
                 using (InvoicesBLL dal = new InvoicesBLL(Logger, DataAccess))
                 {
