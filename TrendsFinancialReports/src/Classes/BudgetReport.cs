@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Rows = System.Data.DataRow;
 
 namespace TrendsFinancialReports.Classes
 {
@@ -109,13 +108,13 @@ namespace TrendsFinancialReports.Classes
                 // Example: budgets 4, 4, 7 become 4, 7.
                 List<int> myList = list.Select(x => x.BudgetId).Distinct().ToList();
 
-                List<Rows> rows = dataTable.AsEnumerable()
+                List<DataRow> rows = dataTable.AsEnumerable()
                                         .Where(row => myList.Contains(row.Field<int>("budg_autoinc_key")))
                                         .ToList();
 
                 DataTable myTable = dataTable.Clone();
 
-                foreach (Rows row in rows)
+                foreach (DataRow row in rows)
                 {
                     myTable.ImportRow(row);
                 }
