@@ -1591,7 +1591,7 @@ namespace TrendsPaymentsAP.Forms
             {
                 using (var data = new BudgetDAL(Logger, DataAccess, FiscalYear))
                 {
-                    decBalance = (decimal)data.GetBudgetBalanceAllFunds(false).BudgetBalance;
+                    decBalance = data.GetBudgetBalanceAllFunds(false).BudgetBalance;
                 }
             }
 
@@ -1600,7 +1600,7 @@ namespace TrendsPaymentsAP.Forms
             {
                 using (var data = new BudgetDAL(Logger, DataAccess, FiscalYear))
                 {
-                    decBalance = (decimal)data.GetBudgetBalanceByGroup(GroupAccountId, false).BudgetBalance;
+                    decBalance = data.GetBudgetBalanceByGroup(GroupAccountId, false).BudgetBalance;
                 }
             }
 
@@ -1609,7 +1609,7 @@ namespace TrendsPaymentsAP.Forms
             {
                 using (var data = new BudgetDAL(Logger, DataAccess, FiscalYear))
                 {
-                    decBalance = (decimal)data.GetBudgetBalanceByUser(PassId, false).BudgetBalance;
+                    decBalance = data.GetBudgetBalanceByUser(PassId, false).BudgetBalance;
                 }
             }
 

@@ -668,7 +668,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                 foreach (var v in bll.FillVendorSingle(vendorId))
                 {
                     _vendRequiresDocuments = v.VEND_USE_DOCUMENT;
-                    _vendInactive = (int)v.VEND_INACTIVE;
+                    _vendInactive = v.VEND_INACTIVE;
                     _remarks = v.VEND_REMARKS;
                     break;
                 }

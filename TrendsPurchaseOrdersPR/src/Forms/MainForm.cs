@@ -465,7 +465,7 @@ public partial class MainForm : Form
                 var list = flxList.Rows[R];
                 // Reports are keyed by the PO number in appo_encnum, while the detail loads use
                 // appo_autoinc_key.
-                var PayrollPOReport = new PayrollPOReport(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(cboFund.SelectedValue.ToString()), int.Parse(((object)list["appo_encnum"]).ToString()));
+                var PayrollPOReport = new PayrollPOReport(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(cboFund.SelectedValue.ToString()), int.Parse(list["appo_encnum"].ToString()));
                 PayrollPOReport.RenderReport();
             }
             else
@@ -510,7 +510,7 @@ public partial class MainForm : Form
             if (R > -1)
             {
                 var list = flxList.Rows[R];
-                PayrollPODetailReport PayrollPODetailReport = new PayrollPODetailReport(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(cboFund.SelectedValue.ToString()), false, int.Parse(((object)list["appo_encnum"]).ToString()));
+                PayrollPODetailReport PayrollPODetailReport = new PayrollPODetailReport(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(cboFund.SelectedValue.ToString()), false, int.Parse(list["appo_encnum"].ToString()));
                 PayrollPODetailReport.RenderReport();
             }
             else
@@ -535,7 +535,7 @@ public partial class MainForm : Form
             {
                 var list = flxList.Rows[R];
                 // The true flag is the only difference from the detail report for the selected PO.
-                PayrollPODetailReport PayrollPODetailReport = new PayrollPODetailReport(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(cboFund.SelectedValue.ToString()), true, int.Parse(((object)list["appo_encnum"]).ToString()));
+                PayrollPODetailReport PayrollPODetailReport = new PayrollPODetailReport(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(cboFund.SelectedValue.ToString()), true, int.Parse(list["appo_encnum"].ToString()));
                 PayrollPODetailReport.RenderReport();
             }
             else
@@ -601,16 +601,16 @@ public partial class MainForm : Form
                     // it reflects the last PO loaded.
                     if (lblLineType.Text.Contains("Blanket"))
                     {
-                        DisplayBlanketPOActivityForm DisplayBlanketPOActivityForm = new DisplayBlanketPOActivityForm(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(((object)list["appo_encnum"]).ToString()), int.Parse(cboFund.SelectedValue.ToString()));
+                        DisplayBlanketPOActivityForm DisplayBlanketPOActivityForm = new DisplayBlanketPOActivityForm(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(list["appo_encnum"].ToString()), int.Parse(cboFund.SelectedValue.ToString()));
                         DisplayBlanketPOActivityForm.Show();
                     }
                     else
                     {
                         // The employee info is looked up by the row's vend_id_num for the selected
                         // payroll year.
-                        var objEmployee = PayrollBLL.RefreshPayrollEmployeeInfo(SelectedYear.PayrollYear, int.Parse(((object)list["vend_id_num"]).ToString()));
+                        var objEmployee = PayrollBLL.RefreshPayrollEmployeeInfo(SelectedYear.PayrollYear, int.Parse(list["vend_id_num"].ToString()));
 
-                        DisplayPOActivityForm DisplayPOActivityForm = new DisplayPOActivityForm(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(((object)list["appo_encnum"]).ToString()), int.Parse(cboFund.SelectedValue.ToString()), objEmployee, lblLineType.Text.Contains("Blanket") ? true : false);
+                        DisplayPOActivityForm DisplayPOActivityForm = new DisplayPOActivityForm(BusinessLogic,SystemSettings, SelectedYear.PayrollYear, int.Parse(list["appo_encnum"].ToString()), int.Parse(cboFund.SelectedValue.ToString()), objEmployee, lblLineType.Text.Contains("Blanket") ? true : false);
                         DisplayPOActivityForm.Show();
                     }
                 }
@@ -642,7 +642,7 @@ public partial class MainForm : Form
                 var list = flxList.Rows[R];
                 using (var PayrollBLL = new PayrollBLL(Logger, DataAccess))
                 {
-                    FrmPayrollChangeOrder FrmPayrollChangeOrder = new FrmPayrollChangeOrder(BusinessLogic, SystemSettings, int.Parse(((object)list["appo_encnum"]).ToString()), SelectedYear.PayrollYear, int.Parse(cboFund.SelectedValue.ToString()), lblLineType.Text.Contains("Blanket") ? true : false);
+                    FrmPayrollChangeOrder FrmPayrollChangeOrder = new FrmPayrollChangeOrder(BusinessLogic, SystemSettings, int.Parse(list["appo_encnum"].ToString()), SelectedYear.PayrollYear, int.Parse(cboFund.SelectedValue.ToString()), lblLineType.Text.Contains("Blanket") ? true : false);
                     FrmPayrollChangeOrder.Show();
                 }
             }
@@ -674,7 +674,7 @@ public partial class MainForm : Form
                 using (var PayrollBLL = new PayrollBLL(Logger, DataAccess))
                 {
                     // This form is keyed by appo_autoinc_key, not by the PO number.
-                    FrmAccountDisplay FrmAccountDisplay = new FrmAccountDisplay(BusinessLogic, int.Parse(((object)list["appo_autoinc_key"]).ToString()), true);
+                    FrmAccountDisplay FrmAccountDisplay = new FrmAccountDisplay(BusinessLogic, int.Parse(list["appo_autoinc_key"].ToString()), true);
                     FrmAccountDisplay.Show();
                 }
             }
