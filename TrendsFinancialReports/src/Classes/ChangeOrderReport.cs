@@ -68,8 +68,7 @@ namespace TrendsFinancialReports.Classes
         {
             string mainSQL = l_ReportFilters.ChangeOrderReportSQL;
             Console.WriteLine(mainSQL);
-            DataTable dt = l_DataAccess.GetDataTable(mainSQL, null, 600);
-            return dt;
+            return l_DataAccess.GetDataTable(mainSQL, null, 600);
         }
 
         public void RenderReport()

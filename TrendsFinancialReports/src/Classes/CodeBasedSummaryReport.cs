@@ -67,8 +67,7 @@ namespace TrendsFinancialReports.Classes
         {
             string mainSQL = l_ReportFilters.ReportSQL;
             Console.Write(mainSQL);
-            DataTable dt = l_DataAccess.GetDataTable(mainSQL, null, 600);
-            return dt;
+            return l_DataAccess.GetDataTable(mainSQL, null, 600);
         }
         /// <summary>
         /// Looks up the top fund for the report year and passes it to the report as its topFund

@@ -70,8 +70,7 @@ namespace TrendsFinancialReports.Classes
         {
             string mainSQL = l_ReportFilters.CondensedMainSQL;
             Console.WriteLine(mainSQL);
-            DataTable dt = l_DataAccess.GetDataTable(mainSQL, null, 600);
-            return dt;
+            return l_DataAccess.GetDataTable(mainSQL, null, 600);
         }
 
         public void RenderReport()

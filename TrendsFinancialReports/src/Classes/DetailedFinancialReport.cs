@@ -67,8 +67,7 @@ namespace TrendsFinancialReports.Classes
             string sqlString = l_ReportFilters.DetailedReportSQL;
             Console.WriteLine(sqlString);
             var table = l_DataAccess.GetDataTable(sqlString, null, 600);
-            table = CombineLikeCodingRecords(table);
-            return table;
+            return CombineLikeCodingRecords(table);
         }
         /// <summary>
         /// Folds each negative "N" encumbrance into a positive "N" row with the same gltr_encnum

@@ -60,8 +60,7 @@ namespace TrendsFinancialReports.Classes
         {
             string sql = l_ReportFilters.ReportDetailSQL;
             Console.WriteLine(sql);
-            DataTable table = CombineLikeCodingRecords(l_DataAccess.GetDataTable(sql, null, 240));
-            return table;
+            return CombineLikeCodingRecords(l_DataAccess.GetDataTable(sql, null, 240));
         }
         /// <summary>
         /// Nets each negative (credit) row against the earliest positive row with the same ponum,

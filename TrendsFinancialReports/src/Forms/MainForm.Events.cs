@@ -200,8 +200,7 @@ namespace TrendsFinancialReports.Forms
         {
             get
             {
-                var x = pnlDimRangeTab0.Controls.OfType<TextBox>().OrderBy(y => y.Name).ToList();
-                return x;
+                return pnlDimRangeTab0.Controls.OfType<TextBox>().OrderBy(y => y.Name).ToList();
             }
         }
 
