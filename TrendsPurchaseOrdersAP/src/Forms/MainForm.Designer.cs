@@ -149,7 +149,7 @@ namespace TrendsPurchaseOrdersAP.Forms
             this.Strip2Requisitions = new System.Windows.Forms.ToolStripDropDownButton();
             this.Strip2Label5 = new System.Windows.Forms.ToolStripStatusLabel();
             this.Strip2Label6 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.asdfToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.requisitionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.c1ThemeController1 = new C1.Win.C1Themes.C1ThemeController(this.components);
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.c1SpellChecker1 = new C1.Win.C1SpellChecker.C1SpellChecker(this.components);
@@ -1469,7 +1469,7 @@ namespace TrendsPurchaseOrdersAP.Forms
             // Strip2Requisitions
             // 
             this.Strip2Requisitions.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.asdfToolStripMenuItem});
+            this.requisitionsToolStripMenuItem});
             this.Strip2Requisitions.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.Strip2Requisitions.Visible = false;
             this.Strip2Requisitions.Name = "Strip2Requisitions";
@@ -1485,11 +1485,11 @@ namespace TrendsPurchaseOrdersAP.Forms
             this.Strip2Label6.Name = "Strip2Label6";
             this.Strip2Label6.Text = " ";
             // 
-            // asdfToolStripMenuItem
+            // requisitionsToolStripMenuItem
             // 
-            this.asdfToolStripMenuItem.Name = "asdfToolStripMenuItem";
-            this.asdfToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.asdfToolStripMenuItem.Text = "Requisitions";
+            this.requisitionsToolStripMenuItem.Name = "requisitionsToolStripMenuItem";
+            this.requisitionsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.requisitionsToolStripMenuItem.Text = "Requisitions";
             // 
             // c1SpellChecker1
             // 

@@ -133,7 +133,7 @@ namespace TrendsPurchaseOrdersAP.Forms
         private System.Windows.Forms.ToolStripStatusLabel Strip1Label4;
         private System.Windows.Forms.ToolStripStatusLabel Strip2Label4;
         private System.Windows.Forms.ToolStripDropDownButton Strip2Requisitions;
-        private System.Windows.Forms.ToolStripMenuItem asdfToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem requisitionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripDropDownButton StripWarrants;
         private System.Windows.Forms.CheckBox chkAutoInvoice;
         private System.Windows.Forms.CheckBox chkAutoPrint;
