@@ -260,9 +260,9 @@ namespace TrendsFinancialReports.Forms
             // report reads them for the same year. A failure here is only written to the console
             // and the report still renders.
             DoWorkersCompTable();
-            var klas = new TrendsFinancialReports.Classes.BoldCodeReport(this.BusinessLogic, l_Settings, l_Filters);
+            var report = new TrendsFinancialReports.Classes.BoldCodeReport(this.BusinessLogic, l_Settings, l_Filters);
 
-            klas.RenderReport();
+            report.RenderReport();
         }
     }
 }

@@ -382,17 +382,17 @@ namespace TrendsPurchaseOrdersAP.Forms
             int rowValue = 0;
             int seq = 0;
 
-            using (var blj = new PurchaseOrdersBLL(Logger, DataAccess))
+            using (var bll = new PurchaseOrdersBLL(Logger, DataAccess))
             {
                 // If the number is taken in this fund and year, the user may take the next free
                 // number. Any answer other than Yes aborts with 0, and Save is re-enabled only for
                 // access level 6 or higher.
-                if (blj.GetPurchaseOrder(FiscalYear, Fund, txtNumber.Text).Count() > 0)
+                if (bll.GetPurchaseOrder(FiscalYear, Fund, txtNumber.Text).Count() > 0)
                 {
                     if (MessageBox.Show($"Purchase Order [{txtNumber.Text}] Is Currently Assigned In the System.\n\nWould You Like To Use The Next Available Number?", MsgBoxTitle,
                         MessageBoxButtons.YesNoCancel) == DialogResult.Yes)
                     {
-                        string nextNumberAvailable = blj.GetNextPurchaseOrderNumberAP(FiscalYear, Fund);
+                        string nextNumberAvailable = bll.GetNextPurchaseOrderNumberAP(FiscalYear, Fund);
                         txtNumber.Text = nextNumberAvailable;
                     }
                     else
