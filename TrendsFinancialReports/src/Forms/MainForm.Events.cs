@@ -222,14 +222,13 @@ namespace TrendsFinancialReports.Forms
         /// </summary>
         private void chkAllTypesTab0_CheckedChanged(object sender, EventArgs e)
         {
-            bool _tempspace = chkAllTypesTab0.Checked;
-            chkSelTypesTab0.Checked = !_tempspace;
+            chkSelTypesTab0.Checked = !chkAllTypesTab0.Checked;
         }
         private void chkSelTypesTab0_CheckedChanged(object sender, EventArgs e)
         {
-            bool _tempspace = chkSelTypesTab0.Checked;
-            cboSelectedTypesTab0.Enabled = _tempspace;
-            chkAllTypesTab0.Checked = !_tempspace;
+            bool _selectedTypesChecked = chkSelTypesTab0.Checked;
+            cboSelectedTypesTab0.Enabled = _selectedTypesChecked;
+            chkAllTypesTab0.Checked = !_selectedTypesChecked;
         }
 
         private void chkExpensesOnlyTab0_CheckedChanged(object sender, EventArgs e)
