@@ -177,7 +177,7 @@ namespace TrendsFinancialReports.Classes
                 // because the summary layouts are excluded here.
                 if (l_ReportFilters.PageBreakOnSecondary == true && l_ReportFilters.PrintPrimaryLevelSummary == false && l_ReportFilters.PrintSecondaryLevelSummary == false)
                 {
-                    Section loSecFooter = (Section)loFlxReport.Sections["Secondary_Footer"];
+                    Section loSecFooter = loFlxReport.Sections["Secondary_Footer"];
                     loSecFooter.ForcePageBreak = ForcePageBreakEnum.After;
                 }
 

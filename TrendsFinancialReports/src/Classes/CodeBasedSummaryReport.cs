@@ -107,14 +107,14 @@ namespace TrendsFinancialReports.Classes
                 TextField fldDimDetail3 = (TextField)flxCodeSummary.Fields["fldDimDetail3"];
                 TextField fldDimDetail4 = (TextField)flxCodeSummary.Fields["fldDimDetail4"];
                 TextField fldProjClassDim = (TextField)flxCodeSummary.Fields["fldProjClassDim"];
-                Group grpObjectClass = (Group)flxCodeSummary.Groups["Object Class"];
-                Group grpFunctionClass = (Group)flxCodeSummary.Groups["Function Class"];
-                Group grpProjectClass = (Group)flxCodeSummary.Groups["Project Class"];
-                Group grpSiteClass = (Group)flxCodeSummary.Groups["Site Class"];
-                Section secObjectClass = (Section)flxCodeSummary.Sections["Object Class_Footer"];
-                Section secFunctionClass = (Section)flxCodeSummary.Sections["Function Class_Footer"];
-                Section secProjectClass = (Section)flxCodeSummary.Sections["Project Class_Footer"]; ;
-                Section secSiteClass = (Section)flxCodeSummary.Sections["Site Class_Footer"];
+                Group grpObjectClass = flxCodeSummary.Groups["Object Class"];
+                Group grpFunctionClass = flxCodeSummary.Groups["Function Class"];
+                Group grpProjectClass = flxCodeSummary.Groups["Project Class"];
+                Group grpSiteClass = flxCodeSummary.Groups["Site Class"];
+                Section secObjectClass = flxCodeSummary.Sections["Object Class_Footer"];
+                Section secFunctionClass = flxCodeSummary.Sections["Function Class_Footer"];
+                Section secProjectClass = flxCodeSummary.Sections["Project Class_Footer"]; ;
+                Section secSiteClass = flxCodeSummary.Sections["Site Class_Footer"];
                 //get the report objects specific to the report we are rendering
                 if (l_ReportFilters.DateFilter)
                 {

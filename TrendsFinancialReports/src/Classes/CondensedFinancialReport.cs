@@ -106,8 +106,8 @@ namespace TrendsFinancialReports.Classes
                 // set and ends in the catch.
                 foreach (string dimVal in l_ReportFilters.dimensionSubTotals)
                 {
-                    Section secFooter = (Section)flxCondensedFinancialAnalysis.Sections[dimVal + "_Footer"];
-                    Group grp = (Group)flxCondensedFinancialAnalysis.Groups[dimVal];
+                    Section secFooter = flxCondensedFinancialAnalysis.Sections[dimVal + "_Footer"];
+                    Group grp = flxCondensedFinancialAnalysis.Groups[dimVal];
                     secFooter.Visible = true;
                     // Names are compared in lower case, so the filter's capitalisation does not
                     // matter; a name not listed keeps the GroupBy from the report design while its
@@ -137,7 +137,7 @@ namespace TrendsFinancialReports.Classes
                             break;
                     }//end case statement
                 } //end for
-                Section secBudgKeyFooter = (Section)flxCondensedFinancialAnalysis.Sections["BudgKey_Footer"];
+                Section secBudgKeyFooter = flxCondensedFinancialAnalysis.Sections["BudgKey_Footer"];
                 // Hiding appropriations hides all three appropriation fields and collapses the
                 // budget key footer to zero height so it takes no space.
                 if (l_ReportFilters.NoAppropriatedAmounts)

@@ -139,7 +139,7 @@ namespace TrendsFinancialReports.Classes
                 {
                     fieldSummary = (SubreportField)flxFuncSummary.Fields["fieldSiteDetail"];
                     //get visibility
-                    Section detailSummarySite = ((Section)flxFuncSummary.Sections["siteDetail_Footer"]);
+                    Section detailSummarySite = flxFuncSummary.Sections["siteDetail_Footer"];
                     if (l_ReportFilters.ShowSiteCodeTotals == true)
                     {
                         fieldSummary.Subreport.DataSource.RecordSource = l_ReportFilters.ReportSiteTotalsSQL;

@@ -101,8 +101,8 @@ namespace TrendsFinancialReports.Classes
                 var fieldDateFilter = (TextField)flxMonthlySummary.Fields["fldDateString"];
                 var fieldDimDescrName = (TextField)flxMonthlySummary.Fields["fldDimNames"];
                 fieldSysName.Width = 4000;
-                var fldObjGroup = ((Group)flxMonthlySummary.Groups["Object Class"]);
-                var fldObjFooter = ((Section)flxMonthlySummary.Sections["Object Class_Footer"]);
+                var fldObjGroup = flxMonthlySummary.Groups["Object Class"];
+                var fldObjFooter = flxMonthlySummary.Sections["Object Class_Footer"];
                 byte[] sysLogo = (byte[])l_SystemSettings.SYSI_Logo;
                 // A null logo throws on GetUpperBound and is reported through the catch. An array
                 // of under two bytes counts as no logo, so the name and info text shift left.
