@@ -509,7 +509,7 @@ namespace TrendsPurchaseOrdersAP.Forms
 
             // The range is the difference, not the count: 100 to 126 gives 26 and asks, but prints
             // 27 orders; 100 to 125 gives 25 and does not ask.
-            Int32 intRange = (Int32)(intEndPONum - intBegPONum);
+            Int32 intRange = intEndPONum - intBegPONum;
             if (intRange > 25)
             {
                 DialogResult result = MessageBox.Show(string.Format("Are you sure you would like to preview {0} purchase orders?", intRange), MsgBoxTitle,
@@ -613,7 +613,7 @@ namespace TrendsPurchaseOrdersAP.Forms
                 // The loop walks from the ending number down to the beginning number, so orders
                 // print in descending order; numbers with no matching order are skipped rather
                 // than reported.
-                for (Int32 lngPO_Number = (Int32)lngEnd; lngPO_Number >= lngStart; lngPO_Number--)
+                for (Int32 lngPO_Number = lngEnd; lngPO_Number >= lngStart; lngPO_Number--)
                 {
                     IEnumerable<PurchaseOrderModel> PurchaseOrders;
                     using (PurchaseOrdersBLL purchaseOrdersBLL = new PurchaseOrdersBLL(this.Logger, this.DataAccess))
