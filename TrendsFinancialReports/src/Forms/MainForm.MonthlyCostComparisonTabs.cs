@@ -301,12 +301,12 @@ namespace TrendsFinancialReports.Forms
 
         private void fillSiteComboTab10()
         {
-            using (var fillComboTab10 = new FinancialReportsBLL(Logger, DataAccess))
+            using (var accessor = new FinancialReportsBLL(Logger, DataAccess))
             {
                 // Detaches a handler so that rebinding the DataSource does not fire it.
                 cboSiteTab10.SelectedIndexChanged -= cboFundTab6_SelectedIndexChanged;
                 cboSiteTab10.DataSource =
-                    fillComboTab10.GetSiteListAllOptions(cboFY.Text);
+                    accessor.GetSiteListAllOptions(cboFY.Text);
                 cboSiteTab10.DisplayMember = "Sites";
             }
         }
@@ -481,9 +481,9 @@ namespace TrendsFinancialReports.Forms
 
         private void HookupDimControlsExpendComparison()
         {
-            using (var acctDimsTab11AddEvents = new GeneralLookupsBLL(Logger, DataAccess))
+            using (var accessor = new GeneralLookupsBLL(Logger, DataAccess))
             {
-                foreach (var item in acctDimsTab11AddEvents.GetACCTDims(cboFY.Text, false, false))
+                foreach (var item in accessor.GetACCTDims(cboFY.Text, false, false))
                 {
                     var index = item.ADIM_col_number - 1;
                     if (item.ADIM_abrev != "YR")
