@@ -238,11 +238,11 @@ namespace CYBELIO.Trends.Winforms.Forms
 
         private void FillSystemSettings()
         {
-            using (GeneralLookupsBLL WHOLIKETospend = new GeneralLookupsBLL(Logger, DataAccess))
+            using (GeneralLookupsBLL glb = new GeneralLookupsBLL(Logger, DataAccess))
             {
                 // Only the last settings record is kept. When the list is empty, SystemInfoProp
                 // stays null.
-                foreach (var item in WHOLIKETospend.GetSystemSettings())
+                foreach (var item in glb.GetSystemSettings())
                 {
                     SystemInfoProp = item;
                 }
