@@ -176,7 +176,7 @@ namespace CYBELIO.Trends.Winforms.Forms
                             // time this view opens, so the QR code from any earlier visit no
                             // longer applies.
                             txtSecret.Text = User.PASS_MFA_Secret_Decrypted; //fetch current secret from user and decrypt.
-                            pbQR.Image = (Image)CommonFormRoutines.GenerateTOTPQRCode(User.PASS_MFA_Secret_Decrypted, Properties.Resources.logo_ess);
+                            pbQR.Image = CommonFormRoutines.GenerateTOTPQRCode(User.PASS_MFA_Secret_Decrypted, Properties.Resources.logo_ess);
                         }
                         else
                         {
@@ -187,7 +187,7 @@ namespace CYBELIO.Trends.Winforms.Forms
                             ResumeLayout(); //resume layout for suspended controls
                             Application.DoEvents(); //allow Gui to refresh.
                             txtSecret.Text = CommonFormRoutines.GenerateTOTPSecret(160);//generated new key
-                            pbQR.Image = (Image)CommonFormRoutines.GenerateTOTPQRCode(txtSecret.Text, Properties.Resources.logo_ess);
+                            pbQR.Image = CommonFormRoutines.GenerateTOTPQRCode(txtSecret.Text, Properties.Resources.logo_ess);
                         }
                         // For this account, a placeholder secret and QR code replace whatever the
                         // branches above produced, and turning the method off is disabled.
@@ -201,7 +201,7 @@ namespace CYBELIO.Trends.Winforms.Forms
                             pbQR.Enabled = false;
                             txtSecret.Text = "Not Real Code";
                             lblSecret.Text = "Account Secret(Not Real):";
-                            pbQR.Image = (Image)CommonFormRoutines.GenerateTOTPQRCode(txtSecret.Text, Properties.Resources.logo_ess);
+                            pbQR.Image = CommonFormRoutines.GenerateTOTPQRCode(txtSecret.Text, Properties.Resources.logo_ess);
                         }
                         break;
                     // View 4 only switches tabs and leaves the setup buttons as they are.
