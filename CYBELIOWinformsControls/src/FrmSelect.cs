@@ -635,8 +635,7 @@ namespace CYBELIO.Winforms.Controls
             SetCurrentIndex(record.Id);
             GridWork.EndUpdate();
 
-            DialogResult result = ShowDialog();
-            return result;
+            return ShowDialog();
 
             #endregion
         }
@@ -712,8 +711,7 @@ namespace CYBELIO.Winforms.Controls
             GridWork.EndUpdate();
             SetCurrentIndex(record.Id);
 
-            DialogResult result = ShowDialog();
-            return result;
+            return ShowDialog();
 
         }
 

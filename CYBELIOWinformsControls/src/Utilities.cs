@@ -9,8 +9,7 @@ namespace CYBELIO.Winforms.Controls
         /// </summary>
         public static string ApostReplace(string word)
         {
-            var ret = word.Replace(System.Convert.ToChar(39), System.Convert.ToChar(180));
-            return ret;
+            return word.Replace(System.Convert.ToChar(39), System.Convert.ToChar(180));
         }
     }
 
