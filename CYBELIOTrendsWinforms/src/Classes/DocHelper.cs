@@ -46,7 +46,7 @@ namespace CYBELIO.Trends.Winforms.Classes
             {
                 SelectFilesCloudForm fldial = new SelectFilesCloudForm();
                 fldial.Text = string.Format("Select Supporting Documentation for PO {0}", PONum);
-                fldial.FileType = 7;
+                fldial.FileType = (short)SelectFilesCloudForm.ImportFileType.Any;
 
 
                 fldial.ShowDialog();

@@ -547,7 +547,7 @@ namespace CYBELIO.Trends.Winforms.Forms
                 var showCloudOptions = new SelectFilesCloudForm()
                 {
                     Text = $"Select Supporting Documentation for PO {SelectedPONum}",
-                    FileType = 7
+                    FileType = (short)SelectFilesCloudForm.ImportFileType.Any
                 };
                 showCloudOptions.ShowDialog();
                 _ = showCloudOptions.FullFilePath;
