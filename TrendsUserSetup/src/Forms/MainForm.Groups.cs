@@ -109,15 +109,15 @@ namespace TrendsUserSetup.Forms
                     // Hidden columns 5 to 13 hold level, module id, submenu id, item id, a zero
                     // placeholder, order, mandatory, read and write flags. Lower levels put 0 in
                     // the ids below them.
-                    c1Tab3Group[RowIndex, 5] = 1;   //Level
+                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.ScreenMenuLevel] = 1;   //Level
                     c1Tab3Group[RowIndex, 6] = TopItem.Id;
                     c1Tab3Group[RowIndex, 7] = 0;
                     c1Tab3Group[RowIndex, 8] = 0;
-                    c1Tab3Group[RowIndex, 9] = 0;
+                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.ScreenAccess] = 0;
                     c1Tab3Group[RowIndex, 10] = TopItem.Order;
-                    c1Tab3Group[RowIndex, 11] = TopItem.Mandatory;
-                    c1Tab3Group[RowIndex, 12] = TopItem.ReadOnly;
-                    c1Tab3Group[RowIndex, 13] = TopItem.WriteOnly;
+                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.IsMandatory] = TopItem.Mandatory;
+                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.IsParentItem] = TopItem.ReadOnly;
+                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.RequiresWrite] = TopItem.WriteOnly;
                     // The mandatory picture sits one column left of the name, so it moves from
                     // column 1 to 2 to 3 as the depth grows.
                     c1Tab3Group.SetCellImage(RowIndex, 1, picMandatory.Image);
@@ -161,15 +161,15 @@ namespace TrendsUserSetup.Forms
                             }
 
                             c1Tab3Group[RowIndex, 3] = MidItem.Name.Replace("&", "");
-                            c1Tab3Group[RowIndex, 5] = 2;   //Level
+                            c1Tab3Group[RowIndex, (int)Tab3IndexEnum.ScreenMenuLevel] = (int)ScreenLevelsEnum.Menu;   //Level
                             c1Tab3Group[RowIndex, 6] = TopItem.Id;
                             c1Tab3Group[RowIndex, 7] = MidItem.Id;
                             c1Tab3Group[RowIndex, 8] = 0;
-                            c1Tab3Group[RowIndex, 9] = 0;
+                            c1Tab3Group[RowIndex, (int)Tab3IndexEnum.ScreenAccess] = 0;
                             c1Tab3Group[RowIndex, 10] = MidItem.Order;
-                            c1Tab3Group[RowIndex, 11] = MidItem.Mandatory;
-                            c1Tab3Group[RowIndex, 12] = MidItem.ReadOnly;
-                            c1Tab3Group[RowIndex, 13] = MidItem.WriteOnly;
+                            c1Tab3Group[RowIndex, (int)Tab3IndexEnum.IsMandatory] = MidItem.Mandatory;
+                            c1Tab3Group[RowIndex, (int)Tab3IndexEnum.IsParentItem] = MidItem.ReadOnly;
+                            c1Tab3Group[RowIndex, (int)Tab3IndexEnum.RequiresWrite] = MidItem.WriteOnly;
                             c1Tab3Group.SetCellImage(RowIndex, 2, picMandatory.Image);
 
                             c1Tab3Group.Rows[RowIndex].IsNode = true;
@@ -196,15 +196,15 @@ namespace TrendsUserSetup.Forms
 
                                     c1Tab3Group.Rows.Add();
                                     c1Tab3Group[RowIndex, 4] = BotItem.Name.Replace("&", "");
-                                    c1Tab3Group[RowIndex, 5] = 3;   //Level
+                                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.ScreenMenuLevel] = 3;   //Level
                                     c1Tab3Group[RowIndex, 6] = TopItem.Id;
                                     c1Tab3Group[RowIndex, 7] = MidItem.Id;
                                     c1Tab3Group[RowIndex, 8] = BotItem.Id;
-                                    c1Tab3Group[RowIndex, 9] = 0;
+                                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.ScreenAccess] = 0;
                                     c1Tab3Group[RowIndex, 10] = BotItem.Order;
-                                    c1Tab3Group[RowIndex, 11] = BotItem.Mandatory;
-                                    c1Tab3Group[RowIndex, 12] = BotItem.ReadOnly;
-                                    c1Tab3Group[RowIndex, 13] = BotItem.WriteOnly;
+                                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.IsMandatory] = BotItem.Mandatory;
+                                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.IsParentItem] = BotItem.ReadOnly;
+                                    c1Tab3Group[RowIndex, (int)Tab3IndexEnum.RequiresWrite] = BotItem.WriteOnly;
                                     c1Tab3Group.SetCellImage(RowIndex, 3, picMandatory.Image);
 
                                     c1Tab3Group.Rows[RowIndex].IsNode = false;
@@ -228,15 +228,15 @@ namespace TrendsUserSetup.Forms
                 RowIndex = c1Tab3Group.Rows.Count;
                 c1Tab3Group.Rows.Add();
                 c1Tab3Group[RowIndex, 3] = "Trends Update";
-                c1Tab3Group[RowIndex, 5] = 2;   //Level
+                c1Tab3Group[RowIndex, (int)Tab3IndexEnum.ScreenMenuLevel] = (int)ScreenLevelsEnum.Menu;   //Level
                 c1Tab3Group[RowIndex, 6] = 6;
                 c1Tab3Group[RowIndex, 7] = 99;
                 c1Tab3Group[RowIndex, 8] = 0;
-                c1Tab3Group[RowIndex, 9] = 0;
+                c1Tab3Group[RowIndex, (int)Tab3IndexEnum.ScreenAccess] = 0;
                 c1Tab3Group[RowIndex, 10] = 0;
-                c1Tab3Group[RowIndex, 11] = 0;
-                c1Tab3Group[RowIndex, 12] = 1;
-                c1Tab3Group[RowIndex, 13] = 0;
+                c1Tab3Group[RowIndex, (int)Tab3IndexEnum.IsMandatory] = 0;
+                c1Tab3Group[RowIndex, (int)Tab3IndexEnum.IsParentItem] = 1;
+                c1Tab3Group[RowIndex, (int)Tab3IndexEnum.RequiresWrite] = 0;
 
                 c1Tab3Group.Rows[RowIndex].IsNode = true;
                 c1Tab3Group.Rows[RowIndex].Node.Level = 1;

@@ -510,8 +510,8 @@ namespace TrendsUserSetup.Forms
 
             for (int i = 1; i < c1Tab3Group.Rows.Count; i++)
             {
-                field = Convert.ToInt32(c1Tab3Group[i, 5]);
-                type = Convert.ToInt32(c1Tab3Group[i, 11]);
+                field = Convert.ToInt32(c1Tab3Group[i, (int)Tab3IndexEnum.ScreenMenuLevel]);
+                type = Convert.ToInt32(c1Tab3Group[i, (int)Tab3IndexEnum.IsMandatory]);
 
                 if (field == 1 || type > 0)
                     continue;
@@ -519,7 +519,7 @@ namespace TrendsUserSetup.Forms
                 // The image goes into the column whose number equals the field value, so a field
                 // row 2 writes to column 2 and a field row 3 to column 3.
                 c1Tab3Group.SetCellImage(i, field, picNone.Image);
-                c1Tab3Group[i, 9] = 0;
+                c1Tab3Group[i, (int)Tab3IndexEnum.ScreenAccess] = 0;
             }
         }
     }
