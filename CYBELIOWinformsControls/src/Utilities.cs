@@ -56,7 +56,7 @@ namespace CYBELIO.Winforms.Controls
 
             // Any other character not in validChars is rejected, so an empty validChars blocks all
             // typing.
-            if (this.ValidChars.IndexOf((char)e.KeyChar) < 0)
+            if (this.ValidChars.IndexOf(e.KeyChar) < 0)
             {
                 e.Handled = true;
             }
