@@ -1,8 +1,8 @@
-// Out of the build (see TrendsSystemSetup.csproj): these members stood in MainSetupForm.4.cs beside the
+// Out of the build (see TrendsSystemSetup.csproj): these members stood in MainSetupForm.Designer.cs beside the
 // form's designer code. They are a second copy of the form's logic, written on a framework of logical
 // entities (ISchoolSettingsEntity, Injector, LogicalEntity*, InfoMessageFactory, EventLog, ...) that no
 // part of the program declares. The handlers that stand in both are built from the fuller copies in
-// MainSetupForm.cs, MainSetupForm.2.cs and MainSetupForm.3.cs, whose handler names the designer wires.
+// MainSetupForm.cs, MainSetupForm.SaveAndFunctions.cs and MainSetupForm.Handlers.cs, whose handler names the designer wires.
 using CYBELIO.Trends.Business._02_System_Setup;
 using CYBELIO.Trends.Business.Trends.Generic.Help;
 using CYBELIO.Trends.Common.Class_Objects;
