@@ -20,7 +20,7 @@ namespace TrendsSystemSetup.Forms
         /// Moves the logo frame to x = 2000, well past the 977-pixel client width. This keeps it
         /// off screen, at the same spot the designer gives it.
         /// </summary>
-        private void forceUsute()
+        private void MoveLogoCoordsOffScreen()
         {
             fraLogoCoords.Location = new Point(2000, 2);
         }

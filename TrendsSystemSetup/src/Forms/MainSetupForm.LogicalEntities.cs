@@ -280,7 +280,7 @@ namespace TrendsSystemSetup.Forms
             mISchoolSettingsEntity.IsLogoTab = false;
             mISchoolSettingsEntity.SetForEditing(this, save: false);
             // Keeps the logo frame off screen while the general settings are being edited.
-            forceUsute();
+            MoveLogoCoordsOffScreen();
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace TrendsSystemSetup.Forms
         private void btnAddLogo_Click(object sender, EventArgs e)
         {
             // The logo frame is pushed off screen before the file dialog opens.
-            forceUsute();
+            MoveLogoCoordsOffScreen();
 
             var FDialog = new OpenFileDialog
             {
@@ -389,7 +389,7 @@ namespace TrendsSystemSetup.Forms
             // change.
             mISchoolSettingsEntity.Read_SchoolData = mISchoolSettingsEntity.UpdateSchoolData();
 
-            forceUsute();
+            MoveLogoCoordsOffScreen();
             mISchoolSettingsEntity.SchoolInfoEntity.AssignFieldForms(fraLogoCoords);
             mISchoolSettingsEntity.SchoolInfoEntity.FillFields();
         }
