@@ -37,12 +37,12 @@ namespace TrendsSystemSetup.Forms
 		{
 			// Each of these buttons is usable only at access level 6 or higher; below that they
 			// stay disabled.
-			this.btnSaveChanges.Enabled = this.AccessLevel >= 6;
-			this.btnSchoolLogo.Enabled = this.AccessLevel >= 6;
-			this.btnSignature.Enabled = this.AccessLevel >= 6;
-			this.btnBillToTab1.Enabled = this.AccessLevel >= 6;
-			this.btnShipToTab1.Enabled = this.AccessLevel >= 6;
-			this.btnDiskConfigTab2.Enabled = this.AccessLevel >= 6;
+			this.btnSaveChanges.Enabled = this.AccessLevel >= (int)MenuAccess.EditDataMode;
+			this.btnSchoolLogo.Enabled = this.AccessLevel >= (int)MenuAccess.EditDataMode;
+			this.btnSignature.Enabled = this.AccessLevel >= (int)MenuAccess.EditDataMode;
+			this.btnBillToTab1.Enabled = this.AccessLevel >= (int)MenuAccess.EditDataMode;
+			this.btnShipToTab1.Enabled = this.AccessLevel >= (int)MenuAccess.EditDataMode;
+			this.btnDiskConfigTab2.Enabled = this.AccessLevel >= (int)MenuAccess.EditDataMode;
 		}
 		private void ResizeCustom()
 		{
