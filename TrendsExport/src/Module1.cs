@@ -110,7 +110,7 @@ namespace Trends_Export
                 DateTime ResultDate;
                 int ReturnValue;
 
-                ResultDate = (DateTime)Conversions.ToDate("1970-01-01");
+                ResultDate = Conversions.ToDate("1970-01-01");
                 var oTimeSpan = DateAndTime.Now - ResultDate;
 
                 ReturnValue = oTimeSpan.Days;

@@ -1058,7 +1058,7 @@ namespace Trends_Export
                 // The folder and the name are joined by plain concatenation, so DocPath must end
                 // with a separator. CreateAndSaveExport uses Path.Combine, and the two only agree
                 // when that holds. FileMode.Create overwrites any file of the same name.
-                using (var fs = new StreamWriter((Stream)File.Open(Module1.FilePath + Module1.FileName, FileMode.Create)))
+                using (var fs = new StreamWriter(File.Open(Module1.FilePath + Module1.FileName, FileMode.Create)))
                 {
                     // Every header and every value, the last included, is followed by a delimiter,
                     // so each line ends with one extra empty field. The twelve headers must keep

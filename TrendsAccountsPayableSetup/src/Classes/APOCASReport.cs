@@ -122,7 +122,7 @@ namespace TrendsAccountsPayableSetup.Classes
                 }
 
                 //Check if the system type is not Village
-                if ((string)l_SystemSettings.SYSI_dist_letter != "V")
+                if (l_SystemSettings.SYSI_dist_letter != "V")
                 {
                     //Loop through each row in the data table
                     foreach (DataRow r in p_dt.Rows)

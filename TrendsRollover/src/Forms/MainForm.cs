@@ -161,11 +161,11 @@ namespace TrendsRollover.Forms
             LoadRTFTextBoxes();
             RefreshLabelsCounts();
 
-            this.Text = string.Format("Rollover from Fiscal Year {0} to Fiscal Year {1}", (int)FiscalYearToRoll, (int)this.FiscalYearRollTo);
-            btnAPRoll.Text = string.Format("Accounts Payable Rollover to Fiscal Year {0}", (object)this.FiscalYearRollTo);
-            btnPayrollRoll.Text = string.Format("Payroll Rollover to Fiscal Year {0}", (object)this.FiscalYearRollTo);
-            btnReqCodesRoll.Text = string.Format("Requisition User Code Rollover to Fiscal Year {0}", (object)this.FiscalYearRollTo);
-            lblInfoFY.Text = string.Format("Fiscal Year {0} Figures", (object)FiscalYearToRoll);
+            this.Text = string.Format("Rollover from Fiscal Year {0} to Fiscal Year {1}", FiscalYearToRoll, this.FiscalYearRollTo);
+            btnAPRoll.Text = string.Format("Accounts Payable Rollover to Fiscal Year {0}", this.FiscalYearRollTo);
+            btnPayrollRoll.Text = string.Format("Payroll Rollover to Fiscal Year {0}", this.FiscalYearRollTo);
+            btnReqCodesRoll.Text = string.Format("Requisition User Code Rollover to Fiscal Year {0}", this.FiscalYearRollTo);
+            lblInfoFY.Text = string.Format("Fiscal Year {0} Figures", FiscalYearToRoll);
         }
 
         /// <summary>
@@ -710,7 +710,7 @@ namespace TrendsRollover.Forms
         {
             try
             {
-                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to roll your Accounts Payable from fiscal year {0} to {1}? \r\n\r\nThis cannot be undone, hit 'No' if you would like to exit this process.", (object)FiscalYearToRoll, (object)this.FiscalYearRollTo), "Accounts Payable Rollover", MessageBoxButtons.YesNo);
+                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to roll your Accounts Payable from fiscal year {0} to {1}? \r\n\r\nThis cannot be undone, hit 'No' if you would like to exit this process.", FiscalYearToRoll, this.FiscalYearRollTo), "Accounts Payable Rollover", MessageBoxButtons.YesNo);
                 this.btnAPRoll.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
                 if (dialogResult == DialogResult.Yes)
@@ -754,7 +754,7 @@ namespace TrendsRollover.Forms
             try
             {
 
-                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to roll your user codes from fiscal year {0} to {1}? \r\n\r\nThis cannot be undone, hit 'No' if you would like to exit this process.", (object)FiscalYearToRoll, (object)this.FiscalYearRollTo), "User Code Rollover", MessageBoxButtons.YesNo);
+                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to roll your user codes from fiscal year {0} to {1}? \r\n\r\nThis cannot be undone, hit 'No' if you would like to exit this process.", FiscalYearToRoll, this.FiscalYearRollTo), "User Code Rollover", MessageBoxButtons.YesNo);
                 this.btnReqCodesRoll.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
                 if (dialogResult == DialogResult.Yes)
@@ -791,7 +791,7 @@ namespace TrendsRollover.Forms
             try
             {
 
-                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to refresh your user codes for {0}?", (object)this.FiscalYearRollTo), "User Code Refresh", MessageBoxButtons.YesNo);
+                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to refresh your user codes for {0}?", this.FiscalYearRollTo), "User Code Refresh", MessageBoxButtons.YesNo);
                 this.btnReqCodesRollRefresh.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
                 if (dialogResult == DialogResult.Yes)
@@ -829,7 +829,7 @@ namespace TrendsRollover.Forms
             try
             {
 
-                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to refresh your Accounts Payable for fiscal year {0}?", (object)this.FiscalYearRollTo), "Accounts Payable Refresh", MessageBoxButtons.YesNo);
+                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to refresh your Accounts Payable for fiscal year {0}?", this.FiscalYearRollTo), "Accounts Payable Refresh", MessageBoxButtons.YesNo);
                 this.btnAPRollRefresh.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
                 if (dialogResult == DialogResult.Yes)
@@ -905,7 +905,7 @@ namespace TrendsRollover.Forms
         {
             try
             {
-                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to roll your payroll from fiscal year {0} to {1}? \r\n\r\nThis cannot be undone, hit 'No' if you would like to exit this process.", (object)FiscalYearToRoll, (object)this.FiscalYearRollTo), "Payroll Rollover", MessageBoxButtons.YesNo);
+                DialogResult dialogResult = MessageBox.Show(string.Format("Are you sure you would like to roll your payroll from fiscal year {0} to {1}? \r\n\r\nThis cannot be undone, hit 'No' if you would like to exit this process.", FiscalYearToRoll, this.FiscalYearRollTo), "Payroll Rollover", MessageBoxButtons.YesNo);
                 this.btnPayrollRoll.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
                 if (dialogResult == DialogResult.Yes)

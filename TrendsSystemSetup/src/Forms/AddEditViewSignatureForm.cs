@@ -135,7 +135,7 @@ namespace TrendsSystemSetup.forms
                 MemoryStream ms = new MemoryStream();
                 // Re-encodes through a copy in the source file's format, so the stored bytes are a
                 // fresh encoding rather than the file's raw bytes.
-                using (Bitmap newbmp = new Bitmap((Image)image))
+                using (Bitmap newbmp = new Bitmap(image))
                 {
                     newbmp.Save(ms, image.RawFormat);
                 }
