@@ -335,8 +335,7 @@ namespace CYBELIO.BoldCode
                 {
                     // An update is in process.    
                     BCodeGM_UpdateInProcess = true;
-                    var ret = true;
-                    return ret;
+                    return true;
                 }
 
 
@@ -344,8 +343,7 @@ namespace CYBELIO.BoldCode
             catch (Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
-                var ret = true;
-                return ret;
+                return true;
             }
         }
 
