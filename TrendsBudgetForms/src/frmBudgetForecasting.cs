@@ -861,11 +861,11 @@ namespace TrendsBudget.Forms
 
                     foreach (float year in distinctYears)
                     {
-                        var uniqueblah = expendData.Where(x => x.Year == year).Where(x => x.Account == distinctAccount).Select(x => x.Month).Distinct().ToList();
+                        var uniqueMonths = expendData.Where(x => x.Year == year).Where(x => x.Account == distinctAccount).Select(x => x.Month).Distinct().ToList();
 
                         for (int i = 1; i <= 12; i++)
                         {
-                            if (!uniqueblah.Contains(i))
+                            if (!uniqueMonths.Contains(i))
                             {
                                 expendData.Add(new ExpendData() { Account = distinctAccount, Expense = 0, Year = year, Month = i, Status = "Real" });
                             }
