@@ -98,14 +98,14 @@ namespace TrendsSystemSetup.Forms
 				// The text is reformatted as en-US currency, so "1234.5" becomes "$1,234.50". Any
 				// currency symbol or grouping already in the text is accepted by
 				// NumberStyles.Currency.
-				string sandomeVariable = string.Format(new CultureInfo("en-US"), "{0:C}", decimal.Parse(xTextBox.Text, NumberStyles.Currency));
+				string formattedAmount = string.Format(new CultureInfo("en-US"), "{0:C}", decimal.Parse(xTextBox.Text, NumberStyles.Currency));
 				decimal dandomeVariable = decimal.Parse(xTextBox.Text, NumberStyles.Currency);
 				// Amounts above 9,999,999.99 are replaced by "0.00" rather than being capped.
 				if (decimal.Parse(xTextBox.Text, NumberStyles.Currency) > 9999999.99m)
 				{
-					sandomeVariable = "0.00";
+					formattedAmount = "0.00";
 				}
-				xTextBox.Text = sandomeVariable;
+				xTextBox.Text = formattedAmount;
 			}
 			catch (Exception)
 			{
