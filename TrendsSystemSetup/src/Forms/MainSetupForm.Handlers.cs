@@ -99,7 +99,6 @@ namespace TrendsSystemSetup.Forms
 				// currency symbol or grouping already in the text is accepted by
 				// NumberStyles.Currency.
 				string formattedAmount = string.Format(new CultureInfo("en-US"), "{0:C}", decimal.Parse(xTextBox.Text, NumberStyles.Currency));
-				decimal dandomeVariable = decimal.Parse(xTextBox.Text, NumberStyles.Currency);
 				// Amounts above 9,999,999.99 are replaced by "0.00" rather than being capped.
 				if (decimal.Parse(xTextBox.Text, NumberStyles.Currency) > 9999999.99m)
 				{
