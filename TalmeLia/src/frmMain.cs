@@ -419,7 +419,7 @@ namespace TalmeLia
                 // enabled while the environment is Unknown. Cloud is 3 in EnvironmentMode but 4 in
                 // EnabledEnviornment, so the cast turns Cloud into Onsite|Offsite and needs both
                 // bits in the mask.
-                return ((EnabledEnviornment)mEnvGetCatalogInfo & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvGetCatalogInfo & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -442,7 +442,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvAllowServerManagement & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvAllowServerManagement & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -450,7 +450,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvServersXmlImportOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvServersXmlImportOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -458,7 +458,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvServerXmlSaveOnOK & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvServerXmlSaveOnOK & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -466,7 +466,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvTrendsSettingsImportOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvTrendsSettingsImportOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -474,7 +474,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvTrendsSettingsSaveOnOK & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvTrendsSettingsSaveOnOK & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -482,7 +482,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvCatalogXmlImportOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvCatalogXmlImportOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -490,7 +490,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvCatalogXmlSaveOnOk & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvCatalogXmlSaveOnOk & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -498,7 +498,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvShowSharedPath & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvShowSharedPath & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -506,7 +506,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvSharedPathXmlImportOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvSharedPathXmlImportOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -514,7 +514,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvSharedPathXmlSaveOnOk & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvSharedPathXmlSaveOnOk & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -522,7 +522,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvSharedPathDbSettingSaveOnOk & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvSharedPathDbSettingSaveOnOk & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 
@@ -530,7 +530,7 @@ namespace TalmeLia
         {
             get
             {
-                return ((EnabledEnviornment)mEnvAutoGetCatalogsOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
+                return (mEnvAutoGetCatalogsOnLoad & (EnabledEnviornment)OperatingEnvironment) == (EnabledEnviornment)OperatingEnvironment;
             }
         }
 

@@ -425,7 +425,7 @@ namespace CYBELIO.Utils.Registry
                 string[] valueNames = key.GetValueNames();
                 for (int counter = 0; counter < valueNames.Length; counter++)
                 {
-                    string valueName = (string)valueNames[counter];
+                    string valueName = valueNames[counter];
                     RegistryValueKind registryValueKind;
 
                     if (valueName == "")
@@ -524,7 +524,7 @@ namespace CYBELIO.Utils.Registry
                 string[] subKeyNames = key.GetSubKeyNames();
                 for (int i = 0; i < subKeyNames.Length; i += 1)
                 {
-                    string subKeyName = (string)subKeyNames[i];
+                    string subKeyName = subKeyNames[i];
                     try
                     {
                         //Recurse through each subkey
