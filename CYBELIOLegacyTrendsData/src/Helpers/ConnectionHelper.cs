@@ -30,8 +30,7 @@ namespace CYBELIO.Legacy.Trends.Data.Helpers
             bool env_set = env_schoolId != null && env_schoolId != "";
             if (env_set)
             {
-                string connectionString = new LegacyTrendsSettings().GetSettingsDBConnectionString();
-                return connectionString;
+                return new LegacyTrendsSettings().GetSettingsDBConnectionString();
             }
             else
             {
@@ -42,8 +41,7 @@ namespace CYBELIO.Legacy.Trends.Data.Helpers
                 Cybelio3Des des = new Cybelio3Des();
                 // Values are joined without escaping, so a server or database name containing ';'
                 // would change the other connection-string keys.
-                String connectionString = "User ID=sa; Password=" + des.DecryptData(des.GetDbPass()) + "; Application Name=Trends ACHExport; Initial Catalog=" + sqlWorkingDB + "; Data Source=" + sqlBoxName;
-                return connectionString;
+                return "User ID=sa; Password=" + des.DecryptData(des.GetDbPass()) + "; Application Name=Trends ACHExport; Initial Catalog=" + sqlWorkingDB + "; Data Source=" + sqlBoxName;
             }
         }
 

@@ -63,8 +63,7 @@ namespace CYBELIO.Utils.FileConversion.Leave.Extensions
             using (XmlReader xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }))
             {
 
-                var returnValue = serializer1.Deserialize(xmlReader);
-                return (T)(returnValue);
+                return (T)serializer1.Deserialize(xmlReader);
 
             }
 
