@@ -308,11 +308,10 @@ namespace CYBELIO.Utils
 				// This statement can run on every new instance because it only creates the table
 				// when it is absent.
 				string s = "IF OBJECT_ID('dbo.UserSetting', 'U') IS NULL\r\n" + "                        CREATE TABLE [dbo].[UserSetting](   \r\n" + "                            UserSettingId int IDENTITY(1,1) PRIMARY KEY NOT NULL,     \r\n" + "                            UserAccountId int NOT NULL,    \r\n" + "                            AppName varchar(50) NOT NULL,     \r\n" + "                            SectionName varchar(120) Not NULL,\r\n" + "                            SettingName varchar(120) NOT NULL,\r\n" + "                            SettingValue varchar(512) NOT NULL) ";
-				SqlCommand _with1 = cmd;
-				_with1.CommandType = CommandType.Text;
-				_with1.CommandText = s;
-				_with1.Connection = cn;
-				_with1.ExecuteNonQuery();
+				cmd.CommandType = CommandType.Text;
+				cmd.CommandText = s;
+				cmd.Connection = cn;
+				cmd.ExecuteNonQuery();
 				cmd = null;
 				cn = null;
 				functionReturnValue = true;
@@ -342,11 +341,10 @@ namespace CYBELIO.Utils
 				// The column lengths match the @UserDomain and @UserName parameter sizes used in
 				// GetUserAccountId.
 				string s = "IF OBJECT_ID('dbo.UserAccount', 'U') IS NULL\r\n" + "\t                    CREATE TABLE UserAccount (\r\n" + "\t\t                    UserAccountId int IDENTITY(1,1) PRIMARY KEY NOT NULL,\r\n" + "\t\t                    UserDomain varchar(120) NOT NULL,\r\n" + "\t\t                    UserName varchar(60) NOT NULL)";
-				SqlCommand _with2 = cmd;
-				_with2.CommandType = CommandType.Text;
-				_with2.CommandText = s;
-				_with2.Connection = cn;
-				_with2.ExecuteNonQuery();
+				cmd.CommandType = CommandType.Text;
+				cmd.CommandText = s;
+				cmd.Connection = cn;
+				cmd.ExecuteNonQuery();
 				cmd = null;
 				cn = null;
 				functionReturnValue = true;
@@ -451,23 +449,21 @@ namespace CYBELIO.Utils
 				// locals whose lengths match the table columns.
 				string s = "DECLARE @UserAccountId int, @AppName varchar(50), @SectionName varchar(120), @SettingName varchar(120), @SettingValue varchar(512)\r\n" + "                                SELECT @UserAccountId=@DVal_UserAccountId, @AppName=@DVal_AppName, @SectionName=@DVal_SectionName, @SettingName=@DVal_SettingName, @SettingValue=@DVal_SettingValue\r\n" + "                                IF EXISTS(select top 1 UserSettingId from UserSetting where UserAccountId=@UserAccountId and AppName=@AppName and SectionName=@SectionName and SettingName=@SettingName) \r\n" + "                                BEGIN \r\n" + "                                    UPDATE us\r\n" + "                                    SET us.SettingValue=@SettingValue \r\n" + "                                    FROM UserSetting us \r\n" + "                                    WHERE \r\n" + "                                        us.UserAccountId=@UserAccountId \r\n" + "                                        AND us.AppName=@AppName  \r\n" + "                                        AND us.SectionName=@SectionName  \r\n" + "                                        AND us.SettingName=@SettingName \r\n" + "                                END \r\n" + "                                ELSE\r\n" + "                                BEGIN \r\n" + "                                    INSERT UserSetting(UserAccountId, AppName, SectionName, SettingName, SettingValue) \r\n" + "                                        SELECT @UserAccountId, @AppName, @SectionName, @SettingName, @SettingValue \r\n" + "                                END";
 				using (SqlCommand cmd = new SqlCommand()) {
-					SqlCommand _with3 = cmd;
-					_with3.CommandType = CommandType.Text;
-					_with3.CommandText = s;
-					_with3.Parameters.Add(new SqlParameter("@DVal_UserAccountId", SqlDbType.Int));
-					_with3.Parameters.Add(new SqlParameter("@DVal_AppName", SqlDbType.VarChar, 50));
-					_with3.Parameters.Add(new SqlParameter("@DVal_SectionName", SqlDbType.VarChar, 120));
-					_with3.Parameters.Add(new SqlParameter("@DVal_SettingName", SqlDbType.VarChar, 120));
+					cmd.CommandType = CommandType.Text;
+					cmd.CommandText = s;
+					cmd.Parameters.Add(new SqlParameter("@DVal_UserAccountId", SqlDbType.Int));
+					cmd.Parameters.Add(new SqlParameter("@DVal_AppName", SqlDbType.VarChar, 50));
+					cmd.Parameters.Add(new SqlParameter("@DVal_SectionName", SqlDbType.VarChar, 120));
+					cmd.Parameters.Add(new SqlParameter("@DVal_SettingName", SqlDbType.VarChar, 120));
 					// The parameter sizes match the UserSetting columns. A value longer than 512
 					// characters does not fit SettingValue.
-					_with3.Parameters.Add(new SqlParameter("@DVal_SettingValue", SqlDbType.VarChar, 512));
+					cmd.Parameters.Add(new SqlParameter("@DVal_SettingValue", SqlDbType.VarChar, 512));
 					
-					SqlParameterCollection _with4 = cmd.Parameters;
-					_with4["@DVal_UserAccountId"].Value = this.UserAccountId;
-					_with4["@DVal_AppName"].Value = appName;
-					_with4["@DVal_SectionName"].Value = sectionName;
-					_with4["@DVal_SettingName"].Value = settingName;
-					_with4["@DVal_SettingValue"].Value = settingValue;
+					cmd.Parameters["@DVal_UserAccountId"].Value = this.UserAccountId;
+					cmd.Parameters["@DVal_AppName"].Value = appName;
+					cmd.Parameters["@DVal_SectionName"].Value = sectionName;
+					cmd.Parameters["@DVal_SettingName"].Value = settingName;
+					cmd.Parameters["@DVal_SettingValue"].Value = settingValue;
 					
 					using (SqlConnection cn = this.GetSettingsDBConnection()) {
 						if (cn.State != ConnectionState.Open)
@@ -477,7 +473,6 @@ namespace CYBELIO.Utils
 						cmd.ExecuteNonQuery();
 					}
 					
-					_with3 = null;
 				}
 				
 			} catch (Exception ex) {
@@ -507,19 +502,17 @@ namespace CYBELIO.Utils
 				SqlDataReader reader;
 				string s = "SELECT SettingValue FROM dbo.UserSetting WHERE UserAccountId=@UserAccountId     AND AppName=@AppName     AND SectionName=@SectionName     AND SettingName=@SettingName ";
 				using (SqlCommand cmd = new SqlCommand()) {
-					SqlCommand _with5 = cmd;
-					_with5.CommandType = CommandType.Text;
-					_with5.CommandText = s;
-					_with5.Parameters.Add(new SqlParameter("@UserAccountId", SqlDbType.Int));
-					_with5.Parameters.Add(new SqlParameter("@AppName", SqlDbType.VarChar, 50));
-					_with5.Parameters.Add(new SqlParameter("@SectionName", SqlDbType.VarChar, 120));
-					_with5.Parameters.Add(new SqlParameter("@SettingName", SqlDbType.VarChar, 120));
+					cmd.CommandType = CommandType.Text;
+					cmd.CommandText = s;
+					cmd.Parameters.Add(new SqlParameter("@UserAccountId", SqlDbType.Int));
+					cmd.Parameters.Add(new SqlParameter("@AppName", SqlDbType.VarChar, 50));
+					cmd.Parameters.Add(new SqlParameter("@SectionName", SqlDbType.VarChar, 120));
+					cmd.Parameters.Add(new SqlParameter("@SettingName", SqlDbType.VarChar, 120));
 					
-					SqlParameterCollection _with6 = cmd.Parameters;
-					_with6["@UserAccountId"].Value = this.UserAccountId;
-					_with6["@AppName"].Value = appName;
-					_with6["@SectionName"].Value = sectionName;
-					_with6["@SettingName"].Value = settingName;
+					cmd.Parameters["@UserAccountId"].Value = this.UserAccountId;
+					cmd.Parameters["@AppName"].Value = appName;
+					cmd.Parameters["@SectionName"].Value = sectionName;
+					cmd.Parameters["@SettingName"].Value = settingName;
 					
 					using (SqlConnection cn = this.GetSettingsDBConnection()) {
 						if (cn.State != ConnectionState.Open)
@@ -737,9 +730,8 @@ namespace CYBELIO.Utils
 			sb += "</xsl:stylesheet>";
 			
 			functionReturnValue = new XmlDocument();
-			XmlDocument _with8 = functionReturnValue;
-			_with8.XmlResolver = null;
-			_with8.LoadXml(sb);
+			functionReturnValue.XmlResolver = null;
+			functionReturnValue.LoadXml(sb);
 			
 			return functionReturnValue;
 		}
