@@ -568,7 +568,7 @@ Do you wish to proceed?", "Trends",
         /// </summary>
         private TransactionCode GetTransactionCode(AchCheck check)
         {
-            var code = 22;
+            var code = (int)TransactionCode.CheckingCredit;
             if (chkPrenote.Checked) code = code + 1;
             if (check.AccountAmount < 0M) code = code + 5;
             if (check.AccountType == "S") code = code + 10;

@@ -519,7 +519,7 @@ namespace CYBELIO.Utils.Registry
 
             // ExportOptions.None (0) exports only this key. Recursive also visits every subkey,
             // with each subkey nested under this key's element.
-            if (exportOptions != 0 && key.SubKeyCount > 0)
+            if (exportOptions != ExportOptions.None && key.SubKeyCount > 0)
             {
                 string[] subKeyNames = key.GetSubKeyNames();
                 for (int i = 0; i < subKeyNames.Length; i += 1)

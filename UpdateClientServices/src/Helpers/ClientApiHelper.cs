@@ -11,6 +11,7 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using UpdateClient.Services.Models;
 using UpdaterApi.Dto;
+using UpdaterApi.Dto.Enums;
 
 namespace UpdateClient.Services.Helpers
 {
@@ -287,22 +288,22 @@ namespace UpdateClient.Services.Helpers
 
             switch (_clientSettings.ProductId)
             {
-                case 1:
+                case (int)Products.Activity:
                     prodFolder = "Activity Fund.Net";
                     break;
-                case 2:
+                case (int)Products.Treasury:
                     prodFolder = "Treasury";
                     break;
-                case 3:
+                case (int)Products.Trends:
                     prodFolder = "";
                     break;
-                case 4:
+                case (int)Products.DatabaseChanger:
                     prodFolder = "";
                     break;
-                case 5:
+                case (int)Products.BackupService:
                     prodFolder = "CYBELIOBackupService";
                     break;
-                case 6:
+                case (int)Products.Updater:
                     prodFolder = "";
                     break;
                 default:
