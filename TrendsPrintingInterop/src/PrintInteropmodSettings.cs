@@ -112,28 +112,28 @@ public sealed class PrintInteropmodSettings
 		}
 		checked
 		{
-			bool flag = (InvalidPathOptions & InvalidPathOptions.RaiseErrorOnEmptyPath) == InvalidPathOptions.RaiseErrorOnEmptyPath;
+			bool bRaiseErrorOnEmptyPath = (InvalidPathOptions & InvalidPathOptions.RaiseErrorOnEmptyPath) == InvalidPathOptions.RaiseErrorOnEmptyPath;
 			// ReturnCloudInitDir is 0xc, which is OfflineWrite plus CloudWrite, so this is true
 			// only when both bits are passed, not either one.
-			bool flag2 = (ValidationOptions & ValidationOptions.ReturnCloudInitDir) == ValidationOptions.ReturnCloudInitDir;
-			bool flag3;
-			bool flag4;
+			bool bReturnCloudInitDir = (ValidationOptions & ValidationOptions.ReturnCloudInitDir) == ValidationOptions.ReturnCloudInitDir;
+			bool bValidateRead;
+			bool bValidateWrite;
 			// Read and write checks take their bits from the cloud pair or the offline pair,
 			// depending on where the process runs. For example, OfflineRead has no effect on
 			// cloud.
 			if (IsOnCloud)
 			{
-				flag3 = (ValidationOptions & ValidationOptions.CloudRead) == ValidationOptions.CloudRead;
-				flag4 = (ValidationOptions & ValidationOptions.CloudWrite) == ValidationOptions.CloudWrite;
+				bValidateRead = (ValidationOptions & ValidationOptions.CloudRead) == ValidationOptions.CloudRead;
+				bValidateWrite = (ValidationOptions & ValidationOptions.CloudWrite) == ValidationOptions.CloudWrite;
 			}
 			else
 			{
-				flag3 = (ValidationOptions & ValidationOptions.OfflineRead) == ValidationOptions.OfflineRead;
-				flag4 = (ValidationOptions & ValidationOptions.OfflineWrite) == ValidationOptions.OfflineWrite;
+				bValidateRead = (ValidationOptions & ValidationOptions.OfflineRead) == ValidationOptions.OfflineRead;
+				bValidateWrite = (ValidationOptions & ValidationOptions.OfflineWrite) == ValidationOptions.OfflineWrite;
 			}
 			if (IsOnCloud)
 			{
-				if (flag2)
+				if (bReturnCloudInitDir)
 				{
 					array[0] = @"\\tsclient\Storage\";
 				}
@@ -268,7 +268,7 @@ public sealed class PrintInteropmodSettings
 						num4++;
 						continue;
 					}
-					if (HasFilePermission(array[num4], flag3, flag4))
+					if (HasFilePermission(array[num4], bValidateRead, bValidateWrite))
 					{
 						text = array[num4];
 						break;
@@ -290,7 +290,7 @@ public sealed class PrintInteropmodSettings
 				result.ErrorMessage = "Unable to write to the following path(s):\r\n" + text + "\r\n\r\nPlease contact support at (555) 010-0199.";
 				// Without this flag the caller gets InvalidPath and the message in the result and
 				// must check status itself.
-				if (flag)
+				if (bRaiseErrorOnEmptyPath)
 				{
 					Information.Err().Raise(-2147219482, "PrintInteropmodSettings.GetDocsFolder", "Unable to write to the following path(s):\r\n" + text + "\r\n\r\nPlease contact support at (555) 010-0199.");
 				}

@@ -133,8 +133,8 @@ namespace TrendsPrintingInterop
                     return;
 
                 // DualPane is passed only to NEC; the MISC report takes twoPerPage alone.
-                NEC _maecReport = new NEC(result, ConnectionString, twoPerPage, DualPane);
-                _maecReport.RenderReport();
+                NEC _nec1099Report = new NEC(result, ConnectionString, twoPerPage, DualPane);
+                _nec1099Report.RenderReport();
             }
             catch (Exception ex)
             {
@@ -148,8 +148,8 @@ namespace TrendsPrintingInterop
                 DB = ndbname;
                 ServerName = ndbHost;
                 DataTable result = GetRecipientAndEmployerData(calYear);
-                NEC _maecReport = new NEC(result, ConnectionString, twoPerPage, DualPane);
-                _maecReport.RenderReport();
+                NEC _nec1099Report = new NEC(result, ConnectionString, twoPerPage, DualPane);
+                _nec1099Report.RenderReport();
             }
             catch (Exception ex)
             {
