@@ -160,11 +160,11 @@ namespace UpdateClient.Services.Helpers
         public async Task<bool> CheckMissingFiles()
         {
             string programPath = GetProgramParentPath().Result;
-            bool tmConfigMissing = File.Exists(Path.Combine(programPath, "AF_Main.exe"));
-            bool generatorMissing = File.Exists(Path.Combine(programPath, "AF_ClientUpdate.exe"));
-            bool serverMissing = File.Exists(Path.Combine(programPath, "CYBELIO Server Client.exe"));
-            bool ocasMissing = File.Exists(Path.Combine(programPath, "CYBELIO OCAS Wizard.exe"));
-            if (!tmConfigMissing || !generatorMissing || !serverMissing || !ocasMissing)
+            bool tmConfigExists = File.Exists(Path.Combine(programPath, "AF_Main.exe"));
+            bool generatorExists = File.Exists(Path.Combine(programPath, "AF_ClientUpdate.exe"));
+            bool serverExists = File.Exists(Path.Combine(programPath, "CYBELIO Server Client.exe"));
+            bool ocasExists = File.Exists(Path.Combine(programPath, "CYBELIO OCAS Wizard.exe"));
+            if (!tmConfigExists || !generatorExists || !serverExists || !ocasExists)
             {
                 return true;
             }
