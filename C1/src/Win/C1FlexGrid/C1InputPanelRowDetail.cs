@@ -17,7 +17,7 @@ namespace C1.Win.C1FlexGrid
         /// <summary>
         /// Extra pixels added below the last item in UpdateSize.
         /// </summary>
-        private const int _RightMargin = 4;
+        private const int _BottomMargin = 4;
         private BindingSource _myDs;
         /// <summary>
         /// True while ChangeCommitted handlers are attached, so Removing detaches them once.
@@ -156,7 +156,7 @@ namespace C1.Win.C1FlexGrid
                 // (1) gives 200 + 2 + 4 = 206. With no items the height stays 0.
                 C1InputPanel.Element.Layout();
                 // bottom align for the last item
-                size.Height = items[items.Count - 1].Bounds.Bottom + 2 * (int)BorderStyle + _RightMargin;
+                size.Height = items[items.Count - 1].Bounds.Bottom + 2 * (int)BorderStyle + _BottomMargin;
             }
             Size = size;
         }
