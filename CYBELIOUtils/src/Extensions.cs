@@ -157,20 +157,20 @@ namespace CYBELIO.Utils
         /// </summary>
         public static IEnumerable<T> ControlsOfType<T>(this Control control, bool recursive = true) where T : Control
         {
-            List<T> listBoxControlContainer = new List<T>();
+            List<T> matches = new List<T>();
 
             if (recursive == false)
             {
-                listBoxControlContainer = control.Controls.OfType<T>().ToList();
+                matches = control.Controls.OfType<T>().ToList();
             }
             else
             {
-                listBoxControlContainer.AddRange(control.Controls.OfType<T>());
-                foreach (Control groupboxControls in control.Controls)
-                    if (groupboxControls.Controls.Count > 0)
-                        listBoxControlContainer.AddRange(ControlsOfType<T>(groupboxControls, true));
+                matches.AddRange(control.Controls.OfType<T>());
+                foreach (Control child in control.Controls)
+                    if (child.Controls.Count > 0)
+                        matches.AddRange(ControlsOfType<T>(child, true));
             }
-            return listBoxControlContainer.Cast<T>();
+            return matches.Cast<T>();
         }
         /// <summary>
         /// When disabling, group boxes and labels are left as they are, and check boxes only lose
