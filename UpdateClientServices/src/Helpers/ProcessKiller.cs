@@ -9,11 +9,11 @@ namespace UpdateClient.Services.Helpers
     {
         internal static void KillProcessesByName(string processName)
         {
-            var cybelioConsoleProcesses = Process.GetProcessesByName(processName);
+            var processes = Process.GetProcessesByName(processName);
             var failedIds = new HashSet<int>();
-            while (cybelioConsoleProcesses.Length > 0)
+            while (processes.Length > 0)
             {
-                foreach (var process in cybelioConsoleProcesses)
+                foreach (var process in processes)
                 {
                     try
                     {
@@ -26,7 +26,7 @@ namespace UpdateClient.Services.Helpers
                     }
                 }
                 System.Threading.Thread.Sleep(500);
-                cybelioConsoleProcesses = Array.FindAll(Process.GetProcessesByName(processName), p => !failedIds.Contains(p.Id));
+                processes = Array.FindAll(Process.GetProcessesByName(processName), p => !failedIds.Contains(p.Id));
             }
         }
     }

@@ -289,14 +289,14 @@ namespace UpdateClient.Services.Helpers
       var updateFileDir = new DirectoryInfo(await this.GetProgramParentPath());
       var destinationFilePath = Path.Combine(new string[] { updateFileDir.FullName + FileName });
 
-      var source_Date = FilePath + FileName;
-      var dest_Date = destinationFilePath;
+      var sourcePath = FilePath + FileName;
+      var destPath = destinationFilePath;
 
-      var source_Date_fileInfo = File.GetLastWriteTime(source_Date);
-      var dest_Date_fileInfo = File.GetLastWriteTime(dest_Date);
+      var sourceDate = File.GetLastWriteTime(sourcePath);
+      var destDate = File.GetLastWriteTime(destPath);
 
       bool Flag = false;
-      if (source_Date_fileInfo > dest_Date_fileInfo) { 
+      if (sourceDate > destDate) { 
         Flag = true;
       }
 
@@ -321,15 +321,15 @@ namespace UpdateClient.Services.Helpers
       var updateFileDir = new DirectoryInfo(await this.GetProgramParentPath());
       var destinationFilePath = Path.Combine(new string[] { updateFileDir.FullName + FileName });
 
-      var source_Date = FilePath + FileName;
-      var dest_Date = destinationFilePath;
+      var sourcePath = FilePath + FileName;
+      var destPath = destinationFilePath;
 
       
-      var source_Date_fileInfo = File.GetLastWriteTime(source_Date);
-      var dest_Date_fileInfo = File.GetLastWriteTime(dest_Date);
+      var sourceDate = File.GetLastWriteTime(sourcePath);
+      var destDate = File.GetLastWriteTime(destPath);
 
       bool Flag = false;
-      if (source_Date_fileInfo > dest_Date_fileInfo)
+      if (sourceDate > destDate)
       {
         Flag = true;
       }
