@@ -581,23 +581,23 @@ namespace CYBELIO.Utils
 				string myXmlNode = "//root/settings/setting[@appName='" + appName + "' and @sectionName='" + sectionName + "' and @settingName='" + this.FixSettingName(settingName) + "']";
 				XmlNode setting = doc.SelectSingleNode(myXmlNode);
 				
-				XmlAttribute appNameAttribute;
+				XmlAttribute attribute;
 				if (setting == null) {
 					setting = doc.CreateElement("setting");
-					appNameAttribute = doc.CreateAttribute("appName");
-					appNameAttribute.Value = appName;
-					setting.Attributes.SetNamedItem(appNameAttribute);
-					appNameAttribute = doc.CreateAttribute("sectionName");
-					appNameAttribute.Value = sectionName;
-					setting.Attributes.SetNamedItem(appNameAttribute);
-					appNameAttribute = doc.CreateAttribute("settingName");
-					appNameAttribute.Value = this.FixSettingName(settingName);
-					setting.Attributes.SetNamedItem(appNameAttribute);
+					attribute = doc.CreateAttribute("appName");
+					attribute.Value = appName;
+					setting.Attributes.SetNamedItem(attribute);
+					attribute = doc.CreateAttribute("sectionName");
+					attribute.Value = sectionName;
+					setting.Attributes.SetNamedItem(attribute);
+					attribute = doc.CreateAttribute("settingName");
+					attribute.Value = this.FixSettingName(settingName);
+					setting.Attributes.SetNamedItem(attribute);
 				}
 				
-				appNameAttribute = doc.CreateAttribute("settingValue");
-				appNameAttribute.Value = settingValue;
-				setting.Attributes.SetNamedItem(appNameAttribute);
+				attribute = doc.CreateAttribute("settingValue");
+				attribute.Value = settingValue;
+				setting.Attributes.SetNamedItem(attribute);
 				
 				// For an element that already exists, AppendChild moves it to the end of settings
 				// instead of duplicating it. For a new element it adds it.
