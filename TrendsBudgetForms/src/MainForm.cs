@@ -569,14 +569,14 @@ namespace TrendsBudget.forms
         /// <summary>
         /// enabled = true is browse mode: grid, search, year and sort are usable, description and
         /// amount are read-only, and the level combos and Locked Code are disabled. false is edit
-        /// mode, the reverse.
+        /// mode, the reverse. Add Levels and Audit come on only where BudgetAccess left Edit on.
         /// </summary>
         private void editMode(bool enabled)
         {
             gridBudget.Enabled = enabled;
             chkNegativeBal.Enabled = enabled;
-            btnAddCode.Enabled = enabled;
-            btnAudit.Enabled = enabled;
+            btnAddCode.Enabled = enabled && btnEdit.Enabled;
+            btnAudit.Enabled = enabled && btnEdit.Enabled;
             txtBudgetDescription.ReadOnly = enabled ? true : false;
             txtBudgetAmount.ReadOnly = enabled ? true : false;
             mnuSort.Enabled = enabled;
@@ -1181,10 +1181,10 @@ namespace TrendsBudget.forms
         private void txtSearch_KeyDown(object sender, KeyEventArgs e)
         {
             int rowPosition = gridBudget.Selection.TopRow;
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && btnEdit.Enabled)
             {
                 // Enter in the search box goes straight into edit mode, or saves when already
-                // editing.
+                // editing, where the access level leaves Edit on.
                 EditSaveRoutine();
             }
             else if (e.KeyCode == Keys.Down)

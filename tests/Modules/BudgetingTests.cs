@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CYBELIO.Trends.Common;
@@ -68,6 +69,38 @@ namespace Tests.Modules
                 Application.ThreadException -= onError;
                 answer.Dispose();
                 Interaction.SaveSetting("Trends", "Settings", "ServerName", saved);
+            }
+        }
+
+        [Fact]
+        public void BelowTheEditLevelEnterInTheSearchBoxOpensNoEditAndBrowseModeKeepsAddLevelsAndAuditOff()
+        {
+            using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+            using (var form = (Form)Activator.CreateInstance(typeof(TrendsBudgetModule).Assembly.GetType("TrendsBudget.forms.MainForm"),
+                new BusinessLogic(Log.Logger, dataAccess)))
+            {
+                T Get<T>(string name) => (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+                void Call(string name, params object[] args) =>
+                    form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+                Button edit = Get<Button>("btnEdit"), addCode = Get<Button>("btnAddCode"), audit = Get<Button>("btnAudit");
+
+                // Below level 6, BudgetAccess leaves Edit and Add Levels off (and Audit hidden).
+                edit.Enabled = false;
+                addCode.Enabled = false;
+                Call("txtSearch_KeyDown", Get<TextBox>("txtSearch"), new KeyEventArgs(Keys.Return));
+                Assert.Equal("&Edit", edit.Text);
+                Call("editMode", false);
+                Call("editMode", true);
+                Assert.False(addCode.Enabled);
+                Assert.False(audit.Enabled);
+
+                // At level 6 or above, browse mode turns both on again.
+                edit.Enabled = true;
+                Call("editMode", false);
+                Assert.False(addCode.Enabled);
+                Call("editMode", true);
+                Assert.True(addCode.Enabled);
+                Assert.True(audit.Enabled);
             }
         }
 
