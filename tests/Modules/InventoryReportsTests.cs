@@ -153,6 +153,18 @@ namespace Tests.Modules
                 Call(form, "ParseSortCostDate", new InventoryReportOptions { SortByDate = true, UsePurchased = true, UseReceived = true, UseDeleted = true }));
         }
 
+        [Fact]
+        public void TheLocationSortTakesSiteBuildingAndRoomWhenAllThreeAreChosen()
+        {
+            var form = Form();
+            Assert.Equal(" ORDER BY IVDT_warehouse, IVDT_bldg, IVDT_room, IVDT_inv_num",
+                Call(form, "ParseSortLocation", new InventoryReportOptions { UseSite = true, UseBuilding = true, UseRoom = true }));
+            Assert.Equal(" ORDER BY IVDT_warehouse, IVDT_room, IVDT_inv_num",
+                Call(form, "ParseSortLocation", new InventoryReportOptions { UseSite = true, UseRoom = true }));
+            Assert.Equal(" ORDER BY IVDT_bldg, IVDT_room, IVDT_inv_num",
+                Call(form, "ParseSortLocation", new InventoryReportOptions { UseBuilding = true, UseRoom = true }));
+        }
+
         [Theory]
         [InlineData("$1,200.5", "$1,200.50")]
         [InlineData("75", "$75.00")]

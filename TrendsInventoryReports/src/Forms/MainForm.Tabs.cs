@@ -680,9 +680,8 @@ namespace TrendsInventoryReports.Forms
         /// <summary>
         /// Picks the ORDER BY for the location tab. Each later test overwrites an earlier result,
         /// so the order of these checks decides which one wins. If site, building and room are all
-        /// selected, the site-and-building pair test below runs after the three-way test and
-        /// replaces it, and then the building-and-room pair test replaces that. The "None" options
-        /// come last, so they win over any specific selection.
+        /// selected, the three-way test wins over the pair tests chained after it. The "None"
+        /// options come last, so they win over any specific selection.
         /// </summary>
         private string ParseSortLocation(InventoryReportOptions options)
         {
@@ -699,20 +698,20 @@ namespace TrendsInventoryReports.Forms
             {
                 result = " ORDER BY IVDT_room, IVDT_inv_num";
             }
-            // This three-way result holds only when no later pair test or "None" test is true.
+            // This three-way result holds unless a "None" test is true.
             if (options.UseSite && options.UseBuilding && options.UseRoom)
             {
                 result = " ORDER BY IVDT_warehouse, IVDT_bldg, IVDT_room, IVDT_inv_num";
             }
-            if (options.UseSite && options.UseBuilding)
+            else if (options.UseSite && options.UseBuilding)
             {
                 result = " ORDER BY IVDT_warehouse, IVDT_bldg, IVDT_inv_num";
             }
-            if (options.UseSite && options.UseRoom)
+            else if (options.UseSite && options.UseRoom)
             {
                 result = " ORDER BY IVDT_warehouse, IVDT_room, IVDT_inv_num";
             }
-            if (options.UseBuilding && options.UseRoom)
+            else if (options.UseBuilding && options.UseRoom)
             {
                 result = " ORDER BY IVDT_bldg, IVDT_room, IVDT_inv_num";
             }
