@@ -86,8 +86,8 @@ namespace TrendsUserSetup
     {
       try
       {
-        // Render returns null when setup fails, and the error is only logged, so Preview or Print
-        // then receives null.
+        // When setup fails, Render logs the error and throws it on, so neither Preview nor Print
+        // runs.
         var doc = this.RenderAccountsByGroups(year);
 
         if (!printonly)
@@ -192,7 +192,7 @@ namespace TrendsUserSetup
         var nameField  = (TextField)flex.Fields["fldSysiName"];
 
         // The cast runs before the null test below. A logo that is not a byte array throws here
-        // and lands in the catch, so this method returns null.
+        // and lands in the catch, which throws it on to the caller.
         var bytes = (byte[])this.SystemSettings.SYSI_Logo;
 
         // Image associated with Logo field
@@ -217,11 +217,10 @@ namespace TrendsUserSetup
       }
       catch (Exception ex)
       {
-        // Only the message is logged here, and the caller receives null in place of the exception.
+        // Only the message is logged here; the exception goes on to the caller.
         this.Logger.Here().Error(ex.Message);
+        throw;
       }
-
-      return null;
     }
 
     /// <summary>
@@ -265,9 +264,8 @@ namespace TrendsUserSetup
       catch (Exception ex)
       {
         this.Logger.Here().Error(ex.Message);
+        throw;
       }
-
-      return null;
     }
 
     /// <summary>
@@ -319,9 +317,8 @@ namespace TrendsUserSetup
       catch (Exception ex)
       {
         this.Logger.Here().Error(ex.Message);
+        throw;
       }
-
-      return null;
     }
 
     /// <summary>
@@ -366,9 +363,8 @@ namespace TrendsUserSetup
       catch (Exception ex)
       {
         this.Logger.Here().Error(ex.Message);
+        throw;
       }
-
-      return null;
     }
 
     /// <summary>

@@ -6,6 +6,8 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
+using CYBELIO.Trends.Data.Models.LookupModels;
+using CYBELIO.Trends.Winforms.Forms;
 using Microsoft.VisualBasic;
 using Serilog;
 using TrendsUserSetup.Forms;
@@ -122,6 +124,30 @@ namespace Tests.Modules
                 typeof(MainForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, grid);
                 typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 30 });
                 Assert.Equal(3, grid.Row);
+            }
+        }
+
+        [Fact]
+        public void AReportThatLacksItsParameterFailsWithThatErrorAndOpensNoPreview()
+        {
+            // This machine's report definitions hold no parameters, so each report's setup fails.
+            using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+            using (var docs = new TrendsUserSetup.UserDocs(new BusinessLogic(Log.Logger, dataAccess), new SystemInfoModel()))
+            {
+                foreach (var (print, render) in new (Action<bool>, string)[]
+                {
+                    (p => docs.PrintAccountsByGroups(2024, p), "RenderAccountsByGroups"),
+                    (p => docs.PrintAccountsByUsers(2024, p), "RenderAccountsByUsers"),
+                    (p => docs.PrintSubmitterRequisitions(2024, 7, p), "RenderSubmitterRequisitions"),
+                    (p => docs.PrintUserList(p), "RenderUserList")
+                })
+                {
+                    foreach (var printOnly in new[] { false, true })
+                    {
+                        Assert.Equal(render, Assert.Throws<NullReferenceException>(() => print(printOnly)).TargetSite.Name);
+                    }
+                }
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is PrintForm);
             }
         }
 

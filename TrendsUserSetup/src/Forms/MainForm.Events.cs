@@ -217,6 +217,7 @@ namespace TrendsUserSetup.Forms
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
+                MessageBox.Show(ex.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
