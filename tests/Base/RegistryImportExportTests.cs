@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using CYBELIO.Utils.Registry;
@@ -56,6 +58,37 @@ namespace Tests.Base
                 try { Interaction.DeleteSetting("TrendsRoundTrip"); } catch (ArgumentException) { }
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void AFailedImportIsNotReportedComplete()
+        {
+            var shown = new List<string>();
+            var text = Type.GetType("System.Windows.Forms.MessageBox+MessageBoxForm, System.Windows.Forms")
+                .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Each box's text is kept; the overwrite question is answered Yes, the others closed.
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    shown.Add((string)text.GetValue(box));
+                    var yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else box.Close();
+                }
+            };
+            using (var form = new ImportExportForm())
+            {
+                form.Show();
+                form.Controls.Find("SavePathTextBox", true).Single().Text = Path.Combine(Path.GetTempPath(), "TrendsRegistryMissing.xml");
+                answer.Start();
+                ((Button)form.Controls.Find("ImportButton", true).Single()).PerformClick();
+                answer.Stop();
+                answer.Dispose();
+            }
+
+            Assert.Equal(2, shown.Count);
+            Assert.StartsWith("Import failed.", shown[1]);
         }
 
         [Fact]

@@ -33,9 +33,12 @@ namespace CYBELIO.Utils.Registry
             catch (Exception ex)
             {
 
-                // Load and conversion errors are written only to the console.
+                // Load and conversion errors are written to the console and shown, and the
+                // import is not reported complete.
                 Console.WriteLine("Exception Occurred... ");
                 Console.WriteLine(ex.Message + "\r\n\r\n" + ex.StackTrace);
+                Interaction.MsgBox("Import failed.\r\n\r\n" + ex.Message);
+                return;
             }
 
             finally
