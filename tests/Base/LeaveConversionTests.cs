@@ -54,6 +54,15 @@ namespace Tests.Base
             Assert.StartsWith("T         0000000001", lines[2]);
         }
 
+        [Fact]
+        public void CsvRowKeepsTheEmployeeNameInOneColumn()
+        {
+            var detail = new LeaveDetail { EmployeeID = 42, LeaveID = 7, LeaveDescription = "Sick Leave", LeaveUnitCode = "U", LeaveUnits = 7.5m,
+                BeginningDate = new DateTime(2024, 9, 3), EndingDate = new DateTime(2024, 9, 3), FirstName = "Jane", LastName = "Doe", MiddleInitial = "Q", Comments = "Flu" };
+
+            Assert.Equal("42,7,Sick Leave,U,7.5,2024-09-03,2024-09-03,0,\"Doe, Jane Q\",Flu", detail.ToCsvString());
+        }
+
         [Theory]
         [InlineData(null, LeaveFileFormats.TrendsImport, typeof(Exception))]
         [InlineData("out.txt", LeaveFileFormats.UNKNOWN, typeof(Exception))]

@@ -155,7 +155,8 @@ namespace CYBELIO.Utils.FileConversion.Leave
         }
 
         /// <summary>
-        /// Fields are not quoted, so a comma inside a name or comment splits that column.
+        /// EmployeeName ("Last, First M") is quoted so that its comma stays in one column; the
+        /// other fields are not quoted, so a comma inside a comment splits that column.
         /// </summary>
         public string ToCsvString()
         {
@@ -169,7 +170,7 @@ namespace CYBELIO.Utils.FileConversion.Leave
             sb.Append($"{BeginningDate:yyyy-MM-dd},");
             sb.Append($"{EndingDate:yyyy-MM-dd},");
             sb.Append($"{AlternativeEmployeeID},");
-            sb.Append($"{EmployeeName},");
+            sb.Append($"\"{EmployeeName}\",");
             sb.Append($"{(Comments??"")}");
 
             return sb.ToString();
