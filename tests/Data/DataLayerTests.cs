@@ -152,6 +152,28 @@ namespace Tests.Data
         }
 
         [Fact]
+        public void DimensionAndLedgerInsertsUseTheCallersConnection()
+        {
+            // The caller's connection has no connection string, so using it fails at once with
+            // InvalidOperationException; the module's own connection would fail with SqlException.
+            string saved = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            try
+            {
+                using var cn = new SqlConnection();
+                var record = new DimensionModel { Dimension = 3, FiscalYear = 2025, Number = "419", Description = "Project", Source = "E", Type = "B" };
+                using var dimensions = new DimensionBLL(new LoggerConfiguration().CreateLogger(), new DataAccess(null), 2025);
+                Assert.Throws<InvalidOperationException>(() => dimensions.AddDimension(record, cn, null));
+                using var ledger = new GeneralLedgerBLL(new LoggerConfiguration().CreateLogger(), new DataAccess(null));
+                Assert.Throws<InvalidOperationException>(() => ledger.AddGeneralLedgerEntry(new GeneralLedgerModel(), cn, null));
+            }
+            finally
+            {
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", saved);
+            }
+        }
+
+        [Fact]
         public void CondensedDescriptionKeepsTheReportYear()
         {
             // Description level 1 reads the project (dimension 3) names. The year 2025 must reach

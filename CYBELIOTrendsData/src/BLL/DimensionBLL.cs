@@ -201,7 +201,7 @@ namespace CYBELIO.Trends.Data.BLL
         /// </summary>
         public int AddDimension(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
@@ -238,7 +238,7 @@ namespace CYBELIO.Trends.Data.BLL
 
         private int AddDimension1(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
@@ -248,17 +248,17 @@ namespace CYBELIO.Trends.Data.BLL
 
         private int AddDimension2(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
             using var ds = new DimensionDAL(Logger, DataAccess, FiscalYear);
-            return ds.InsertDimension2(record);
+            return ds.InsertDimension2(record, cn, trans);
         }
 
         private int AddDimension3(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
@@ -269,67 +269,67 @@ namespace CYBELIO.Trends.Data.BLL
                 record.Federal = -1;
 
             using var ds = new DimensionDAL(Logger, DataAccess, FiscalYear);
-            return ds.InsertDimension3(record);
+            return ds.InsertDimension3(record, cn, trans);
         }
 
         private int AddDimension4(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
             using var ds = new DimensionDAL(Logger, DataAccess, FiscalYear);
-            return ds.InsertDimension4(record);
+            return ds.InsertDimension4(record, cn, trans);
         }
 
         private int AddDimension5(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
             using var ds = new DimensionDAL(Logger, DataAccess, FiscalYear);
-            return ds.InsertDimension5(record);
+            return ds.InsertDimension5(record, cn, trans);
         }
 
         private int AddDimension6(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
             using var ds = new DimensionDAL(Logger, DataAccess, FiscalYear);
-            return ds.InsertDimension6(record);
+            return ds.InsertDimension6(record, cn, trans);
         }
 
         private int AddDimension7(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
             using var ds = new DimensionDAL(Logger, DataAccess, FiscalYear);
-            return ds.InsertDimension7(record);
+            return ds.InsertDimension7(record, cn, trans);
         }
 
         private int AddDimension8(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
             using var ds = new DimensionDAL(Logger, DataAccess, FiscalYear);
-            return ds.InsertDimension8(record);
+            return ds.InsertDimension8(record, cn, trans);
         }
 
         private int AddDimension9(DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
-            int result = Validate(ref record);
+            int result = Validate(ref record, cn, trans);
             if (result != 0)
                 return result;
 
             using var ds = new DimensionDAL(Logger, DataAccess, FiscalYear);
-            return ds.InsertDimension9(record);
+            return ds.InsertDimension9(record, cn, trans);
         }
 
         /// <summary>
@@ -588,8 +588,10 @@ namespace CYBELIO.Trends.Data.BLL
         /// are caught when trying to add a duplicate record.
         /// </summary>
         /// <param name="record">A DimensionModel record to be validated.</param>
+        /// <param name="cn">SqlConnection for the duplicate lookup; without it a private one is used.</param>
+        /// <param name="trans">SqlTransaction to use with cn.</param>
         /// <returns>&lt; 0 on error, 0 success, > 0 on duplicate record..</returns>
-        private int Validate(ref DimensionModel record)
+        private int Validate(ref DimensionModel record, SqlConnection cn = null, SqlTransaction trans = null)
         {
             // Note: reading dimension data earlier than 2023 is possible, but it
             // cannot be added to.
@@ -621,7 +623,7 @@ namespace CYBELIO.Trends.Data.BLL
             // FillSingle throws ArgumentException when Number is non-numeric or has the wrong
             // length for its dimension. Such input surfaces here as an exception, not as the -1
             // return below.
-            var dimension = FillSingle(record.Dimension, record.Number);
+            var dimension = cn == null ? FillSingle(record.Dimension, record.Number) : FillSingle(record.Dimension, record.Number, cn, trans);
             // A missing row gives 0 and a found row gives its Id. Any positive Id is returned as
             // the duplicate signal.
             dup = dimension == null ? 0 : dimension.Id;

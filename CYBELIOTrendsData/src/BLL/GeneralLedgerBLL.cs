@@ -39,15 +39,15 @@ namespace CYBELIO.Trends.Data.BLL
 
 
         /// <summary>
-        /// This overload passes only the entry to the DAL, so the given connection and transaction
-        /// do not reach the insert.
+        /// This overload runs the insert on the given connection and transaction, so it is
+        /// committed or rolled back with the caller's other work.
         /// </summary>
         public int AddGeneralLedgerEntry(GeneralLedgerModel entry, System.Data.SqlClient.SqlConnection cn, System.Data.SqlClient.SqlTransaction trans)
         {
             int key;
             using (GeneralLedgerDAL gdal = new GeneralLedgerDAL(Logger, DataAccess))
             {
-                key = gdal.InsertGeneralLedgerEntry(entry);
+                key = gdal.InsertGeneralLedgerEntry(entry, cn, trans);
             }
             return key;
         }
