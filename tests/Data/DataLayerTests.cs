@@ -174,6 +174,16 @@ namespace Tests.Data
         }
 
         [Fact]
+        public void EncumbranceRowKeepsTheWholeLineTypeAndDescription()
+        {
+            // The sizes are those of dbo.PayrollEncumberType.
+            string description = new string('d', 256);
+            var record = new PayrollEncumberModelToSQLType { PODescription = description, LineType = "GENACTR" }.ToSqlDataRecord();
+            Assert.Equal(description, record.GetString(4));
+            Assert.Equal("GENACTR", record.GetString(12));
+        }
+
+        [Fact]
         public void CondensedDescriptionKeepsTheReportYear()
         {
             // Description level 1 reads the project (dimension 3) names. The year 2025 must reach

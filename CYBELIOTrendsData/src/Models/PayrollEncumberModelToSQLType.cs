@@ -60,7 +60,7 @@ namespace CYBELIO.Trends.Data.Models
                   new SqlMetaData("AmountLeft", SqlDbType.Decimal, 13,2),
                   new SqlMetaData("POLineTotal", SqlDbType.Decimal, 13,2),
                   new SqlMetaData("TotalAmount", SqlDbType.Decimal, 13,2),
-                  new SqlMetaData("PODescription", SqlDbType.VarChar, 255),
+                  new SqlMetaData("PODescription", SqlDbType.VarChar, 256),
                   new SqlMetaData("Fund", SqlDbType.Int),
                   new SqlMetaData("AccountKey", SqlDbType.Int),
                   new SqlMetaData("EmployeeKey", SqlDbType.Int),
@@ -68,7 +68,7 @@ namespace CYBELIO.Trends.Data.Models
                   new SqlMetaData("PayeeKey", SqlDbType.Int),
                   new SqlMetaData("VendorKey", SqlDbType.Int),
                   new SqlMetaData("PODTKey", SqlDbType.Int),
-                  new SqlMetaData("LineType", SqlDbType.VarChar, 1)
+                  new SqlMetaData("LineType", SqlDbType.VarChar, 20)
         };
 
 
