@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using Thread = System.Threading.Thread;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
@@ -84,6 +86,18 @@ namespace Tests.Modules
 
         static void Leave(MainForm form, string handler, TextBox box) =>
             typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { box, EventArgs.Empty });
+
+        [Fact]
+        public void NoFullTimeNewHireIsCountedAsBothProfessionalAndNonProfessional()
+        {
+            var jobs = new CYBELIO.Trends.Data.Models.EmployeeInformationModels.EqualEmploymentOpportunityJobs().GenerateJobParameters(2025)
+                .Where(j => j.JobName.StartsWith("Full Time New Hire") && j.JobName != "Full Time New Hire Total").ToList();
+            HashSet<string> Codes(string filter) => new HashSet<string>(
+                Regex.Matches(filter, @"DMV8_number\s*=\s*'?(\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
+            var excluded = Codes(jobs.Single(j => j.JobName == "Full Time New Hire Non Professional Staff").JobClassFilter);
+            foreach (var job in jobs.Where(j => j.JobName != "Full Time New Hire Non Professional Staff"))
+                Assert.Empty(Codes(job.JobClassFilter).Except(excluded));
+        }
 
         [Fact]
         public void SocialSecurityAndPhoneNumbersAreFormattedAsTheyAreTyped()
