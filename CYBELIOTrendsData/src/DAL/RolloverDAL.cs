@@ -72,7 +72,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -93,7 +93,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -120,7 +120,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -143,7 +143,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -166,7 +166,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -189,7 +189,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -211,7 +211,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -233,7 +233,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -254,7 +254,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
@@ -275,7 +275,7 @@ namespace CYBELIO.Trends.Data.DAL
             else
             {
 
-                result = cn.QuerySingle<int>(strSQL, trans);
+                result = cn.QuerySingle<int>(strSQL, transaction: trans);
             }
             return result;
         }
