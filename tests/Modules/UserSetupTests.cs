@@ -107,6 +107,30 @@ namespace Tests.Modules
         }
 
         [Fact]
+        public void MissingOnlyLeavesAValidAddressThatOverwriteAllHadChecked()
+        {
+            // One employee with a valid address: overwrite-all checks the row, then going back to
+            // missing-only hides it. The wizard has no data access, so any write would throw.
+            var form = EmailWizard(1, "@district.org");
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Selection", typeof(bool));
+            foreach (var column in new[] { "Name", "Address", "EmployeeId", "Last", "First", "Middle" })
+                table.Columns.Add(column);
+            table.Rows.Add(false, "Lee, Ann K", "ann.lee@district.org", "5", "Lee", "Ann", "K");
+            var grid = new global::C1.Win.C1FlexGrid.C1FlexGrid { DataSource = table };
+            var overwriteAll = new RadioButton { Checked = true };
+            Set(form, "c1Employees", grid);
+            Set(form, "rdoWriteAll", overwriteAll);
+            Set(form, "Strip1", new StatusStrip { Items = { "", "" } });
+            Invoke(form, "FormatGrid");
+            overwriteAll.Checked = false;
+            Invoke(form, "FormatGrid");
+
+            Invoke(form, "UpdateEmails");
+            Assert.Equal("ann.lee@district.org", grid[1, "Address"]);
+        }
+
+        [Fact]
         public void AStoredLevelInTheLastGridRowIsSelected()
         {
             // MainForm without its constructor (which reads the server): only the two level grids,

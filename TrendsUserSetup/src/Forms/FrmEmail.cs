@@ -761,8 +761,8 @@ public class FrmEmail : Form
         {
             //Skip rows that are not selected.
             var nm = Convert.ToString(c1Employees[ndx, "Name"]);
-            // Only checked rows are written, hidden or not.
-            if(c1Employees.GetCellCheck(ndx, 1) != CheckEnum.Checked)
+            // Only checked rows that are shown are written; a hidden row keeps its valid address.
+            if(!c1Employees.Rows[ndx].Visible || c1Employees.GetCellCheck(ndx, 1) != CheckEnum.Checked)
             {
                 continue;
             }
