@@ -20,7 +20,8 @@ namespace Tests.Modules
     /// message, and closing it tells the host. The multiple-PO print refuses a range that is not
     /// payroll purchase orders (70000 and up, from not above to) before anything is printed.
     /// The change orders it opens (038's FrmPayrollChangeOrder) put back a line whose new amount
-    /// is not a number, and auto-fill moves a line's whole original amount to the new account.
+    /// is not a number, auto-fill moves a line's whole original amount to the new account, and
+    /// saving posts a staged line that a filter hides.
     /// </summary>
     public class PurchaseOrdersPRTests
     {
@@ -149,6 +150,24 @@ namespace Tests.Modules
                 var grid = ChangeOrderField<global::C1.Win.C1FlexGrid.C1FlexGrid>(form, "flxChangeOrder");
                 Assert.Equal("0.00", grid[1, "NewAmount"]);
                 Assert.Equal("1000.00", grid[1, "CurrentAmount"]);
+            }
+        }
+
+        [Fact]
+        public void ChangeOrderSavePostsAStagedLineThatAFilterHides()
+        {
+            using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+            using (var form = ChangeOrder(dataAccess, "5-11-000-1000-100-000-2000-000-000", "0.00", "1000.00"))
+            {
+                var grid = ChangeOrderField<global::C1.Win.C1FlexGrid.C1FlexGrid>(form, "flxChangeOrder");
+                grid[1, "Description"] = "Salary";
+                grid[1, "CurrentAccountUnformatted"] = "51100010001000001000000000";
+                grid.Rows[1].Visible = false;
+
+                var changeOrders = (List<CYBELIO.Trends.Data.Models.PayrollPOChangeOrdersModel>)form.GetType()
+                    .GetMethod("ConvertRowsWithChangesToChangeOrderModelList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                Assert.Equal("1000.00", Assert.Single(changeOrders).NewAmount);
             }
         }
 

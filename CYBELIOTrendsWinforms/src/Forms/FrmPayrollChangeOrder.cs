@@ -1399,10 +1399,9 @@ public partial class FrmPayrollChangeOrder : Form
             {
                 foreach (Row r in flxChangeOrder.Rows)
                 {
-                    // Only visible rows with a new account and an amount other than "0.00" are
-                    // posted. Rows hidden by a filter are not saved, even if they hold staged
-                    // changes.
-                    if (r.Index == 0 || r["NewAmount"] == null || r["NewAccountFormatted"] == null || !r.Visible ||
+                    // Rows with a new account and an amount other than "0.00" are posted, whether
+                    // or not a filter hides them.
+                    if (r.Index == 0 || r["NewAmount"] == null || r["NewAccountFormatted"] == null ||
                         r["NewAmount"]
                         .ToString() == "0.00")
                     {
@@ -1463,8 +1462,7 @@ public partial class FrmPayrollChangeOrder : Form
                         continue;
                     }
 
-                    // This loop covers hidden rows too, so accounts may be created for rows that
-                    // the conversion step later skips.
+                    // This loop covers hidden rows too, as the conversion step does.
                     if (r["NewAmount"] == null || r["NewAmount"] == null || r["NewAccountFormatted"] == null ||
                         r["NewAmount"]
                         .ToString() == "0.00")
