@@ -376,15 +376,6 @@ namespace TrendsRequisitions.Forms
         }
         private int OnSaveEdit()
         {
-            // Read quantity
-            var txtVal1 = GetControlValue(() => int.Parse(txtQuantity.Text));
-
-            // Read unit price
-            var txtVal2 = GetControlValue(() => decimal.Parse(txtUnitP.Text, System.Globalization.NumberStyles.Currency));
-
-            // Read total amount
-            var txtVal3 = GetControlValue(() => decimal.Parse(txtAmount.Text, System.Globalization.NumberStyles.Currency));
-
             // Any vendor prompts
             OnVendorPrompt(VendorId);
 
@@ -400,6 +391,16 @@ namespace TrendsRequisitions.Forms
                 SetButtonEnabledState(BtnSave, true);
                 return 0;
             }
+
+            // Read quantity. The amounts are read only here, after OnValidate has refused any
+            // that do not parse.
+            var txtVal1 = GetControlValue(() => int.Parse(txtQuantity.Text));
+
+            // Read unit price
+            var txtVal2 = GetControlValue(() => decimal.Parse(txtUnitP.Text, System.Globalization.NumberStyles.Currency));
+
+            // Read total amount
+            var txtVal3 = GetControlValue(() => decimal.Parse(txtAmount.Text, System.Globalization.NumberStyles.Currency));
 
             // Any consolidation required
             FixPricedAmount();
