@@ -337,7 +337,7 @@ public class SFTPClass : IDisposable
                 DirectoryInfo local_sub_directory = System.IO.Directory.CreateDirectory(localDirectoryPath);
                 if (recursive)
                 {   // call recursive method
-                    DownloadDirectory(client, file2.FullName, local_sub_directory.FullName);
+                    DownloadDirectory(client, file2.FullName, local_sub_directory.FullName, recursive);
                 }
             }
         }
