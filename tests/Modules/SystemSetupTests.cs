@@ -214,6 +214,20 @@ namespace Tests.Modules
             }
         }
 
+        [Theory]
+        [InlineData("CheckLogoPO")]
+        [InlineData("CheckLogoFin")]
+        public void LogoCoordinatesAreValidOnlyWhenAllFourAreNumbers(string check)
+        {
+            using (var form = NewMainSetupForm())
+            {
+                bool Valid(params string[] coords) => (bool)form.GetType().GetMethod(check).Invoke(form, coords);
+                Assert.True(Valid("10", "200", "30", "400"));
+                Assert.False(Valid("10", "x", "", "y"));
+                Assert.False(Valid("10", "200", "30", ""));
+            }
+        }
+
         [Fact]
         public void MicrEncodingStaysOffWithoutItsLicence()
         {

@@ -35,9 +35,9 @@ namespace TrendsSystemSetup.Forms
         public bool CheckLogoPO(string POCoordX1, string POCoordX2, string POCoordY1, string POCoordY2)
         {
             var coordinates = new[] { POCoordX1, POCoordX2, POCoordY1, POCoordY2 };
-            // Yields true as soon as any one of the four strings parses as an int. For example,
-            // ("10", "x", "", "y") gives true.
-            return coordinates.Any(coord => int.TryParse(coord, out var value));
+            // True only when all four strings parse as an int. For example, ("10", "x", "", "y")
+            // gives false.
+            return coordinates.All(coord => int.TryParse(coord, out var value));
         }
         /// <summary>
         /// Check Finance Logo Format : i.e 0000,0000,0000,0000
@@ -50,8 +50,8 @@ namespace TrendsSystemSetup.Forms
         public bool CheckLogoFin(string FinCoordX1, string FinCoordX2, string FinCoordY1, string FinCoordY2)
         {
             var coordinates = new[] { FinCoordX1, FinCoordX2, FinCoordY1, FinCoordY2 };
-            // Same rule as CheckLogoPO: a single parsable value among the four is enough for true.
-            return coordinates.Any(coord => int.TryParse(coord, out var value));
+            // Same rule as CheckLogoPO: all four values must parse for true.
+            return coordinates.All(coord => int.TryParse(coord, out var value));
         }
 
 
