@@ -657,7 +657,7 @@ namespace CYBELIO.Trends.Data.DAL
                                                              FROM pyrl_hist
                                                             WHERE phtr_date >= @FYFromMinusOne + '-06-01' )";
 
-            DataTable dt = DataAccess.GetDataTableConnectPassed(psql, cn, trans, new string[] { "@FYTo", FYFrom.ToString(), "@FYFrom", FYFrom.ToString(), "@FYFromMinusOne", (FYFrom - 1).ToString() }, 120);
+            DataTable dt = DataAccess.GetDataTableConnectPassed(psql, cn, trans, new string[] { "@FYTo", FYTo.ToString(), "@FYFrom", FYFrom.ToString(), "@FYFromMinusOne", (FYFrom - 1).ToString() }, 120);
 
             foreach (DataRow row in dt.Rows)
             {
@@ -703,7 +703,7 @@ namespace CYBELIO.Trends.Data.DAL
             // pattern. Every statement in the loop is scoped to one prat_autoinc_key, so other
             // authorizations are untouched.
             var psql = @"select * from pyrl_auth, pyrl_grps pg where pg.PRGP_autoinc_key = pyrl_auth.PRGP_autoinc_key and ACTR_autoinc_key in (select ACTR_autoinc_key from acct_trans where actr_year = @FYTo and ACTR_id_num like ('%%%7777777%%%7777777777777%'))";
-            DataTable dapt = DataAccess.GetDataTableConnectPassed(psql, cn, trans, new string[] { "@FYTo", FYFrom.ToString() }, 120);
+            DataTable dapt = DataAccess.GetDataTableConnectPassed(psql, cn, trans, new string[] { "@FYTo", FYTo.ToString() }, 120);
             foreach (DataRow rowapt in dapt.Rows)
             {
                 psql = @"DELETE EMPL_PAYEES WHERE prat_autoinc_key = @PratKey  AND (paye_autoinc_key = @ROffset OR paye_autoinc_key = @FOffset )";
