@@ -256,8 +256,8 @@ namespace Trends_Export
             Refresh();
             using (StreamWriter writer = new StreamWriter(File.Open(Module1.FilePath + Module1.FileName, FileMode.Create)))
             {
-                // The header starts with Register, but the data row writes Year, Fund, Register,
-                // so the first three headers do not line up with their values.
+                // SearchExpense's first three columns are register, year and fund; the data row
+                // writes dr2[0..2] in that order, under the locals YearGd, FundGd and RegisterGd.
                 Row = "Register" + Delimiter();
                 Row = Row + "Year" + Delimiter();
                 Row = Row + "Fund" + Delimiter();
