@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using CYBELIO.Trends.Common;
 using CYBELIO.Trends.Data;
+using CYBELIO.Trends.Data.BLL;
 using Microsoft.VisualBasic;
 using Serilog;
 using TrendsFinancialReports;
@@ -118,6 +119,20 @@ namespace Tests.Modules
 
                 Assert.False(Get<RadioButton>(form, "cbByProgramTab2").Checked);
             }
+        }
+
+        [Fact]
+        public void EncumbranceForBoardApprovalSqlHasOneHavingWithAMinimumAndZeroPOsLeftOut()
+        {
+            var filters = new FinancialReportsBLL.EncumbranceForBoardApprovalFilters
+            {
+                ReportYear = "2025", SelectedFund = "00", optionalByDim1 = "<None>", optionalByDim2 = "<None>", MinAmount = 100M
+            };
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(filters.ReportSQL, "having", System.Text.RegularExpressions.RegexOptions.IgnoreCase));
+            Assert.Contains("having sum(gltr_net_amount) >= 100", filters.ReportSQL);
+            Assert.Contains("and sum(GLTR_net_amount) <> 0", filters.ReportSQL);
+            filters.MinAmount = 0M;
+            Assert.Contains("having sum(GLTR_net_amount) <> 0", filters.ReportSQL);
         }
 
         static T Get<T>(object form, string name) =>
