@@ -122,6 +122,27 @@ namespace Tests.Modules
         }
 
         [Fact]
+        public void FederalAndSignatureRegisterSqlTakeTheChosenCodesAsParameters()
+        {
+            var federal = new FinancialReportsBLL.FederalReportFilters
+            {
+                ReportYear = "2025", SelectedProject = "731", SelectedFund = "27", SelectedSite = "912", SelectedProgram = "468",
+                ReportBySite = true, ReportIndirectCost = "5", DateFilter = "", DateFriendlyString = "", GeneralLedgerMinMaxFilter = ""
+            };
+            foreach (string sql in new[] { federal.ReportDetailSQL, federal.ReportDetailSQLEmpty, federal.ReportSummarySQL, federal.ReportEmptySummarySQL })
+                foreach (string code in new[] { "731", "27", "912", "468" })
+                    Assert.DoesNotContain(code, sql);
+            // The empty detail report compared the project unquoted, as a number.
+            Assert.Contains("WHERE dim3.DMV3_number = @Project", federal.ReportDetailSQLEmpty);
+            Assert.Equal(new[] { "@Project", "731", "@Fund", "27", "@Site", "912", "@Program", "468" }, federal.ReportParameters);
+
+            var register = new FinancialReportsBLL.APSignatureRegisterFilters { ReportYear = "2025", SelectedFund = "21", POFrom = "1040", POTo = "1090" };
+            foreach (string value in new[] { "2025", "1040", "1090" })
+                Assert.DoesNotContain(value, register.ReportSQL);
+            Assert.Equal(new[] { "@Year", "2025", "@POFrom", "1040", "@POTo", "1090" }, register.ReportParameters);
+        }
+
+        [Fact]
         public void EncumbranceForBoardApprovalSqlHasOneHavingWithAMinimumAndZeroPOsLeftOut()
         {
             var filters = new FinancialReportsBLL.EncumbranceForBoardApprovalFilters

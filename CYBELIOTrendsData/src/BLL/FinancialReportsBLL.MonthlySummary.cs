@@ -23,19 +23,20 @@ namespace CYBELIO.Trends.Data.BLL
             public string SelectedFund { get; set; }
             public string POFrom { get; set; }
             public string POTo { get; set; }
+            public string[] ReportParameters => new[] { "@Year", ReportYear, "@POFrom", POFrom, "@POTo", POTo };
             public string ReportSQL
             {
                 get
                 {
                     return @"SELECT DISTINCT CHKS_po_num, CHKS_number, CHKS_payee_name, SUM(CHKS_amount) as CHKAmount,
-                                (dmv2_descr + ', Fiscal Year ' + '" + ReportYear + @"') as infoLine
+                                (dmv2_descr + ', Fiscal Year ' + @Year) as infoLine
                                 FROM Checks
                                 left outer join purc_info p on p.APPO_encnum = checks.CHKS_po_num
                                 left outer join (select distinct APPO_autoinc_key, PODT_status from purc_detl) pd on pd.APPO_autoinc_key = p.APPO_autoinc_key
                                 left outer join dim2_vals d2 on d2.dmv2_number = CHKS_fund
-                                WHERE CHKS_po_num between " + POFrom + @" and " + POTo + @"
-                                AND PODT_status = 'O' AND CHKS_fund = 11 AND APPO_fisyr = " + ReportYear + @" 
-                                AND CHKS_fisyr = " + ReportYear + @" AND CHKS_void_SW = 0 
+                                WHERE CHKS_po_num between cast(@POFrom as int) and cast(@POTo as int)
+                                AND PODT_status = 'O' AND CHKS_fund = 11 AND APPO_fisyr = @Year 
+                                AND CHKS_fisyr = @Year AND CHKS_void_SW = 0 
                                 and d2.DMV2_rev_exp = 'E' and d2.dmv2_year = CHKS_fisyr
                                 GROUP BY CHKS_po_num, CHKS_number, CHKS_payee_name, DMV2_descr
                                 ORDER BY CHKS_payee_name, CHKS_po_num, CHKS_number";

@@ -60,7 +60,7 @@ namespace TrendsFinancialReports.Classes
         {
             string sql = l_ReportFilters.ReportDetailSQL;
             Console.WriteLine(sql);
-            return CombineLikeCodingRecords(l_DataAccess.GetDataTable(sql, null, 240));
+            return CombineLikeCodingRecords(l_DataAccess.GetDataTable(sql, l_ReportFilters.ReportParameters, 240));
         }
         /// <summary>
         /// Nets each negative (credit) row against the earliest positive row with the same ponum,
@@ -171,19 +171,19 @@ namespace TrendsFinancialReports.Classes
         {
             string sql = l_ReportFilters.ReportDetailSQLEmpty;
             Console.Write(sql);
-            return l_DataAccess.GetDataTable(sql, null, 240);
+            return l_DataAccess.GetDataTable(sql, l_ReportFilters.ReportParameters, 240);
         }
         private DataTable BuildDTSummary()
         {
             string sql = l_ReportFilters.ReportSummarySQL;
             Console.Write(sql);
-            return l_DataAccess.GetDataTable(sql, null, 240);
+            return l_DataAccess.GetDataTable(sql, l_ReportFilters.ReportParameters, 240);
         }
         private DataTable BuildDTSummaryEmpty()
         {
             string sql = l_ReportFilters.ReportEmptySummarySQL;
             Console.Write(sql);
-            return l_DataAccess.GetDataTable(sql, null, 240);
+            return l_DataAccess.GetDataTable(sql, l_ReportFilters.ReportParameters, 240);
         }
         /// <summary>
         /// Shows the print form, sets up labels and layout for the chosen options, binds the detail

@@ -69,7 +69,7 @@ namespace TrendsFinancialReports.Classes
             string SQL;
 
             SQL = l_ReportFilters.ReportSQL;
-            return l_DataAccess.GetDataTable(SQL, null, 600);
+            return l_DataAccess.GetDataTable(SQL, l_ReportFilters.ReportParameters, 600);
         }
 
 
