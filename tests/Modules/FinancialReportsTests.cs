@@ -139,7 +139,9 @@ namespace Tests.Modules
             var register = new FinancialReportsBLL.APSignatureRegisterFilters { ReportYear = "2025", SelectedFund = "21", POFrom = "1040", POTo = "1090" };
             foreach (string value in new[] { "2025", "1040", "1090" })
                 Assert.DoesNotContain(value, register.ReportSQL);
-            Assert.Equal(new[] { "@Year", "2025", "@POFrom", "1040", "@POTo", "1090" }, register.ReportParameters);
+            // The register is for the chosen fund, not always fund 11.
+            Assert.Contains("CHKS_fund = @Fund", register.ReportSQL);
+            Assert.Equal(new[] { "@Year", "2025", "@Fund", "21", "@POFrom", "1040", "@POTo", "1090" }, register.ReportParameters);
         }
 
         [Fact]

@@ -23,7 +23,7 @@ namespace CYBELIO.Trends.Data.BLL
             public string SelectedFund { get; set; }
             public string POFrom { get; set; }
             public string POTo { get; set; }
-            public string[] ReportParameters => new[] { "@Year", ReportYear, "@POFrom", POFrom, "@POTo", POTo };
+            public string[] ReportParameters => new[] { "@Year", ReportYear, "@Fund", SelectedFund, "@POFrom", POFrom, "@POTo", POTo };
             public string ReportSQL
             {
                 get
@@ -35,7 +35,7 @@ namespace CYBELIO.Trends.Data.BLL
                                 left outer join (select distinct APPO_autoinc_key, PODT_status from purc_detl) pd on pd.APPO_autoinc_key = p.APPO_autoinc_key
                                 left outer join dim2_vals d2 on d2.dmv2_number = CHKS_fund
                                 WHERE CHKS_po_num between cast(@POFrom as int) and cast(@POTo as int)
-                                AND PODT_status = 'O' AND CHKS_fund = 11 AND APPO_fisyr = @Year 
+                                AND PODT_status = 'O' AND CHKS_fund = @Fund AND APPO_fisyr = @Year 
                                 AND CHKS_fisyr = @Year AND CHKS_void_SW = 0 
                                 and d2.DMV2_rev_exp = 'E' and d2.dmv2_year = CHKS_fisyr
                                 GROUP BY CHKS_po_num, CHKS_number, CHKS_payee_name, DMV2_descr
