@@ -106,7 +106,7 @@ public sealed class PrintInteropmodSettings
 		// Leaves 100 slots. Only the first six are filled, so the rest stay null and act as the
 		// end marker for both loops below.
 		Array.Resize(ref array, 100);
-		if (documentType != ExportFileType.LogFiles & IsOnCloud)
+		if (documentType != ExportFileType.LogFiles & IsOnCloud & Conversion.Val(Interaction.Environ("SchoolId")) == 0)
 		{
 			Information.Err().Raise(-2147219484, "PrintInteropmodSettings.GetDocsFolder", "School number unavailable.");
 		}

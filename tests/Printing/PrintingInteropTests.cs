@@ -59,11 +59,18 @@ namespace Tests.Printing
             Assert.EndsWith("\\Logs\\", result.DocPath);
         }
 
+        // On the cloud a document goes to the temp folder, not the offline one; only a school id
+        // that is no number stops it.
         [Fact]
-        public void OnTheCloudOnlyLogFilesMayAskForAFolder()
+        public void OnTheCloudAFolderIsGivenWhenTheSchoolNumberIsKnown()
         {
             Environment.SetEnvironmentVariable("SchoolId", "1234");
+            var result = PrintInteropmodSettings.GetDocsFolder(PrintInteropmodSettings.ExportFileType.OtherFileType,
+                defaultOfflineFolder: folder);
+            Assert.Equal(PrintInteropmodSettings.DocFolderResultStatus.success, result.status);
+            Assert.StartsWith(Path.GetTempPath(), result.DocPath);
 
+            Environment.SetEnvironmentVariable("SchoolId", "0");
             var raised = Assert.ThrowsAny<Exception>(() => PrintInteropmodSettings.GetDocsFolder(PrintInteropmodSettings.ExportFileType.OtherFileType,
                 defaultOfflineFolder: folder));
             Assert.Equal("School number unavailable.", raised.Message);
