@@ -221,6 +221,36 @@ namespace Tests.Modules
         }
 
         /// <summary>
+        /// The encumbering preview's e-mail logs in with the AWS row of the mail settings; with the
+        /// server out of reach there is no row, so it has no login and reports that it could not send.
+        /// </summary>
+        [Fact]
+        public void EncumberingEmailTakesItsLoginFromTheMailSettings()
+        {
+            string savedServer = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", @"sqlhost.invalid\TRENDS");
+            try
+            {
+                using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))
+                {
+                    var emailType = typeof(PrintFormEncumber).GetNestedType("Email", BindingFlags.NonPublic);
+                    object email = Activator.CreateInstance(emailType, new BusinessLogic(Log.Logger, dataAccess));
+                    var content = new PrintFormEncumber.EmailContent { RecipientAddress = "clerk@school.example", Subject = "Report", BodyMessage = "" };
+
+                    var result = (string)emailType.GetMethod("SendEmail").Invoke(email, new object[] { content });
+
+                    object server = emailType.GetProperty("MailServer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(email);
+                    Assert.StartsWith("Email could not be sent: ", result);
+                    Assert.Null(server.GetType().GetProperty("SenderLogin").GetValue(server));
+                }
+            }
+            finally
+            {
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", savedServer);
+            }
+        }
+
+        /// <summary>
         /// Leaving a detail edit page copies every edited amount back into its record, and the
         /// Adjust flag (column 3, built as 0 or 1) marks the lines that carry an adjustment.
         /// </summary>

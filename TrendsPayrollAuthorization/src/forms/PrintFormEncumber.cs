@@ -550,8 +550,14 @@ namespace TrendsPayrollAuthorization.Forms
                 MailServer.SenderAddress = "Notifications@reports.example";
                 MailServer.SenderName = email.SenderName;
                 MailServer.SmtpHost = "email-smtp.us-east-2.amazonaws.com";
-                MailServer.SenderLogin = "YOUR_SMTP_LOGIN";
-                MailServer.SenderPass = "YOUR_SMTP_PASSWORD";
+                // The login and password are those of the AWS row of the mail settings, the row
+                // the payroll e-mail module keeps; the last such row wins.
+                using (var lookups = new GeneralLookupsBLL(Logger, DataAccess))
+                {
+                    var smtp = lookups.FillSmtp()?.LastOrDefault(row => row.SMTP_Module == "AWS");
+                    MailServer.SenderLogin = smtp?.SMTP_UserName;
+                    MailServer.SenderPass = smtp?.SMTP_Password;
+                }
                 if (!Transmit(email))
                     return $"Email could not be sent: {ExceptionMessage}";
                 return "";
