@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using TrendsPrintingInterop;
 using Xunit;
 
@@ -130,6 +131,20 @@ namespace Tests.Printing
             MessagesShown(() => ((ITax1099Generator)generator).Generate1099MISCAll("OtherDB", Server, 2024, true, ""));
 
             Assert.StartsWith($"Server={Server}; Database=OtherDB;", generator.ConnectionString);
+        }
+
+        [Fact]
+        public void TheLoginComesFromTheSettings()
+        {
+            Interaction.SaveSetting("Trends", "Settings", "DBUser", "trends1099");
+            try
+            {
+                Assert.Contains("; User ID=trends1099; ", new Tax1099Generator().ConnectionString);
+            }
+            finally
+            {
+                Interaction.DeleteSetting("Trends", "Settings", "DBUser");
+            }
         }
 
         public static TheoryData<object, bool, bool> TaxIdArguments => new TheoryData<object, bool, bool>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
@@ -460,8 +461,9 @@ ORDER BY
         private string DB;
 
         /// <summary>
-        /// This composes the string from ServerName and DB. Connect Timeout is in seconds, so 480
-        /// allows up to eight minutes to connect.
+        /// This composes the string from ServerName and DB, with the login from the Trends settings
+        /// DBUser and DBPassword, which default to the built-in account. Connect Timeout is in
+        /// seconds, so 480 allows up to eight minutes to connect.
         /// </summary>
         private string GetConnectionString()
         {
@@ -471,7 +473,7 @@ ORDER BY
                 return (_ConnectionString);
             }
             else
-                return ($"Server={ServerName}; Database={DB}; User ID=sa; Password=YOUR_DB_PASSWORD; Application Name=Trends; Connect Timeout=480");
+                return ($"Server={ServerName}; Database={DB}; User ID={Interaction.GetSetting("Trends", "Settings", "DBUser", "sa")}; Password={Interaction.GetSetting("Trends", "Settings", "DBPassword", "YOUR_DB_PASSWORD")}; Application Name=Trends; Connect Timeout=480");
         }
     }
 
