@@ -11,6 +11,7 @@ using MailKit.Security;
 using MimeKit;
 using Serilog;
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Net.Security;
@@ -529,8 +530,14 @@ namespace CYBELIO.Trends.Winforms.Forms
                 MailServer.SenderAddress = "Notifications@reportmailer.example";
                 MailServer.SenderName = email.SenderName;
                 MailServer.SmtpHost = "email-smtp.us-east-2.amazonaws.com";
-                MailServer.SenderLogin = "<SMTP_USERNAME>";
-                MailServer.SenderPass = "<SMTP_PASSWORD>";
+                // The login and password are those of the AWS row of the mail settings, the row
+                // the payroll e-mail module keeps; the last such row wins.
+                using (var lookups = new CYBELIO.Trends.Data.BLL.GeneralLookupsBLL(Logger, DataAccess))
+                {
+                    var smtp = lookups.FillSmtp()?.LastOrDefault(row => row.SMTP_Module == "AWS");
+                    MailServer.SenderLogin = smtp?.SMTP_UserName;
+                    MailServer.SenderPass = smtp?.SMTP_Password;
+                }
 
                 if (!Transmit(email))
                 {
