@@ -1067,7 +1067,6 @@ namespace CYBELIO.Trends.Data.DAL
                         am.Description = bll.GetObjectdescription(FYTo, int.Parse(am.Dmv5_Number), cn, trans);
                         am.ACTR_est_rev_amt = 0.00M;
                         am.ACTR_last_user = ".Net";
-                        bll.AddAccount(am, cn, trans);
                         errorList.Add(string.Format("{0}:{1}", strTestID, bll.AddAccount(am, cn, trans)));
                     }
                     else
