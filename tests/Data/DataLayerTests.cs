@@ -143,6 +143,37 @@ namespace Tests.Data
             }
         }
 
+        /// <summary>A data layer whose reads all return the given rows.</summary>
+        class RowsDataAccess : DataAccess, IDataAccess
+        {
+            readonly System.Data.DataTable rows;
+            public RowsDataAccess(System.Data.DataTable rows) : base(null) { this.rows = rows; }
+            System.Data.DataTable IDataAccess.GetDataTable(string preparedSQL, string[] sqlParameters, int Timeout) => rows;
+        }
+
+        [Fact]
+        public void UserAccountsFallBackToTheUsersOwnListWhenTheUserRowCannotBeReadOrHasNoGroup()
+        {
+            // Without a server the account list itself can't be read, so its SqlException shows
+            // that it was asked for; before, the lookup gave up with null.
+            string saved = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            try
+            {
+                var user = new System.Data.DataTable();
+                foreach (string column in new[] { "PASS_All_Acct_Codes", "PASS_autoinc_key", "PASS_acct_Grp_Autoinc_key" })
+                    user.Columns.Add(column);
+                user.Rows.Add("0", "5", "");
+                foreach (var dataAccess in new[] { new DataAccess(null), new RowsDataAccess(user) })
+                    using (var accounts = new AccountsBLL(new LoggerConfiguration().CreateLogger(), dataAccess))
+                        Assert.ThrowsAny<SqlException>(() => accounts.FillAccountsViaUserID(5, 2025));
+            }
+            finally
+            {
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", saved);
+            }
+        }
+
         [Fact]
         public void DimensionWithoutDescriptionIsRefused()
         {

@@ -367,8 +367,8 @@ namespace CYBELIO.Trends.Data.BLL
 
         /// <summary>
         /// Reads the user's group, id and all-access flag, then applies the same rules as
-        /// FillAccountsViaAccess. Any exception, including a null or non-numeric value that
-        /// int.Parse cannot read, makes this return null.
+        /// FillAccountsViaAccess. An empty group key counts as no group. If the user row cannot
+        /// be read, the error is logged and access falls back to the user's own account list.
         /// </summary>
         public IEnumerable<AccountsModel> FillAccountsViaUserID(int passKey, int FY)
         {
@@ -390,7 +390,7 @@ namespace CYBELIO.Trends.Data.BLL
                 if (EmployeeUserData.Rows.Count > 0)
                 {
                     DataRow Row = EmployeeUserData.Rows[0];
-                    accountmodel.GroupId = int.Parse(Row["PASS_acct_Grp_Autoinc_key"].ToString());
+                    accountmodel.GroupId = int.TryParse(Row["PASS_acct_Grp_Autoinc_key"].ToString(), out int groupId) ? groupId : 0;
                     accountmodel.PassId = int.Parse(Row["Pass_Autoinc_Key"].ToString());
                     // Only a stored value of exactly 1 grants all-access.
                     accountmodel.AllAccess = int.Parse(Row["PASS_All_Acct_Codes"].ToString()) == 1;
@@ -405,9 +405,10 @@ namespace CYBELIO.Trends.Data.BLL
                 }
                 return FillAccountsViaAccess(accountmodel);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return null;
+                Logger.Here().Error(ex.Message);
+                return FillAccountsViaAccess(new AccountSelectModel { FiscalYear = FY, PassId = passKey });
             }
         }
 
