@@ -539,31 +539,31 @@ namespace CYBELIO.Trends.Common
           [TRJOBAutoinckey] [int] NOT NULL default 0, 
           [TRJDHistSw] [tinyint] NOT NULL default 0)");
                     queries.Add(
-                        @"if not exists (SELECT * from dbo.sysobjects WHERE id = object_id(N'[dbo].[TRTMTEYear]') 
+                        @"if not exists (SELECT * from dbo.sysobjects WHERE id = object_id(N'[dbo].[TRTMT_EYear]') 
           AND OBJECTPROPERTY(id, N'IsUserTable') = 1) 
-          CREATE TABLE [dbo].[TRTMTEYear]( 
-          [TREYautoinckey] [int] identity(1,1), 
-          [TREYFisYR] [int] NOT NULL default 0, 
-          [TREYProgress] [tinyint] NOT NULL default 0, 
-          [TREYInstDays] [decimal] (5,2) NOT NULL default 0, 
-          [TREYFirstDay] [smalldatetime] NOT NULL default '1900-01-01', 
-          [TREYLastDay] [smalldatetime] NOT NULL default '1900-01-01', 
-          [TREYsickleavehrs] [decimal] (4,2) NOT NULL default 0)");
+          CREATE TABLE [dbo].[TRTMT_EYear]( 
+          [TREY_autoinc_key] [int] identity(1,1), 
+          [TREY_FisYR] [int] NOT NULL default 0, 
+          [TREY_Progress] [tinyint] NOT NULL default 0, 
+          [TREY_Inst_Days] [decimal] (5,2) NOT NULL default 0, 
+          [TREY_FirstDay] [smalldatetime] NOT NULL default '1900-01-01', 
+          [TREY_LastDay] [smalldatetime] NOT NULL default '1900-01-01', 
+          [TREY_sickleave_hrs] [decimal] (4,2) NOT NULL default 0)");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * From INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTPOSTYPES' 
-          AND COLUMNNAME = 'TRPOSFlexYN') ALTER TABLE [DBO].TRTMTPOSTYPES  
-          ADD [TRPOSFlexYN] [varchar] (5) NOT NULL default '', 
-          [TRPOSPOSTYPEFP] [varchar] (1) NOT NULL default 'F', 
-          [TRPOSFTHRSPDay] [decimal] (4,2) NOT NULL default 0, 
-          [TRPOSFTDaysReq] [decimal] (5,2) NOT NULL default 0, 
-          [TRPOSFTDaysWrk] [decimal] (5,2) NOT NULL default 0, 
-          [TRPOSPTHRSPDay] [decimal] (4,2) NOT NULL default 0, 
-          [TRPOSPTDaysReq] [decimal] (5,2) NOT NULL default 0, 
-          [TRPOSPTDaysWrk] [decimal] (5,2) NOT NULL default 0");
+                        @"IF NOT EXISTS (SELECT * From INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_POS_TYPES' 
+          AND COLUMN_NAME = 'TRPOS_Flex_YN') ALTER TABLE [DBO].TRTMT_POS_TYPES  
+          ADD [TRPOS_Flex_YN] [varchar] (5) NOT NULL default '', 
+          [TRPOS_POSTYPE_FP] [varchar] (1) NOT NULL default 'F', 
+          [TRPOS_FT_HRS_PDay] [decimal] (4,2) NOT NULL default 0, 
+          [TRPOS_FT_Days_Req] [decimal] (5,2) NOT NULL default 0, 
+          [TRPOS_FT_Days_Wrk] [decimal] (5,2) NOT NULL default 0, 
+          [TRPOS_PT_HRS_PDay] [decimal] (4,2) NOT NULL default 0, 
+          [TRPOS_PT_Days_Req] [decimal] (5,2) NOT NULL default 0, 
+          [TRPOS_PT_Days_Wrk] [decimal] (5,2) NOT NULL default 0");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * From INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTHIST' 
-          AND COLUMNNAME = 'TRHSTContorHour') ALTER TABLE [DBO].TRTMTHIST  
-          ADD [TRHSTContorHour] [varchar] (1) NOT NULL default ''");
+                        @"IF NOT EXISTS (SELECT * From INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_HIST' 
+          AND COLUMN_NAME = 'TRHST_Cont_or_Hour') ALTER TABLE [DBO].TRTMT_HIST  
+          ADD [TRHST_Cont_or_Hour] [varchar] (1) NOT NULL default ''");
                     queries.Add(
                         @"if not exists (SELECT * from dbo.sysobjects where id = object_id(N'[dbo].[TRTMTEYearEmpRecs]') and OBJECTPROPERTY(id, N'IsUserTable') = 1) 
          CREATE TABLE [dbo].[TRTMTEYearEmprecs] ( 
@@ -597,56 +597,56 @@ namespace CYBELIO.Trends.Common
          [treyERHLastDay] [smalldatetime] NOT NULL default '1900-01-01', 
          [treyERHTermDate] [smalldatetime] NOT NULL default '1900-01-01')");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * From INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'EmplPrivate' 
-          AND COLUMNNAME = 'EmpvSubstitute') 
-          ALTER TABLE [DBO].EmplPrivate ADD EmpvSubstitute tinyint NOT NULL default 0");
+                        @"IF NOT EXISTS (SELECT * From INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'EMPL_Private' 
+          AND COLUMN_NAME = 'Empv_Substitute') 
+          ALTER TABLE [DBO].EMPL_Private ADD Empv_Substitute tinyint NOT NULL default 0");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * From INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'EmplPrivate' 
-          AND COLUMNNAME = 'EmpvComments') 
-          ALTER TABLE [DBO].EmplPrivate ADD EmpvComments varchar(256) NOT NULL default ''");
+                        @"IF NOT EXISTS (SELECT * From INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'EMPL_Private' 
+          AND COLUMN_NAME = 'Empv_Comments') 
+          ALTER TABLE [DBO].EMPL_Private ADD Empv_Comments varchar(256) NOT NULL default ''");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * From INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'EmplRecs' 
-          AND COLUMNNAME = 'emplalternateID') 
-          ALTER TABLE [DBO].EmplRecs ADD emplalternateID varchar(25) NOT NULL default ''");
+                        @"IF NOT EXISTS (SELECT * From INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'EMPL_Recs' 
+          AND COLUMN_NAME = 'Empl_alternate_ID') 
+          ALTER TABLE [DBO].EMPL_Recs ADD Empl_alternate_ID varchar(25) NOT NULL default ''");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * From INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'EmplPrivate' 
-          AND COLUMNNAME = 'EmpvNOStateTax') 
-          ALTER TABLE [DBO].EmplPrivate ADD EmpvNOStateTax tinyint not null default 0");
+                        @"IF NOT EXISTS (SELECT * From INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'EMPL_Private' 
+          AND COLUMN_NAME = 'Empv_NO_StateTax') 
+          ALTER TABLE [DBO].EMPL_Private ADD Empv_NO_StateTax tinyint not null default 0");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * From INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'EmplPrivate' 
-          AND COLUMNNAME = 'EmpvNOFedTax') 
-          ALTER TABLE [DBO].EmplPrivate ADD EmpvNOFedTax tinyint not null default 0");
+                        @"IF NOT EXISTS (SELECT * From INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'EMPL_Private' 
+          AND COLUMN_NAME = 'Empv_NO_FedTax') 
+          ALTER TABLE [DBO].EMPL_Private ADD Empv_NO_FedTax tinyint not null default 0");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * FROM INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTEYEAR' 
-          AND COLUMNNAME = 'TREYWEEKLY') ALTER TABLE [DBO].TRTMTEYEAR ADD TREYWEEKLY tinyint NOT NULL default 0");
+                        @"IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_EYEAR' 
+          AND COLUMN_NAME = 'TREY_WEEKLY') ALTER TABLE [DBO].TRTMT_EYEAR ADD TREY_WEEKLY tinyint NOT NULL default 0");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * FROM INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTJOBINFO' 
-          AND COLUMNNAME = 'TRJOBTRSELIGIBLE') 
-          ALTER TABLE [DBO].TRTMTJOBINFO ADD TRJOBTRSELIGIBLE smallint not null default -1");
+                        @"IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_JOB_INFO' 
+          AND COLUMN_NAME = 'TRJOB_TRS_ELIGIBLE') 
+          ALTER TABLE [DBO].TRTMT_JOB_INFO ADD TRJOB_TRS_ELIGIBLE smallint not null default -1");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * FROM INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTJOBINFO' 
-          AND COLUMNNAME = 'TRJOBTRSOPTEDIN') 
-          ALTER TABLE [DBO].TRTMTJOBINFO ADD TRJOBTRSOPTEDIN smallint not null default -1");
+                        @"IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_JOB_INFO' 
+          AND COLUMN_NAME = 'TRJOB_TRS_OPTEDIN') 
+          ALTER TABLE [DBO].TRTMT_JOB_INFO ADD TRJOB_TRS_OPTEDIN smallint not null default -1");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * FROM INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTJOBINFO' 
-          AND COLUMNNAME = 'TRJOBTRSOPTDATE') 
-          ALTER TABLE [DBO].TRTMTJOBINFO ADD TRJOBTRSOPTDATE datetime not null default '1900-01-01'");
+                        @"IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_JOB_INFO' 
+          AND COLUMN_NAME = 'TRJOB_TRS_OPTDATE') 
+          ALTER TABLE [DBO].TRTMT_JOB_INFO ADD TRJOB_TRS_OPTDATE datetime not null default '1900-01-01'");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * FROM INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTPOSTYPES' 
-          AND COLUMNNAME = 'TRPOSMANDATORYSW') 
-          ALTER TABLE [DBO].TRTMTPOSTYPES ADD TRPOSMANDATORYSW smallint NOT NULL default 1");
+                        @"IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_POS_TYPES' 
+          AND COLUMN_NAME = 'TRPOS_MANDATORY_SW') 
+          ALTER TABLE [DBO].TRTMT_POS_TYPES ADD TRPOS_MANDATORY_SW smallint NOT NULL default 1");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * FROM INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTJOBINFO' 
-          AND COLUMNNAME = 'TRJOBDAYSREQUIRED') 
-          ALTER TABLE [DBO].TRTMTJOBINFO ADD TRJOBDAYSREQUIRED decimal (5,2) NOT NULL default 0.0");
+                        @"IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_JOB_INFO' 
+          AND COLUMN_NAME = 'TRJOB_DAYS_REQUIRED') 
+          ALTER TABLE [DBO].TRTMT_JOB_INFO ADD TRJOB_DAYS_REQUIRED decimal (5,2) NOT NULL default 0.0");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * FROM INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTJOBINFO' 
-          AND COLUMNNAME = 'TRJOBDAYSWORKED') 
-          ALTER TABLE [DBO].TRTMTJOBINFO ADD TRJOBDAYSWORKED decimal (5,2) NOT NULL default 0.0");
+                        @"IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_JOB_INFO' 
+          AND COLUMN_NAME = 'TRJOB_DAYS_WORKED') 
+          ALTER TABLE [DBO].TRTMT_JOB_INFO ADD TRJOB_DAYS_WORKED decimal (5,2) NOT NULL default 0.0");
                     queries.Add(
-                        @"IF NOT EXISTS (SELECT * FROM INFORMATIONSCHEMA.Columns WHERE TABLENAME = 'TRTMTJOBINFO' 
-          AND COLUMNNAME = 'TRJOBDAYSDOCKED') 
-          ALTER TABLE [DBO].TRTMTJOBINFO ADD TRJOBDAYSDOCKED decimal (5,2) NOT NULL default 0.0");
+                        @"IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME = 'TRTMT_JOB_INFO' 
+          AND COLUMN_NAME = 'TRJOB_DAYS_DOCKED') 
+          ALTER TABLE [DBO].TRTMT_JOB_INFO ADD TRJOB_DAYS_DOCKED decimal (5,2) NOT NULL default 0.0");
 
                     // The guard checks INFORMATION_SCHEMA.Columns by table name only, so any
                     // column of the table counts as the table existing. The same pattern is used
