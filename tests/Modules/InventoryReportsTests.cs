@@ -165,6 +165,18 @@ namespace Tests.Modules
                 Call(form, "ParseSortLocation", new InventoryReportOptions { UseBuilding = true, UseRoom = true }));
         }
 
+        [Fact]
+        public void AnEquipmentOrPidReportWithNothingPickedKeepsTheStatusCostAndDateClauses()
+        {
+            var form = Form("chkRptStatusRange");
+            Field("listTabEquipEquipment").SetValue(form, new ListBox());
+            Field("listTabPidPids").SetValue(form, new ListBox());
+            var options = new InventoryReportOptions { UseCost = true, CostStart = 1, CostEnd = 9 };
+            string kept = "  AND (IVDT_status IN ('A')) AND (IVDT_unitp BETWEEN 1 AND 9) ";
+            Assert.Equal(kept, Call(form, "ParseFilterEquipment", options));
+            Assert.Equal(kept, Call(form, "ParseFilterPids", options));
+        }
+
         [Theory]
         [InlineData("$1,200.5", "$1,200.50")]
         [InlineData("75", "$75.00")]

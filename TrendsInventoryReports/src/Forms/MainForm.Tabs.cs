@@ -806,8 +806,7 @@ namespace TrendsInventoryReports.Forms
 
         /// <summary>
         /// Builds the filter for the equipment tab. The "none" option keeps only items with key 0.
-        /// With nothing selected in the list, the result is an empty string, and the status, cost
-        /// and date clauses are dropped as well.
+        /// With nothing selected in the list, only the status, cost and date clauses are kept.
         /// </summary>
         private string ParseFilterEquipment(InventoryReportOptions options)
         {
@@ -836,7 +835,7 @@ namespace TrendsInventoryReports.Forms
             int upperBound = tmp.GetUpperBound(0);
             if (upperBound < 0)
             {
-                return string.Empty;
+                return " " + status + cost + date;
             }
 
             // Commas go between items but not after the last one. For example, ["3","7"] gives "3,
@@ -1046,8 +1045,8 @@ namespace TrendsInventoryReports.Forms
 
         /// <summary>
         /// Follows the same pattern as the equipment filter. The chart option returns an empty
-        /// filter before any other check. "None" keeps only key 0. No selected PIDs also yields an
-        /// empty string, with status, cost and date dropped.
+        /// filter before any other check. "None" keeps only key 0. No selected PIDs keeps only the
+        /// status, cost and date clauses.
         /// </summary>
         private string ParseFilterPids(InventoryReportOptions options)
         {
@@ -1077,7 +1076,7 @@ namespace TrendsInventoryReports.Forms
             int upperBound = tmp.GetUpperBound(0);
             if (upperBound < 0)
             {
-                return string.Empty;
+                return " " + status + cost + date;
             }
 
             foreach (string str in tmp)
