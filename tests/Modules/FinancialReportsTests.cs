@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -156,6 +159,42 @@ namespace Tests.Modules
             Assert.Contains("and sum(GLTR_net_amount) <> 0", filters.ReportSQL);
             filters.MinAmount = 0M;
             Assert.Contains("having sum(GLTR_net_amount) <> 0", filters.ReportSQL);
+        }
+
+        /// <summary>A data layer with no server: each query gets the table answer gives for its text.</summary>
+        class Answers : RealProxy
+        {
+            readonly Func<string, DataTable> answer;
+            public Answers(Func<string, DataTable> answer) : base(typeof(IDataAccess)) => this.answer = answer;
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = ((MethodInfo)call.MethodBase).ReturnType == typeof(DataTable) ? answer((string)call.InArgs[0]) : null;
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void WorkersCompBuildPassesAFailureOnToItsCaller()
+        {
+            // One fund to spread, but no lines to spread it over: the last line can't be read.
+            var data = (IDataAccess)new Answers(sql =>
+            {
+                var table = new DataTable();
+                if (sql.Contains("AS gamount"))
+                {
+                    table.Columns.Add("gamount"); table.Columns.Add("gltr_fund");
+                    table.Rows.Add("100", "11");
+                }
+                else if (sql.Contains("AS salamount"))
+                {
+                    table.Columns.Add("salamount");
+                    table.Rows.Add("3");
+                }
+                return table;
+            }).GetTransparentProxy();
+            using var bll = new FinancialReportsBLL(Log.Logger, data);
+            Assert.Throws<IndexOutOfRangeException>(() => bll.GenerateWorkersCompEntries("2025"));
         }
 
         static T Get<T>(object form, string name) =>

@@ -735,7 +735,7 @@ namespace CYBELIO.Trends.Data.BLL
                         DataTable wcSubSpreadTable = dal.WorkersCompSubSpread(year, mainRow["gltr_fund"].ToString(), record.ProjectCode, record.WorkersCompFilter, dbType);
                         // The sub-spread query is run again to read the amounts just written.
                         // Rows[Count - 1] throws on an empty result, which the catch below
-                        // swallows for this filter.
+                        // passes on to the caller.
                         DataRow lastSpreadRow = wcSubSpreadTable.Rows[wcSubSpreadTable.Rows.Count - 1];
                         
                         if (dlAmount != 0)
@@ -761,6 +761,7 @@ namespace CYBELIO.Trends.Data.BLL
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
+                    throw;
                 }
             }
         }

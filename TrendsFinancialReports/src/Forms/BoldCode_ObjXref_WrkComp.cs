@@ -227,6 +227,7 @@ namespace TrendsFinancialReports.Forms
             catch (Exception LEx)
             {
                 Console.WriteLine(LEx.Message);
+                MessageBox.Show("The workers' compensation entries could not be built: " + LEx.Message, "Workers' Compensation");
             }
         }
         /// <summary>
@@ -257,8 +258,8 @@ namespace TrendsFinancialReports.Forms
             this.Hide();
 
             // Workers' compensation entries are generated before the report is created, so the
-            // report reads them for the same year. A failure here is only written to the console
-            // and the report still renders.
+            // report reads them for the same year. A failure here is shown to the user and the
+            // report still renders.
             DoWorkersCompTable();
             var report = new TrendsFinancialReports.Classes.BoldCodeReport(this.BusinessLogic, l_Settings, l_Filters);
 
