@@ -175,6 +175,22 @@ namespace Tests.Data
         }
 
         [Fact]
+        public async Task BudgetRecalculationHandsAnUnreachableServerToTheCallerThatAwaitsIt()
+        {
+            string saved = Interaction.GetSetting("Trends", "Settings", "ServerName", "");
+            Interaction.SaveSetting("Trends", "Settings", "ServerName", "127.0.0.1,1");
+            try
+            {
+                using var dal = new CYBELIO.Trends.Data.DAL.GeneralLookupsDAL(null, new DataAccess(null));
+                await Assert.ThrowsAnyAsync<SqlException>(() => dal.BudgetRecalcSingleYear("2025"));
+            }
+            finally
+            {
+                Interaction.SaveSetting("Trends", "Settings", "ServerName", saved);
+            }
+        }
+
+        [Fact]
         public void DimensionWithoutDescriptionIsRefused()
         {
             var record = new DimensionModel { Dimension = 3, FiscalYear = 2025, Number = "419", Description = "", Source = "E", Type = "B" };

@@ -750,10 +750,10 @@ namespace CYBELIO.Trends.Data.BLL
         }
 
         /// <summary>
-        /// async void, so callers cannot await the recalculation and get control back right away.
-        /// The DAL is disposed only after the background task finishes.
+        /// The returned task completes when the recalculation finishes; a failure is logged here,
+        /// not thrown. The DAL is disposed only after the background task finishes.
         /// </summary>
-        public async void RecalculateBudgetSingleYear(string year)
+        public async Task RecalculateBudgetSingleYear(string year)
         {
             using (GeneralLookupsDAL dal = new GeneralLookupsDAL(Logger, DataAccess))
             {

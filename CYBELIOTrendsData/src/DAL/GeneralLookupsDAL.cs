@@ -1171,11 +1171,10 @@ namespace CYBELIO.Trends.Data.DAL
         }
 
         /// <summary>
-        /// Runs as async void: the caller cannot await it and gets no signal when the recalculation
-        /// finishes, and an exception thrown here is not returned to the caller as a Task would
-        /// return it.
+        /// The returned task completes when the recalculation finishes, and carries any exception
+        /// thrown here to the caller that awaits it.
         /// </summary>
-        public async void BudgetRecalcSingleYear(string year)
+        public async Task BudgetRecalcSingleYear(string year)
         {
             // The update only runs when fn_BudgetSyncData exists, so on a database without that
             // function the whole call does nothing. The statement is built as dynamic SQL so the

@@ -537,9 +537,9 @@ namespace TrendsFinancialReports.Forms
 				// reloads the requisition flag, which decides whether the requisition controls
 				// appear.
 				updateTabControls(); 
-				// The recalculation runs on the UI thread and blocks the form until it finishes.
-				// Only the bold code check below is moved off the UI thread.
-				bll.RecalculateBudgetSingleYear(year);
+				// The recalculation finishes before the bold code check below starts, which is
+				// moved off the UI thread.
+				await bll.RecalculateBudgetSingleYear(year);
 
 				// Run the bold code cleanup asynchronously
 				await Task.Run(() =>
