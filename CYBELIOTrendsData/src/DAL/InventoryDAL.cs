@@ -1371,8 +1371,9 @@ namespace CYBELIO.Trends.Data.DAL
             }
         }
         /// <summary>
-        /// Returns every barcode row ordered by INBC_BARCODE, or null on any failure. Callers must
-        /// check for null as well as for an empty list.
+        /// Returns the barcode rows scanned on the days from scanFrom through scanTo, ordered by
+        /// INBC_BARCODE, or null on any failure. Callers must check for null as well as for an
+        /// empty list.
         /// </summary>
         public IEnumerable<Data.Models.BarcodeModel> GetBarcodes(DateTime scanFrom, DateTime scanTo)
         {
@@ -1388,6 +1389,8 @@ namespace CYBELIO.Trends.Data.DAL
 			  ,[INBC_USERID]
 			From 
 				[dbo].[INV_BARCODES]
+			Where 
+				Cast([INBC_SCANDATETIME] As Date) Between Cast(@ScanFrom As Date) And Cast(@ScanTo As Date)
 			Order By 
 				[INBC_BARCODE]";
 
@@ -1397,7 +1400,7 @@ namespace CYBELIO.Trends.Data.DAL
                 {
                     // buffered: true reads every row into a list before the using block closes the
                     // connection. A lazy sequence would fail once enumerated after disposal.
-                    return connection.Query<Data.Models.BarcodeModel>(sql, buffered: true);
+                    return connection.Query<Data.Models.BarcodeModel>(sql, new { ScanFrom = scanFrom, ScanTo = scanTo }, buffered: true);
                 }
             }
             catch (Exception)
