@@ -530,7 +530,7 @@ public class FrmEmail : Form
         var data = bll.FillEmployeeEmails()
             .Select(x => new
             {
-                Selection = 0,
+                Selection = false,
                 Name = x.Name,
                 Address = x.PEML_Email,
                 EmployeeId = x.EMPL_autoinc_key,
