@@ -131,6 +131,52 @@ namespace Tests.Modules
         }
 
         [Fact]
+        public void AFailedUpdateIsShownAndGivesTheButtonsBack()
+        {
+            // One employee without an address, ticked by FormatGrid; the wizard has no data
+            // access, so writing the new address fails.
+            var form = EmailWizard(1, "@district.org");
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Selection", typeof(bool));
+            foreach (var column in new[] { "Name", "Address", "EmployeeId", "Last", "First", "Middle" })
+                table.Columns.Add(column);
+            table.Rows.Add(false, "Lee, Ann K", "", "5", "Lee", "Ann", "K");
+            Set(form, "c1Employees", new global::C1.Win.C1FlexGrid.C1FlexGrid { DataSource = table });
+            Set(form, "rdoWriteAll", new RadioButton());
+            Set(form, "rdoWriteMissing", new RadioButton { Checked = true });
+            Set(form, "Strip1", new StatusStrip { Items = { "", "" } });
+            Set(form, "grpDomain", new GroupBox());
+            foreach (var button in new[] { "btnFinish", "btnNext", "btnPrevious", "btnPrint", "btnCancel" })
+                Set(form, button, new Button());
+            Invoke(form, "FormatGrid");
+
+            // The question is answered Yes; a later box (the error) is counted and closed.
+            int boxes = 0;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    boxes++;
+                    var yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    if (yes != null) yes.PerformClick(); else box.Close();
+                }
+            };
+            answer.Start();
+            try
+            {
+                Invoke(form, "btnFinish_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+            Assert.Equal(2, boxes);
+            foreach (var button in new[] { "btnFinish", "btnPrevious", "btnPrint" })
+                Assert.True(((Button)typeof(FrmEmail).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enabled);
+        }
+
+        [Fact]
         public void AStoredLevelInTheLastGridRowIsSelected()
         {
             // MainForm without its constructor (which reads the server): only the two level grids,

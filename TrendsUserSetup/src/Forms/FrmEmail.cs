@@ -173,8 +173,8 @@ public class FrmEmail : Form
             Cursor.Current = Cursors.WaitCursor;
 
             // Navigation and print are disabled before the update starts so the update cannot run
-            // twice or be mixed with a page change; they are not re-enabled afterwards, and Exit
-            // is the only way out.
+            // twice or be mixed with a page change; after a completed update they stay disabled,
+            // and Exit is the only way out.
             btnFinish.Enabled = false;
             btnNext.Enabled = false;
             btnPrevious.Enabled = false;
@@ -191,11 +191,14 @@ public class FrmEmail : Form
             MessageBox.Show("Email address updates are complete.", MsgBoxTitle, MessageBoxButtons.OK,
                 MessageBoxIcon.Asterisk);
         }
-        // ReSharper disable once RedundantCatchClause
         catch(Exception e1)
         {
-            // Log and continue
-            Console.WriteLine(e1.Message);
+            // The failure is shown and the page's buttons come back, so the user can go back or
+            // try again; rows written before the failure keep their new address.
+            MessageBox.Show(e1.Message, MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            btnFinish.Enabled = true;
+            btnPrevious.Enabled = true;
+            btnPrint.Enabled = true;
         }
         finally
         {
