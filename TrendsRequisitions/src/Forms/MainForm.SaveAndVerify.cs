@@ -141,12 +141,19 @@ namespace TrendsRequisitions.Forms
                         }
                     }
                 }
-                // If a later line fails, the exception is caught and 0 is returned, but the header
-                // and any lines already saved stay in the database.
+                // If a later line fails, the exception is caught, the header and the lines already
+                // saved are deleted, and 0 is returned, so a retry does not add a second requisition.
                 return setId;
             }
             catch (Exception exception)
             {
+                if (setId > 0)
+                {
+                    using (RequisitionsBLL bll = new RequisitionsBLL(Logger, DataAccess))
+                    {
+                        bll.DeleteRequisition(setId);
+                    }
+                }
                 MessageBox.Show(exception.Message);
                 EnableSaveButton();
                 return 0;
