@@ -106,6 +106,17 @@ namespace Tests.Modules
             Assert.Equal(valid, (bool)Invoke(form, "ValidateAddress", address));
         }
 
+        [Theory]
+        [InlineData("payroll@district.org", "@district.org")]
+        [InlineData("", "")]
+        public void TheDomainIsTakenFromTheDistrictAddressAndIsBlankWithoutOne(string systemEmail, string domain)
+        {
+            var form = EmailWizard(1, "");
+            typeof(FrmEmail).GetProperty("SystemEmail", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, systemEmail);
+            Invoke(form, "SetDomain");
+            Assert.Equal(domain, ((TextBox)typeof(FrmEmail).GetField("txtDomain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text);
+        }
+
         [Fact]
         public void MissingOnlyLeavesAValidAddressThatOverwriteAllHadChecked()
         {

@@ -660,7 +660,9 @@ public class FrmEmail : Form
     {
         using var bll = new UsersBLL(Logger, DataAccess);
         var atSign = SystemEmail.IndexOf("@");
-        Domain = SystemEmail.Substring(atSign, SystemEmail.Length - atSign);
+        // A district address without an '@' (none stored reads as "") leaves the domain for the
+        // user to type.
+        Domain = atSign < 0 ? "" : SystemEmail.Substring(atSign, SystemEmail.Length - atSign);
         txtDomain.Text = Domain;
     }
 
