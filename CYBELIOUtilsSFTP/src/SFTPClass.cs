@@ -128,7 +128,7 @@ public class SFTPClass : IDisposable
             try
             {
                 client.Connect();
-                using (Stream fileStream = System.IO.File.OpenWrite(filePathLocal))
+                using (Stream fileStream = System.IO.File.Create(filePathLocal))
                 {
                     client.DownloadFile(FTPDirectoryPath + fileName, fileStream);
                 }
@@ -150,7 +150,7 @@ public class SFTPClass : IDisposable
             {
                 await sftp.ConnectAsync(cancel);
 
-                using (Stream fileStream = System.IO.File.OpenWrite(filePathLocal))
+                using (Stream fileStream = System.IO.File.Create(filePathLocal))
                 {
                     await sftp.DownloadFileAsync(FTPDirectoryPath + AppendFTPDirectory + "//" + fileName, fileStream, cancel);
                 }
@@ -356,7 +356,7 @@ public class SFTPClass : IDisposable
         try
         {
             Console.WriteLine("Downloading {0}", filePathRemote);
-            using (Stream fileStream = System.IO.File.OpenWrite(filePathLocal))
+            using (Stream fileStream = System.IO.File.Create(filePathLocal))
             {
                 client.DownloadFile(filePathRemote, fileStream);
             }
