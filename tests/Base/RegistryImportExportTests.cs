@@ -92,6 +92,29 @@ namespace Tests.Base
         }
 
         [Fact]
+        public void EditAndDoubleClickWithNothingSelectedLeaveTheListAsItIs()
+        {
+            using (var form = new ImportExportForm())
+            using (var ok = new Timer { Interval = 200 })
+            {
+                form.Show();
+                var paths = (ListBox)form.Controls.Find("PathListBox", true).Single();
+                paths.Items.Clear();
+                paths.Items.Add(@"HKEY_CURRENT_USER\Software\Trends");
+                paths.ClearSelected();
+                // The Edit dialog is answered OK, so it closes in Edit mode.
+                ok.Tick += (s, e) => Application.OpenForms.OfType<AddEditForm>().FirstOrDefault()?.AcceptButton.PerformClick();
+                ok.Start();
+                ((Button)form.Controls.Find("EditButton", true).Single()).PerformClick();
+                ok.Stop();
+                typeof(ImportExportForm).GetMethod("PathListBox_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { paths, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+
+                Assert.Equal(new[] { @"HKEY_CURRENT_USER\Software\Trends" }, paths.Items.Cast<string>());
+            }
+        }
+
+        [Fact]
         public void AnEmptyBinaryValueImportsBack()
         {
             // As ToXmlDoc writes a binary value with no bytes: an empty text.

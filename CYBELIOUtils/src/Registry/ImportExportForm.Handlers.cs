@@ -116,6 +116,9 @@ namespace CYBELIO.Utils.Registry
         private void PathListBox_MouseDoubleClick(object sender, MouseEventArgs e)
         {
 
+            if (PathListBox.SelectedItem == null)
+                return;
+
             // Edit mode with the selected path preloaded. The Closing handler writes the result
             // back.
             frmAddEdit = new AddEditForm(AddEditForm.AddEditMode.Edit);
@@ -181,9 +184,10 @@ namespace CYBELIO.Utils.Registry
 
                 case AddEditForm.AddEditMode.Edit:
                     {
-                        // The selected entry is replaced in place, so an entry must be selected
-                        // when the dialog closes in Edit mode.
-                        PathListBox.Items[PathListBox.SelectedIndex] = frmAddEdit.RegistryPath;
+                        // The selected entry is replaced in place. With no entry selected the
+                        // list is left unchanged.
+                        if (PathListBox.SelectedIndex >= 0)
+                            PathListBox.Items[PathListBox.SelectedIndex] = frmAddEdit.RegistryPath;
                         break;
                     }
 
