@@ -431,11 +431,12 @@ namespace CYBELIO.Utils
 		/// <param name="sectionName">The actual section: CheckRegister, Settings, etc.</param>
 		/// <param name="settingName">The name of the setting being saved</param>
 		/// <param name="settingValue">The value to be saved</param>
+		/// <param name="toDatabase">True writes the database even when not on cloud, as the export of the registry settings does</param>
 		[MethodImpl(MethodImplOptions.NoOptimization | MethodImplOptions.NoInlining)]
-		public void SaveSettingDB(string appName, string sectionName, string settingName, string settingValue)
+		public void SaveSettingDB(string appName, string sectionName, string settingName, string settingValue, bool toDatabase = false)
 		{
 			try {
-				if (!this.IsOnCloud) {
+				if (!this.IsOnCloud && !toDatabase) {
 					Interaction.SaveSetting(appName, sectionName, settingName, settingValue);
 					return;
 
@@ -765,7 +766,7 @@ namespace CYBELIO.Utils
 								// in the XML file, not the database. DoStoreInXml also rewrites
 								// the name to its listed spelling.
 								if (!this.DoStoreInXml(ref SettingName))
-									this.SaveSettingDB("Trends", Conversions.ToString(trendsRegSection), SettingName, Conversions.ToString(NewLateBinding.LateIndexGet(allSettings, new object[]{i, 1}, null)));
+									this.SaveSettingDB("Trends", Conversions.ToString(trendsRegSection), SettingName, Conversions.ToString(NewLateBinding.LateIndexGet(allSettings, new object[]{i, 1}, null)), true);
 							}
 						}
 					}

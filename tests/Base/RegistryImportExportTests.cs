@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using CYBELIO.Utils;
 using CYBELIO.Utils.Registry;
 using Microsoft.VisualBasic;
 using Microsoft.Win32;
@@ -111,6 +112,24 @@ namespace Tests.Base
                     .Invoke(form, new object[] { paths, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
 
                 Assert.Equal(new[] { @"HKEY_CURRENT_USER\Software\Trends" }, paths.Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void RegistrySettingsExportIsNotFlaggedDoneWithoutTheDatabase()
+        {
+            // Not on cloud, and no database answers here: nothing reaches the UserSetting table.
+            var settings = new LegacyTrendsSettings("", "Settings.xml", "TrendsSQL", "", 987654);
+            Interaction.SaveSetting("Trends", "AuthPay", "TrendsExportProbe", "1");
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => settings.CopyTrendsRegSettingsToDB());
+                Assert.Equal("False", Interaction.GetSetting("Trends", "User987654", "Exported", "False"));
+            }
+            finally
+            {
+                Interaction.DeleteSetting("Trends", "AuthPay", "TrendsExportProbe");
+                try { Interaction.DeleteSetting("Trends", "User987654"); } catch (ArgumentException) { }
             }
         }
 
