@@ -437,8 +437,8 @@ namespace Trends_Export
                     }
                     // Column 6 decides which running figure this row replaces: "N" sets the
                     // expense figure and "E" the encumbrance figure. Any other value leaves both
-                    // unchanged, and neither is reset after a detail row is written, so a later
-                    // group can carry over an earlier figure.
+                    // unchanged. Both are reset once a group's detail row is written, so a group
+                    // missing one kind of row shows 0 for it.
                     if (Operators.CompareString(PrimStd, "N", false) == 0)
                     {
                         EmpExpTot = EncumbranceGd;
@@ -472,6 +472,8 @@ namespace Trends_Export
                         PrimExpTot += EmpExpTot;
                         PrimEncTot += EmpEncTot;
                         PrimBalTot += Balance;
+                        EmpExpTot = 0m;
+                        EmpEncTot = 0m;
                     }
                     // Check for PO and Employee break
                     if (EmpGd != NextEmp | Operators.CompareString(AcctFmt, Encd, false) != 0)

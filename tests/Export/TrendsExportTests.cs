@@ -129,6 +129,52 @@ namespace Tests.Export
             }
         }
 
+        // A PO group with only an encumbrance row after one that had both kinds: its line shows 0
+        // expense, not the previous group's. The message boxes the export shows are answered here.
+        [Fact]
+        public void PayrollExpenseGroupWithOneKindOfRowDoesNotCarryThePreviousGroupsFigure()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms)
+                    if (box.GetType().Name.Contains("MessageBox")) { box.Close(); break; }
+            };
+            try
+            {
+                var form = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+                typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+                Invoke(form, "InitializeComponent");
+                Control<ComboBox>("cboFileTypes", form).SelectedIndex = 1;
+                var grid = Control<DataGridView>("DataGridView1", form);
+                grid.ColumnCount = 9;
+                string account = "12345678901234567890123456";
+                grid.Rows.Add(1, "Smith", "P1", 100m, account, 7, "N", 0, "Pay");
+                grid.Rows.Add(1, "Smith", "P1", 80m, account, 7, "E", 0, "Pay");
+                grid.Rows.Add(1, "Smith", "P2", 50m, account, 7, "E", 0, "Pay");
+                // The logger the skipped constructor would set; the export logs a failed save.
+                typeof(frmMain).GetField("l_Logger", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new Serilog.LoggerConfiguration().CreateLogger());
+                // The export writes to the settings' documents folder, or here when it has none.
+                SetModule1("FilePath", Path.GetTempPath());
+                answer.Start();
+                Assert.True((bool)Invoke(form, "ExportPayrollExpense"));
+
+                string[] lines = File.ReadAllLines((string)GetModule1("FilePath") + (string)GetModule1("FileName"));
+                Assert.Equal("1,Smith,P1,100,80,20," + account + ",1-23-456-7890-123-456-7890-123-456,Pay,", lines[1]);
+                Assert.Equal("1,Smith,P2,0,50,-50," + account + ",1-23-456-7890-123-456-7890-123-456,Pay,", lines[3]);
+                form.Dispose();
+            }
+            finally
+            {
+                answer.Dispose();
+                Thread.CurrentThread.CurrentCulture = culture;
+                if (((string)GetModule1("FileName")).StartsWith("PayrollExpense."))
+                    File.Delete((string)GetModule1("FilePath") + (string)GetModule1("FileName"));
+            }
+        }
+
         [Fact]
         public void StartDateIsMovedToMidnightWithoutMilliseconds()
         {
