@@ -76,7 +76,8 @@ namespace Tests.Modules
         /// The state-equation calculator: each button fills its result box from its inputs. The
         /// day ratios are rounded to six places before they are multiplied (1 ÷ 3 of 30,000.00 is
         /// 9,999.99, not 10,000.00), a zero day count gives 0.00, and salary already paid past the
-        /// worked share makes the final payment negative.
+        /// worked share makes the final payment negative. A box left empty or holding a '$' leaves
+        /// the result as it was instead of throwing out of the button.
         /// </summary>
         [Theory]
         [InlineData("btnCalcFinalPayment", "txtFinalPayment", "txtDaysWorkedFinal=90;txtDaysInFinal=180;txtSalaryFinal=50000;txtSalaryPaidFinal=20000", "5,000.00")]
@@ -86,6 +87,10 @@ namespace Tests.Modules
         [InlineData("btnCalcMid", "txtTotalSalMid", "txtDaysWorkedMid=45;txtDaysInMid=180;txtFullYearMid=60000", "15,000.00")]
         [InlineData("btnCalcDock", "txtTotDockSal", "txtDaysInDock=180;txtDockDays=2.5;txtTotSalDock=36000", "500.00")]
         [InlineData("btnCalcFrac", "txtLineSalaryFrac", "txtFrac=0.25;txtFracSalary=50000", "12,500.00")]
+        [InlineData("btnCalcFinalPayment", "txtFinalPayment", "txtDaysWorkedFinal=90;txtDaysInFinal=180;txtSalaryFinal=50000;txtSalaryPaidFinal=", "0.00")]
+        [InlineData("btnCalcMid", "txtTotalSalMid", "txtDaysWorkedMid=45;txtDaysInMid=180;txtFullYearMid=$60000", "0.00")]
+        [InlineData("btnCalcDock", "txtTotDockSal", "txtDaysInDock=180;txtDockDays=;txtTotSalDock=36000", "0.00")]
+        [InlineData("btnCalcFrac", "txtLineSalaryFrac", "txtFrac=;txtFracSalary=50000", "0.00")]
         public void StateEquationCalculatorWorksOutEachFormula(string button, string result, string inputs, string expected)
         {
             using (var dataAccess = new DataAccess(new LoggerConfiguration().CreateLogger()))

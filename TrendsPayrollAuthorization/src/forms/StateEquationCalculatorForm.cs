@@ -310,14 +310,15 @@ namespace TrendsPayrollAuthorization.Forms
         private void btnCalcFinalPayment_Click(object sender, EventArgs e)
         {
             decimal tempFinalPayment = 0.00M;
-            //populate variables with support controls
-            decimal DaysWorked = decimal.Parse(txtDaysWorkedFinal.Text);
-            decimal DaysInContract = decimal.Parse(txtDaysInFinal.Text);
-            decimal Salary = decimal.Parse(txtSalaryFinal.Text);
-            decimal SalaryPaid = decimal.Parse(txtSalaryPaidFinal.Text);
 
             try
             {
+                //populate variables with support controls
+                decimal DaysWorked = decimal.Parse(txtDaysWorkedFinal.Text);
+                decimal DaysInContract = decimal.Parse(txtDaysInFinal.Text);
+                decimal Salary = decimal.Parse(txtSalaryFinal.Text);
+                decimal SalaryPaid = decimal.Parse(txtSalaryPaidFinal.Text);
+
                 // A zero in either day count short-circuits to 0.00 so the division never runs.
                 // The ratio is rounded to 6 places before it is multiplied, and the product is
                 // rounded to 6 places again; the tip label on the form promises this. For example,
@@ -341,12 +342,13 @@ namespace TrendsPayrollAuthorization.Forms
         private void btnCalcMid_Click(object sender, EventArgs e)
         {
             decimal tempMidYear = 0.00M;
-            decimal DaysWorked = decimal.Parse(txtDaysWorkedMid.Text);
-            decimal DaysInContract = decimal.Parse(txtDaysInMid.Text);
-            decimal FullSalary = decimal.Parse(txtFullYearMid.Text);
 
             try
             {
+                decimal DaysWorked = decimal.Parse(txtDaysWorkedMid.Text);
+                decimal DaysInContract = decimal.Parse(txtDaysInMid.Text);
+                decimal FullSalary = decimal.Parse(txtFullYearMid.Text);
+
                 // Same rounding as the contract payout, with no deduction. For example, 45 ÷ 180 =
                 // 0.25, and 0.25 × 60,000.00 = 15,000.00.
                 tempMidYear = (DaysWorked == 0 || DaysInContract == 0 ? 0.00M :
@@ -363,12 +365,13 @@ namespace TrendsPayrollAuthorization.Forms
         private void btnCalcDock_Click(object sender, EventArgs e)
         {
             decimal tempDock = 0.00M;
-            decimal Days = decimal.Parse(txtDaysInDock.Text);
-            decimal MissedDays = decimal.Parse(txtDockDays.Text);
-            decimal Salary = decimal.Parse(txtTotSalDock.Text);
 
             try
             {
+                decimal Days = decimal.Parse(txtDaysInDock.Text);
+                decimal MissedDays = decimal.Parse(txtDockDays.Text);
+                decimal Salary = decimal.Parse(txtTotSalDock.Text);
+
                 // The order here is salary per day first, rounded to 6 places, then times the
                 // docked days. Only zero docked days short-circuits to 0.00. For example,
                 // 36,000.00 ÷ 180 = 200, and 200 × 2.5 = 500.00.
@@ -385,12 +388,13 @@ namespace TrendsPayrollAuthorization.Forms
         private void btnCalcFrac_Click(object sender, EventArgs e)
         {
             float tempFrac = 0.00f;
-            //populate variables with support controls
-            float FracTime = float.Parse(txtFrac.Text);
-            float Salary = float.Parse(txtFracSalary.Text);
 
             try
             {
+                //populate variables with support controls
+                float FracTime = float.Parse(txtFrac.Text);
+                float Salary = float.Parse(txtFracSalary.Text);
+
                 // This is float math with no 6-place rounding, unlike the other three formulas.
                 // The float is turned into text and parsed as decimal only so it can be formatted.
                 // For example, 50,000 × 0.25 = 12,500.00.
