@@ -572,8 +572,9 @@ namespace Trends_Export
             Refresh();
             using (StreamWriter writer = new StreamWriter(File.Open(Module1.FilePath + Module1.FileName, FileMode.Create)))
             {
-                // The header begins "Name, Last, First, MI", but the data row writes Last, First,
-                // MI, then the employee name, so the name column sits fourth in the data.
+                // The header begins "Name, Last, First, MI". SearchPersonnel returns the full name
+                // before the last, first and middle names, so the four fields the data row writes
+                // first (read from columns 1 to 4) hold them in this same order.
                 Row = "Name" + Delimiter();
                 Row = Row + "Last" + Delimiter();
                 Row = Row + "First" + Delimiter();
