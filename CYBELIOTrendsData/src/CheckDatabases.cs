@@ -261,8 +261,9 @@ public class CheckDatabases
 							// The update takes its values from the main database's row; only the
 							// pass key comes from the archive.
 							var userRecord = row;
-							// A failure here is logged and leaves foundUser false, so the add
-							// branch below runs for this user.
+							// The user is found, so a failure here is only written to the console
+							// and the add branch below does not run for this user.
+							foundUser = true;
 							try
 							{
 								var usersModel = new Models.UsersModel()
@@ -301,7 +302,6 @@ public class CheckDatabases
 										var menu = DataAccess.GetDataTable(sql, ["@key", userRecord["pass_autoinc_key"].ToString()]);
 										InsertDataIntoDestinationUserMenus(connectionString, menu);
 									}
-									foundUser = true;
 								}
 							}
 							catch (Exception ex)

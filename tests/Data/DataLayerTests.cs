@@ -174,6 +174,46 @@ namespace Tests.Data
             }
         }
 
+        /// <summary>Reads with no connection of their own get the given rows; those sent to an archive also note their query.</summary>
+        class ArchiveDataAccess : RowsDataAccess, IDataAccess
+        {
+            readonly System.Data.DataTable rows;
+            public readonly System.Collections.Generic.List<string> ArchiveQueries = new();
+            public ArchiveDataAccess(System.Data.DataTable rows) : base(rows) { this.rows = rows; }
+            string IDataAccess.ConnectionString => "Server=main;Database=trends";
+            System.Data.DataTable IDataAccess.GetDataTable(string preparedSQL, string CN, string[] sqlParameters, int TimeOutPeriod)
+            {
+                ArchiveQueries.Add(preparedSQL);
+                return rows;
+            }
+        }
+
+        [Fact]
+        public void ArchiveSyncDoesNotAddAgainAUserWhoseUpdateFails()
+        {
+            // One user, already in the one archive; its empty sign-in code date stops the update.
+            var rows = new System.Data.DataTable();
+            foreach (var name in "empl_autoinc_key pass_autoinc_key pass_name pass_password pass_grp_autoinc_key pass_acct_grp_autoinc_key pass_all_acct_codes PASS_MoveBudg_SW pass_reqpo_import Pass_Email_Address Pass_Email_Name Pass_Email_Password PASS_Pri_Level PASS_Sec_Level PASS_SubBudg PASS_MFA_Active dbname dbhost".Split(' '))
+                rows.Columns.Add(name);
+            rows.Columns.Add("PASS_MFA_Date", typeof(DateTime));
+            rows.Rows.Add(Enumerable.Repeat<object>("1", rows.Columns.Count - 1).Append(DBNull.Value).ToArray());
+            string savedServer = GlobalVars.ServerName, savedDB = GlobalVars.DBName;
+            GlobalVars.ServerName = "main";
+            GlobalVars.DBName = "trends";
+            try
+            {
+                var data = new ArchiveDataAccess(rows);
+                new CheckDatabases(data, Log.Logger).ArchiveSyncUsersTrends();
+                Assert.Contains("select * from passwrds where pass_name = @key", data.ArchiveQueries);
+                Assert.DoesNotContain("select * from passwrds where empl_autoinc_key = @key", data.ArchiveQueries);
+            }
+            finally
+            {
+                GlobalVars.ServerName = savedServer;
+                GlobalVars.DBName = savedDB;
+            }
+        }
+
         [Fact]
         public async Task BudgetRecalculationHandsAnUnreachableServerToTheCallerThatAwaitsIt()
         {
