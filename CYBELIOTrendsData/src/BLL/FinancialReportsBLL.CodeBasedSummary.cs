@@ -157,7 +157,7 @@ namespace CYBELIO.Trends.Data.BLL
                                            ReqAmt,
                                            {16}
                                            (waramt + InvoiceAmount + JTotal) as WarAmt,
-                                           BudgAmt - ((EncAmt - (WarAmt) + (waramt))) as BudgBal
+                                           BudgAmt - ((EncAmt - (WarAmt + InvoiceAmount) + (waramt + InvoiceAmount + JTotal))) as BudgBal
                                     from CodeBasedSummaryByDate
                                     order by dmv2_number,
                                              dmv4_number", ReportYear, ReportYear, DateFrom, DateTo, ReportYear, DateFrom, DateTo, ReportYear, DateFrom, DateTo, DateFrom, DateTo, DateFrom, DateTo, ReportYear, PayrollObjectOnlySQL.Replace("budg_info", "a"), EncumbColumnSQLDateReport)
@@ -320,7 +320,7 @@ namespace CYBELIO.Trends.Data.BLL
                                ReqAmt,
                                {16}
                                (waramt + InvoiceAmount + JTotal) as WarAmt,
-                               BudgAmt - ((EncAmt - (WarAmt) + (waramt))) as BudgBal
+                               BudgAmt - ((EncAmt - (WarAmt + InvoiceAmount) + (waramt + InvoiceAmount + JTotal))) as BudgBal
                         from CodeBasedSummaryByDate
                         order by dmv2_number,
                                  DMV3_number", ReportYear, ReportYear, DateFrom, DateTo, ReportYear, DateFrom, DateTo, ReportYear, DateFrom, DateTo, DateFrom, DateTo, DateFrom, DateTo, ReportYear, PayrollObjectOnlySQL.Replace("budg_info", "a"), EncumbColumnSQLDateReport)
@@ -483,7 +483,7 @@ namespace CYBELIO.Trends.Data.BLL
                                            ReqAmt,
                                            {16}
                                            (waramt + InvoiceAmount + JTotal) as WarAmt,
-                                           BudgAmt - ((EncAmt - (WarAmt) + (waramt))) as BudgBal
+                                           BudgAmt - ((EncAmt - (WarAmt + InvoiceAmount) + (waramt + InvoiceAmount + JTotal))) as BudgBal
                                     from CodeBasedSummaryByDate
                                     order by dmv2_number,
                                              dmv5_number", ReportYear, ReportYear, DateFrom, DateTo, ReportYear, DateFrom, DateTo, ReportYear, DateFrom, DateTo, DateFrom, DateTo, DateFrom, DateTo, ReportYear, PayrollObjectOnlySQL.Replace("budg_info", "a"), EncumbColumnSQLDateReport)
@@ -657,7 +657,7 @@ namespace CYBELIO.Trends.Data.BLL
                                            ReqAmt,
                                            {16}
                                            (waramt + InvoiceAmount + JTotal) as WarAmt,
-                                           BudgAmt - ((EncAmt - (WarAmt) + (waramt))) as BudgBal
+                                           BudgAmt - ((EncAmt - (WarAmt + InvoiceAmount) + (waramt + InvoiceAmount + JTotal))) as BudgBal
                                     from CodeBasedSummaryByDate
                                     order by dmv2_number,
                                              dmv4_number,
@@ -832,7 +832,7 @@ namespace CYBELIO.Trends.Data.BLL
                                            ReqAmt,
                                            {16}
                                            (waramt + InvoiceAmount + JTotal) as WarAmt,
-                                           BudgAmt - ((EncAmt - (WarAmt) + (waramt))) as BudgBal
+                                           BudgAmt - ((EncAmt - (WarAmt + InvoiceAmount) + (waramt + InvoiceAmount + JTotal))) as BudgBal
                                     from CodeBasedSummaryByDate
                                     order by dmv2_number,
                                              dmv3_number,
@@ -1019,7 +1019,7 @@ namespace CYBELIO.Trends.Data.BLL
                                            ReqAmt,
                                            {16}
                                            (waramt + InvoiceAmount + JTotal) as WarAmt,
-                                           BudgAmt - ((EncAmt - (WarAmt) + (waramt))) as BudgBal
+                                           BudgAmt - ((EncAmt - (WarAmt + InvoiceAmount) + (waramt + InvoiceAmount + JTotal))) as BudgBal
                                     from CodeBasedSummaryByDate
                                     order by dmv2_number,
                                              dmv3_number,
