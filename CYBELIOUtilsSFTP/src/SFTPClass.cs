@@ -6,6 +6,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Threading;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.IO;
 
@@ -266,7 +267,7 @@ public class SFTPClass : IDisposable
                 }
 
                 client.Connect();
-                files = client.ListDirectory(FTPDirectoryPath).ToList();
+                files = client.ListDirectory(FTPDirectoryPath).Where(f => Regex.IsMatch(f.Name, "^" + Regex.Escape(pattern).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase)).ToList();
 
                 foreach (ISftpFile file in files)
                 {
