@@ -138,6 +138,7 @@ public class SFTPClass : IDisposable
             catch (Exception er)
             {
                 Console.WriteLine("An exception has been caught " + er.ToString());
+                throw;
             }
         }
     }
@@ -160,6 +161,7 @@ public class SFTPClass : IDisposable
             catch (Exception er)
             {
                 Console.WriteLine("An exception has been caught " + er.ToString());
+                throw;
             }
         }
     }
