@@ -231,7 +231,7 @@ public class SFTPClass : IDisposable
 
     }
 
-    public async void uploadFileSingleAsync(String filePathLocal, String fileNameRemote, string AppendFTPDirectory)
+    public async Task uploadFileSingleAsync(String filePathLocal, String fileNameRemote, string AppendFTPDirectory)
     {
         CancellationToken cancel = new CancellationToken();
         using (SftpClient sftp = new SftpClient(Connection))
@@ -252,6 +252,7 @@ public class SFTPClass : IDisposable
             catch (Exception er)
             {
                 Console.WriteLine("An exception has been caught " + er.ToString());
+                throw;
             }
         }
     }
